@@ -1,0 +1,11 @@
+namespace FarseerPhysics.SamplesFramework
+{
+    public enum MaterialType
+    {
+        Blank,
+        Dots,
+        Squares,
+        Waves,
+        Pavement
+    }
+}

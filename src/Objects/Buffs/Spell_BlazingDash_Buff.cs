@@ -1,0 +1,21 @@
+using Runers.Utilities;
+using Runers.Utilities.Containers;
+using Runers.Objects.Spells;
+
+namespace Runers.Objects.Buffs
+{
+    class Spell_BlazingDash_Buff : Buff
+    {
+        public Spell_BlazingDash_Buff(Spell source)
+        {
+            buff_data = Objects.Spells.MasterSpellObject.master_buff_list[28];
+            source_type = UpdatableType.Spell;
+            this.source = source;
+        }
+
+        public override void TotalRecalculateCustom()
+        {
+            buff_data.buff_duration = GetComponent(0);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using Runers.Utilities;
+using UberLibrary;
+
+namespace Runers.Objects.Buffs
+{
+    /// <summary>
+    /// Damage over time buff placed by a zone; damage comes from component 2.
+    /// </summary>
+    class Spell_CombustionZone_Buff : Buff
+    {
+        public Spell_CombustionZone_Buff(Updatable source)
+        {
+            buff_data = MasterSpellObject.master_buff_list[(int)DataLoader.BUFF.SPELL_COMBUSTION_ZONE];
+
+            source_type = UpdatableType.Buffplacer;
+            this.source = source;
+        }
+
+        public override void TotalRecalculateCustom()
+        {
+            dot_damage = GetComponent(2);
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using Microsoft.Xna.Framework;
+using FarseerPhysics;
+using Runers.Utilities.Enums;
+using Runers.Utilities;
+using Runers.Objects.Spells;
+
+namespace Runers.Objects.Buffs
+{
+    /// <summary>
+    /// Damage over time taken from component 1 of the source.
+    /// </summary>
+    class Spell_DarkFront_Buff: Buff
+    {
+        public Spell_DarkFront_Buff(Updatable source)
+        {
+            buff_data = master_buff_list[174];
+            source_type = UpdatableType.Buffplacer;
+            this.source = source;
+        }
+
+        public override void TotalRecalculateCustom()
+        {
+            dot_damage = GetComponent(1);
+        }
+
+    }
+}

@@ -1,0 +1,24 @@
+using Runers.Utilities;
+using Runers.Objects.Spells;
+using Microsoft.Xna.Framework;
+
+using UberLibrary;
+using Puffin_Networking.Members;
+
+namespace Runers.Objects.Buffs
+{
+    /// <summary>
+    /// Debuff whose values come entirely from the master buff table.
+    /// </summary>
+    class Spell_Featherweight_Density_Debuff : Buff
+    {
+
+        public Spell_Featherweight_Density_Debuff(Spell source)
+            : base()
+        {
+            this.buff_data = MasterSpellObject.master_buff_list[(int)SpellAIDex.Spell_Featherweight_Density_Debuff];
+            source_type = UpdatableType.Spell;
+            this.source = source;
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Runers.Objects.Spells;
+using Runers.Utilities.Enums;
+using Runers.Utilities;
+using UberLibrary;
+
+namespace Runers.Objects.Buffs
+{
+    /// <summary>
+    /// Damage over time comes from component 0 of the source.
+    /// </summary>
+    class Spell_FlashFlame_Buff : Buff
+    {
+        public Spell_FlashFlame_Buff(Spell source)
+        {
+            this.buff_data = MasterSpellObject.master_buff_list[(int)BuffID.Spell_FlashFlame_Debuff];
+            this.source_type = UpdatableType.Spell;
+            this.source = source;
+        }
+
+        public override void TotalRecalculateCustom()
+        {
+            this.dot_damage = GetComponent(0);
+        }
+    }
+}

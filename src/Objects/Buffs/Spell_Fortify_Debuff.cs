@@ -1,0 +1,28 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Runers.Objects.Spells;
+using Runers.Utilities.Enums;
+using Runers.Utilities;
+using UberLibrary;
+using First_Game.Screens;
+
+namespace Runers.Objects.Buffs
+{
+    /// <summary>
+    /// Sets movement speed from component 2; the unique_id_override argument is not used.
+    /// </summary>
+    class Spell_Fortify_Debuff : Buff
+    {
+        public Spell_Fortify_Debuff(Spell source, int unique_id_override)
+        {
+            this.buff_data = MasterSpellObject.master_buff_list[(int)BuffID.Spell_Fortify_Debuff];
+            this.source_type = UpdatableType.Spell;
+            this.source = source;
+        }
+
+        public override void TotalRecalculateCustom()
+        {
+            this.move_speed = GetComponent(2);
+        }
+    }
+}

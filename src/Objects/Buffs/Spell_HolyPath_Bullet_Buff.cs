@@ -1,0 +1,26 @@
+using Microsoft.Xna.Framework;
+using Runers.Utilities;
+using FarseerPhysics.Dynamics;
+using Puffin_Networking.Members;
+
+namespace Runers.Objects.Buffs
+{
+    /// <summary>
+    /// Buff placer buff that changes the afflicted's move speed.
+    /// </summary>
+    class Spell_HolyPath_Bullet_Buff : Buff
+    {
+        public Spell_HolyPath_Bullet_Buff(Updatable source)
+            : base()
+        {
+            this.buff_data = MasterSpellObject.master_buff_list[(int)SpellAIDex.Spell_HolyPath_Bullet_Buff];
+            source_type = UpdatableType.Buffplacer;
+            this.source = source;
+        }
+
+        public override void TotalRecalculateCustom()
+        {
+            move_speed = GetComponent(1);
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using System.Security.Permissions;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Media;
+using Microsoft.Xna.Framework.Net;
+using Microsoft.Xna.Framework.Storage;
+
+using FarseerPhysics.Dynamics;
+using FarseerPhysics.Factories;
+
+using ProjectMercury;
+
+using Runers.ScreenSystem;
+using Runers.Utilities;
+using Runers.Databases;
+using Runers.Objects.Spells;
+using Runers.Objects.Buffs;
+using Runers.Objects;
+using Runers.Utilities.Enums;
+
+using Krypton;
+using Krypton.Lights;
+using Krypton.Shadows;
+
+using System.Windows;
+using Runers;
+
+namespace Runers.Objects.Buffs
+{
+    /// <summary>
+    /// Buff from data entry 21, placed by an area. Sets move speed from its flat component.
+    /// </summary>
+    class Spell_Icebolt_Buff : Buff
+    {
+        public Spell_Icebolt_Buff(Updatable source) : base()
+        {
+            buff_data = MasterSpellObject.master_buff_list[21];
+            source_type = UpdatableType.Buffplacer;
+            this.source = source;
+        }
+        public override void TotalRecalculateCustom()
+        {
+            // The flat component replaces move speed rather than adding to it.
+            move_speed = GetComponent(ComponentTypes.Flat);
+        }
+    }
+}

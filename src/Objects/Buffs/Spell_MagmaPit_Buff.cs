@@ -1,0 +1,34 @@
+using FarseerPhysics.Dynamics;
+using Microsoft.Xna.Framework.Content;
+using Runers.Utilities;
+using Runers.Patterns;
+using ProjectMercury;
+using Runers.Screensystem;
+using Runers.Objects;
+
+using Microsoft.Xna.Framework;
+
+using UberLibrary;
+
+using Runers.Objects.Spells;
+using Runers.Player;
+using Runers.Objects.Enemies;
+
+namespace Runers.Objects.Buffs
+{
+    class Spell_MagmaPit_Buff : Buff
+    {
+        public Spell_MagmaPit_Buff(Updatable source)
+        {
+            buff_data = MasterSpellObject.master_buff_list[(int)BuffList.Spell_MagmaPit_Buff];
+            source_type = UpdatableType.Buffplacer;
+
+            this.source = source;
+        }
+
+        public override void TotalRecalculateCustom()
+        {
+            dot_damage = GetComponent(1);
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Runers.Objects.Spells;
+using Runers.Utilities.Enums;
+using Runers.Utilities;
+using UberLibrary;
+using First_Game.Screens;
+
+namespace Runers.Objects.Buffs
+{
+    /// <summary>
+    /// Only connects this debuff to its entry in the master buff list, with a spell as its source.
+    /// </summary>
+    class Spell_Meditate_Charge_Debuff : Buff
+    {
+        public Spell_Meditate_Charge_Debuff(Spell source)
+        {
+            this.buff_data = MasterSpellObject.master_buff_list[(int)BuffID.Spell_Meditate_Charge_Debuff];
+            this.source_type = UpdatableType.Spell;
+            this.source = source;
+        }
+    }
+}

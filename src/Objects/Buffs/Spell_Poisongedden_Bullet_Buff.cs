@@ -1,0 +1,30 @@
+using FarseerPhysics.Dynamics;
+using Microsoft.Xna.Framework.Content;
+using Runers.Utilities;
+using Runers.Patterns;
+using ProjectMercury;
+using Runers.Screensystem;
+using Runers.Objects;
+
+using Microsoft.Xna.Framework;
+
+using UberLibrary;
+
+namespace Runers.Objects.Buffs
+{
+    class Spell_Poisongedden_Bullet_Buff : Buff
+    {
+        public Spell_Poisongedden_Bullet_Buff(Updatable source)
+        {
+            buff_data = MasterSpellObject.master_buff_list[(int)BuffList.Spell_Poisongedden_Bullet_Buff];
+            source_type = UpdatableType.Bullet;
+            
+            this.source = source;
+        }
+
+        public override void TotalRecalculateCustom()
+        {
+            dot_damage = GetComponent(0);
+        }
+    }
+}

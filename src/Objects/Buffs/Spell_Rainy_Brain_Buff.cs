@@ -1,0 +1,25 @@
+using Microsoft.Xna.Framework;
+
+using Runers.Utilities;
+using Runers.Objects.Spells;
+
+using UberLibrary;
+using Puffin_Networking.Members;
+
+namespace Runers.Objects.Buffs
+{
+    /// <summary>
+    /// Buff whose values come entirely from the master buff table entry for this spell.
+    /// </summary>
+    class Spell_Rainy_Brain_Buff : Buff
+    {
+
+        public Spell_Rainy_Brain_Buff(Spell source)
+            : base()
+        {
+            this.buff_data = MasterSpellObject.master_buff_list[(int)SpellAIDex.Spell_Rainy_Brain_Buff];
+            source_type = UpdatableType.Spell;
+            this.source = source;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using Runers.Objects.Spells;
+using Microsoft.Xna.Framework;
+using Runers.ScreenSystem;
+using Krypton;
+using Runers.Utilities;
+using Runers.Utilities.Enums;
+using UberLibrary;
+
+namespace Runers.Objects.Buffs
+{
+    /// <summary>
+    /// Buff tagged as coming from a pickup, not from a spell.
+    /// </summary>
+    class Spell_SoulBreach_Buff : Buff
+    {
+        public Spell_SoulBreach_Buff(Updatable source)
+        {
+            buff_data = MasterSpellObject.master_buff_list[(int)BuffType.Soul_Breach];
+            source_type = UpdatableType.Pickup;
+            this.source = source;
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using Runers.Utilities;
+using Runers.Utilities.Containers;
+
+namespace Runers.Objects.Buffs
+{
+    class Spell_Speechlessness_Buff : Buff
+    {
+        public Spell_Speechlessness_Buff(Spell source)
+        {
+            buff_data = Objects.Spells.MasterSpellObject.master_buff_list[152];
+            source_type = UpdatableType.Spell;
+            this.source = source;
+        }
+
+        public override void TotalRecalculateCustom()
+        {
+            buff_duration = GetComponent(0);
+        }
+    }
+}

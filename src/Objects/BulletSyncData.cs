@@ -1,0 +1,11 @@
+using System;
+using Microsoft.Xna.Framework;
+
+namespace Runers.Objects
+{
+    public struct BulletSyncData
+    {
+        public Type data_type;
+        public object[] data_list;
+    }
+}

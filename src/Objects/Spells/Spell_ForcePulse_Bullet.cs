@@ -1,0 +1,34 @@
+using Microsoft.Xna.Framework;
+using Runers;
+using Runers.Graphics;
+using Runers.Controls;
+using Runers.Controls.Inputs;
+using Runers.Graphics.Renderers;
+using Runers.Graphics.Animations;
+using Runers.Control_Handlers;
+using Runers.Utilities;
+using Runers.ScreenSystem;
+using ProjectMercury.Emitters;
+using Microsoft.Xna.Framework.Graphics;
+using Runers.Utilities.Enums;
+
+namespace Runers.Objects.Spells
+{
+    /// <summary>
+    /// Bullet that puts a ForcePulse buff carrying this cast's data on whatever it hits.
+    /// </summary>
+    class Spell_ForcePulse_Bullet : Bullet
+    {
+        public Spell_ForcePulse_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
+            : base(114, unique_id_override, source, cast_data)
+        {
+            // spell_cast_data is the field the base constructor fills from cast_data.
+            applies_on_hit.Add(new Buffs.Spell_ForcePulse_Buff(this, spell_cast_data));
+            CreateStandardBody(FarseerPhysics.Dynamics.Category.Cat3);
+            SetBodyPosition();
+            SetDirectionRotationStandard(direction_radians);
+            screen_source.PlaySEMSoundEffect(body.Position, spell_source.s_fire, spell_source.s_fire_volume, spell_source.s_fire_cooldown);
+            apply_force_when_finalized = true;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Runers.Objects.Spells
+{
+    /// <summary>
+    /// Adds nothing to Bullet; only the ForcePulseDmg bullet id sets it apart.
+    /// </summary>
+    class Spell_ForcePulse_DmgBullet : Bullet
+    {
+        public Spell_ForcePulse_DmgBullet(Spell source,int unique_id_override, SpellCastData cast_data)
+            : base((int)BulletID.ForcePulseDmg,unique_id_override,source, cast_data)
+        {
+          
+        }
+    }
+}

@@ -1,0 +1,128 @@
+using System;
+using System.Text;
+using UberLibrary;
+using Runers.Utilities;
+using Runers.Utilities.Map_Rooms;
+using Microsoft.Xna.Framework;
+using FarseerPhysics.Collision;
+using Microsoft.Xna.Framework.Graphics;
+using Runers.Utilities.SEM;
+using Runers.ScreenSystem;
+using FarseerPhysics.Dynamics.Contacts;
+using FarseerPhysics.Dynamics;
+
+namespace Runers.Objects.Spells
+{
+   /// <summary>
+   /// Homing yellow ball that bounces and silences whatever it hits, except champions.
+   /// </summary>
+   class Spell_Maniacal_Jester_Yellow_Ball_Bullet : Bullet
+   {
+      private float homing_force = 0.2f;
+      private TimeSpan last_hit_time = TimeSpan.Zero;
+
+      public Spell_Maniacal_Jester_Yellow_Ball_Bullet(Spell source, int unique_id_override, SpellCastData cast_data)
+         : base(250, unique_id_override, source, cast_data)
+      {
+         applies_on_hit.Add(new Buffs.Spell_Maniacal_Jester_Silence_Buff(this));
+
+         CreateStandardBody((Category)(Enums.RuneryCategories.Rune));
+
+         body.Restitution = 0.5f;
+
+         SetBodyPosition();
+         // Starts in a random direction and only turns toward the player through homing.
+         SetDirectionRotationStandard(Globals.RandomFloat((float)Math.PI * 2.0f));
+
+         screen_source.PlaySEMSoundEffect(body.Position, spell_source.s_fire, spell_source.s_fire_volume, spell_source.s_fire_cooldown);
+
+         // this needs to be at the bottom.
+         apply_force_when_finalized = true;
+      }
+
+      /// <summary>
+      /// Returning true keeps the physics contact, so the ball bounces; returning false lets it
+      /// pass through.
+      /// </summary>
+      public override bool CollisionEvent(Fixture A, Fixture B, FarseerPhysics.Dynamics.Contacts.Contact contact)
+      {
+         if (StandardBulletCollisionVictimCheck(B) && B.CollisionCategories != (Category)(Enums.RuneryCategories.Champion))
+         {
+            // Hits are allowed at most once a second; contacts inside that window pass through.
+            if (uber_Misc.has_time_expired(1.0f, last_hit_time, screen_source.time))
+            {
+               last_hit_time = screen_source.time.gameTime;
+               Updatable victim = (Updatable)B.Body.UserData;
+
+               if (victim.OnHit(this))
+               {
+                  // Taken out of the victim's recently-hit record so the next hit after the
+                  // one-second window still counts.
+                  victim.RemoveFromRecentlyHitBy(unique_instance_id);
+                  screen_source.PlaySEMSoundEffect(body.Position, spell_source.s_explode, spell_source.s_explode_volume, spell_source.s_explode_cooldown);
+                  screen_source.TriggerPEMParticle((spell_source as Spell_Maniacal_Jester_Ball).particleYellowTrigger, MyPositionInPixels);
+                  screen_source.TriggerScreenFade(GameScreen.FadeModes.fade_in, 10, Runers.Utilities.DataLoader.UI_white_pixel, uber_Misc.ApplyAlpha(Color.Yellow, 128), 0);
+                  // Reversed on a hit so the ball rebounds away from the victim.
+                  body.LinearVelocity = -body.LinearVelocity;
+                  return true;
+               }
+            }
+
+            return false;
+         }
+         else if (StandardBulletCollisionWallCheck(B, true))
+         {
+            screen_source.PlaySEMSoundEffect(body.Position, spell_source.s_explode2, spell_source.s_explode_volume, spell_source.s_explode_cooldown);
+            return true;
+         }
+
+         return false;
+      }
+
+      public override void Update(RunersTime time)
+      {
+         base.Update(time);
+
+         // The speed is kept between 1/7.4 and 1/6.4 of the base speed, a narrow band, so homing
+         // mostly changes direction rather than speed.
+         EnforceMinSpeed(base_bullet_speed / 7.4f);
+         EnforceMaxSpeed(base_bullet_speed / 6.4f);
+
+         if (body != null && body.LinearVelocity != Vector2.Zero)
+         {
+            body.Rotation = uber_Misc.GetRadiansFromVector(body.LinearVelocity);
+         }
+
+         if (!remove_me && body != null && RoomController.MyPlayer() != null && RoomController.MyPlayer().body != null)
+         {
+            // Homing strength is base speed / 40 × 0.2.
+            ApplyForce(uber_Misc.GetVectorToVector(body.Position, RoomController.MyPlayer().body.Position), (base_bullet_speed / 40f) * homing_force);
+         }
+      }
+
+      public override void Draw(RunersTime time)
+      {
+         if (body != null && !destroy_me && !remove_me)
+         {
+            screen_source.ScreenManager.SpriteBatch.Begin(SpriteSortMode.Deferred, null, null, null, null, null, Resolution.getTransformationMatrix(screen_source.Camera.View));
+            screen_source.ScreenManager.SpriteBatch.Draw((spell_source as Spell_Maniacal_Jester_Ball).textureYellow, MyPositionInPixels, null, Color.White, body.Rotation, new Vector2(
+               (spell_source as Spell_Maniacal_Jester_Ball).textureYellow.Width / 2, (spell_source as Spell_Maniacal_Jester_Ball).textureYellow.Height / 2), visual_scale, SpriteEffects.None, 0.0f);
+            screen_source.ScreenManager.SpriteBatch.End();
+         }
+      }
+
+      public override void Die(bool expired)
+      {
+         if (remove_me == false)
+         {
+            // The burst is shown only when the ball expires, since a hit already triggered one.
+            if (expired)
+            {
+               screen_source.TriggerPEMParticle((spell_source as Spell_Maniacal_Jester_Ball).particleYellowTrigger, MyPositionInPixels);
+            }
+         }
+         
+         base.Die(expired);
+      }
+   }
+}

@@ -1,0 +1,60 @@
+using Runers.Framework;
+using UberLibrary;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Runers.Objects.Spells;
+using Runers.Utilities;
+using Runers.Rooms;
+
+
+namespace Runers.Objects.Spells
+{
+    /// <summary>
+    /// Moves the owner to a random point at least 8 units from the walls, with a burst at both its
+    /// old and new places.
+    /// </summary>
+    class Spell_MetalBoss_EntropicTeleport : Spell
+    {
+
+        public Spell_MetalBoss_EntropicTeleport(Updatable owner, bool setup, int unique_id_override) : base(spell_id : 496, owner : owner, setup : setup, unique_id_override : unique_id_override)
+        {
+        }
+
+        public override void Setup()
+        {
+            base.Setup();
+
+            s_fire = screen_source.RegisterSEMSoundEffect(asset_name: "sfx/spells/entropic_teleport_shoot");
+            s_fire_volume = 0.1f;
+
+            particle_trail2 = screen_source.RegisterPEMParticle(asset_name: "particles/enemies/metalboss/big_gear_explode");
+        }
+
+        public override float Shoot()
+        {
+
+            if (CheckReadyAndApplybuffs() == false)
+                return 0f;
+
+            // Stored before the move so the first burst marks where the owner left from.
+            Vector2 original_position = owner.body.Position;
+
+            owner.body.Position = screen_source.current_room.RandomPointInRoom(rooms_distance_from_wall: 8f);
+
+            screen_source.TriggerPEMParticle(particle_trail2, ConvertUnits.ToDisplayUnits(original_position));
+            // Read after the move, so this burst marks the arrival point.
+            screen_source.TriggerPEMParticle(particle_trail2, owner.MyPositionInPixels);
+
+            screen_source.PlaySEMSoundEffect(origin: owner.body.Position, sem: s_fire, volume: s_fire_volume, cooldown: s_fire_cooldown);
+
+            return GetCurrentGlobalCooldown();
+        }
+
+        private void FinalizeShoot()
+        {
+
+        }
+    }
+
+
+}

@@ -1,0 +1,49 @@
+using System.Security.Permissions;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Media;
+using Microsoft.Xna.Framework.Net;
+using Microsoft.Xna.Framework.Storage;
+
+using FarseerPhysics.Dynamics;
+using FarseerPhysics.Factories;
+
+using ProjectMercury;
+
+using Runers.ScreenSystem;
+using Runers.Utilities;
+using Runers.Databases;
+using Runers.Objects.Spells;
+using Runers.Objects.Buffs;
+using Runers.Objects;
+using Runers.Utilities.Enums;
+
+using Krypton;
+using Krypton.Lights;
+using Krypton.Shadows;
+
+using System.Windows;
+using Runers;
+
+namespace Runers.Objects.Spells
+{
+    /// <summary>
+    /// Bullet with data id 88. It only overrides damage.
+    /// </summary>
+    class Spell_Supernova_Bullet : Bullet
+    {
+        public Spell_Supernova_Bullet(Spell source, int unique_id_override, SpellCastData cast_data) : base(88, unique_id_override, source, cast_data)
+        {
+
+        }
+        public override float GetCurrentBulletDamage()
+        {
+            // Damage is the spell's Damage component scaled by the cast-time damage modifier.
+            return GetComponent(spell_source, ComponentTypes.Damage) * spell_cast_data.base_damage_modifier;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+#region Using Statements
+#endregion
+
+namespace Runers.ScreenSystem
+{
+    public enum ParticleDepth
+    {
+        UnderObjects,
+        OverObjects
+    }
+}

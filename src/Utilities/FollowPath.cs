@@ -1,0 +1,6 @@
+using Microsoft.Xna.Framework;
+
+namespace Runers.Utilities
+{
+    public delegate void PathPointReachedCallback(Vector2 position, int n);
+}

@@ -1,0 +1,46 @@
+using System;
+using Microsoft.Xna.Framework;
+
+namespace Runers.Utilities
+{
+    /// <summary>
+    /// Wraps the game clock with XNA GameTime conversions. gameTime is the total game time used in
+    /// expiry checks.
+    /// </summary>
+    public class RunersTime
+    {
+        public TimeSpan gameTime;
+        public TimeSpan realTime;
+        public TimeSpan stepTime;
+
+        public RunersTime()
+        {
+            gameTime = default(TimeSpan);
+            realTime = default(TimeSpan);
+        }
+
+        public RunersTime(TimeSpan total, TimeSpan step)
+        {
+            gameTime = total;
+            realTime = step;
+        }
+
+        /// <summary>
+        /// Uses stepTime as the elapsed value. The constructors shown do not set stepTime.
+        /// </summary>
+        public static GameTime MakeGameTime(RunersTime time)
+        {
+            return new GameTime(time.gameTime, time.stepTime);
+        }
+
+        public static RunersTime MakeRunersTime(GameTime time)
+        {
+            return new RunersTime(time.TotalGameTime, time.ElapsedGameTime);
+        }
+
+        public string FormatTimeDifference(TimeSpan t, RunersTime r)
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+#region Using Statements
+using Microsoft.Xna.Framework;
+using Runers.Objects;
+#endregion
+
+namespace Runers.Utilities
+{
+    public delegate void ApplyRaceBenefits(Player p);
+}
