@@ -1,5 +1,3 @@
-using Mercury.Particles;
-using Mercury.Particles.Modifiers;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Collision;
 using Runers.ScreenSystem;

@@ -4,12 +4,10 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using UberLibrary;
 using Runers.Framework;
-using Runers.Input;
-using Runers.Objects.XPmods;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Utilities.BossHandler;
+using static Runers.Utilities.Enums;
+using static Runers.Utilities.BossHandler;
 
 namespace Runers.Objects
 {

@@ -4,7 +4,7 @@ using Microsoft.Xna.Framework;
 using UberLibrary;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 namespace Runers.Objects
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using UberLibrary;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;

@@ -7,7 +7,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Runers.Objects;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using ProjectMercury;
 using System;
 using System.Collections.Generic;

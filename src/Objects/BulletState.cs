@@ -1,4 +1,3 @@
-using Runers.Inputs;
 
 namespace Runers.Objects
 {

@@ -1,15 +1,13 @@
 using Runers.ScreenSystem;
 using Runers.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using UberLibrary;
-using UberLibrary.Extensions;
-using UberLibrary.Visual;
 using Krypton;
 using Krypton.Lights;
 

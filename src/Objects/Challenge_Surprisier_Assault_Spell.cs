@@ -3,8 +3,6 @@ using FarseerPhysics.Factories;
 using FarseerPhysics.Dynamics.Contacts;
 
 using UberLibrary;
-using UberLibrary.uber_Texture;
-using UberParticles;
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
@@ -13,7 +11,6 @@ using Microsoft.Xna.Framework.Input;
 
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects
 {

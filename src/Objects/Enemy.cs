@@ -5,7 +5,7 @@ using FarseerPhysics.Factories;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 using UberLibrary;
 using FarseerPhysics.Common;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
@@ -11,7 +10,7 @@ using Microsoft.Xna.Framework.Media;
 using Runers.ScreenSystem;
 using Runers.Objects.Spells;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 using FarseerPhysics.Dynamics;
 

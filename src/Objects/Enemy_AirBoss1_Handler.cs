@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
-using LanritroLibrary;
-using LanritroLibrary.Extensions;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Collision;
 using FarseerPhysics.Factories;
-using FarseerPhysics.Controllers;
 using Runers.Framework;
 using Runers.ScreenSystem;
 using Runers.Objects;

@@ -5,11 +5,10 @@ using Microsoft.Xna.Framework.Graphics;
 using Krypton.Lights;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Objects;
 using Runers.Objects.Spells;
 using Runers.ScreenSystem;
-using Runers.GrammarSystem;
 
 namespace Runers.Objects
 {

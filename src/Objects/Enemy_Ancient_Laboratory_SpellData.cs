@@ -2,9 +2,8 @@ using System;
 using Microsoft.Xna.Framework;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Objects.Buffs;
-using Runers.Objects.Environments;
 using FarseerPhysics.Dynamics;
 using Runers.Objects.Spells;
 

@@ -2,15 +2,13 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using UberLibrary.uber_Texture;
+using static UberLibrary.uber_Texture;
 using Runers.Utilities;
 using Runers.ScreenSystem;
 using Krypton.Lights;
-using Krypton.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Objects.Buffs;
 using Runers.Objects.Spells;
 

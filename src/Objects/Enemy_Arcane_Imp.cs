@@ -8,11 +8,9 @@ using ProjectMercury;
 using ProjectMercury.Emitters;
 using Runers.Utilities;
 using Runers.Objects.Spells;
-using Runers.Utilities.Enums;
-using Runers.Rendering;
+using static Runers.Utilities.Enums;
 using Krypton.Lights;
 using Krypton;
-using Runers.ScreensPictures.Screens.PlayerObjectUpgrades;
 using UberLibrary;
 
 namespace Runers.Objects

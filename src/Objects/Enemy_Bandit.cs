@@ -5,7 +5,6 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Common;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Factories;
-using Runers.Particle_Engine;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Krypton;
@@ -13,7 +12,6 @@ using Krypton.Lights;
 using Runers.Objects.Spells;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Stats;
 using UberLibrary;
 
 namespace Runers.Objects

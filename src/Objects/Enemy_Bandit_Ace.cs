@@ -4,7 +4,6 @@ using System.Text;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -13,10 +12,7 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using Runers.Utilities.Enums;
-using MercuryParticles;
-using MercuryParticles.Affectors;
-using MercuryParticles.Parameters;
+using static Runers.Utilities.Enums;
 
 namespace Runers.Objects
 {

@@ -10,8 +10,7 @@ using UberLibrary;
 using Microsoft.Xna.Framework.Graphics;
 
 using Runers.Objects.Spells;
-using Runers.IO;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 namespace Runers.Objects
 {

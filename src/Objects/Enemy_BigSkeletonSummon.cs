@@ -8,16 +8,11 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.Objects.Spells;
 using Runers.Objects.Buffs;
 using Krypton;
 using Krypton.Lights;
-using Krypton.Shadows;
-using UberLibrary.uber_Texture;
-using UberLibrary.uber_XML;
-using UberLibrary.uber_Serialization;
-using UberLibrary.uber_Misc;
+using static UberLibrary.uber_Texture;
 
 namespace Runers.Objects
 {

@@ -10,15 +10,11 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.SamplesFramework;
 using UberLibrary;
 using Runers.ScreenSystem;
-using Runers.ScreenSystem.ScreenMenues;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Objects;
 using Runers.Objects.Spells;
-using Runers.Objects.Pickups;
-using Runers.Items;
 using Forms = System.Windows.Forms;
-using MenuSystem;
 
 namespace Runers.Objects
 {

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Runers.ScreenSystem;
 using Runers.Utilities;
 using UberLibrary;
-using Runers.Objects.Quests;
 using Runers.Objects.Spells;
 
 namespace Runers.Objects

@@ -1,5 +1,5 @@
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
 using Runers.Objects;
 using Runers.Objects.Spells;

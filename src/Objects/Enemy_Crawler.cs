@@ -20,7 +20,6 @@ using ProjectMercury.Modifiers;
 using ProjectMercury.Renderers;
 using Runers.Objects.Spells;
 using Krypton.Lights;
-using Krypton.Shadows;
 
 namespace Runers.Objects
 {

@@ -5,15 +5,13 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 
 using Runers.Utilities;
-using Runers.Utilities.BehaviorSpellOptions;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 using Runers.Objects.Spells;
 
 using ProjectMercury.Emitters;
 using ProjectMercury.Renderers;
 
-using FarseerPhysics.Common.PolygonManipulation;
 
 using UberLibrary;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Runers.Utilities;
 using Microsoft.Xna.Framework;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Objects.Spells;
 
 namespace Runers.Objects

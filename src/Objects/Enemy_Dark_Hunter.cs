@@ -4,12 +4,9 @@ using System.Text;
 using FarseerPhysics.Factories;
 using Runers.Objects.Spells;
 using Microsoft.Xna.Framework;
-using UberMediaFramework;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Screens.PlayerMenu;
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using Runers.StatusEffects;
 
 namespace Runers.Objects
 {

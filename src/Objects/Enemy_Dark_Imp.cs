@@ -3,13 +3,10 @@ using UberLibrary;
 using Krypton;
 using Krypton.Lights;
 using FarseerPhysics.Dynamics;
-using Runers.Ravishers;
 using Runers.Utilities;
-using Runers.Graphics;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 using Runers.Objects.Spells;
-using Runers.Objects.Combiners;
 
 
 namespace Runers.Objects

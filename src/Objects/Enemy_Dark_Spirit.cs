@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -10,10 +9,7 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using Runers.Utilities.Enums;
-using MercuryParticles;
-using MercuryParticles.Affectors;
-using MercuryParticles.Parameters;
+using static Runers.Utilities.Enums;
 
 namespace Runers.Objects
 {

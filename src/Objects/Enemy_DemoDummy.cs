@@ -5,12 +5,9 @@ using System.Security.Permissions;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using Microsoft.Xna.Framework.Net;
-using Microsoft.Xna.Framework.Storage;
 
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
@@ -19,18 +16,15 @@ using ProjectMercury;
 
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Databases;
 using Runers.Objects.Spells;
 using Runers.Objects.Buffs;
 using Runers.Objects;
 
 using Krypton;
 using Krypton.Lights;
-using Krypton.Shadows;
 
 using System.Windows;
 using Runers;
-using Runers.Utilities.Enums;
 using UberLibrary;
 
 

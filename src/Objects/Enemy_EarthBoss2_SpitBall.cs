@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Objects.Collectibles;
 using Runers.Objects.Spells;
 using Runers.Objects.Buffs;
 using FarseerPhysics.Dynamics;

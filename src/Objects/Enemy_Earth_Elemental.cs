@@ -7,7 +7,6 @@ using Krypton.Lights;
 using Runers.Objects.Spells;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
-using Krypton.Common;
 
 namespace Runers.Objects
 {

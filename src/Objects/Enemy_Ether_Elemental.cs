@@ -7,7 +7,6 @@ using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Dynamics;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Items.Combines;
 using Runers.Objects.Spells;
 using Krypton;
 using Krypton.Lights;

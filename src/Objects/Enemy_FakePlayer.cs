@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using ProjectMercury;
 using Runers.Utilities;
-using Runers.Utilities.Particles;
 using Runers.ScreenSystem;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;

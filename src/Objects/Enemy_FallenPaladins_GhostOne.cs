@@ -10,7 +10,6 @@ using FarseerPhysics.Dynamics.Joints;
 using FarseerPhysics.Collision;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Objects.Pickups;
 using UberLibrary;
 using Runers.Objects.Spells;
 

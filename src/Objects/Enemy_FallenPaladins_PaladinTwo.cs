@@ -2,7 +2,6 @@ using Runers.Utilities;
 using Runers.ScreenSystem;
 
 using UberLibrary;
-using UberLibrary.FarseerPhysics.Factories;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Graphics;

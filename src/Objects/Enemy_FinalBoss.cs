@@ -5,21 +5,15 @@ using ProjectMercury;
 using Runers.ScreenSystem;
 using Runers.Utilities;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Utilities.Screenshake;
-using Farseer.Xna.Framework;
 using FarseerPhysics.Factories;
-using Runers.Utilities.BehaviorSpellOptions;
 using Runers.Objects.Spells;
 using System.Windows.Forms;
 using Microsoft.Xna.Framework.Input;
 using FarseerPhysics.Dynamics.Contacts;
-using Runers.Objects.Projectiles;
 using FarseerPhysics.Common.Decomposition;
 using UberLibrary;
-using UberLibrary.uber_Texture;
-using Objects.Gui;
-using Runers.Level;
-using Runers.Utilities.Enums;
+using static UberLibrary.uber_Texture;
+using static Runers.Utilities.Enums;
 using Runers.Framework;
 
 namespace Runers.Objects

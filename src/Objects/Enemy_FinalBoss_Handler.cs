@@ -7,7 +7,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Runers.Framework;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Objects.Buffs;
 using Runers.Objects.Spells;
 using UberLibrary;

@@ -1,7 +1,7 @@
 using UberLibrary;
 using Runers;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Objects.Spells;
 
 

@@ -8,7 +8,7 @@ using Runers.Framework;
 using Microsoft.Xna.Framework.Audio;
 using FarseerPhysics.Dynamics;
 using ProjectMercury;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Krypton.Lights;
 using Runers.Objects.Spells;
 

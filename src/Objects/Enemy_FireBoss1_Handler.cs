@@ -2,7 +2,7 @@ using System;
 using Runers.ScreenSystem;
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FarseerPhysics.Dynamics;

@@ -6,8 +6,6 @@ using UberLibrary;
 using Runers.Utilities;
 using Krypton;
 using Krypton.Lights;
-using Krypton.Shadows;
-using Krypton.Utilities;
 using Microsoft.Xna.Framework.Audio;
 using Runers.Framework;
 using Runers.Objects.Spells;

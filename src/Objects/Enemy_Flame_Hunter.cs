@@ -4,7 +4,7 @@ using Runers.Utilities;
 using Microsoft.Xna.Framework;
 using Runers.ScreenSystem;
 using UberLibrary;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using FarseerPhysics.Dynamics;
 using Runers.Objects.Spells;
 using Microsoft.Xna.Framework.Graphics;

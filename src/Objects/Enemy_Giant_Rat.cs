@@ -10,12 +10,10 @@ using Microsoft.Xna.Framework.Media;
 using UberLibrary;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
-using Rune;
 using Runers;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.ScreenSystem;
-using Runers.StorageSystem;
 using Krypton;
 using Krypton.Lights;
 

@@ -1,7 +1,7 @@
 using System;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 
 using FarseerPhysics.Dynamics;

@@ -8,11 +8,8 @@ using FarseerPhysics.Common;
 using FarseerPhysics.Dynamics;
 using Krypton.Lights;
 using UberLibrary;
-using UberLibrary.uber_Graphics.uber_PEM.Parameter;
-using UberLibrary.uber_Graphics.uber_PEM.Zone;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
-using UberLibrary.uber_Sound;
 
 namespace Runers.Objects
 {

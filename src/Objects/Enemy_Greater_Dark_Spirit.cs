@@ -2,16 +2,12 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Media;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
-using Runers.States;
 using UberLibrary;
-using Runers.Objects.Bullets;
 using FarseerPhysics.Dynamics;
-using UberLibrary.uber_Math;
 using Runers.ScreenSystem;
 using Runers.Utilities;
 using Runers.Objects.Buffs;
 using Runers.Objects.Spells;
-using Runers.Objects.Pickups;
 using Krypton;
 using Krypton.Lights;
 

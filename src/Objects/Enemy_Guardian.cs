@@ -10,7 +10,7 @@ using Microsoft.Xna.Framework;
 using Runers.Objects.Spells;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using UberLibrary;
 using ProjectMercury.Emitters;
 using ProjectMercury;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UberLibrary;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Dynamics;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Runers.Utilities;

@@ -10,8 +10,6 @@ using Runers.Utilities;
 using UberLibrary;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Collision;
-using UberLibrary.uber_FarseerPhysics;
-using Runers.Utilities.Enums;
 using Runers.Objects.Buffs;
 
 using Runers.Objects.Spells;

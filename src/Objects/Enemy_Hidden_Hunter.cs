@@ -5,7 +5,7 @@ using Runers.Utilities;
 using System;
 using System.Collections.Generic;
 using UberLibrary;
-using UberLibrary.uber_Texture;
+using static UberLibrary.uber_Texture;
 
 namespace Runers.Objects
 {

@@ -8,7 +8,6 @@ using Runers.Objects;
 using Runers.Objects.Spells;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 using UberLibrary;
 

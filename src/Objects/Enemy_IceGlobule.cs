@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 
 using Runers.Utilities;
-using Runers.Utilities.BehaviorSpellOptions;
-using Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 using Runers.Objects.Spells;
 

@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework;
 using Runers.Objects;
 using Runers.Objects.Spells;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 using UberLibrary;
 

@@ -7,7 +7,7 @@ using Runers.Objects;
 using Runers.Objects.Spells;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 using UberLibrary;
 

@@ -3,9 +3,9 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Objects.Spells;
-using UberLibrary.uber_Texture;
+using static UberLibrary.uber_Texture;
 using Microsoft.Xna.Framework;
 
 namespace Runers.Objects

@@ -5,11 +5,9 @@ using Krypton;
 using System.Collections.Generic;
 using FarseerPhysics.Dynamics;
 using Runers.Utilities;
-using Runers.Ravishers;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 using Runers.Objects.Spells;
-using Runers.Objects.Combiners;
 
 namespace Runers.Objects
 {

@@ -3,8 +3,7 @@ using UberLibrary;
 using Krypton;
 using Krypton.Lights;
 using Runers.Utilities;
-using Runers.Ravishers;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 using Runers.Objects.Spells;
 

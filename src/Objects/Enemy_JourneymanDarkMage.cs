@@ -6,7 +6,7 @@ using Microsoft.Xna.Framework.Graphics;
 using UberLibrary;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 namespace Runers.Objects
 {

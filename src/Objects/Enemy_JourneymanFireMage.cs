@@ -1,7 +1,6 @@
 using Runers.ScreenSystem;
 using UberLibrary;
 using Microsoft.Xna.Framework;
-using UberLibrary.Logic;
 using Runers.Utilities;
 using Microsoft.Xna.Framework.Audio;
 using FarseerPhysics.Factories;

@@ -6,8 +6,8 @@ using FarseerPhysics.Factories;
 using ProjectMercury;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using UberLibrary.uber_Texture;
+using static Runers.Utilities.Enums;
+using static UberLibrary.uber_Texture;
 using Runers.Objects.Spells;
 
 namespace Runers.Objects {

@@ -7,7 +7,6 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Collision;
 using FarseerPhysics.Common;
 using FarseerPhysics.Factories;
-using FarseerPhysics.Controllers;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Dynamics.Joints;
 
@@ -16,7 +15,7 @@ using UberLibrary;
 using Runers.ScreenSystem;
 using Runers.Objects.Spells;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 namespace Runers.Objects
 {

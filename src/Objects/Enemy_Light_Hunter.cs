@@ -2,18 +2,13 @@ using Krypton.Lights;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using ProjectMercury;
-using Runers.Audio;
-using Runers.Events;
-using Runers.Graphics.Misc;
-using Runers.Graphics.Text;
 using Runers.Objects.Spells;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Lore;
+using static Runers.Utilities.Enums;
 using FarseerPhysics.Dynamics;
 using System.Collections.Generic;
-using UberLibrary.uber_Texture;
+using static UberLibrary.uber_Texture;
 
 namespace Runers.Objects
 {

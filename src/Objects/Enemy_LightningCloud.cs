@@ -11,7 +11,7 @@ using FarseerPhysics.Factories;
 using UberLibrary;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 namespace Runers.Objects
 {

@@ -6,7 +6,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using UberLibrary;
 using Runers.Objects;
 using Runers.Objects.Spells;
@@ -16,7 +16,6 @@ using FarseerPhysics.Factories;
 using FarseerPhysics.Dynamics.Joints;
 using FarseerPhysics;
 using Runers;
-using Runers.Objects.Events;
 using Runers.Objects.Buffs;
 using Krypton.Lights;
 

@@ -2,7 +2,7 @@ using Microsoft.Xna.Framework;
 using Runers.Objects.Buffs;
 using Runers.Objects.Spells;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 namespace Runers.Objects
 {

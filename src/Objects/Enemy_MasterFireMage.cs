@@ -1,18 +1,13 @@
 using Microsoft.Xna.Framework;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Dynamics;
-using TexturePackerLoader;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Utilities.Enums.Input;
+using static Runers.Utilities.Enums;
 using Runers.ScreenSystem;
-using Runers.ClientPackets;
-using Runers.ClientPackets.Enums;
 using Runers.Objects.Spells;
 
 using UberLibrary;
-using UberLibrary.uber_Ex;
 
 namespace Runers.Objects
 {

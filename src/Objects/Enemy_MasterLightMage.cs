@@ -5,7 +5,7 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 
 using Runers.ScreenSystem;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Utilities;
 using Runers.Objects.Spells;
 

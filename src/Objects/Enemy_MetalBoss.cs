@@ -13,7 +13,6 @@ using Runers.Utilities;
 using Runers.Objects.Spells;
 using Runers.Objects.Buffs;
 using UberLibrary;
-using UberLibrary.uber_Graphics.uber_PEM.Zone;
 
 namespace Runers.Objects
 {

@@ -2,7 +2,7 @@ using Microsoft.Xna.Framework;
 
 using Runers.Utilities;
 using Runers.Objects.Spells;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 using UberLibrary;
 

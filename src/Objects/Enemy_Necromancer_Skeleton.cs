@@ -1,7 +1,7 @@
 using Microsoft.Xna.Framework;
 using UberLibrary;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 using Runers.Objects.Spells;
 

@@ -13,9 +13,8 @@ using FarseerPhysics.Collision.Shapes;
 using Runers.Framework;
 using Krypton;
 using Microsoft.Xna.Framework.Graphics.PackedVector;
-using Runers.Managers;
 using Krypton.Lights;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 namespace Runers.Objects
 {

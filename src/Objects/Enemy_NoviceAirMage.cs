@@ -1,7 +1,7 @@
 using System;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Objects.Spells;
 using UberLibrary;
 using Microsoft.Xna.Framework;

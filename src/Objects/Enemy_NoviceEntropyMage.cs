@@ -3,8 +3,6 @@ using Runers.ScreenSystem;
 using Runers.Utilities;
 using Runers.Objects.Spells;
 using UberLibrary;
-using UberLibrary.uber_Drawing;
-using UberLibrary.uber_Statuses;
 using Microsoft.Xna.Framework;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Collision;

@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FarseerPhysics.SamplesFramework;
 using UberLibrary;
-using MomentumScreenTransitionsSample;
 
 using Runers.ScreenSystem;
 using Runers.Objects.Spells;

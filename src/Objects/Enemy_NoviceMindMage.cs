@@ -1,6 +1,5 @@
 using System;
 using Runers.Utilities;
-using Runers.Data;
 using Runers.ScreenSystem;
 using Runers.Objects.Spells;
 using UberLibrary;

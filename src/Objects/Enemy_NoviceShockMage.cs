@@ -6,10 +6,8 @@ using FarseerPhysics.Factories;
 using L = Logger;
 using Runers.ScreenSystem;
 using UberLibrary;
-using UberLibrary.Managers;
 using Krypton;
 using Krypton.Lights;
-using Runers.Network;
 using ProjectMercury;
 using Runers.Utilities;
 

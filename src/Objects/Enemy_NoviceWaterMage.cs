@@ -3,7 +3,7 @@ using Microsoft.Xna.Framework;
 using UberLibrary;
 using Runers.Utilities;
 using Runers.Objects;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Objects.Spells;
 
 namespace Runers.Objects

@@ -6,15 +6,11 @@ using Microsoft.Xna.Framework.Audio;
 
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 using FarseerPhysics;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using UberLibrary;
-using UberLibrary.Spatial;
-using UberLibrary.MathUtils;
-using UberLibrary.Logic.Utility;
 
 namespace Runers.Objects
 {

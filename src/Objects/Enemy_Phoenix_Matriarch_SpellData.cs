@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework.Audio;
 
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 using UberLibrary;
 

@@ -8,7 +8,7 @@ using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Factories;
 
 using UberLibrary;
-using UberLibrary.uber_Texture;
+using static UberLibrary.uber_Texture;
 
 using Runers.Objects.Spells;
 using Runers.Utilities;

@@ -7,7 +7,7 @@ using UberLibrary;
 using Runers.ScreenSystem;
 using Runers.Utilities;
 using Runers.Framework;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
  
 namespace Runers.Objects
 {

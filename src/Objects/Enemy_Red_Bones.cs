@@ -5,13 +5,9 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Graphics;
 
-using Runers.Screens;
 using Runers.Framework;
-using Runers.InputManagement;
-using Runers.Objects.Enums;
 using Runers.Utilities;
-using Runers.Networking;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using FarseerPhysics.Dynamics;
 using Runers.ScreenSystem;
 

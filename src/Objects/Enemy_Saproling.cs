@@ -4,14 +4,12 @@ using System.Linq;
 using Runers.ScreenSystem;
 using Runers.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using FarseerPhysics.Dynamics;
 using UberLibrary;
-using UberLibrary.Extensions;
-using UberLibrary.Visual;
 using Krypton;
 
 namespace Runers.Objects

@@ -7,18 +7,14 @@ using ProjectMercury;
 using ProjectMercury.Emitters;
 using ProjectMercury.Renderers;
 using ProjectMercury.Modifiers;
-using ProjectMercury.Modifiers.Interpolators;
 using Microsoft.Xna.Framework.Input;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Collision;
 using FarseerPhysics.Factories;
 using FarseerPhysics.DebugViews;
 using FarseerPhysics.Common;
-using FarseerPhysics.DebugViews.MetaData;
-using Runers.UtilityClasses;
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using Runers.ScreenSystem.PlayerScreens;
 using Runers.Objects.Spells;
 using Krypton.Lights;
 

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Runers.ScreenSystem;
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Microsoft.Xna.Framework.Audio;
 using UberLibrary;
 using Runers.Objects.Spells;

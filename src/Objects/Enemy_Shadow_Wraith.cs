@@ -8,11 +8,8 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using UberLibrary;
-using UberLibrary.Host;
 using Krypton.Lights;
-using WorldEngine;
 using Runers.Objects.Spells;
-using Runers.Objects.Bosses;
 
 namespace Runers.Objects
 {

@@ -4,7 +4,6 @@ using FarseerPhysics;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Dynamics.Joints;
-using FarseerPhysics.Controllers;
 using FarseerPhysics.Factories;
 
 using FarseerPhysics.SamplesFramework;
@@ -15,7 +14,7 @@ using Microsoft.Xna.Framework.Graphics;
 
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Objects.Spells;
 
 using UberLibrary;

@@ -9,10 +9,9 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 
 using Runers.ScreenSystem;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Utilities;
 using Runers.Objects.Spells;
-using Runers.Screens;
 
 using UberLibrary;
 using RunersInput = Runers.Model.Input;

@@ -6,8 +6,7 @@ using UberLibrary;
 using FarseerPhysics.Dynamics;
 
 using Runers.Utilities;
-using Runers.Utilities.ParticleEffects;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 
 using Runers.Objects.Spells;

@@ -5,7 +5,7 @@ namespace Runers.Objects
     using Runers.Objects.Spells;
     using Runers.ScreenSystem;
     using Runers.Utilities;
-    using Runers.Utilities.Enums;
+    using static Runers.Utilities.Enums;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
     using UberLibrary;

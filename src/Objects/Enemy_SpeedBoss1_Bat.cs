@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using UberLibrary;
-using UberLibrary.Extensions.ParticleSystem;
 using FarseerPhysics;
 using FarseerPhysics.SamplesFramework;
 using FarseerPhysics.Dynamics;
@@ -10,8 +9,6 @@ using FarseerPhysics.Common;
 using FarseerPhysics.Factories;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Algorithms.NamedPipes;
-using Runers.Utilities.Databasing;
 
 namespace Runers.Objects
 {

@@ -9,13 +9,9 @@ using ProjectMercury;
 using UberLibrary;
 using Runers.Utilities;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Utilities.Enums;
 using Microsoft.Xna.Framework.Input;
 using ProjectMercury.Emitters;
-using ProjectMercury.Particles;
-using ProjectMercury.Controllers;
 using ProjectMercury.Renderers;
-using ProjectMercury.Performance;
 using Microsoft.Xna.Framework.Media;
 using Microsoft.Xna.Framework.Audio;
 using FarseerPhysics.Common;
@@ -23,7 +19,6 @@ using FarseerPhysics.Factories;
 using Runers.Objects.Spells;
 using Krypton.Lights;
 using Runers.ScreenSystem;
-using Runers.Dungeon;
 
 namespace Runers.Objects
 {

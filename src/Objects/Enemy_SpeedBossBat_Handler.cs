@@ -5,10 +5,9 @@ using Runers.Utilities;
 using FarseerPhysics.Dynamics;
 using Runers.ScreenSystem;
 using UberLibrary;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using ProjectMercury.Emitters;
 using Runers.Objects.Spells;
-using Runers.Objects.Weapons;
 using ProjectMercury;
 
 namespace Runers.Objects

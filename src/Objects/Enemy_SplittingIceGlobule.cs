@@ -3,21 +3,17 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Storage;
-using FarseerPhysics.DebugView;
 using System.Xml.Serialization;
 using FarseerPhysics.Factories;
 using Runers.Utilities;
-using Runers.Screens;
 using Runers.ScreenSystem;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Common;
 using Runers.Objects.Spells;
 using UberLibrary;
-using UberLibrary.uber_Texture;
+using static UberLibrary.uber_Texture;
 using Runers.Objects.Buffs;
-using Runers.Objects.Spells.Slime;
 
 namespace Runers.Objects
 {

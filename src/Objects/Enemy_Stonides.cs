@@ -13,7 +13,7 @@ using Microsoft.Xna.Framework.Content;
 
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 using Runers;
 using Runers.Objects;

@@ -6,14 +6,12 @@ using Microsoft.Xna.Framework.Input;
 using Krypton.Lights;
 
 using UberLibrary;
-using UberLibrary.Extensions;
 
 using Runers;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Framework;
-using Runers.Framework.Input;
 using Runers.Objects;
 using Runers.Objects.Buffs;
 using Runers.Objects.Spells;

@@ -6,11 +6,8 @@ using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Common;
 using FarseerPhysics.Factories;
 using FarseerPhysics;
-using FarseerPhysics.Controllers;
 using Runers.Utilities;
 using Krypton.Lights;
-using Krypton.LightMaps;
-using Runers.Objects.Sequences;
 
 namespace Runers.Objects
 {

@@ -9,7 +9,6 @@ using Microsoft.Xna.Framework.Content;
 
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 using Runers;
 using Runers.Objects;
@@ -22,7 +21,6 @@ using FarseerPhysics.Common;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Collision;
-using FarseerPhysics.Controllers;
 
 using ProjectMercury;
 

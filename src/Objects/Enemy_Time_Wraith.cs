@@ -12,9 +12,8 @@ using ProjectMercury;
 using ProjectMercury.Emitters;
 using ProjectMercury.Modifiers;
 using ProjectMercury.Renderers;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Objects.Spells;
-using Runers.Objects.Combiners;
 using Krypton;
 using Krypton.Lights;
 

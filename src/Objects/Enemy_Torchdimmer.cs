@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Framework;
 using Runers.ScreenSystem;
-using Runers.UI;
 using Runers.Utilities;
 using Runers.Objects.Spells;
 using UberLibrary;

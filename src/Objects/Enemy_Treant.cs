@@ -4,7 +4,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using UberLibrary;
 using Runers.Objects;
 using Runers.Objects.Spells;
@@ -14,7 +14,6 @@ using FarseerPhysics.Factories;
 using FarseerPhysics.Dynamics.Joints;
 using FarseerPhysics;
 using Runers;
-using Runers.Objects.Events;
 using Runers.Objects.Buffs;
 using Krypton.Lights;
 

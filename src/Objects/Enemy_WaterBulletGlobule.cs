@@ -7,7 +7,6 @@ using Microsoft.Xna.Framework.Input.Touch;
 using UberLibrary;
 
 using Runers.ScreenSystem;
-using Runers.ScreenSystem.ScreenMenues;
 using Runers.Utilities;
 using Runers.Objects;
 using Runers.Objects.Spells;

@@ -6,7 +6,6 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
 using Runers.ScreenSystem;
 using UberLibrary;
-using UberLibrary.Managers;
 using Runers.Utilities;
 
 namespace Runers.Objects

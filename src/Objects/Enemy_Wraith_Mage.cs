@@ -2,9 +2,7 @@ using UberLibrary;
 using Microsoft.Xna.Framework.Input.Touch;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Objects.Hazards;
 using Runers.Objects.Spells;
-using Runers.Objects.Neutrals;
 
 namespace Runers.Objects
 {

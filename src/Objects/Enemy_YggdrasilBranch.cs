@@ -2,14 +2,12 @@ using System.Collections.Generic;
 using Runers.ScreenSystem;
 using Runers.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using FarseerPhysics.Dynamics;
 using UberLibrary;
-using UberLibrary.Extensions;
-using UberLibrary.Visual;
 
 namespace Runers.Objects
 {

@@ -7,7 +7,6 @@ using FarseerPhysics.Dynamics;
 using UberLibrary;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using UberLib.MediaEngineCore;
 using Runers.Framework;
 
 namespace Runers.Objects

@@ -8,14 +8,11 @@ using FarseerPhysics.Dynamics;
 using Krypton;
 using Krypton.Lights;
 
-using Runers.Levels;
 using Runers.Objects;
-using Runers.Events;
 using Runers.Objects.Spells;
 using Runers.Objects.Buffs;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Interface;
 
 namespace Runers.Objects
 {

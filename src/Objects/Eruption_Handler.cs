@@ -5,13 +5,11 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using UberLibrary;
 using Runers.Framework;
-using Runers.Input;
-using Runers.Objects.XPmods;
 using Runers.Objects.Spells;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Utilities.BossHandler;
+using static Runers.Utilities.Enums;
+using static Runers.Utilities.BossHandler;
 using Runers.Objects.Buffs;
 
 namespace Runers.Objects

@@ -3,7 +3,6 @@ using Runers.ScreenSystem;
 using UberLibrary;
 using Runers.Utilities;
 using Runers.Framework;
-using Runers.Input;
 
 namespace Runers.Objects
 {

@@ -9,9 +9,8 @@ using Microsoft.Xna.Framework.Graphics;
 using Runers.ScreenSystem;
 using Runers.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using UberLibrary;
-using UberLibrary.uber_Texture;
 
 namespace Runers.Objects
 {

@@ -2,7 +2,6 @@ using System;
 
 using Runers.Utilities;
 using Runers.Objects.Spells;
-using Runers.Sound;
 using Runers.ScreenSystem;
 
 using UberLibrary;

@@ -4,7 +4,7 @@ using Microsoft.Xna.Framework;
 using Runers.Objects.Spells;
 using Runers.Objects.Buffs;
 using Runers.ScreenSystem;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using UberLibrary;
 
 namespace Runers.Objects

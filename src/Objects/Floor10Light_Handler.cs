@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using FarseerPhysics.Dynamics;
 using Runers.Utilities;
 using Runers.Objects.Buffs;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 namespace Runers.Objects
 {

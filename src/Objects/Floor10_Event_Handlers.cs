@@ -1,8 +1,6 @@
 using System;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
-using Krypton.LightMaps;
-using isogame.Isogame;
 using Krypton;
 using Krypton.Lights;
 using Microsoft.Xna.Framework;

@@ -1,6 +1,6 @@
 using Runers.Objects.Buffs;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 namespace Runers.Objects
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Collections.Concurrent;
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
-using Runers.Utilities.ArrayHelpers;
 using FarseerPhysics;
 using FarseerPhysics.Dynamics;
 using UberLibrary;

@@ -1,23 +1,18 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
-using Dwarrowdelf;
 using Krypton;
 using Krypton.Lights;
 
 using UberLibrary;
-using UberLibrary.Connections;
 
 
 using Runers;
 using Runers.Utilities;
-using Runers.Utilities.AI;
 
-using Runers.Objects.Particle;
 using Runers.ScreenSystem;
 using Runers.Objects.Spells;
 
-using Dwarrowdelf.XnaTools.Debug;
 
 namespace Runers.Objects
 {

@@ -14,10 +14,8 @@ using ProjectMercury.Emitters;
 using FarseerPhysics;
 using FarseerPhysics.Collision;
 using FarseerPhysics.Common;
-using FarseerPhysics.Controllers;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
-using Runers.Utilities.Enums;
 using RuneAction = System.UInt32;
 
 namespace Runers.Objects {

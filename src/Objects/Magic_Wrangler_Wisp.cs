@@ -2,8 +2,6 @@ using Runers.ScreenSystem;
 using Runers.Utilities;
 using Runers.Objects;
 using UberLibrary;
-using UberLibrary.uber_Drawing;
-using UberLibrary.uber_Statuses;
 using Microsoft.Xna.Framework;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Collision;

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using UberLibrary.Physics;
+using static Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 using UberLibrary;
 

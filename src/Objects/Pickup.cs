@@ -1,16 +1,13 @@
 using System;
 using Microsoft.Xna.Framework;
 using FarseerPhysics.Dynamics;
-using Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 using FarseerPhysics.SamplesFramework;
 using Runers.Utilities;
 using FarseerPhysics.Dynamics.Contacts;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.ScreenSystem.GUI;
 using FarseerPhysics.Factories;
 using Microsoft.Xna.Framework.Content;
-using Awesomium.Core;
 using ProjectMercury;
 using ProjectMercury.Emitters;
 using ProjectMercury.Renderers;

@@ -16,9 +16,7 @@ using ProjectMercury.Emitters;
 using ProjectMercury.Renderers;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Objects.Spells;
-using Krypton.Shadows;
 using Microsoft.Xna.Framework.Audio;
-using Runers.GUI;
 using Runers.Objects.Buffs;
 
 namespace Runers.Objects

@@ -15,13 +15,12 @@ using ProjectMercury.Emitters;
 using FarseerPhysics;
 using FarseerPhysics.Collision;
 using FarseerPhysics.Common;
-using FarseerPhysics.Controllers;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Dynamics.Joints;
 using FarseerPhysics.Factories;
 using RuneAction = System.UInt32;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 namespace Runers.Objects {
    public class Portal_Protector_Pickup : EventHandlerPickup {

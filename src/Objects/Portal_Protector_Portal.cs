@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Media;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Runers.ScreenSystem;
-using Runers.CutsceneSystem;
 using Runers.Utilities;
 
 using FarseerPhysics.Dynamics;

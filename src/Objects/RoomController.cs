@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Utilities.PopLib;
 
 namespace Runers.Objects
 {

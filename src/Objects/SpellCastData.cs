@@ -2,7 +2,6 @@ using Runers.ScreenSystem;
 using System.Collections.Generic;
 
 using Microsoft.Xna.Framework;
-using InputHandler;
 
 namespace Runers.Objects
 {

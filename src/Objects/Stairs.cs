@@ -14,17 +14,9 @@ using Microsoft.Xna.Framework.Input;
 using UberLibrary;
 using System.Threading;
 
-using Microsoft.Xna.Framework.Net;
-using Microsoft.Xna.Framework.GamerServices;
-using Microsoft.Xna.Framework.Storage;
 using Microsoft.Xna.Framework.Media;
 
 
-using Stage_Namespace;
-using StageData_Namespace;
-using Stage3DData_Namespace;
-using Stage3DDataLoader_Namespace;
-using Runers.Utilities.Enums;
 
 
 namespace Runers.Objects

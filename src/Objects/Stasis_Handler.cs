@@ -6,15 +6,12 @@ using Microsoft.Xna.Framework.Media;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Runers.ScreenSystem;
-using Runers.CutsceneSystem;
 using Runers.Utilities;
 
 using UberLibrary;
 using Runers.Objects.Spells;
-using UberLibrary.MathLibrary;
 using Runers.Objects.Buffs;
 using Runers.Objects.Enemies;
-using Runers.Data;
 
 namespace Runers.Objects
 {

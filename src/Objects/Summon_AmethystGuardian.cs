@@ -15,7 +15,6 @@ using Runers;
 using Runers.Objects;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 using ProjectMercury.Emitters;
 using ProjectMercury;

@@ -13,7 +13,6 @@ using UberLibrary;
 using Runers;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects
 {

@@ -6,8 +6,7 @@ using FarseerPhysics.Factories;
 using FarseerPhysics.Dynamics.Contacts;
 
 using UberLibrary;
-using UberLibrary.uber_Texture;
-using UberParticles;
+using static UberLibrary.uber_Texture;
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;

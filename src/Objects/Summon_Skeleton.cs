@@ -4,7 +4,6 @@ using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
 using Runers.ScreenSystem;
-using UberLibrary.GameLogic;
 using Runers.Utilities;
 using Runers.Objects.Spells;
 

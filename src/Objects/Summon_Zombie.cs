@@ -1,9 +1,7 @@
-using Runers.Screens;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using ProjectMercury.Emitters;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.Objects;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
@@ -12,7 +10,6 @@ using FarseerPhysics.Collision;
 using Runers.ScreenSystem;
 using UberLibrary;
 using Microsoft.Xna.Framework.Audio;
-using KryptonLightning;
 using Runers.Objects.Buffs;
 using Krypton.Lights;
 

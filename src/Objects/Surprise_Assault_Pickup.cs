@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework;
 using Runers.ScreenSystem;
 using UberLibrary;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using FarseerPhysics.Dynamics;
 
 namespace Runers.Objects

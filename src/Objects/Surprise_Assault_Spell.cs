@@ -5,7 +5,6 @@ namespace Runers.Objects
     using Microsoft.Xna.Framework;
     using Runers.Objects.Spells;
     using Runers.Utilities;
-    using Runers.Utilities.Enums;
 
     internal class Surprise_Assault_Spell : Spell
     {

@@ -8,7 +8,6 @@ using FarseerPhysics.Factories;
 using FarseerPhysics.SamplesFramework;
 using UberLibrary;
 using Runers.Utilities;
-using Runers.Map;
 
 namespace Runers.Objects
 {

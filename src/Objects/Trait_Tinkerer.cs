@@ -5,8 +5,6 @@ using FarseerPhysics.Factories;
 using FarseerPhysics.Dynamics.Contacts;
 
 using UberLibrary;
-using UberLibrary.uber_Texture;
-using UberParticles;
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;

@@ -1,7 +1,4 @@
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Core;
-using Runers.Core.Enemies;
-using Runers.Core.GUI_Objects;
 using Runers.Utilities;
 using Runers.Objects;
 using Runers.Objects.Buffs;

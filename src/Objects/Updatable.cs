@@ -8,21 +8,18 @@ using Microsoft.Xna.Framework.Graphics;
 using FarseerPhysics.Dynamics;
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using UberLibrary;
-using UberLibrary.Graphics;
 using FarseerPhysics;
 using Runers.Objects.Spells;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.SamplesFramework;
-using Krypton.LightMaps;
 using Krypton.Lights;
 using FarseerPhysics.Common;
 using Krypton;
 using Runers.Objects.Buffs;
 using FarseerPhysics.Collision;
 using Runers.Objects;
-using Runers.Objects.LevelParts;
 using Microsoft.Xna.Framework.Input.Touch;
 
 namespace Runers.Objects

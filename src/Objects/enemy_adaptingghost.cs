@@ -7,7 +7,7 @@ using Runers.ScreenSystem;
 using Krypton.Lights;
 using UberLibrary;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 namespace Runers.Objects {
     /// <summary>

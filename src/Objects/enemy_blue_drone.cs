@@ -5,9 +5,7 @@ using FarseerPhysics.Collision.Shapes;
 using FarseerPhysics.Dynamics;
 using Runers.ScreenSystem;
 using Microsoft.Xna.Framework;
-using Runers.Utilities.MusicLord;
 using UberLibrary;
-using Runers.Buffs;
 using Runers.Objects.Spells;
 
 /// <summary>

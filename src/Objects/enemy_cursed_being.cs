@@ -10,7 +10,6 @@ using FarseerPhysics;
 using ProjectMercury;
 using ProjectMercury.Emitters;
 using ProjectMercury.Renderers;
-using UberLibrary.View_Effects;
 using Krypton.Lights;
 using Runers.Utilities;
 using Runers.Objects.Spells;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Xna.Framework;
 using UberLibrary;
-using UberLibrary.Extensions.ParticleSystem;
 using FarseerPhysics;
 using FarseerPhysics.SamplesFramework;
 using FarseerPhysics.Dynamics;
@@ -12,8 +11,6 @@ using FarseerPhysics.Common;
 using FarseerPhysics.Factories;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Algorithms.NamedPipes;
-using Runers.Utilities.Databasing;
 
 namespace Runers.Objects
 {

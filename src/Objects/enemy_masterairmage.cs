@@ -3,7 +3,6 @@ using FarseerPhysics.Factories;
 using FarseerPhysics.Collision.Shapes;
 using FarseerPhysics.Dynamics;
 using Runers.ScreenSystem;
-using Runers.Buffs;
 using UberLibrary;
 using Runers.Objects.Spells;
 using Microsoft.Xna.Framework;

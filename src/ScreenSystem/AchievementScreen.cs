@@ -12,7 +12,6 @@ using Runers.Objects;
 using Runers.Utilities;
 using ProjectMercury;
 using ProjectMercury.Renderers;
-using FarseerPhysics.DebugView;
 using UberLibrary;
 
 namespace Runers.ScreenSystem

@@ -10,11 +10,8 @@ using FarseerPhysics;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.SamplesFramework;
 using ProjectMercury.Renderers;
-using Runers.Map;
 using Krypton;
 using Krypton.Lights;
-using Krypton.Common;
-using Krypton.Samples;
 
 namespace Runers.ScreenSystem
 {

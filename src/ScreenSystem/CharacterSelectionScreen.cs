@@ -7,7 +7,6 @@ using Microsoft.Xna.Framework.Input;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Dynamics;
 using Runers.Objects;
-using Runers.Managers;
 using FarseerPhysics.SamplesFramework;
 using Runers.Utilities;
 

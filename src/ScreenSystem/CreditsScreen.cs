@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Runers.Framework;
 using Runers.Utilities;
 using UberLibrary;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 
 namespace Runers.ScreenSystem {

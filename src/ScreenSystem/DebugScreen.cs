@@ -14,7 +14,7 @@ using Microsoft.Xna.Framework.Media;
 using FarseerPhysics.SamplesFramework;
 using Runers.Objects;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using UberLibrary;
 
 namespace Runers.ScreenSystem

@@ -10,7 +10,6 @@ using UberLibrary;
 
 using Runers.Utilities;
 using Runers.Objects;
-using Runers.Objects.Player;
 
 namespace Runers.ScreenSystem
 {

@@ -8,7 +8,7 @@ using Runers.Objects;
 using Microsoft.Xna.Framework.Input;
 using FarseerPhysics.SamplesFramework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Microsoft.Xna.Framework.Audio;
 using Misc = UberLibrary.uber_Misc;
 namespace Runers.ScreenSystem

@@ -16,7 +16,7 @@ using Runers.Objects;
 using Runers.Objects.Spells;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 namespace Runers.ScreenSystem
 {

@@ -6,7 +6,7 @@ using FarseerPhysics.SamplesFramework;
 using UberLibrary;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 namespace Runers.ScreenSystem
 {

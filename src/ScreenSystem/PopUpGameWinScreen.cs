@@ -4,8 +4,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Runers.Framework;
 using Runers.Utilities;
 using UberLibrary;
-using UberLibrary.Particle2D;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 
 namespace Runers.ScreenSystem {

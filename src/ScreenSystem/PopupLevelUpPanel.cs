@@ -4,30 +4,24 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using ProjectMercury;
 using ProjectMercury.Emitters;
 using ProjectMercury.Renderers;
 using ProjectMercury.Modifiers;
-using ProjectMercury.Controllers;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Dynamics.Joints;
-using FarseerPhysics.DebugViewXNA;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Collision;
 using FarseerPhysics.Collision.Shapes;
-using FarseerPhysics.Controllers;
 using FarseerPhysics;
 using FarseerPhysics.SamplesFramework;
 using UberLibrary;
 using Runers.Objects;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Utilities.PopLib;
-using UberLibrary.Graphics;
+using static Runers.Utilities.Enums;
 
 
 namespace Runers.ScreenSystem

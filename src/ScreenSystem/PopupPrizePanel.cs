@@ -6,7 +6,6 @@ using UberLibrary;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using FarseerPhysics.DebugView;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework.Content;
@@ -18,16 +17,11 @@ using FarseerPhysics.Common;
 using ProjectMercury;
 using ProjectMercury.Renderers;
 using FarseerPhysics.Dynamics.Joints;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Media;
-using GalneLio;
 using Runers.ScreenSystem;
 using Runers.Objects;
 using Runers.Utilities;
 using FarseerPhysics.Dynamics.Contacts;
-using Runers.Spells;
-using System.Media;
-using KryptonEngine;
 
 namespace Runers.ScreenSystem
 {

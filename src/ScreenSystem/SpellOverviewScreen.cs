@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Xna.Framework;
 using FarseerPhysics.SamplesFramework;
-using Runers.Menus;
-using Runers.Services;
 using Runers.Utilities;
 using Runers;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Objects;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 namespace Runers.ScreenSystem
 {

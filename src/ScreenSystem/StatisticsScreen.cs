@@ -8,8 +8,7 @@ using FarseerPhysics.SamplesFramework;
 using FarseerPhysics.Dynamics.Joints;
 using UberLibrary;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Things;
+using static Runers.Utilities.Enums;
 
 namespace Runers.ScreenSystem
 {

@@ -13,7 +13,6 @@ using Runers.ScreenSystem;
 using Runers.Framework;
 using Runers.Utilities;
 using Runers.Objects;
-using Runers.Factories;
 
 
 namespace Runers.ScreenSystem

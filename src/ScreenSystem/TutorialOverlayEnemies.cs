@@ -8,10 +8,9 @@ using FarseerPhysics.SamplesFramework;
 using Krypton.Lights;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Objects;
 using Runers.Objects.Spells;
-using Runers.Services;
 
 
 

@@ -9,18 +9,12 @@ using Runers.Objects.Buffs;
 using UberLibrary;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Utilities.Masteries;
-using Runers.Objects.Items;
 using ProjectMercury;
 using ProjectMercury.Renderers;
 using ProjectMercury.Emitters;
 using ProjectMercury.Modifiers;
 using Krypton;
 using Krypton.Lights;
-using Krypton.Occluders;
-using Krypton.Primitives;
-using Runers.Objects.Items.ActiveItems;
 namespace Runers.ScreenSystem {
     /// <summary>
     /// Room lesson overlay with slides 0 to 7; the player is kept at full health every frame so

@@ -6,10 +6,9 @@ using Microsoft.Xna.Framework.Input;
 using FarseerPhysics.SamplesFramework;
 using Runers.Utilities;
 using UberLibrary;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Objects;
 using FarseerPhysics.Dynamics;
-using Runers.Utilities.Masteries;
 
 namespace Runers.ScreenSystem {
     /// <summary>

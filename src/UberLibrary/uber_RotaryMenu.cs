@@ -6,7 +6,7 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Graphics;
 
 using Runers;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 namespace UberLibrary
 {

@@ -10,7 +10,6 @@ using FarseerPhysics.Factories;
 using FarseerPhysics;
 using FarseerPhysics.Dynamics.Contacts;
 using Runers;
-using Runers.Base;
 using Runers.Utilities;
 using UberLibrary;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Runers.Objects;
-using Runers.Enums;
 
 namespace Runers.Utilities
 {

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UberLibrary;
-using uTank;
 
 namespace Runers.Utilities {
 	public class BehaviorSpellOptions {

@@ -1,5 +1,5 @@
 using FarseerPhysics.SamplesFramework;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
 using System.Xml.Serialization;
 

@@ -4,14 +4,6 @@ using System.Linq;
 using Runers.Objects;
 using Runers.ScreenSystem;
 using Microsoft.Xna.Framework;
-using Runers.Logic;
-using Runers.Sprites;
-using Runers.Abilities;
-using Runers.Effects;
-using Runers.Physics;
-using Runers.HUD;
-using Runers.Menus;
-using Runers.Status_Effects;
 
 namespace Runers.Utilities
 {

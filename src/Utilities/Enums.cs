@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using System;
 using System.Timers;
 using Runers;
-using Runers.Interface;
 
 namespace Runers.Utilities
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Runers.Objects;
 using Runers.Utilities;
-using Runers.SceneIndividuals;
-using Runers.Core;
 
 namespace Runers.Utilities
 {

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Text;
 using System.IO;
 using UberLibrary;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Objects;
 using Microsoft.Xna.Framework;
 using Runers.Utilities;

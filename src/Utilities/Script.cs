@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Runers.Screens;
 using Runers.ScreenSystem;
 using Microsoft.Xna.Framework;
 using Runers.Objects;
-using Runers.ScreenSystem.hud;
 
 namespace Runers.Utilities
 {

@@ -1,24 +1,14 @@
 namespace Runers.Utilities
 {
-    using Runers.Modes;
     using Runers.Objects;
-    using Runers.Objects.Bullets;
-    using Runers.Objects.Eskas;
     using Runers.Objects.Spells;
-    using Runers.GameSource;
-    using UberLibrary.Graphics;
-    using UberLibrary.Graphics.Primitives;
     using UberLibrary;
     using Microsoft.Xna.Framework;
     using Microsoft.Xna.Framework.Audio;
     using Microsoft.Xna.Framework.Content;
-    using Microsoft.Xna.Framework.GamerServices;
     using Microsoft.Xna.Framework.Graphics;
     using Microsoft.Xna.Framework.Input;
-    using Microsoft.Xna.Framework.Net;
-    using Microsoft.Xna.Framework.Storage;
     using Runers.Objects.Buffs;
-    using UberLibrary.Files;
 
     public partial class SpellBulletLibrary
     {

@@ -6,14 +6,8 @@ namespace Runers.Utilities
     using ProjectMercury.Emitters;
     using ProjectMercury.Modifiers;
     using Runers;
-    using Runers.Enums;
-    using Runers.GameManagers;
-    using Runers.InputOutput;
-    using Runers.MapObjects;
     using Runers.Objects;
     using Runers.Objects.Spells;
-    using Runers.SpriteEffects;
-    using Runers.SpriteEffects.AdvancedSprites;
     using System.Runtime.CompilerServices;
     using UberLibrary;
 

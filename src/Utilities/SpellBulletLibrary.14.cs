@@ -12,15 +12,9 @@ using ProjectMercury.Emitters;
 using ProjectMercury.Renderers;
 
 using Runers.Objects;
-using Runers.Objects.Overworlds;
 
 using Runers.Objects.Spells;
-using Runers.Objects.Statuses;
-using Runers.Objects.Debuffs;
 using Runers.Objects.Buffs;
-using Runers.Objects.Bullets;
-using Runers.UserInterface;
-using Runers.GameStates;
 
 namespace Runers.Utilities
 {

@@ -3,9 +3,6 @@ using System.Xml.Serialization;
 using Microsoft.Xna.Framework;
 using Runers.Objects;
 using Runers.Objects.Spells;
-using Runers.Bullets;
-using Runers.Components;
-using Components;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Audio;
 

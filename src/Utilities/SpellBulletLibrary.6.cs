@@ -2,11 +2,8 @@
 using Runers.Objects;
 using UberLibrary;
 using Microsoft.Xna.Framework;
-using Runers.Maps;
-using Runers.Managers;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Objects.Spells;
-using Runers.Objects.Bullets;
 #endregion
 
 namespace Runers.Utilities

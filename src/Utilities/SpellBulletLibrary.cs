@@ -2,17 +2,10 @@
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.DefenseObjects;
-using Runers.Enums;
-using Runers.ScreenManager;
-using Runers.SubClasses;
-using Runers.UnitLogic;
 using ProjectMercury;
-using Runers.ForegroundScreens;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
 using Krypton;
-using DebugViewXNA;
 using System.Windows.Forms;
 using Microsoft.Xna.Framework.Media;
 #endregion

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Xna.Framework;
-using Runers.Effects;
 using Runers.Objects.Buffs;
-using Runers.Utilities.Packs;
 using UberLibrary;
 
 namespace Runers.Utilities

@@ -4,7 +4,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Runers;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using UberLibrary;
 using System.Globalization;
 

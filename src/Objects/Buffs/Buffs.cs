@@ -4,7 +4,6 @@ using FarseerPhysics.Common;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Collision.Shapes;
-using FarseerPhysics.Common.PolygonManipulation;
 using Runers.Utilities;
 namespace Runers.Objects.Buffs
 {

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
-using Runers.Rendering;
 using Runers.Utilities;
 
 namespace Runers.Objects.Buffs

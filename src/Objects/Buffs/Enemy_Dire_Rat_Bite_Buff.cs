@@ -1,5 +1,4 @@
 using UberLibrary;
-using UberLibrary.Extensions.ParticleSystem;
 using FarseerPhysics;
 using FarseerPhysics.SamplesFramework;
 using FarseerPhysics.Dynamics;
@@ -7,8 +6,6 @@ using FarseerPhysics.Collision;
 using FarseerPhysics.Common;
 using FarseerPhysics.Factories;
 using Runers.Utilities;
-using Runers.Algorithms.NamedPipes;
-using Runers.Utilities.Databasing;
 
 namespace Runers.Objects.Buffs
 {

@@ -3,7 +3,6 @@ using Runers.Utilities;
 using UberLibrary;
 using FarseerPhysics.Dynamics;
 using Runers.Objects.Spells;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Buffs
 {

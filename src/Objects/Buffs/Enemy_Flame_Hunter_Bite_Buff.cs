@@ -1,8 +1,6 @@
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
-using Runers.Utilities.Details;
 
 namespace Runers.Objects.Buffs
 {

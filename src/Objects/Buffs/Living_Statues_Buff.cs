@@ -1,6 +1,6 @@
 using UberLibrary;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
 using Runers.ScreenSystem;
 

@@ -4,7 +4,7 @@ namespace Runers.Objects.Buffs
     using Microsoft.Xna.Framework.Graphics;
     using Runers.Objects;
     using Runers.Utilities;
-    using Runers.Utilities.Enums;
+    using static Runers.Utilities.Enums;
 
     internal class Race_Dwarf_Buff : Buff
     {

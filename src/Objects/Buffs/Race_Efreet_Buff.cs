@@ -2,7 +2,6 @@ namespace Runers.Objects.Buffs
 {
     using Runers.Objects;
     using Runers.Utilities;
-    using Runers.Utilities.Enums;
 
     internal class Race_Efreet_Buff : Buff
     {

@@ -3,7 +3,7 @@ namespace Runers.Objects.Buffs
     using Runers.Objects;
     using Runers.Objects.Spells;
     using Runers.Utilities;
-    using Runers.Utilities.Enums;
+    using static Runers.Utilities.Enums;
 
     internal class Race_Fairy_Buff : Buff
     {

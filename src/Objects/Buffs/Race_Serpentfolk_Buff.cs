@@ -3,12 +3,9 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Runers.Utilities.Sound;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using UberLibrary;
 using FarseerPhysics.Dynamics;
-using Runers.Objects.Events;
 using Krypton.Lights;
 
 namespace Runers.Objects.Buffs

@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using Runers.Objects;
-using Runers.Buffs;
 using Runers.Utilities;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Collision.Shapes;

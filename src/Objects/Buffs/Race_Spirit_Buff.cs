@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using UberLibrary.Logic;
 using FarseerPhysics.Dynamics;
 using UberLibrary;
 using Microsoft.Xna.Framework.Graphics;

@@ -1,4 +1,3 @@
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Buffs
 {

@@ -1,13 +1,11 @@
 using System.Text;
 using Runers.Objects;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using UberLibrary;
 using Runers.Objects.Spells;
 using FarseerPhysics.Dynamics;
 using Runers.ScreenSystem;
 using Microsoft.Xna.Framework;
-using UberLibrary.Drawables;
 using Microsoft.Xna.Framework.Graphics;
 using ProjectMercury.Renderers;
 

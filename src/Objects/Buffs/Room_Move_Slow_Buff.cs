@@ -1,7 +1,6 @@
 using UberLibrary;
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using Runers.ScreenSystem.MapRoom;
 using Runers.Objects;
 
 namespace Runers.Objects.Buffs

@@ -1,13 +1,10 @@
 using System.Collections.Concurrent;
-using Microsoft.Audio;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Runers.Screens;
 using UberLibrary;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.Objects.Spells;
 using Runers.ScreenSystem;
 

@@ -3,7 +3,6 @@ using Runers.Utilities;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using FarseerPhysics.Dynamics;
-using Puffin_Networking.Members;
 
 namespace Runers.Objects.Buffs
 {

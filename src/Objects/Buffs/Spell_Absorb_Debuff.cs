@@ -1,7 +1,6 @@
 using Runers.Objects.Spells;
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using Runers.Inputs;
 using UberLibrary;
 
 namespace Runers.Objects.Buffs

@@ -5,9 +5,7 @@ using Microsoft.Xna.Framework.Input;
 using Runers;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.Framework;
-using Runers.Framework.Input;
 
 using FarseerPhysics;
 using FarseerPhysics.Collision.Shapes;

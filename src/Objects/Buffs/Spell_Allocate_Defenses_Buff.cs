@@ -1,11 +1,9 @@
 using Runers.Utilities;
 using UberLibrary;
 using Runers.ScreenSystem;
-using Runers.ScreenSystem.PlayerScreens;
 using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Objects.Spells.SpellComputer;
 using ProjectMercury;
 using Runers.Objects;
 using Runers.Objects.Spells;

@@ -5,7 +5,6 @@ using ProjectMercury;
 using Runers.Objects.Spells;
 using Runers.Utilities;
 using Runers.Objects.Enemies;
-using Runers.Objects.Environments;
 using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects.Buffs

@@ -2,9 +2,7 @@ using Microsoft.Xna.Framework;
 using ProjectMercury;
 using ProjectMercury.Emitters;
 using Runers.ScreenSystem;
-using UberParticleEffectTools;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Utilities.Enums;
 using Runers.Objects.Spells;
 
 namespace Runers.Objects.Buffs

@@ -10,9 +10,7 @@ using Microsoft.Xna.Framework.Input;
 using Krypton.Lights;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.Objects.Spells;
-using Runers.Services;
 
 
 

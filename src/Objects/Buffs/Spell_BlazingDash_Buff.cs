@@ -1,5 +1,4 @@
 using Runers.Utilities;
-using Runers.Utilities.Containers;
 using Runers.Objects.Spells;
 
 namespace Runers.Objects.Buffs

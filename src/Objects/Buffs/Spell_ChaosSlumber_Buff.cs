@@ -1,5 +1,4 @@
 using UberLibrary;
-using UberLibrary.uber_Statuses;
 using Runers.ScreenSystem;
 using Runers.Objects.Spells;
 using Krypton;

@@ -1,11 +1,9 @@
 using Runers.Utilities;
-using Runers.Objects.Particles;
 using Microsoft.Xna.Framework.Media;
 using UberLibrary;
 using Runers.ScreenSystem;
 using Krypton.Lights;
 using Microsoft.Xna.Framework.Audio;
-using UberLibrary.Tools;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework;

@@ -1,4 +1,3 @@
-using Runers.Core;
 using Runers.Utilities;
 
 namespace Runers.Objects.Buffs

@@ -4,9 +4,7 @@ using System.Linq;
 using Runers.Utilities;
 using UberLibrary;
 using Microsoft.Xna.Framework;
-using Runers.Utilities.Enums;
-using Runers.DataStorage;
-using Runers.Objects.Entities;
+using static Runers.Utilities.Enums;
 
 namespace Runers.Objects.Buffs
 {

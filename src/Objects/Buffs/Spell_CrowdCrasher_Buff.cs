@@ -1,12 +1,7 @@
 using Microsoft.Xna.Framework;
 using FarseerPhysics.Dynamics;
-using Runers.Graphics.Renderers;
-using Runers.Graphics.Emitters;
 using Runers.Utilities;
-using Runers.Graphics;
-using Runers.Utilities.Enums;
 using FarseerPhysics.Dynamics.Contacts;
-using Runers.Graphics.Animations;
 
 namespace Runers.Objects.Buffs
 {

@@ -1,11 +1,9 @@
-using Runers.Inputs;
 using Runers.ScreenSystem;
 using FarseerPhysics.SamplesFramework;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
-using Runers.Weapons;
 using UberLibrary;
 using Krypton.Lights;
 

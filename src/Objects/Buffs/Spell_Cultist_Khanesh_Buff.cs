@@ -7,7 +7,6 @@ using ProjectMercury.Renderers;
 using FarseerPhysics.SamplesFramework;
 using Krypton.Lights;
 using Runers.ScreenSystem;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Buffs{
     /// <summary>

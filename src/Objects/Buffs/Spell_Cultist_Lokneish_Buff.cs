@@ -1,5 +1,4 @@
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Buffs
 {

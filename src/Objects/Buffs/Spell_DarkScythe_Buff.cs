@@ -1,13 +1,7 @@
 using UberLibrary;
 using Runers.Utilities;
-using Runers.Objects.Components;
 using Runers.Objects.Buffs;
-using Runers.Objects.Damage;
-using Runers.Objects.Damage.DamageData;
-using Runers.Utilities.Enums;
-using Runers.DataStorage;
 using Microsoft.Xna.Framework;
-using Runers.Objects.Entities;
 
 namespace Runers.Objects.Buffs
 {

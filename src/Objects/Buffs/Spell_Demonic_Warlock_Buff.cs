@@ -4,8 +4,6 @@ using UberLibrary;
 using Microsoft.Xna.Framework;
 using Runers.Objects;
 using FarseerPhysics.Factories;
-using Runers.Objects.Players;
-using Runers.Objects.Bullets;
 
 namespace Runers.Objects.Buffs
 {

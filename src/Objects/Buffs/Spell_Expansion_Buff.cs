@@ -1,5 +1,4 @@
 using Runers.Utilities;
-using Puffin_Networking.Members;
 
 namespace Runers.Objects.Buffs
 {

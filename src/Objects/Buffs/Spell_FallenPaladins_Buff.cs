@@ -1,13 +1,10 @@
 using UberLibrary;
-using UberLibrary.Extensions.ParticleSystem;
 using FarseerPhysics;
 using FarseerPhysics.SamplesFramework;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Collision;
 using FarseerPhysics.Common;
 using FarseerPhysics.Factories;
-using Runers.Algorithms.NamedPipes;
-using Runers.Utilities.Databasing;
 using Runers.Utilities;
 
 namespace Runers.Objects.Buffs

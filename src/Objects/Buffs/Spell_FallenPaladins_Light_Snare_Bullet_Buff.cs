@@ -6,15 +6,10 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Utilities.Data;
 using Runers.ScreenSystem;
 using Runers.Objects;
 using Runers.Objects.Buffs;
-using Runers.Objects.Statuses;
 using Runers.Objects.Spells;
-using Runers.Utilities.ParticleEffects;
-using Runers.Menu;
 
 
 

@@ -3,10 +3,8 @@
 using Microsoft.Xna.Framework;
 
 using UberLibrary;
-using UberLibrary.Cloning.Extensions;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 #endregion
 
 namespace Runers.Objects.Buffs

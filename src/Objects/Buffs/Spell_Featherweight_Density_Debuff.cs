@@ -3,7 +3,6 @@ using Runers.Objects.Spells;
 using Microsoft.Xna.Framework;
 
 using UberLibrary;
-using Puffin_Networking.Members;
 
 namespace Runers.Objects.Buffs
 {

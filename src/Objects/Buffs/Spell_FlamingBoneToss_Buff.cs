@@ -1,7 +1,5 @@
 using Krypton.Lights;
-using Krypton.Utilities;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Buffs
 {

@@ -4,9 +4,7 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Input;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using UberLibrary;
-using Runers.Handlers;
 using Runers.Objects.Spells;
 
 namespace Runers.Objects.Buffs

@@ -3,7 +3,6 @@ using FarseerPhysics.Dynamics;
 
 using UberLibrary;
 using Runers.Utilities;
-using Puffin_Networking.Members;
 
 namespace Runers.Objects.Buffs
 {

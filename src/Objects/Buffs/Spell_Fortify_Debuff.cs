@@ -1,10 +1,8 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Objects.Spells;
-using Runers.Utilities.Enums;
 using Runers.Utilities;
 using UberLibrary;
-using First_Game.Screens;
 
 namespace Runers.Objects.Buffs
 {

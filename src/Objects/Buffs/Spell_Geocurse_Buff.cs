@@ -1,4 +1,3 @@
-using Puffin_Networking.Members;
 
 namespace Runers.Objects.Buffs
 {

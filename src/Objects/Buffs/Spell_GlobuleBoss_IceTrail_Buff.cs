@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
@@ -9,9 +8,7 @@ using Microsoft.Xna.Framework.Media;
 using Runers.ScreenSystem;
 using Runers.Objects.Buffs;
 using Runers.Objects.Spells;
-using Runers.Utilities.Enums;
 using Runers.Utilities;
-using Runers.Objects.Buffs.Player_Race_Buffs;
 
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Collision;

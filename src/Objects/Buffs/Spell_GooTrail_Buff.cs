@@ -1,4 +1,3 @@
-using KryptonEngine.Entities;
 using Runers.Utilities;
 
 namespace Runers.Objects.Buffs

@@ -1,7 +1,6 @@
 using UberLibrary;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Dynamics;
-using Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Runers.Utilities;

@@ -1,12 +1,7 @@
 using Microsoft.Xna.Framework;
 using ProjectMercury;
 using ProjectMercury.Emitters;
-using ProjectMercury.Interpolators;
-using ProjectMercury.Interpolators.Colour;
-using ProjectMercury.Interpolators.Float;
-using ProjectMercury.Interpolators.Vector2;
 using ProjectMercury.Modifiers;
-using ProjectMercury.Modifiers.UniversalModifier;
 using Runers.Objects.Spells;
 using Runers.ScreenSystem;
 using Runers.Utilities;

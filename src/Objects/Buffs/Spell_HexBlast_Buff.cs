@@ -1,19 +1,15 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Audio;
-using Microsoft.Xna.Framework.Net;
-using Microsoft.Xna.Framework.Storage;
 using System.Xml.Serialization;
 
 using FarseerPhysics;
 using FarseerPhysics.DebugViews;
 using FarseerPhysics.Common;
 using FarseerPhysics.Common.Decomposition;
-using FarseerPhysics.Common.PolygonManipulation;
 using FarseerPhysics.Collision;
 using FarseerPhysics.Collision.Shapes;
 using FarseerPhysics.Dynamics;
@@ -22,11 +18,9 @@ using FarseerPhysics.Dynamics.Joints;
 using FarseerPhysics.Factories;
 using FarseerPhysics.SamplesFramework;
 
-using KryptonLibrary;
 
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.Objects.Spells;
 
 namespace Runers.Objects.Buffs

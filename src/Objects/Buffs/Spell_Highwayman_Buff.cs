@@ -1,9 +1,7 @@
 using Runers.Objects.Buffs;
-using Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using ProjectMercury;
-using UberParticleEffectTools;
 using ProjectMercury.Emitters;
 using Runers.ScreenSystem;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Xna.Framework;
 using UberLibrary;
-using UberLibrary.Extensions;
 using Runers.Utilities;
 
 namespace Runers.Objects.Buffs

@@ -1,6 +1,5 @@
 using FarseerPhysics.Dynamics.Contacts;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Buffs
 {

@@ -1,11 +1,6 @@
 using UberLibrary;
 using Runers.Utilities;
-using Runers.Objects.Components;
 using Runers.Objects.Buffs;
-using Runers.Objects.Damage;
-using Runers.Objects.Damage.DamageData;
-using Runers.Utilities.Enums;
-using Runers.DataStorage;
 
 namespace Runers.Objects.Buffs
 {

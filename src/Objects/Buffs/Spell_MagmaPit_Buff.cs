@@ -1,9 +1,7 @@
 using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework.Content;
 using Runers.Utilities;
-using Runers.Patterns;
 using ProjectMercury;
-using Runers.Screensystem;
 using Runers.Objects;
 
 using Microsoft.Xna.Framework;
@@ -11,7 +9,6 @@ using Microsoft.Xna.Framework;
 using UberLibrary;
 
 using Runers.Objects.Spells;
-using Runers.Player;
 using Runers.Objects.Enemies;
 
 namespace Runers.Objects.Buffs

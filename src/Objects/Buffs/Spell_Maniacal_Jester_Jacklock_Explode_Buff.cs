@@ -15,8 +15,6 @@ using ProjectMercury;
 using ProjectMercury.Emitters;
 using ProjectMercury.Modifiers;
 using ProjectMercury.Renderers;
-using Runers.Utilities.CombinerFunctions;
-using UberLibrary.Manager;
 
 namespace Runers.Objects.Buffs
 {

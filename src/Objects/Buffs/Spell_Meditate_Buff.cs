@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using Runers.Objects.Spells;
-using Runers.Utilities.Enums;
 using Runers.Utilities;
 
 namespace Runers.Objects.Buffs

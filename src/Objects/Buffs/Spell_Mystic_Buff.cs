@@ -3,8 +3,6 @@ using UberLibrary;
 using Microsoft.Xna.Framework;
 using Runers.Objects;
 using FarseerPhysics.Factories;
-using Runers.Objects.Players;
-using Runers.Objects.Bullets;
 using Microsoft.Xna.Framework.Graphics;
 using Krypton.Lights;
 

@@ -9,9 +9,7 @@ using UberLibrary;
 namespace Runers.Objects.Buffs
 {
     using ST = System.TimeSpan;
-    using Runers.User_Rune_System;
     using Runers.Objects.Buffs;
-    using UberLibrary.Managers;
     using Runers.Utilities;
 
     /// <summary>

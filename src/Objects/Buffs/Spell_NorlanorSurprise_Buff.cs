@@ -1,11 +1,7 @@
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using Microsoft.Xna.Framework;
-using Runers.Graphics;
-using Runers.Graphics.Animations;
-using Runers.Graphics.Renderers;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Buffs
 {

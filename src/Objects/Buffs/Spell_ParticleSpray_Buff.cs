@@ -6,8 +6,6 @@ using FarseerPhysics.SamplesFramework;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Net;
-using Runers.Screens;
 using Runers.Objects;
 using UberLibrary;
 using Runers.ScreenSystem;

@@ -15,7 +15,6 @@ using ProjectMercury;
 using ProjectMercury.Emitters;
 using ProjectMercury.Modifiers;
 using ProjectMercury.Renderers;
-using Runers.Utilities.CombinerFunctions;
 
 namespace Runers.Objects.Buffs
 {

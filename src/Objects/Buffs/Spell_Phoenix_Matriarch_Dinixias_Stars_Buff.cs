@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework;
 using Runers.Utilities;
 using UberLibrary;
 using FarseerPhysics.Dynamics;
-using Runers.Utilities.Enums;
 namespace Runers.Objects.Buffs
 {
     /// <summary>

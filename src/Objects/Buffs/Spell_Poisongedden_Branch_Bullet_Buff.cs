@@ -3,8 +3,6 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Net;
-using Microsoft.Xna.Framework.Storage;
 using ProjectMercury;
 using ProjectMercury.Emitters;
 using ProjectMercury.Modifiers;
@@ -12,19 +10,15 @@ using ProjectMercury.Renderers;
 using Microsoft.Xna.Framework.Input.Touch;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using FarseerPhysics;
 using FarseerPhysics.Collision;
 using FarseerPhysics.Common;
 using FarseerPhysics.Common.Decomposition;
-using FarseerPhysics.Controllers;
 using FarseerPhysics.Collision.Shapes;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Dynamics.Joints;
-using FarseerPhysics.Dynamics.Handlers;
 using FarseerPhysics.Factories;
-using FarseerPhysics.SpriteBatchMatrixExtention;
 using UberLibrary;
 
 namespace Runers.Objects.Buffs

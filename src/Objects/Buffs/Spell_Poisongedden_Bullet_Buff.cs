@@ -1,9 +1,7 @@
 using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework.Content;
 using Runers.Utilities;
-using Runers.Patterns;
 using ProjectMercury;
-using Runers.Screensystem;
 using Runers.Objects;
 
 using Microsoft.Xna.Framework;

@@ -2,9 +2,7 @@ using System;
 using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework.Content;
 using Runers.Utilities;
-using Runers.Patterns;
 using ProjectMercury;
-using Runers.Screensystem;
 using Runers.Objects;
 
 using Microsoft.Xna.Framework;
@@ -12,7 +10,6 @@ using Microsoft.Xna.Framework;
 using UberLibrary;
 
 using Runers.Objects.Spells;
-using Runers.Player;
 using Runers.Objects.Enemies;
 
 namespace Runers.Objects.Buffs

@@ -2,11 +2,9 @@ using Microsoft.Xna.Framework;
 
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Databases;
 using Runers.Objects.Spells;
 using Runers.Objects.Buffs;
 using Runers.Objects;
-using Runers.Utilities.Enums;
 
 using Runers;
 

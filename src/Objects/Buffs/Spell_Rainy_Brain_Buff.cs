@@ -4,7 +4,6 @@ using Runers.Utilities;
 using Runers.Objects.Spells;
 
 using UberLibrary;
-using Puffin_Networking.Members;
 
 namespace Runers.Objects.Buffs
 {

@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using UberLibrary;
 using Runers.Objects.Spells;
 

@@ -2,10 +2,8 @@ using Microsoft.Xna.Framework;
 using ProjectMercury;
 using ProjectMercury.Emitters;
 using Runers.ScreenSystem;
-using UberParticleEffectTools;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Objects.Spells;
-using Runers.Utilities.Enums;
 using Runers.Utilities;
 
 namespace Runers.Objects.Buffs

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Graphics;
 using UberLibrary;
 using Runers.Utilities;
-using Runers.Static;
 using Runers.Objects;
 using Runers.Objects.Spells;
 

@@ -6,7 +6,6 @@ using FarseerPhysics.SamplesFramework;
 using Runers.Utilities;
 using Runers.Objects.Spells;
 using Runers.Objects.Enemies;
-using Runers.Objects.Environments;
 
 namespace Runers.Objects.Buffs
 {

@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.Objects;
 using Runers.Objects.Spells;
 using FarseerPhysics.Dynamics;

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
-using Runers.Utilities.Enums;
 using Runers.Utilities;
 using Runers.Objects.Spells;
 using Runers.ScreenSystem;

@@ -1,6 +1,5 @@
 using Runers.ScreenSystem;
 
-using FarseerPhysics.DebugView;
 using FarseerPhysics.Factories;
 using Runers.Objects;
 using Runers.Utilities;

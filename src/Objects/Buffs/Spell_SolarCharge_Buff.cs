@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using UberLibrary;
 using Runers.Utilities;
-using Runers.Static;
 
 namespace Runers.Objects.Buffs
 {

@@ -1,16 +1,10 @@
 using Runers.Utilities;
-using Runers.Screens;
 using Microsoft.Xna.Framework;
-using Runers.Utilities.Containers;
-using Runers.Utilities.Enums;
 using Runers.Objects.Spells;
-using Runers.Objects.EnviromentObjects;
 using Krypton.Lights;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
-using UtilityLibrary;
 using UberLibrary;
-using Runers.Objects.Stored_Effects;
 using FarseerPhysics.Dynamics.Joints;
 using FarseerPhysics.Factories;
 

@@ -1,5 +1,4 @@
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
 using Runers.Objects.Spells;
 using FarseerPhysics.Dynamics;
@@ -7,7 +6,6 @@ using Runers.ScreenSystem;
 using Microsoft.Xna.Framework.Input;
 using ProjectMercury.Renderers;
 using UberLibrary;
-using UberLibrary.Drawables;
 using Microsoft.Xna.Framework.Graphics;
 
 namespace Runers.Objects.Buffs

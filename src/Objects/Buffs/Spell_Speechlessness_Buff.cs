@@ -1,5 +1,4 @@
 using Runers.Utilities;
-using Runers.Utilities.Containers;
 
 namespace Runers.Objects.Buffs
 {

@@ -2,12 +2,10 @@ using Microsoft.Xna.Framework;
 using ProjectMercury;
 using ProjectMercury.Emitters;
 using Runers.ScreenSystem;
-using UberParticleEffectTools;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Objects.Spells;
 using FarseerPhysics.Dynamics;
 using UberLibrary;
-using Runers.Utilities.Enums;
 using Runers.Utilities;
 
 namespace Runers.Objects.Buffs

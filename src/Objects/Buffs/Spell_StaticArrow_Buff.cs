@@ -1,5 +1,4 @@
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
 using Runers.Objects.Spells;
 

@@ -1,5 +1,4 @@
 using Runers.Objects.Spells;
-using Runers.Utilities.Enums;
 using Runers.Utilities;
 
 namespace Runers.Objects.Buffs

@@ -1,5 +1,4 @@
 using Runers.Objects.Buffs;
-using Runers.Utilities.Enums;
 using Runers.Utilities;
 
 namespace Runers.Objects.Buffs

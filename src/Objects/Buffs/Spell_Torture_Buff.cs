@@ -1,5 +1,4 @@
 using Runers.Objects;
-using Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Utilities;
@@ -9,7 +8,6 @@ using ProjectMercury;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
 using Microsoft.Xna.Framework.Graphics.PackedVector;
-using KryptonLightning;
 using Runers.ScreenSystem;
 using Runers.Objects.Spells;
 

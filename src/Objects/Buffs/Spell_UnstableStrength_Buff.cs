@@ -3,7 +3,7 @@ using Microsoft.Xna.Framework;
 using Runers.ScreenSystem;
 using Krypton;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using UberLibrary;
 
 namespace Runers.Objects.Buffs

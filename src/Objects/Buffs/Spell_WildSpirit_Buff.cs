@@ -3,8 +3,6 @@ using Microsoft.Xna.Framework;
 using UberLibrary;
 using Runers.Utilities;
 using Runers.Objects.Spells;
-using Runers.Utilities.Containers;
-using Runers.Utilities.Enums;
 using Runers.Objects;
 
 namespace Runers.Objects.Buffs

@@ -5,7 +5,7 @@ using UberLibrary;
 using Runers.Utilities;
 using Runers.ScreenSystem;
 using Microsoft.Xna.Framework;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 namespace Runers.Objects.Buffs
 {

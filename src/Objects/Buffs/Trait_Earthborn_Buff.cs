@@ -5,7 +5,6 @@ using UberLibrary;
 using Runers.Utilities;
 using Runers.ScreenSystem;
 using Microsoft.Xna.Framework;
-using Runers.Utilities.Enums;
 using Runers.Objects.Spells;
 
 namespace Runers.Objects.Buffs

@@ -3,12 +3,10 @@
 using Krypton.Lights;
 
 using UberLibrary;
-using UberLibrary.Cloning.Extensions;
 
 using Runers.ScreenSystem;
 using Runers.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 #endregion
 
 namespace Runers.Objects.Buffs

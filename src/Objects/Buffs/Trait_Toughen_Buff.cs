@@ -4,7 +4,6 @@ using Runers.ScreenSystem;
 using Runers.Utilities;
 using UberLibrary;
 using Runers.Objects.Spells;
-using UberLibrary.SpriteAnimaitons;
 using System.Xml.Serialization;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Factories;

@@ -1,8 +1,5 @@
-using Runers.Utilities.Enums;
-using Runers.Framework.GrandDispatcher.Generics;
 using Runers.Objects.Spells;
 using Runers.Utilities;
-using Runers.Utilities.DotData;
 using Runers.Framework;
 using UberLibrary;
 using Runers.ScreenSystem;

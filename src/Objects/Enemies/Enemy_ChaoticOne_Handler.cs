@@ -4,8 +4,6 @@ using FarseerPhysics.Dynamics;
 
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.AI.ChaoticOne;
-using Runers.Objects.Environments;
 using Runers.Objects.Spells;
 using FarseerPhysics.SamplesFramework;
 using UberLibrary;

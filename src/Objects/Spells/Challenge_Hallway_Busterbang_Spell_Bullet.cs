@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using FarseerPhysics.Dynamics;
 using Krypton.Lights;
 using Runers.ScreenSystem;
-using Runers.Spells;
 using Runers.Utilities;
 
 namespace Runers.Objects.Spells

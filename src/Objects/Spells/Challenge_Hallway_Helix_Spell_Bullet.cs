@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Audio;
 using Krypton;
 using Krypton.Lights;
 using FarseerPhysics.Collision;
@@ -11,12 +10,10 @@ using FarseerPhysics.Dynamics.Contacts;
 using Microsoft.Xna.Framework.Media;
 using ProjectMercury.Emitters;
 using UberLibrary;
-using Runers.Graphics;
 using Microsoft.Xna.Framework.Graphics;
 using ProjectMercury;
 using ProjectMercury.Renderers;
 using Microsoft.Xna.Framework.Input;
-using Runers.Utilities.CollisionDampers;
 using FarseerPhysics.Common;
 namespace Runers.Objects.Spells
 {

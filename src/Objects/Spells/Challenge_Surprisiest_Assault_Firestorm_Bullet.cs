@@ -1,15 +1,12 @@
 using Runers.Utilities;
 using Runers.Framework;
 using Runers.ScreenSystem;
-using Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using FarseerPhysics.Dynamics;
 using Krypton.Lights;
 using UberLibrary;
-using UberLibrary.Extensions;
-using UberLibrary.Visual;
 using FarseerPhysics.Dynamics.Contacts;
 
 namespace Runers.Objects.Spells

@@ -8,11 +8,8 @@ using Microsoft.Xna.Framework;
 using Runers.ScreenSystem;
 using Runers.Framework;
 using UberLibrary;
-using ProjectMercury.Particles;
-using AnimatedText_lib;
 using ProjectMercury.Renderers;
 using ProjectMercury;
-using Runers.UI;
 
 
 namespace Runers.Objects.Spells

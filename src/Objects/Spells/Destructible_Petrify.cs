@@ -1,12 +1,10 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Utilities.Enums;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Collision.Shapes;
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using Runers.GamerServices;
 using UberLibrary;
 
 namespace Runers.Objects.Spells

@@ -3,12 +3,10 @@ using Microsoft.Xna.Framework.Graphics;
 using FarseerPhysics.Dynamics;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 using Runers.Objects.Buffs;
 
 using UberLibrary;
-using UberLibrary.uber_Ex;
 
 namespace Runers.Objects.Spells
 {

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.ScreenSystem;
-using Runers.Utilities.Enums;
 using Runers.Objects.Buffs;
 
 using Vector2 = Microsoft.Xna.Framework.Vector2;

@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
-using MicroLibrary;
 using Krypton;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;

@@ -9,7 +9,6 @@ using Krypton.Lights;
 using ProjectMercury;
 using Runers.Objects;
 using Runers.Objects.Buffs;
-using Runers.Objects.Keycards;
 using Runers.ScreenSystem;
 using Runers.Utilities;
 using KryptonParticleEngine = ProjectMercury.Renderers.SpriteBatchRenderer;

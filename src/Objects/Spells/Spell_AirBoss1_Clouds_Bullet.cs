@@ -8,7 +8,6 @@ using UberLibrary;
 using Runers.ScreenSystem;
 using Krypton;
 using Krypton.Lights;
-using Krypton.Shadows;
 
 using FarseerPhysics;
 using FarseerPhysics.Common;
@@ -16,7 +15,6 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Collision.Shapes;
 using FarseerPhysics.Common.Decomposition;
 using FarseerPhysics.Collision;
-using FarseerPhysics.Common.ConvexHull;
 
 using Runers.Objects.Buffs;
 

@@ -8,9 +8,7 @@ using Krypton.Lights;
 using Runers;
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using Runers.Utilities.Enums;
 using Runers.Framework;
-using Runers.Framework.Input;
 using Runers.Objects.Buffs;
 using Runers.Objects.Spells;
 

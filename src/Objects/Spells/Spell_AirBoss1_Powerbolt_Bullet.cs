@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Runers.Utilities;
 using Runers.Framework;
 using Runers.ScreenSystem;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
@@ -11,8 +11,6 @@ using FarseerPhysics.Factories;
 using Krypton;
 using Krypton.Lights;
 using UberLibrary;
-using UberLibrary.Extensions;
-using UberLibrary.Visual;
 
 namespace Runers.Objects.Spells
 {

@@ -4,7 +4,6 @@ using ProjectMercury.Emitters;
 
 using Runers.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.Objects.Buffs;
 
 using UberLibrary;

@@ -4,13 +4,8 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Graphics;
 using FarseerPhysics.Dynamics;
 
-using Runers.Screens;
 using Runers.Framework;
-using Runers.InputManagement;
-using Runers.Objects.Enums;
 using Runers.Utilities;
-using Runers.Networking;
-using Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 using FarseerPhysics.Factories;
 

@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
 using UberLibrary;
-using UberLibrary.uber_Texture;
 
 namespace Runers.Objects.Spells
 {

@@ -5,7 +5,6 @@ using ProjectMercury.Emitters;
 
 using Runers.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 using UberLibrary;
 

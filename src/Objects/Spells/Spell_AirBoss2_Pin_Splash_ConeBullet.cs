@@ -2,7 +2,7 @@ using Microsoft.Xna.Framework;
 using UberLibrary;
 using Runers.Objects.Buffs;
 using FarseerPhysics.Common;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Dynamics;
 using Runers.Utilities;

@@ -4,7 +4,6 @@ using ProjectMercury.Emitters;
 
 using Runers.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Spells
 {

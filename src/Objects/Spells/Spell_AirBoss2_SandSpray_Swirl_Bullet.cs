@@ -10,7 +10,6 @@ using UberLibrary;
 using Runers.ScreenSystem;
 using Krypton;
 using Krypton.Lights;
-using Krypton.Shadows;
 
 using FarseerPhysics;
 using FarseerPhysics.Common;
@@ -18,7 +17,6 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Collision.Shapes;
 using FarseerPhysics.Common.Decomposition;
 using FarseerPhysics.Collision;
-using FarseerPhysics.Common.ConvexHull;
 
 using ProjectMercury.Emitters;
 

@@ -1,7 +1,6 @@
 using Runers.Utilities;
 using Microsoft.Xna.Framework;
 using Runers.ScreenSystem;
-using Runers.Data;
 
 namespace Runers.Objects.Spells
 {

@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework;
 using FarseerPhysics.Factories;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 using Runers.Objects.Spells;
 using FarseerPhysics.SamplesFramework;

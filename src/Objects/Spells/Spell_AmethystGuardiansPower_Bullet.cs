@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using Runers.Data;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
 using Runers.Objects.Spells;

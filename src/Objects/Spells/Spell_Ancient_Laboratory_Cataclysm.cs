@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 
-using Runers.Utilities.Enums;
 using Runers.Utilities;
 using Runers.ScreenSystem;
 

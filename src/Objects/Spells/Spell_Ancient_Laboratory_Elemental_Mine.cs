@@ -6,7 +6,6 @@ using FarseerPhysics.SamplesFramework;
 using Runers.Objects.Buffs;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Spells
 {

@@ -1,10 +1,8 @@
 using UberLibrary;
 using Runers.Utilities;
-using Runers.Utilities.Map_Rooms;
 using Microsoft.Xna.Framework;
 using FarseerPhysics.Collision;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Utilities.SEM;
 using Runers.ScreenSystem;
 using FarseerPhysics.SamplesFramework;
 

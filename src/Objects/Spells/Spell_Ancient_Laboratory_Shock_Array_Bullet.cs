@@ -17,9 +17,7 @@ using ProjectMercury.Emitters;
 using ProjectMercury.Modifiers;
 using ProjectMercury.Renderers;
 using Runers.Objects.Buffs;
-using Runers.Utilities.CombinerFunctions;
 using Krypton.Lights;
-using Krypton.Shadows;
 
 namespace Runers.Objects.Spells
 {

@@ -9,7 +9,6 @@ using Runers.ScreenSystem;
 using Microsoft.Xna.Framework.Content;
 using Runers.Utilities;
 using UberLibrary;
-using Runers.InterfaceElements;
 using ProjectMercury.Renderers;
 
 namespace Runers.Objects.Spells

@@ -7,13 +7,11 @@ using FarseerPhysics.Factories;
 using FarseerPhysics.Dynamics;
 using Krypton;
 using Krypton.Lights;
-using Krypton.Additional_Shapes;
 using UberLibrary;
 using FarseerPhysics.Common.Decomposition;
 using FarseerPhysics.Collision.Shapes;
 using FarseerPhysics.Common;
 using Microsoft.Xna.Framework.Input;
-using Runers.Inputs;
 using Runers.ScreenSystem;
 
 

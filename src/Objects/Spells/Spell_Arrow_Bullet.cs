@@ -2,7 +2,6 @@ using Runers.Utilities;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using Microsoft.Xna.Framework;
-using Runers.Utilities.Enums;
 using Microsoft.Xna.Framework.Graphics;
 using Krypton.Lights;
 using UberLibrary;

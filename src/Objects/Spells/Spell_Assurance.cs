@@ -2,7 +2,6 @@ using Runers.ScreenSystem;
 using Runers.Objects;
 using Runers.Utilities;
 using UberLibrary;
-using UberLibrary.uber_Statuses;
 using Microsoft.Xna.Framework;
 using FarseerPhysics.Dynamics;
 

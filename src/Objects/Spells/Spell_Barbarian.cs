@@ -1,9 +1,7 @@
 using Runers.ScreenSystem;
 using Microsoft.Xna.Framework;
-using Runers.Utilities.Backendable_Data_Fields;
 using ProjectMercury.Renderers;
 using UberLibrary;
-using UberLibrary.Drawables;
 using Microsoft.Xna.Framework.Graphics;
 
 namespace Runers.Objects.Spells

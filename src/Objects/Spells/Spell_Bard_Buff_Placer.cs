@@ -14,7 +14,6 @@ using Runers.Objects;
 using ProjectMercury.Emitters;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 using FarseerPhysics;
 using FarseerPhysics.Dynamics;

@@ -12,10 +12,7 @@ using FarseerPhysics.Factories;
 using UberLibrary;
 
 using Runers.Objects.Buffs;
-using Runers.Objects.Challenges;
 using Runers.Utilities;
-using Runers.Utilities.Ai;
-using Runers.Objects.Decoration;
 
 namespace Runers.Objects.Spells
 {

@@ -10,8 +10,6 @@ using Runers.ScreenSystem;
 using Runers.Utilities;
 using Krypton.Lights;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.IO;
-using Runers.Utilities.Enums;
 using UberLibrary;
 
 namespace Runers.Objects.Spells

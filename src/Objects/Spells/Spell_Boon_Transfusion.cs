@@ -7,7 +7,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using Runers.Data;
 
 namespace Runers.Objects.Spells
 {

@@ -4,7 +4,7 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.SamplesFramework;
 using FarseerPhysics.Factories;

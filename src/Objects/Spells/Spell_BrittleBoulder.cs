@@ -6,7 +6,6 @@ namespace Runers.Objects.Spells
     using Runers.Objects;
     using Runers.Objects.Buffs;
     using Runers.Utilities;
-    using Runers.Utilities.Enums;
 
     internal class Spell_BrittleBoulder : Spell
     {

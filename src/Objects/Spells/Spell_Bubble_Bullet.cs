@@ -13,11 +13,6 @@ using Runers.ScreenSystem;
 using Runers.Utilities;
 using Runers.Objects.Buffs;
 using Runers.Objects;
-using Runers.Utilities.Enums;
-using UberLibrary.MathLib.ArithmeticParser;
-using Comora;
-using Runers.Inventory.Items.ItemDefinitions;
-using Runers.Inventory.Items;
 
 namespace Runers.Objects.Spells
 {

@@ -3,16 +3,13 @@ using Microsoft.Xna.Framework;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Dynamics.Contacts;
 using Runers.ScreenSystem;
-using Runers.Weapons;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Inputs;
 using Runers.Utilities;
 using FarseerPhysics.SamplesFramework;
 using UberLibrary;
 using Krypton;
 using Krypton.Lights;
 using Microsoft.Xna.Framework.Input;
-using Krypton.Additional_Shapes;
 using Runers.Objects.Buffs;
 
 namespace Runers.Objects.Spells

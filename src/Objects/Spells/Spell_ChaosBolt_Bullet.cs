@@ -4,7 +4,6 @@ using UberLibrary;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
 using Krypton.Lights;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Spells
 {

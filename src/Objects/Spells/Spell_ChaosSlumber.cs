@@ -5,7 +5,6 @@ using Runers.ScreenSystem;
 using UberLibrary;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Inputs;
 
 namespace Runers.Objects.Spells
 {

@@ -7,9 +7,6 @@ using Runers.ScreenSystem;
 using Runers.Utilities;
 
 using UberLibrary;
-using UberLibrary.Logic;
-using UberLibrary.MathUtils;
-using UberLibrary.Spatial;
 
 namespace Runers.Objects.Spells
 {

@@ -2,7 +2,6 @@ using System;
 using FarseerPhysics;
 using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework;
-using Runers.Effects.Particles;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
 using UberLibrary;

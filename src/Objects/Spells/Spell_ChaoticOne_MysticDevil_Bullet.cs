@@ -1,8 +1,6 @@
 using FarseerPhysics;
 using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework;
-using Runers.Effects.Particles;
-using Runers.Effects.Wires;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
 using UberLibrary;

@@ -1,6 +1,5 @@
 using System;
 using FarseerPhysics.Dynamics;
-using FarseerPhysics.DebugViewXNA;
 using Microsoft.Xna.Framework;
 using UberLibrary;
 using Runers.Utilities;

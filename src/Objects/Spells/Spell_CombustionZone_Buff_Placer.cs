@@ -4,7 +4,6 @@ using FarseerPhysics.Collision.Shapes;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Common;
 using Runers.ScreenSystem;
-using Runers.Utilities.Enums;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
 using UberLibrary;

@@ -6,7 +6,6 @@ namespace Runers.Objects.Spells
     using Microsoft.Xna.Framework;
     using Runers.Objects.Buffs;
     using Runers.Utilities;
-    using Runers.Utilities.Enums;
     using System.Collections.Generic;
 
     internal class Spell_CrowdCrasher_Bullet : Bullet

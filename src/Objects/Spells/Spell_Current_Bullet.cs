@@ -11,10 +11,6 @@ using Runers.ScreenSystem;
 using Runers.Utilities;
 using Runers.Objects.Buffs;
 using Runers.Objects;
-using Runers.Utilities.Enums;
-using UberLibrary.MathLib.ArithmeticParser;
-using Comora;
-using Runers.Inventory.Items.ItemDefinitions;
 
 namespace Runers.Objects.Spells
 {

@@ -1,6 +1,5 @@
 using Runers.Utilities;
 using Microsoft.Xna.Framework;
-using Runers.Data;
 using Runers.ScreenSystem;
 
 namespace Runers.Objects.Spells

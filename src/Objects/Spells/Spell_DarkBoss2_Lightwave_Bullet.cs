@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Storage;
 using Microsoft.Xna.Framework.Input;
 using Runers.ScreenSystem;
 using Runers.Utilities;
@@ -12,9 +11,7 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics;
 using FarseerPhysics.Factories;
 using Microsoft.Xna.Framework.Content;
-using Krypton.Drawing;
 using Krypton.Lights;
-using UberLibrary.Xna;
 
 namespace Runers.Objects.Spells
 {

@@ -12,7 +12,6 @@ using Runers;
 using Runers.Objects;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 using FarseerPhysics;
 using FarseerPhysics.Dynamics;

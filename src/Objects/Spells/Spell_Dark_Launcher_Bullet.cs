@@ -27,7 +27,6 @@ using ProjectMercury.Renderers;
 using Runers.ScreenSystem;
 using Runers.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.Objects.Spells;
 using Runers.Objects.Buffs;
 #endregion

@@ -26,7 +26,6 @@ using ProjectMercury.Renderers;
 using Runers.ScreenSystem;
 using Runers.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 #endregion
 
 namespace Runers.Objects.Spells

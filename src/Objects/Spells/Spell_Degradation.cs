@@ -1,8 +1,5 @@
 using Runers.Utilities;
-using Runers.Utilities.Computational;
-using Runers.Utilities.Customs;
-using Runers.Utilities.Enums;
-using Runers.Screens;
+using static Runers.Utilities.Enums;
 using Runers.Objects.Buffs;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework;

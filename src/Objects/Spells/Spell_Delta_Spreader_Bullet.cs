@@ -4,7 +4,6 @@ using FarseerPhysics.Factories;
 using Runers.ScreenSystem;
 using Runers.Objects.Buffs;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Inputs;
 using Runers.Utilities;
 using FarseerPhysics.SamplesFramework;
 using UberLibrary;

@@ -12,7 +12,6 @@ using Runers;
 using Runers.Objects;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 using Microsoft.Xna.Framework.Input.Touch;
 
@@ -22,14 +21,12 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Collision;
-using FarseerPhysics.Controllers;
 using FarseerPhysics.Dynamics.Joints;
 
 using Krypton.Lights;
 
 using ProjectMercury;
 
-using DebugViewXNA;
 
 using FarseerPhysics.SamplesFramework;
 

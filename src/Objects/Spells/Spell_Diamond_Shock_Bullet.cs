@@ -3,8 +3,6 @@ using FarseerPhysics.Dynamics;
 using UberLibrary;
 
 using Runers.Utilities;
-using Runers.Physics;
-using Puffin_Networking.Members;
 
 namespace Runers.Objects.Spells
 {

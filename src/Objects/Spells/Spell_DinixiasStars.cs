@@ -1,8 +1,6 @@
 using Microsoft.Xna.Framework;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Characters;
-using Runers.Data;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Common;
 using FarseerPhysics.Factories;

@@ -4,13 +4,11 @@ using FarseerPhysics.Factories;
 using Runers.ScreenSystem;
 using Runers.Objects.Buffs;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Inputs;
 using Runers.Utilities;
 using FarseerPhysics.SamplesFramework;
 using UberLibrary;
 using Krypton;
 using Krypton.Lights;
-using Krypton.Additional_Shapes;
 
 namespace Runers.Objects.Spells
 {

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using Runers.Data;
 
 namespace Runers.Objects.Spells
 {

@@ -1,21 +1,13 @@
 using System;
 using Microsoft.Xna.Framework;
 using Runers;
-using Runers.Graphics;
-using Runers.Controls;
-using Runers.Controls.Inputs;
-using Runers.Graphics.Renderers;
-using Runers.Graphics.Animations;
-using Runers.Control_Handlers;
 using Runers.Utilities;
 using Runers.ScreenSystem;
 using ProjectMercury.Emitters;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Objects.Buffs;
 using FarseerPhysics.Dynamics;
-using Runers.Utilities.Enums;
 using FarseerPhysics.Dynamics.Contacts;
-using Runers.UberLibrary;
 
 namespace Runers.Objects.Spells
 {

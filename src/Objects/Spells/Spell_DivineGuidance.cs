@@ -1,10 +1,6 @@
 using System;
 using System.Linq;
 using Runers.Utilities;
-using Runers.Utilities.Computational;
-using Runers.Utilities.Customs;
-using Runers.Utilities.Enums;
-using Runers.Screens;
 using Runers.Objects.Buffs;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework;

@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.SamplesFramework;
 using FarseerPhysics.Factories;

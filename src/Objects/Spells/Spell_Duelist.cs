@@ -1,11 +1,9 @@
 using Microsoft.Xna.Framework;
 using UberLibrary;
-using UberLibrary.GameLogic;
 using Runers.ScreenSystem;
 using Runers.Utilities;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Dynamics;
-using Runers.Objects.TransferObjects;
 
 namespace Runers.Objects.Spells
 {

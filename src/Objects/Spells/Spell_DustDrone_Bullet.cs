@@ -6,7 +6,6 @@ using FarseerPhysics.Dynamics.Contacts;
 using Runers.ScreenSystem;
 using Runers.Utilities;
 using UberLibrary;
-using Runers.Utilities.Enums;
 
 
 

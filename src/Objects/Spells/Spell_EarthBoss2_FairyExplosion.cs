@@ -9,7 +9,6 @@ using UberLibrary;
 using Runers.ScreenSystem;
 using Krypton;
 using Krypton.Lights;
-using Krypton.Shadows;
 
 using FarseerPhysics;
 using FarseerPhysics.Common;
@@ -17,7 +16,6 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Collision.Shapes;
 using FarseerPhysics.Common.Decomposition;
 using FarseerPhysics.Collision;
-using FarseerPhysics.Common.ConvexHull;
 
 namespace Runers.Objects.Spells
 {

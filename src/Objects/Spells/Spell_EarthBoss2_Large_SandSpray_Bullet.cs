@@ -7,7 +7,6 @@ using ProjectMercury.Renderers;
 using ProjectMercury.Emitters;
 using Runers.ScreenSystem;
 using ProjectMercury;
-using Runers.Objects.Monsters;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
 

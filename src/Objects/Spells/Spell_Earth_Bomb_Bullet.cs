@@ -4,7 +4,6 @@ using FarseerPhysics.Dynamics;
 using Krypton.Lights;
 using ProjectMercury.Emitters;
 using System.Windows.Forms;
-using UberLibrary.Sound;
 using Runers.ScreenSystem;
 using UberLibrary;
 using Runers.Objects.Spells;

@@ -1,6 +1,5 @@
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using Runers.Data;
 
 namespace Runers.Objects.Spells
 {

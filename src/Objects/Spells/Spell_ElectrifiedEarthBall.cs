@@ -1,7 +1,4 @@
 using Runers.Utilities;
-using Runers.Utilities.Customs;
-using Runers.Utilities.Enums;
-using Runers.Screens;
 using Runers.Objects.Buffs;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework;

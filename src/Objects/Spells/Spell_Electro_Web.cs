@@ -5,9 +5,6 @@ using FarseerPhysics.Dynamics.Joints;
 using FarseerPhysics.Factories;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Utilities.PEM;
-using Runers.Screens;
 
 namespace Runers.Objects.Spells
 {

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Graphics;
 using FarseerPhysics.Dynamics;
 using UberLibrary;
 using Krypton.Lights;
-using Runers.Forms;
 using Runers.Utilities;
 
 namespace Runers.Objects.Spells

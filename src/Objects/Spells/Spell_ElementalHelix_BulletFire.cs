@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using FarseerPhysics.Dynamics;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 using UberLibrary;
 

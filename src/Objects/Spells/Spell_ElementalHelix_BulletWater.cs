@@ -1,7 +1,5 @@
 using System;
 using Microsoft.Xna.Framework;
-using Runers.Effects;
-using Runers.Enums;
 using Runers.Utilities;
 using Runers.Objects.Buffs;
 using UberLibrary;

@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.SamplesFramework;
 using FarseerPhysics.Factories;

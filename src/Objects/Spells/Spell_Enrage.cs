@@ -1,16 +1,10 @@
 using Microsoft.Xna.Framework;
 using Runers;
-using Runers.Graphics;
-using Runers.Controls;
-using Runers.Controls.Inputs;
-using Runers.Graphics.Renderers;
-using Runers.Graphics.Animations;
-using Runers.Control_Handlers;
 using Runers.Utilities;
 using Runers.ScreenSystem;
 using ProjectMercury.Emitters;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Objects.Buffs;
 
 namespace Runers.Objects.Spells

@@ -1,13 +1,10 @@
-using Runers.Utilities.Enums;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
-using Runers.Objects.Entities;
 using Microsoft.Xna.Framework;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Common;
 using FarseerPhysics.Factories;
 using UberLibrary;
-using Runers.Objects.Locations;
 
 namespace Runers.Objects.Spells
 {

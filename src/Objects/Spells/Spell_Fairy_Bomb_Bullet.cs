@@ -11,7 +11,6 @@ using Krypton;
 using ProjectMercury;
 using Runers.ScreenSystem;
 using Runers.Objects.Buffs;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Spells
 {

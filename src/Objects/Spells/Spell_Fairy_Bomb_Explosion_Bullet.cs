@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Runers.ScreenSystem;
 using Microsoft.Xna.Framework;
 using Krypton.Lights;
-using Krypton.Utilities;
 using UberLibrary;
 using Runers.Utilities;
 using Runers.Objects.Buffs;

@@ -2,8 +2,6 @@ using System;
 using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Screensystem;
-using Runers.Patterns;
 
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
@@ -11,9 +9,7 @@ using Runers.Utilities;
 using UberLibrary;
 
 using Runers.Objects.Spells;
-using Runers.Player;
 using Runers.Objects.Enemies;
-using System.Runtime.Remoting.Messaging;
 
 using ProjectMercury;
 using ProjectMercury.Emitters;

@@ -5,7 +5,6 @@ using ProjectMercury;
 using Runers.Utilities;
 using ProjectMercury.Emitters;
 using FarseerPhysics.Dynamics;
-using Runers.Utilities.Enums;
 using FarseerPhysics.SamplesFramework;
 using UberLibrary;
 

@@ -17,9 +17,7 @@ using ProjectMercury;
 using ProjectMercury.Emitters;
 using ProjectMercury.Modifiers;
 using ProjectMercury.Renderers;
-using Runers.Utilities.CombinerFunctions;
 using Microsoft.Xna.Framework.Media;
-using UberLibrary.Manager;
 
 namespace Runers.Objects.Spells
 {

@@ -3,7 +3,6 @@ using ProjectMercury;
 using Runers.Utilities;
 using ProjectMercury.Emitters;
 using FarseerPhysics.Dynamics;
-using Runers.Utilities.Enums;
 using FarseerPhysics.SamplesFramework;
 using UberLibrary;
 

@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Spells
 {

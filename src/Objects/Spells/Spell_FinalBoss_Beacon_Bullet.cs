@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Runers.ScreenSystem;
 using Microsoft.Xna.Framework.Graphics;
 using Krypton.Lights;
-using Krypton.Drawing;
 using Runers.Utilities;
 using UberLibrary;
 

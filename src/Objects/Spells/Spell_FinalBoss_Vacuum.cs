@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using FarseerPhysics.Dynamics;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.Objects.Spells;
 
 namespace Runers.Objects.Spells

@@ -7,7 +7,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Runers.ScreenSystem;
 using Runers.Utilities;
 using UberLibrary;
-using Runers.Utilities.Enums;
 using Krypton.Lights;
 
 namespace Runers.Objects.Spells

@@ -3,7 +3,6 @@ using Runers.Utilities;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FarseerPhysics.Dynamics;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Spells
 {

@@ -2,14 +2,12 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using Runers.Utilities;
 using Runers.ScreenSystem;
 using Krypton.Lights;
 using Runers.Objects.Buffs;
-using Krypton.Utilities;
 
 namespace Runers.Objects.Spells
 {

@@ -7,7 +7,6 @@ using ProjectMercury.Emitters;
 using Runers.ScreenSystem;
 using Runers.Utilities;
 using UberLibrary;
-using Runers.Utilities.Enums;
 using Runers.Objects.Buffs;
 
 

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework;
 using Runers.ScreenSystem;
 using Runers.Utilities;
 using UberLibrary;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Spells
 {

@@ -1,12 +1,10 @@
 using FarseerPhysics.Dynamics;
 using Runers.ScreenSystem;
-using Runers.Utilities.Enums;
 using Runers.Utilities;
 using Runers.Framework;
 using UberLibrary;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using UberLibrary.uber_Texture;
 
 namespace Runers.Objects.Spells
 {

@@ -7,10 +7,9 @@ using FarseerPhysics.Collision;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Collision.Shapes;
 using FarseerPhysics.Dynamics.Joints;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
 using UberLibrary;
-using UberLibrary.uber_Texture;
 using Microsoft.Xna.Framework.Graphics;
 
 namespace Runers.Objects.Spells

@@ -6,7 +6,6 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Common;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Collision;
-using FarseerPhysics.Controllers;
 using Runers.Utilities;
 
 namespace Runers.Objects.Spells

@@ -3,7 +3,6 @@ using FarseerPhysics.Dynamics;
 using UberLibrary;
 
 using Runers.Utilities;
-using Runers.Physics;
 
 namespace Runers.Objects.Spells
 {

@@ -6,7 +6,6 @@ using FarseerPhysics.Factories;
 
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Physics;
 
 namespace Runers.Objects.Spells
 {

@@ -1,10 +1,8 @@
 using Runers.Utilities;
-using Runers.Screens;
 using Runers.Objects.Buffs;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework;
 using UberLibrary;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Spells
 {

@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using UberLibrary;
-using UberLibrary.GameLogic;
 using Runers.ScreenSystem;
 using Runers.Utilities;
 using FarseerPhysics;

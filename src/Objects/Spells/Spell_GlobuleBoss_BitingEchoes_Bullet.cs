@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Xna.Framework;
 using UberLibrary;
-using UberLibrary.Extensions.ParticleSystem;
 using FarseerPhysics;
 using FarseerPhysics.SamplesFramework;
 using FarseerPhysics.Dynamics;

@@ -3,8 +3,6 @@ using Microsoft.Xna.Framework;
 using UberLibrary;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Utilities.BehaviorSpellOptions;
 
 namespace Runers.Objects.Spells
 {

@@ -10,7 +10,6 @@ using FarseerPhysics.SamplesFramework;
 
 using Runers.Objects;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Spells
 {

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using UberLibrary;
 using Runers.ScreenSystem;
-using Runers.ScreenSystem.ScreenMenues;
 using Runers.Utilities;
 using Runers.Objects;
 using FarseerPhysics;
@@ -12,7 +11,6 @@ using FarseerPhysics.Factories;
 using FarseerPhysics.Common;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.SamplesFramework;
-using Runers.Items;
 using Forms = System.Windows.Forms;
 
 namespace Runers.Objects.Spells

@@ -5,9 +5,7 @@ using FarseerPhysics.Collision;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using UberLibrary;
-using UberLibrary.uber_Texture;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 
 

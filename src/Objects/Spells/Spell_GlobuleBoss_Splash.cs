@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework;
 
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 using UberLibrary;
 

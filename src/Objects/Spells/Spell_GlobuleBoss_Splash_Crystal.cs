@@ -1,30 +1,20 @@
 using Runers.ScreenSystem;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Utilities.ParticleEffects;
-using Runers.Objects.Buffs.StandardBuffs;
-using Runers.Objects.Statuses;
 
 using UberLibrary;
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Net;
-using Microsoft.Xna.Framework.Storage;
 using Microsoft.Xna.Framework.Input.Touch;
 
 using Krypton.Lights;
-using Krypton.Shadows;
 
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Collision;
 using FarseerPhysics.Factories;
-using FarseerPhysics.TestBed;
-using FarseerPhysics.Controllers;
 using FarseerPhysics.DebugViews;
 
 namespace Runers.Objects.Spells

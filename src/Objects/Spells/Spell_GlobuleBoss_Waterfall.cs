@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using UberLibrary;
-using UberLibrary.Extensions.ParticleSystem;
 using FarseerPhysics;
 using FarseerPhysics.SamplesFramework;
 using FarseerPhysics.Dynamics;
@@ -8,8 +7,6 @@ using FarseerPhysics.Collision;
 using FarseerPhysics.Common;
 using FarseerPhysics.Factories;
 using Runers.ScreenSystem;
-using Runers.Algorithms.NamedPipes;
-using Runers.Utilities.Databasing;
 using Runers.Utilities;
 
 namespace Runers.Objects.Spells

@@ -6,12 +6,10 @@ using FarseerPhysics.Dynamics.Contacts;
 using ProjectMercury.Emitters;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 using Runers.Objects.Buffs;
 
 using UberLibrary;
-using UberLibrary.uber_Ex;
 
 namespace Runers.Objects.Spells
 {

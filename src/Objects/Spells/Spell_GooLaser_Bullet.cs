@@ -7,8 +7,6 @@ using Runers.ScreenSystem;
 using UberLibrary;
 using Runers.Utilities;
 using Krypton.Lights;
-using Krypton.Utilities;
-using Krypton.Shadows;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
 

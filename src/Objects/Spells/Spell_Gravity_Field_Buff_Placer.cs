@@ -4,8 +4,6 @@ using FarseerPhysics.Dynamics.Contacts;
 using ProjectMercury.Emitters;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Screens;
 using UberLibrary;
 using Runers.Objects.Buffs;
 

@@ -1,8 +1,6 @@
 using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Screensystem;
-using Runers.Patterns;
 
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
@@ -10,14 +8,12 @@ using Runers.Utilities;
 using UberLibrary;
 
 using Runers.Objects.Spells;
-using Runers.Player;
 using Runers.Objects.Enemies;
 
 using ProjectMercury;
 using ProjectMercury.Emitters;
 using ProjectMercury.Modifiers;
 using ProjectMercury.Renderers;
-using ProjectMercury.Particles;
 
 namespace Runers.Objects.Spells
 {

@@ -7,7 +7,6 @@ using ProjectMercury.Modifiers;
 using ProjectMercury.Renderers;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
-using Runers.Utilities.Enums;
 using UberLibrary;
 
 namespace Runers.Objects.Spells

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Spells
 {

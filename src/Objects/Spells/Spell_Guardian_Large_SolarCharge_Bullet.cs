@@ -3,7 +3,6 @@ using UberLibrary;
 using FarseerPhysics.Factories;
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
-using Runers.Effects.Wires;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 

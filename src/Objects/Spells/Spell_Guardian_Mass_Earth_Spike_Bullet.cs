@@ -3,7 +3,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using UberLibrary;
-using Runers.Utilities.Enums;
 using Runers.Utilities;
 
 using FarseerPhysics.SamplesFramework;

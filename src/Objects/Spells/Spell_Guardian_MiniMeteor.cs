@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Spells
 {

@@ -3,7 +3,6 @@ using Runers.Utilities;
 using FarseerPhysics;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Collision.Shapes;
-using Runers.Effects.Wires;
 using Runers.Objects.Buffs;
 using UberLibrary;
 

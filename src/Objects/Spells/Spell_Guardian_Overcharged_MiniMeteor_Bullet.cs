@@ -3,7 +3,6 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using UberLibrary;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 
 namespace Runers.Objects.Spells

@@ -6,8 +6,6 @@ using Runers.ScreenSystem;
 using UberLibrary;
 using Runers.Utilities;
 using Krypton.Lights;
-using Krypton.Utilities;
-using Krypton.Shadows;
 
 namespace Runers.Objects.Spells
 {

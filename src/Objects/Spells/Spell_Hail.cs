@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework;
 using ProjectMercury.Renderers;
 using ProjectMercury;
 using Runers.ScreenSystem;
-using Runers.Utilities.Enums;
 using FarseerPhysics.Dynamics.Contacts;
 using Runers.Utilities;
 using UberLibrary;

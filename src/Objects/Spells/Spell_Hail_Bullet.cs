@@ -1,10 +1,5 @@
 using Runers.Utilities;
 using Microsoft.Xna.Framework;
-using Runers.Procedural_Stuff;
-using Runers.PEMP;
-using Runers.Utilities.ManagementClasses;
-using Runers.BasicScreens;
-using UberLibrary.uber_Texture;
 using Microsoft.Xna.Framework.Content;
 using FarseerPhysics.SamplesFramework;
 using FarseerPhysics.Dynamics;

@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using FarseerPhysics.Dynamics;
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using Runers.Utilities.Enums;
 using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects.Spells

@@ -3,8 +3,6 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Screens;
 using UberLibrary;
 using Runers.Objects.Buffs;
 

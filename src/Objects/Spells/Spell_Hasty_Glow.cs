@@ -9,11 +9,8 @@ using FarseerPhysics.Common;
 using FarseerPhysics.Dynamics.Joints;
 using FarseerPhysics.Factories;
 using FarseerPhysics.SamplesFramework;
-using FarseerPhysics.DebugViewXNA;
 using ProjectMercury.Emitters;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Utilities.Enums.Buffs;
 using Runers.ScreenSystem;
 
 namespace Runers.Objects.Spells

@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using UberLibrary.Physics;
 using Microsoft.Xna.Framework.Content;
 using FarseerPhysics.Dynamics;
 

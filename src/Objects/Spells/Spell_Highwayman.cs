@@ -2,32 +2,25 @@ using System.Security.Permissions;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using Microsoft.Xna.Framework.Net;
-using Microsoft.Xna.Framework.Storage;
 
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
 
 using ProjectMercury;
 using ProjectMercury.Emitters;
-using ProjectMercury.Controllers;
 
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Databases;
 using Runers.Objects.Spells;
 using Runers.Objects.Buffs;
 using Runers.Objects;
-using Runers.Factories;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 using Krypton;
 using Krypton.Lights;
-using Krypton.Shadows;
 
 using System.Windows;
 using Runers;

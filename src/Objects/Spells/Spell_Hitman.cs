@@ -11,7 +11,6 @@ using FarseerPhysics.Factories;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Collision;
 using UberLibrary;
-using Runers.Objects.Spells.Resources._Common;
 
 namespace Runers.Objects.Spells
 {

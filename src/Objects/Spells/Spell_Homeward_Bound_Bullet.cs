@@ -14,13 +14,10 @@ using ProjectMercury.Emitters;
 using ProjectMercury.Modifiers;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 using UberLibrary;
 
 using Runers.ScreenSystem;
-using Runers.ScreenSystem.ScreenKinds;
-using Runers.ScreenSystem.ScreenKinds.AdventureKinds;
 
 namespace Runers.Objects.Spells
 {

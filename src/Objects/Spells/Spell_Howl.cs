@@ -5,7 +5,6 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
 
 using Runers.Utilities;
-using Runers.Physics;
 
 namespace Runers.Objects.Spells
 {

@@ -2,7 +2,6 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 using FarseerPhysics.Collision;
 using FarseerPhysics.Common;
-using FarseerPhysics.DebugViewXNA;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Dynamics.Joints;
@@ -12,12 +11,9 @@ using FarseerPhysics.SamplesFramework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using ProjectMercury;
 using ProjectMercury.Emitters;
-using Runers.Objects.Particle;
 using Microsoft.Xna.Framework.Content;
-using Runers.Utilities.Enums.Buffs;
 
 namespace Runers.Objects.Spells
 {

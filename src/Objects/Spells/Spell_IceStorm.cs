@@ -3,7 +3,6 @@ using Runers.Utilities;
 using Runers.Objects.Buffs;
 using Microsoft.Xna.Framework;
 using UberLibrary;
-using UberLibrary.Extensions;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Common;
 using FarseerPhysics.Dynamics;

@@ -2,22 +2,15 @@ using System.Collections.Concurrent;
 using FarseerPhysics;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Joints;
-using Runers.Utilities.ArrayHelpers;
-using Runers.Utilities.Tiles;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Utilities.Rectangles;
 using UberLibrary;
-using Microsoft.Audio;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Runers.Objects;
 using Runers.Objects.Buffs;
-using Runers.Screens;
 using Runers.ScreenSystem;
-using Edge_Detection;
 using Microsoft.Xna.Framework.Content;
 
 namespace Runers.Objects.Spells

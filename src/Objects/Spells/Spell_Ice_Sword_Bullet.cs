@@ -1,6 +1,5 @@
 using System;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.Objects;
 using Microsoft.Xna.Framework;
 using FarseerPhysics.Dynamics;
@@ -12,7 +11,6 @@ using FarseerPhysics.SamplesFramework;
 using FarseerPhysics.Dynamics.Contacts;
 using Runers.Objects.Buffs;
 using Microsoft.Xna.Framework.Audio;
-using KryptonLightning;
 
 
 namespace Runers.Objects.Spells

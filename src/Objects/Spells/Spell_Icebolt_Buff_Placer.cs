@@ -7,8 +7,6 @@ using FarseerPhysics.Collision.Shapes;
 
 using UberLibrary;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Utilities.PopLib;
 using Runers.ScreenSystem;
 
 using Runers.Objects.Buffs;

@@ -2,9 +2,7 @@ using ProjectMercury.Emitters;
 using Microsoft.Xna.Framework;
 using Krypton.Lights;
 using Krypton;
-using Krypton.Shadows;
 
-using FarseerPhysics.DebugView;
 using FarseerPhysics.SamplesFramework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
@@ -12,7 +10,6 @@ using Microsoft.Xna.Framework.Input;
 using Runers.Objects;
 using Runers.Objects.Spells;
 using Runers.Utilities;
-using Runers.User_Interface;
 
 namespace Runers.Objects.Spells
 {

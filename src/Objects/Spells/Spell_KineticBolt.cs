@@ -9,7 +9,6 @@ using Krypton.Lights;
 using FarseerPhysics.Common;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 using FarseerPhysics.SamplesFramework;
 

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Runers.Utilities;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
-using Runers.Utilities.Enums;
 using UberLibrary;
 using FarseerPhysics.Factories;
 

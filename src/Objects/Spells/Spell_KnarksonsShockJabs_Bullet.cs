@@ -10,12 +10,10 @@ using FarseerPhysics.Dynamics.Contacts;
 using ProjectMercury;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 using UberLibrary;
 
 using Runers.ScreenSystem;
-using Runers.ScreenSystem.ScreenKinds;
 
 namespace Runers.Objects.Spells
 {

@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Runers.ScreenSystem;
 using Runers.Utilities;
 using UberLibrary;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Spells
 {

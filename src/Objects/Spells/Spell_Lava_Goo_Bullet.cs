@@ -1,5 +1,4 @@
 using Runers.Framework;
-using Runers.Objects.Emitters;
 using Runers.ScreenSystem;
 using Runers.Utilities;
 using FarseerPhysics.Dynamics;

@@ -2,9 +2,7 @@ using ProjectMercury.Emitters;
 using Microsoft.Xna.Framework;
 using Krypton.Lights;
 using Krypton;
-using Krypton.Shadows;
 
-using FarseerPhysics.DebugView;
 using FarseerPhysics.SamplesFramework;
 using Microsoft.Xna.Framework.Graphics;
 using FarseerPhysics;

@@ -1,5 +1,4 @@
 using Runers.Utilities;
-using Runers.Managers;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FarseerPhysics;
@@ -8,8 +7,6 @@ using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Collision;
 using FarseerPhysics.SamplesFramework;
 using UberLibrary;
-using Runers.Screens.MainScreens;
-using Runers.ScreenSystem.Screens.RoomScreens;
 
 namespace Runers.Objects.Spells
 {

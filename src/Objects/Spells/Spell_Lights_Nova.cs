@@ -4,9 +4,7 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Dynamics.Joints;
-using DebugViewXNA;
 using UberLibrary;
-using UberLibrary.Extensions;
 using Runers.Objects.Spells;
 
 namespace Runers.Objects.Spells

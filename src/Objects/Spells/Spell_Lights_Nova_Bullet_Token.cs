@@ -6,7 +6,6 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using UberLibrary;
 using Runers.ScreenSystem;
-using Runers.Utilities.Enums;
 using Runers.Utilities;
 
 namespace Runers.Objects.Spells

@@ -1,5 +1,4 @@
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 using Microsoft.Xna.Framework;
 

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using FarseerPhysics.Collision;
 using FarseerPhysics.Common;
-using FarseerPhysics.DebugViewXNA;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Dynamics.Joints;
@@ -12,11 +11,9 @@ using FarseerPhysics.SamplesFramework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using ProjectMercury.Emitters;
 using Microsoft.Xna.Framework.Content;
 using Runers.ScreenSystem;
-using Runers.Utilities.Enums.Buffs;
 
 namespace Runers.Objects.Spells
 {

@@ -1,5 +1,4 @@
 using Runers.Utilities;
-using Runers.Managers;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FarseerPhysics;
@@ -8,11 +7,8 @@ using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Collision;
 using FarseerPhysics.SamplesFramework;
 using UberLibrary;
-using Runers.Screens.MainScreens;
-using Runers.ScreenSystem.Screens.RoomScreens;
 using Runers.Objects.Buffs;
 using Runers.ScreenSystem;
-using Runers.Components;
 
 namespace Runers.Objects.Spells
 {

@@ -6,7 +6,6 @@ using FarseerPhysics.Factories;
 
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using Runers.Physics;
 
 using UberLibrary;
 

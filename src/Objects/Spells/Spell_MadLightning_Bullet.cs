@@ -4,7 +4,6 @@ using Runers.Objects.Buffs;
 using System;
 using Microsoft.Xna.Framework;
 using UberLibrary;
-using UberLibrary.Extensions;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Common;
 using FarseerPhysics.Dynamics;

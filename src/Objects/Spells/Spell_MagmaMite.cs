@@ -1,5 +1,4 @@
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 
 namespace Runers.Objects.Spells

@@ -3,7 +3,6 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
 
 using Runers.Utilities;
-using Runers.Physics;
 using UberLibrary;
 
 namespace Runers.Objects.Spells

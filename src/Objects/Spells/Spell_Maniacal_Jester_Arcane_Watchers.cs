@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
 using Runers.Objects.Buffs;
-using Runers.Critters;
 using Runers.Utilities;
 using Runers.Objects;
 

@@ -4,7 +4,6 @@ using Runers.Utilities;
 using FarseerPhysics.Dynamics;
 using Runers.Objects.Buffs;
 using Runers.Objects.Enemies;
-using Runers.Objects.ActiveLight;
 using Runers.ScreenSystem;
 using FarseerPhysics.Dynamics.Contacts;
 using UberLibrary;

@@ -8,11 +8,9 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.SamplesFramework;
 using UberLibrary;
 using Runers.ScreenSystem;
-using Runers.ScreenSystem.ScreenMenues;
 using Runers.Utilities;
 using Runers.Objects;
 using Runers.Objects.Buffs;
-using Runers.Items;
 using Forms = System.Windows.Forms;
 
 namespace Runers.Objects.Spells

@@ -1,11 +1,9 @@
 using System.Text;
 using UberLibrary;
 using Runers.Utilities;
-using Runers.Utilities.Map_Rooms;
 using Microsoft.Xna.Framework;
 using FarseerPhysics.Collision;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Utilities.SEM;
 using Krypton;
 using Krypton.Lights;
 using FarseerPhysics.Dynamics;

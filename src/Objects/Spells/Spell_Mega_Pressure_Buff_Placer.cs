@@ -5,9 +5,7 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Dynamics.Joints;
-using DebugViewXNA;
 using UberLibrary;
-using UberLibrary.Extensions;
 using Runers.Utilities;
 using Runers.Objects.Buffs;
 

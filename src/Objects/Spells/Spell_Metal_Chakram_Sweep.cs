@@ -4,9 +4,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Utilities.PEM;
-using Runers.Screens;
 using UberLibrary;
 
 namespace Runers.Objects.Spells

@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using UberLibrary.uber_c;
 
 
 using FarseerPhysics;
@@ -10,7 +9,6 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Factories;
 using FarseerPhysics.SamplesFramework;
-using FarseerPhysics.Controllers;
 
 
 using UberLibrary;

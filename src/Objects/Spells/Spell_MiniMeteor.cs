@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
-using Runers.Utilities.PopLib;
 
 namespace Runers.Objects.Spells
 {

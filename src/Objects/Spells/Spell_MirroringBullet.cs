@@ -2,7 +2,6 @@ using Runers.ScreenSystem;
 using Runers.Utilities;
 using Microsoft.Xna.Framework;
 using UberLibrary;
-using UberLibrary.Extensions;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
 using Runers;

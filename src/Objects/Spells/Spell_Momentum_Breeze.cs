@@ -5,10 +5,8 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 using Runers.ScreenSystem;
-using Runers.ScreenSystem.ScreenKinds;
 
 namespace Runers.Objects.Spells
 {

@@ -6,9 +6,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using UberLibrary;
-using UberLibrary.uber_Texture;
 
 
 

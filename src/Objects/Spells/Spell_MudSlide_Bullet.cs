@@ -1,6 +1,4 @@
 using Microsoft.Xna.Framework;
-using Runers.Effects;
-using Runers.Enums;
 using Runers.Objects;
 using Runers.Utilities;
 using UberLibrary;

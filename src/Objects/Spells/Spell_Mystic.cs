@@ -1,10 +1,8 @@
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using UberLibrary;
 using FarseerPhysics.Factories;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Objects.Bullets;
 using Krypton.Lights;
 using Runers.Objects.Buffs;
 

@@ -8,7 +8,6 @@ using ProjectMercury;
 using Runers.Utilities;
 using UberLibrary;
 using Runers.ScreenSystem;
-using Runers.ScreenSystem.ScreenKinds;
 
 namespace Runers.Objects.Spells
 {

@@ -1,8 +1,6 @@
 using Runers.Objects;
 using UberLibrary;
 using Runers.Objects.Spells;
-using Runers.Utilities.Containers;
-using Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
 using FarseerPhysics.Dynamics;
 using Runers.Utilities;

@@ -1,7 +1,6 @@
 using Runers.Utilities;
 using Microsoft.Xna.Framework;
 using UberLibrary;
-using Runers.Screens;
 using Runers.Objects.Buffs;
 
 namespace Runers.Objects.Spells

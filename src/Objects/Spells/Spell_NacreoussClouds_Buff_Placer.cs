@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Runers.Utilities;
-using Runers.Managers;
 using Microsoft.Xna.Framework;
 using FarseerPhysics;
 using FarseerPhysics.Dynamics;
@@ -8,8 +7,6 @@ using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Factories;
 using FarseerPhysics.SamplesFramework;
 using UberLibrary;
-using Runers.Screens;
-using Runers.Components;
 using Runers.ScreenSystem;
 
 namespace Runers.Objects.Spells

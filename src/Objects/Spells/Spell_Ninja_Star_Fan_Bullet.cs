@@ -7,15 +7,11 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using UberLibrary;
-using UberLibrary.uber_Sound;
-using UberLibrary.uber_Graphics.uber_PEM.Zone;
 using Runers.Framework;
-using UberLibrary.uber_Graphics;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
 using FarseerPhysics;
 using FarseerPhysics.Dynamics.Joints;
-using UberLibrary.uber_Graphics.uber_PEM.Parameter;
 
 namespace Runers.Objects.Spells
 {

@@ -7,13 +7,9 @@ using FarseerPhysics.Dynamics.Joints;
 using FarseerPhysics.Factories;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Utilities.PEM;
-using Runers.Screens;
 
 using Krypton;
 using Krypton.Lights;
-using Krypton.ShadowHulls;
 
 using UberLibrary;
 

@@ -12,7 +12,6 @@ using FarseerPhysics.Collision.Shapes;
 using FarseerPhysics.Common;
 using UberLibrary;
 using Microsoft.Xna.Framework;
-using UberLibrary.Extensions;
 using System.Windows.Forms;
 using Runers;
 

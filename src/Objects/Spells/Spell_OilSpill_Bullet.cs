@@ -8,7 +8,6 @@ using Runers.ScreenSystem;
 using Runers.Utilities;
 using UberLibrary;
 using ProjectMercury.Emitters;
-using FarseerPhysics.Controllers;
 using FarseerPhysics.Dynamics.Joints;
 using FarseerPhysics.Factories;
 using FarseerPhysics.SamplesFramework;

@@ -4,7 +4,6 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.SamplesFramework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using UberLibrary;
 using Runers.ScreenSystem;
 using Runers.Objects.Buffs;

@@ -6,7 +6,6 @@ using UberLibrary;
 using Runers.ScreenSystem;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using FarseerPhysics.SamplesFramework;
 using ProjectMercury;
 

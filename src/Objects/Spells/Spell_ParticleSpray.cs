@@ -7,7 +7,6 @@ using Runers.Utilities;
 using Runers.Objects.Buffs;
 
 using Runers.ScreenSystem;
-using Runers.ScreenSystem.ScreenKinds;
 
 namespace Runers.Objects.Spells
 {

@@ -6,7 +6,6 @@ using Krypton.Lights;
 using Runers.Objects;
 using Runers.Utilities;
 using Runers.Objects.Buffs;
-using Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 
 namespace Runers.Objects.Spells

@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using Runers.Utilities.Enums;
 using Runers.Utilities;
 using Runers.ScreenSystem;
 

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Runers.Utilities;
 using UberLibrary;
 using FarseerPhysics.Dynamics;
-using Runers.Utilities.Enums;
 using Runers.Objects.Buffs;
 using FarseerPhysics.Dynamics.Contacts;
 using ProjectMercury.Emitters;

@@ -1,8 +1,6 @@
 using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Screensystem;
-using Runers.Patterns;
 
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
@@ -10,7 +8,6 @@ using Runers.Utilities;
 using UberLibrary;
 
 using Runers.Objects.Spells;
-using Runers.Player;
 using Runers.Objects.Enemies;
 
 using ProjectMercury;

@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 using UberLibrary;
 using Runers.Objects.Buffs;

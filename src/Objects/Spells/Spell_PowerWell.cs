@@ -11,11 +11,8 @@ using FarseerPhysics.Collision.Shapes;
 using ProjectMercury.Emitters;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 using Runers.ScreenSystem;
-using Runers.ScreenSystem.ScreenKinds;
-using Runers.ScreenSystem.ScreenKinds.AdventureKinds;
 
 namespace Runers.Objects.Spells
 {

@@ -1,7 +1,3 @@
-using Runers.ObjectManagers;
-using Runers.ObjectManagers.Data;
-using Runers.Objects.Buffers;
-using Runers.Objects.SubSprites;
 using Runers.ScreenSystem;
 using Runers.Utilities;
 using Microsoft.Xna.Framework;
@@ -14,9 +10,7 @@ using FarseerPhysics.Collision.Shapes;
 using FarseerPhysics.Dynamics.Contacts;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Objects.Buffs;
-using Runers.Utilities.Enums;
 using Microsoft.Xna.Framework.Audio;
-using NVorbis;
 using ProjectMercury.Emitters;
 using Microsoft.Xna.Framework.Input;
 

@@ -6,7 +6,6 @@ using FarseerPhysics.Dynamics;
 using Runers.Utilities;
 
 using Runers.ScreenSystem;
-using Runers.ScreenSystem.ScreenKinds;
 
 namespace Runers.Objects.Spells
 {

@@ -2,8 +2,6 @@ using System.Linq;
 using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Screensystem;
-using Runers.Patterns;
 
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
@@ -11,7 +9,6 @@ using Runers.Utilities;
 using UberLibrary;
 
 using Runers.Objects.Spells;
-using Runers.Player;
 using Runers.Objects.Enemies;
 
 using ProjectMercury;

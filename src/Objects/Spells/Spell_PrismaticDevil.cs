@@ -1,6 +1,6 @@
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 using UberLibrary;
 using Runers.Objects.Buffs;

@@ -1,7 +1,6 @@
 using System;
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using Runers.Managers;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FarseerPhysics;
@@ -10,7 +9,6 @@ using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Collision;
 using FarseerPhysics.SamplesFramework;
 using UberLibrary;
-using Runers.Screens;
 
 namespace Runers.Objects.Spells
 {

@@ -7,9 +7,7 @@ using FarseerPhysics.Factories;
 
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using Runers.Physics;
 using UberLibrary;
-using Puffin_Networking.Members;
 
 namespace Runers.Objects.Spells
 {

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Input.Touch;
 
 using UberLibrary;
 using Runers;
-using Runers.Static;
 using Runers.Utilities;
 using FarseerPhysics.Dynamics;
 

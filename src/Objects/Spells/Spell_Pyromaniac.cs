@@ -1,9 +1,7 @@
 using System;
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.ScreenSystem;
-using Runers.Utilities.Enums.Buffs;
 
 namespace Runers.Objects.Spells
 {

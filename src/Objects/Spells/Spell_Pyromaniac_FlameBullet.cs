@@ -1,5 +1,4 @@
 using Runers.Utilities;
-using Runers.Managers;
 using Microsoft.Xna.Framework;
 using FarseerPhysics;
 using FarseerPhysics.Dynamics;
@@ -7,7 +6,6 @@ using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Factories;
 using FarseerPhysics.SamplesFramework;
 using UberLibrary;
-using Runers.Screens;
 using ProjectMercury.Emitters;
 
 namespace Runers.Objects.Spells

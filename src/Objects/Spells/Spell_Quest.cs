@@ -1,12 +1,8 @@
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Objects.PickupFolder;
-using Runers.Utilities.Enums.Buffs;
 using Runers.ScreenSystem;
 using Microsoft.Xna.Framework.Media;
 using Microsoft.Xna.Framework.Audio;
-using Runers.Objects.Data;
 
 namespace Runers.Objects.Spells
 {

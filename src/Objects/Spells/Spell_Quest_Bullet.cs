@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using UberLibrary;
-using UberLibrary.Extensions;
 using Runers.ScreenSystem;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
@@ -10,8 +9,6 @@ using ProjectMercury.Emitters;
 using ProjectMercury.Modifiers;
 using ProjectMercury.Renderers;
 using Runers.Objects.Buffs;
-using Runers.Objects.Misc;
-using Runers.Utilities.StaticData;
 using Runers.Utilities;
 
 namespace Runers.Objects.Spells

@@ -1,10 +1,8 @@
 using System;
 
 using UberLibrary;
-using UberLibrary.uber_Texture;
 using Runers.ScreenSystem;
 using Runers.Objects.Buffs;
-using Runers.Screens;
 using Runers.Utilities;
 
 using Microsoft.Xna.Framework;

@@ -1,7 +1,5 @@
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Utilities.Enums.Buffs;
 using Runers.ScreenSystem;
 
 namespace Runers.Objects.Spells

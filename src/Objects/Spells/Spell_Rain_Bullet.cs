@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using FarseerPhysics.Collision;
 using FarseerPhysics.Common;
-using FarseerPhysics.DebugViewXNA;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Dynamics.Joints;
@@ -11,7 +10,6 @@ using FarseerPhysics.SamplesFramework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using ProjectMercury.Emitters;
 using Microsoft.Xna.Framework.Content;
 

@@ -1,7 +1,6 @@
 using Runers.ScreenSystem;
 using Runers.Utilities;
 using UberLibrary;
-using Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
 
 namespace Runers.Objects.Spells

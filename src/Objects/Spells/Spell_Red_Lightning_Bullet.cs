@@ -2,11 +2,9 @@ using Microsoft.Xna.Framework;
 using FarseerPhysics.Dynamics;
 
 using Runers.Utilities;
-using Runers.Physics;
 
 
 using UberLibrary;
-using Puffin_Networking.Members;
 
 namespace Runers.Objects.Spells
 {

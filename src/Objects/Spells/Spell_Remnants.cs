@@ -1,12 +1,6 @@
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Runers;
-using Runers.Graphics;
-using Runers.Controls;
-using Runers.Controls.Inputs;
-using Runers.Graphics.Renderers;
-using Runers.Graphics.Animations;
-using Runers.Control_Handlers;
 using Runers.Utilities;
 using Runers.ScreenSystem;
 using ProjectMercury.Emitters;

@@ -2,7 +2,6 @@ using Runers.Utilities;
 using Microsoft.Xna.Framework;
 using UberLibrary;
 using FarseerPhysics.Dynamics;
-using Runers.Utilities.Enums;
 using FarseerPhysics.Dynamics.Contacts;
 
 namespace Runers.Objects.Spells

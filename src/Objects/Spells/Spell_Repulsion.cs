@@ -6,7 +6,6 @@ using Runers.Utilities;
 using UberLibrary;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
-using Runers.Utilities.Enums;
 using ProjectMercury.Modifiers;
 
 namespace Runers.Objects.Spells

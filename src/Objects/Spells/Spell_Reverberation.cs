@@ -1,4 +1,3 @@
-using Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
 using FarseerPhysics.SamplesFramework;
 using UberLibrary;

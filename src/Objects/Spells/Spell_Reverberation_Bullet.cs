@@ -4,7 +4,7 @@ using Microsoft.Xna.Framework;
 using Runers.ScreenSystem;
 using Runers.Utilities;
 using UberLibrary;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 namespace Runers.Objects.Spells
 {

@@ -1,6 +1,5 @@
 using Runers.Utilities;
 using FarseerPhysics.Dynamics;
-using Runers.Utilities.Enums;
 using Runers.Objects.Buffs;
 using UberLibrary;
 

@@ -6,7 +6,6 @@ using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Collision.Shapes;
 using FarseerPhysics.Common;
-using Runers.Utilities.Enums;
 using UberLibrary;
 using Runers.Objects.Buffs;
 

@@ -7,7 +7,6 @@ using Krypton.Lights;
 using Runers.Objects;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Spells
 {

@@ -1,6 +1,5 @@
 using Runers.Objects.Buffs;
 using Runers.Objects.Spells;
-using Awesomium.Core;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
@@ -8,13 +7,9 @@ using Microsoft.Xna.Framework.Input;
 using Runers.ScreenSystem;
 using Krypton;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using UberLibrary;
-using Awesomium.Windows.Forms;
 using ProjectMercury.Modifiers;
-using Runers.Dialogs;
-using Runers.Controls;
-using Runers.ScreenSystem.GUI;
 
 namespace Runers.Objects.Spells
 {

@@ -3,8 +3,6 @@ using FarseerPhysics.Dynamics;
 using UberLibrary;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
-using Runers.Utilities.Containers;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Spells
 {

@@ -2,7 +2,6 @@ using ProjectMercury.Emitters;
 using Microsoft.Xna.Framework;
 using Krypton.Lights;
 using Krypton;
-using Krypton.Shadows;
 
 using FarseerPhysics.SamplesFramework;
 using Microsoft.Xna.Framework.Graphics;

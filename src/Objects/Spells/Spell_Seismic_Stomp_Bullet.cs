@@ -1,9 +1,7 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using KryptonEngine.Entities;
 using FarseerPhysics.Dynamics;
-using Punk.Core;
 using Runers.Utilities;
 using Runers.Framework;
 using Runers.Objects.Buffs;

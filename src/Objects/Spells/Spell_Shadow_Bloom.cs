@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using UberLibrary;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;

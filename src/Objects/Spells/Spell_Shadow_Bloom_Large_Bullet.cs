@@ -2,7 +2,6 @@ using System;
 using ProjectMercury.Emitters;
 using Microsoft.Xna.Framework;
 
-using FarseerPhysics.DebugView;
 using FarseerPhysics.Factories;
 using Krypton;
 using Microsoft.Xna.Framework.Graphics;

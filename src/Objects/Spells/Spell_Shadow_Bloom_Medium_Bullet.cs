@@ -4,13 +4,9 @@ using FarseerPhysics.Factories;
 using FarseerPhysics.Dynamics.Joints;
 using FarseerPhysics.Common;
 using FarseerPhysics.Collision;
-using FarseerPhysics.Common.ConvexHull;
-using FarseerPhysics.Common.PolygonManipulation;
 using FarseerPhysics.SamplesFramework;
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using Runers.Physics;
-using Puffin_Networking.Members;
 
 using UberLibrary;
 

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using UberLibrary;
 
 namespace Runers.Objects.Spells

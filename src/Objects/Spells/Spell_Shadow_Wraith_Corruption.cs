@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using Runers.Objects.Buffs;
 using FarseerPhysics.Dynamics;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Spells
 {

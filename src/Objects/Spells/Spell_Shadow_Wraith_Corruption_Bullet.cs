@@ -5,7 +5,6 @@ using FarseerPhysics.Collision;
 using Runers.Utilities;
 using UberLibrary;
 using FarseerPhysics.SamplesFramework;
-using Runers.Utilities.Enums;
 
 //Buffs
 using Runers.Objects.Buffs;

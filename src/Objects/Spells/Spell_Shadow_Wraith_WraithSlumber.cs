@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Graphics;
 
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.Objects.Buffs;
 
 using UberLibrary;

@@ -1,8 +1,6 @@
 using System;
 using Microsoft.Xna.Framework;
-using UberLibrary.uber_c;
 using UberLibrary;
-using UberLibrary.uber_l;
 
 using FarseerPhysics;
 using FarseerPhysics.Common;
@@ -11,7 +9,6 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Factories;
 using FarseerPhysics.SamplesFramework;
-using FarseerPhysics.Controllers;
 
 using Runers.Objects.Buffs;
 using Runers.Utilities;

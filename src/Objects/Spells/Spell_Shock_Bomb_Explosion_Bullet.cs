@@ -7,10 +7,8 @@ using FarseerPhysics.Collision;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Collision.Shapes;
 using FarseerPhysics.Dynamics.Joints;
-using Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
 using UberLibrary;
-using UberLibrary.uber_Texture;
 
 namespace Runers.Objects.Spells
 {

@@ -7,8 +7,6 @@ using UberLibrary;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
 using Krypton.Lights;
-using Runers.Utilities.Enums;
-using Runers.Utilities.Containers;
 
 namespace Runers.Objects.Spells
 {

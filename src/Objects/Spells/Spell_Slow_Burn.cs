@@ -3,12 +3,9 @@ using Microsoft.Xna.Framework.Graphics;
 using UberLibrary;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Joints;
-using Runers.Utilities.Interfaces;
 using Runers.Utilities;
 using Runers.ScreenSystem;
-using Runers.Utilities.Backendable_Data_Fields;
 using ProjectMercury.Renderers;
-using UberLibrary.Drawables;
 
 namespace Runers.Objects.Spells
 {

@@ -8,7 +8,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Runers.ScreenSystem;
 using Runers.Utilities;
 using UberLibrary;
-using Runers.Utilities.Enums;
 using Runers.Objects.Buffs;
 using Krypton.Lights;
 

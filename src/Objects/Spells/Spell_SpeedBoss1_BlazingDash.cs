@@ -1,12 +1,10 @@
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
 using FarseerPhysics.Dynamics;
-using Runers.Screens;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Common;
 using FarseerPhysics.Dynamics.Contacts;
 using Runers.Objects.Buffs;
-using Runers.Objects.Bullets;
 using UberLibrary;
 
 namespace Runers.Objects.Spells

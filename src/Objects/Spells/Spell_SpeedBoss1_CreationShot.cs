@@ -8,10 +8,8 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.SamplesFramework;
 using UberLibrary;
 using Runers.ScreenSystem;
-using Runers.ScreenSystem.ScreenMenues;
 using Runers.Utilities;
 using Runers.Objects;
-using Runers.Items;
 using Forms = System.Windows.Forms;
 
 namespace Runers.Objects.Spells

@@ -1,11 +1,9 @@
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using FarseerPhysics.Dynamics;
 using Krypton;
 using UberLibrary;
 using Runers.ScreenSystem;
-using Runers.Utilities.Sound;
 
 namespace Runers.Objects.Spells
 {

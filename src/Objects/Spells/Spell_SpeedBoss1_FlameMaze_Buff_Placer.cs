@@ -3,12 +3,10 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.Objects.Buffs;
 using Runers.ScreenSystem;
 
 using UberLibrary;
-using UberLibrary.uber_Ex;
 
 namespace Runers.Objects.Spells
 {

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Runers.Framework;
 using Runers.Utilities;
 using UberLibrary;
-using UberLibrary.uber_Texture;
 
 namespace Runers.Objects.Spells
 {

@@ -4,7 +4,6 @@ using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Collision.Shapes;
-using Runers.Buffs;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
 

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using UberLibrary;
 using Runers.ScreenSystem;
-using Runers.ScreenSystem.ScreenMenues;
 using Runers.Utilities;
 using Runers.Objects;
 using FarseerPhysics;
@@ -11,7 +10,6 @@ using FarseerPhysics.Factories;
 using FarseerPhysics.Common;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.SamplesFramework;
-using Runers.Items;
 using Forms = System.Windows.Forms;
 
 namespace Runers.Objects.Spells

@@ -3,7 +3,6 @@ using FarseerPhysics.Dynamics;
 
 using Runers.Objects.Buffs;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 
 namespace Runers.Objects.Spells

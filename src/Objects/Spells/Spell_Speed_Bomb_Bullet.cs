@@ -8,7 +8,6 @@ namespace Runers.Objects.Spells
     using Runers.Framework;
     using Runers.ScreenSystem;
     using Runers.Utilities;
-    using Runers.Utilities.ParticleManager;
     using System;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;

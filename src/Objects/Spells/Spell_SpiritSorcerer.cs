@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using FarseerPhysics.Dynamics;
 using UberLibrary;
-using UberLibrary.GameLogic;
 using Runers.ScreenSystem;
 using Runers.Utilities;
 

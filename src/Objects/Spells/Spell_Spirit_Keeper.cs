@@ -6,7 +6,6 @@ using Runers.ScreenSystem;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using Runers.Utilities;
-using Runers.Utilities.Backendable_Data_Fields;
 
 namespace Runers.Objects.Spells
 {

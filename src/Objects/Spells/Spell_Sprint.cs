@@ -1,7 +1,5 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Enums;
-using Runers.Effects;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
 using Krypton.Lights;

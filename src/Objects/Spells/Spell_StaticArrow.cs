@@ -4,11 +4,8 @@ using ProjectMercury.Emitters;
 using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Utilities;
-using Runers.Utilities.Backendable_Data_Fields;
-using UberLibrary.Drawables;
 using ProjectMercury.Renderers;
 using ProjectMercury;
-using Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 
 namespace Runers.Objects.Spells

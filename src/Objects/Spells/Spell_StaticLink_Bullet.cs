@@ -5,7 +5,6 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Factories;
 using UberLibrary;
-using UberLibrary.GameLogic;
 using Runers.ScreenSystem;
 using Runers.Utilities;
 using Runers.Objects.Buffs;

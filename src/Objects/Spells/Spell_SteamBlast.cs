@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using UberLibrary;
-using UberLibrary.GameLogic;
 using FarseerPhysics.Dynamics;
 using Runers.ScreenSystem;
 using Runers.Utilities;

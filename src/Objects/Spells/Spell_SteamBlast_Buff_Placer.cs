@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using UberLibrary.uber_c;
 using UberLibrary;
 using Runers.Utilities;
 using Runers.Objects.Buffs;

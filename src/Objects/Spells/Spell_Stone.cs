@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Runers.Utilities;
 using Microsoft.Xna.Framework;
 using UberLibrary;
-using Runers.Screens;
 using Runers.Objects.Buffs;
 using FarseerPhysics.Dynamics;
 

@@ -9,7 +9,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Audio;
 using UberLibrary;
 using Microsoft.Xna.Framework.Content;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Objects.Buffs;
 
 namespace Runers.Objects.Spells

@@ -13,13 +13,10 @@ using FarseerPhysics.Collision.Shapes;
 using ProjectMercury.Emitters;
 
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 using UberLibrary;
 
 using Runers.ScreenSystem;
-using Runers.ScreenSystem.ScreenKinds;
-using Runers.ScreenSystem.ScreenKinds.AdventureKinds;
 using Runers.Objects.Buffs;
 
 namespace Runers.Objects.Spells

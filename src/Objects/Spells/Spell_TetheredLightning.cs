@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework;
 using ProjectMercury.Emitters;
 using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Utilities.Interfaces;
 using Runers.Utilities;
 
 namespace Runers.Objects.Spells

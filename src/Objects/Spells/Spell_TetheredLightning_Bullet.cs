@@ -3,10 +3,7 @@ using FarseerPhysics.Dynamics;
 using UberLibrary;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
-using Runers.Utilities.Containers;
-using Runers.Utilities.Enums;
 using Krypton.Lights;
-using UtilityLibrary;
 using FarseerPhysics.Dynamics.Contacts;
 
 namespace Runers.Objects.Spells

@@ -3,10 +3,8 @@ using Microsoft.Xna.Framework;
 using ProjectMercury.Emitters;
 using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Utilities.Interfaces;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using Runers.Utilities.Backendable_Data_Fields;
 
 namespace Runers.Objects.Spells
 {

@@ -4,8 +4,6 @@ using System.Linq;
 using Runers.Objects;
 using UberLibrary;
 using Runers.Objects.Spells;
-using Runers.Utilities.Containers;
-using Runers.Utilities.Enums;
 using Microsoft.Xna.Framework;
 using FarseerPhysics.Dynamics;
 using Runers.Utilities;

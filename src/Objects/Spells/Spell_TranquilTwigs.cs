@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Content;
 using UberLibrary;
-using UberLibrary.GameLogic;
 using FarseerPhysics.Dynamics;
 using Runers.ScreenSystem;
 using Runers.Utilities;

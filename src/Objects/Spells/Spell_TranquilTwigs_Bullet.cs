@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using UberLibrary.uber_c;
 using UberLibrary;
 using FarseerPhysics;
 using FarseerPhysics.Common;
@@ -10,7 +9,6 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Factories;
 using FarseerPhysics.SamplesFramework;
-using FarseerPhysics.Controllers;
 using Runers.Utilities;
 using Runers.Objects.Buffs;
 

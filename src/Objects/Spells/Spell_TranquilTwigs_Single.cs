@@ -2,8 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using KryptonEngine.Entities;
-using Punk.Core;
 using UberLibrary;
 using Runers.Utilities;
 using FarseerPhysics.Dynamics;

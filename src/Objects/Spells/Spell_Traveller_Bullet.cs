@@ -5,22 +5,14 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Krypton.Lights;
-using Krypton.Shadows;
-using Runers.Screens;
-using Runers.Utilities.Dungeons;
-using Runers.Utilities.Rectangles;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 
 using FarseerPhysics;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Joints;
 using FarseerPhysics.SamplesFramework;
 
-using Runers.Utilities.Tiles;
-using Runers.Utilities.Rectangles.Points;
 using UberLibrary;
-using Microsoft.Audio;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input.Touch;
 using Runers.ScreenSystem;

@@ -1,6 +1,5 @@
 using Runers.Objects.Buffs;
 using Runers.Objects.Spells;
-using Awesomium.Core;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
@@ -8,7 +7,7 @@ using Microsoft.Xna.Framework.Input;
 using Runers.ScreenSystem;
 using Krypton;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using UberLibrary;
 
 namespace Runers.Objects.Spells

@@ -7,7 +7,6 @@ using UberLibrary;
 using Runers.Utilities;
 using Runers.ScreenSystem;
 using Runers.Objects.Buffs;
-using Runers.Objects.QuestZone;
 
 namespace Runers.Objects.Spells
 {

@@ -1,11 +1,7 @@
 using FarseerPhysics;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Joints;
-using Runers.Utilities.ArrayHelpers;
-using Runers.Utilities.Tiles;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
-using Runers.Utilities.Rectangles;
 using UberLibrary;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
@@ -13,11 +9,8 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Runers.Objects;
 using Runers.Objects.Buffs;
-using Runers.Screens;
 using Krypton.Lights;
-using Krypton.Shadows;
 using Runers.ScreenSystem;
-using Edge_Detection;
 using System.Collections.Concurrent;
 
 namespace Runers.Objects.Spells

@@ -11,7 +11,6 @@ using Microsoft.Xna.Framework.Content;
 using ProjectMercury.Renderers;
 using ProjectMercury;
 using ProjectMercury.Emitters;
-using DebugHelper;
 using FarseerPhysics.Dynamics.Joints;
 using Runers.Objects.Buffs;
 

@@ -1,6 +1,5 @@
 using System;
 using Microsoft.Xna.Framework;
-using UberLibrary.uber_c; 
 
 using FarseerPhysics;
 using FarseerPhysics.Common;
@@ -9,7 +8,6 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Factories;
 using FarseerPhysics.SamplesFramework;
-using FarseerPhysics.Controllers;
 
 using UberLibrary;
 using Runers.Objects.Buffs;

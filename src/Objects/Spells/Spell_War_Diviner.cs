@@ -13,11 +13,10 @@ using ProjectMercury.Emitters;
 using FarseerPhysics;
 using FarseerPhysics.Collision;
 using FarseerPhysics.Common;
-using FarseerPhysics.Controllers;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Joints;
 using FarseerPhysics.Factories;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using RuneAction = System.UInt32;
 
 namespace Runers.Objects.Spells {

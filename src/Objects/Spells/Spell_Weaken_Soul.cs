@@ -4,7 +4,7 @@ using UberLibrary;
 using FarseerPhysics.SamplesFramework;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 
 namespace Runers.Objects.Spells

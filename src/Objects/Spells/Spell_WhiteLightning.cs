@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 
 namespace Runers.Objects.Spells

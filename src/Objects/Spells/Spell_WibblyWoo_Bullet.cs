@@ -9,8 +9,6 @@ using Runers.ScreenSystem;
 using Runers.Utilities;
 using System;
 using UberLibrary;
-using UberLibrary.Graphics;
-using UberLibrary.SpriteAnimaitons;
 
 namespace Runers.Objects.Spells
 {

@@ -10,7 +10,6 @@ using FarseerPhysics.Dynamics.Contacts;
 using Runers.Objects;
 using Runers.Objects.Buffs;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
 using Runers.ScreenSystem;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Dynamics.Joints;

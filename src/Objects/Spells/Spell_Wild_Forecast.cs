@@ -9,7 +9,6 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Factories;
 using FarseerPhysics.SamplesFramework;
-using FarseerPhysics.Controllers;
 
 using UberLibrary;
 using Runers.Objects.Buffs;

@@ -7,7 +7,6 @@ using Runers.ScreenSystem;
 using FarseerPhysics.Dynamics;
 using UberLibrary;
 using FarseerPhysics.SamplesFramework;
-using UberParticleEffectTools;
 using Runers.Utilities;
 
 namespace Runers.Objects.Spells

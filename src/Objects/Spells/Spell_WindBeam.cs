@@ -11,7 +11,6 @@ using Runers.Utilities;
 using Runers.Objects.Buffs;
 using FarseerPhysics.Factories;
 using Runers.ScreenSystem;
-using Runers.Utilities.Enums;
 
 namespace Runers.Objects.Spells
 {

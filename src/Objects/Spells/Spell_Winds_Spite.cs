@@ -28,7 +28,7 @@ using ProjectMercury.Renderers;
 using Runers.ScreenSystem;
 using Runers.Framework;
 using Runers.Utilities;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 using Runers.Objects.Buffs;
 #endregion
 

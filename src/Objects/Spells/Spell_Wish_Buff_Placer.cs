@@ -9,7 +9,6 @@ using Runers.Objects.Buffs;
 using Runers.ScreenSystem;
 using Runers.Utilities;
 using UberLibrary;
-using UberLibrary.Graphics;
 
 
 namespace Runers.Objects.Spells

@@ -6,7 +6,6 @@ using FarseerPhysics.Dynamics;
 using UberLibrary;
 using ProjectMercury;
 using ProjectMercury.Emitters;
-using UberParticleEffectTools;
 using FarseerPhysics.SamplesFramework;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Utilities;

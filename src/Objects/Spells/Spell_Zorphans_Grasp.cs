@@ -1,7 +1,7 @@
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
 using Runers.Objects.Buffs;
-using Runers.Utilities.Enums;
+using static Runers.Utilities.Enums;
 
 namespace Runers.Objects.Spells
 {

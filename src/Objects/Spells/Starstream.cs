@@ -8,7 +8,6 @@ using ProjectMercury;
 
 using UberLibrary;
 
-using Runers.Patterns;
 using Runers.Utilities;
 
 namespace Runers.Objects.Spells

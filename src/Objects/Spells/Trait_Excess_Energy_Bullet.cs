@@ -9,12 +9,10 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 
 using FarseerPhysics.Collision.Shapes;
-using FarseerPhysics.Controllers;
 
 using FarseerPhysics.Collision;
 using FarseerPhysics.Common;
 using FarseerPhysics.Dynamics.Joints;
-using FarseerPhysics.Dynamics.Solver;
 using Runers.Objects.Buffs;
 
 namespace Runers.Objects.Spells

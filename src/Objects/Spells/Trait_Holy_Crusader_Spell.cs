@@ -6,9 +6,6 @@ using Runers.Utilities;
 using Runers.ScreenSystem;
 using Runers.Framework;
 using Runers.Objects.Buffs;
-using KryptonEngine.Entities;
-using Punk.Core;
-using KryptonEngine;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Collision.Shapes;
 

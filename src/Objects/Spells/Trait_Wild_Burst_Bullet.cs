@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework.Graphics;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 
-using UberLibrary.uber_Texture;
 using UberLibrary;
 
 using Runers.Framework;

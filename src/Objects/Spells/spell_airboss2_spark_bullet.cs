@@ -8,12 +8,9 @@ using Runers.Framework;
 using UberLibrary;
 using Krypton;
 using Krypton.Lights;
-using Runers.Utilities.Enums;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Dynamics.Joints;
 using Runers.Objects.Buffs;
-using Petzold.Media2D;
-using Runers.Utilities.DotData;
 using Runers.Utilities;
 
 namespace Runers.Objects.Spells

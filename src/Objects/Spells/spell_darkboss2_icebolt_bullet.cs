@@ -12,7 +12,6 @@ using ProjectMercury.Emitters;
 using ProjectMercury.Renderers;
 using Krypton;
 using Krypton.Lights;
-using Runers.Utilities.Enums;
 using Runers.Utilities;
 
 namespace Runers.Objects.Spells

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Objects.Spells;
 using Runers.Utilities;
-using Runers.Rooms;
 using UberLibrary;
 
 

@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Runers.Objects.Spells;
 using Runers.Utilities;
 using UberLibrary;
-using Runers.Rooms;
 
 namespace Runers.Objects.Spells
 {

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Utilities;
 using Runers.Objects.Spells;
-using Runers.Rooms;
 
 
 namespace Runers.Objects.Spells

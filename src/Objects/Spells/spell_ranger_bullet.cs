@@ -8,7 +8,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Runers.Framework;
 using Krypton;
 using Krypton.Lights;
-using Runers.Utilities.Enums;
 using Runers.Utilities;
 namespace Runers.Objects.Spells
 {

@@ -7,7 +7,6 @@ using FarseerPhysics.Collision.Shapes;
 using ProjectMercury.Emitters;
 using Runers.ScreenSystem;
 using UberLibrary;
-using Runers.Extensions;
 using Runers.Objects.Buffs;
 using Runers.Objects;
 using Runers.Objects.Spells;
