@@ -12,10 +12,13 @@ using System.Xml.Serialization;
 using Runers.Utilities;
 using Runers.ScreenSystem;
 using Runers.Framework;
+using Runers;
 
-namespace Runers
+// InputHelper is declared in FarseerPhysics.SamplesFramework, the namespace GameScreen.HandleInput and
+// the other callers name; the older copy in that folder is left out of the build.
+namespace FarseerPhysics
 {
-    namespace Framework
+    namespace SamplesFramework
     {
         /// <summary>
         /// A helper for reading input from keyboard and gamepad. This class tracks both
@@ -256,7 +259,7 @@ namespace Runers
 
                 // Once the 1.0 interval has passed since the last gamepad change, the controller
                 // is marked inactive until the gamepad state changes again.
-                if (controller_active && uber_Misc.has_time_expired(1.0f, last_controller_time,new Utilities.RunersTime(gameTime.TotalGameTime,gameTime.ElapsedGameTime)))
+                if (controller_active && uber_Misc.has_time_expired(1.0f, last_controller_time,new RunersTime(gameTime.TotalGameTime,gameTime.ElapsedGameTime)))
                 {
                     controller_active = false;
                 }
@@ -304,7 +307,7 @@ namespace Runers
             /// Returns a mouse state whose position is divided by the resolution ratios and
             /// rounded. Every other field is copied from the raw state.
             /// </summary>
-            private static MouseState GetMouseState()
+            public static MouseState GetMouseState()
             {
                 MouseState mouseState = Mouse.GetState();
                 MouseState adjusted_state = new MouseState(uber_Misc.Round(mouseState.X / Resolution.WRatio), uber_Misc.Round(mouseState.Y / Resolution.HRatio),
@@ -317,7 +320,7 @@ namespace Runers
             /// <summary>
             /// Uses the same scaling as GetMouseState but returns only the position.
             /// </summary>
-            private static Point GetMousePoint()
+            public static Point GetMousePoint()
             {
                 MouseState mouseState = Mouse.GetState();
                 MouseState adjusted_state = new MouseState(uber_Misc.Round(mouseState.X / Resolution.WRatio), uber_Misc.Round(mouseState.Y / Resolution.HRatio),
@@ -393,7 +396,7 @@ namespace Runers
             /// <summary>
             /// Helper for checking if a key was newly pressed during this update.
             /// </summary>
-            private bool IsNewKeyPress(Keys key)
+            public bool IsNewKeyPress(Keys key)
             {
                 // True only on the frame the key goes down. While the key stays held, this returns
                 // false on later frames.
@@ -404,7 +407,7 @@ namespace Runers
             /// <summary>
             /// Helper for checking if a key was newly pressed during this update.
             /// </summary>
-            private bool IsNewKeyPress(ControlKey key)
+            public bool IsNewKeyPress(ControlKey key)
             {
                 // A ControlKey can be bound to a mouse button. In that case the mouse edge check
                 // is used and the keyboard key is ignored.
@@ -545,6 +548,18 @@ namespace Runers
                 return IsNewKeyPress(Keys.Escape) || IsNewButtonPress(Buttons.B);
             }
 
+            /// <summary>
+            /// One-press menu steps: the A/D and arrow keys or the left stick, whatever the bindings.
+            /// </summary>
+            public bool IsLeft()
+            {
+                return IsNewKeyPress(Keys.A) || IsNewKeyPress(Keys.Left) || IsNewButtonPress(Buttons.LeftThumbstickLeft);
+            }
+            public bool IsRight()
+            {
+                return IsNewKeyPress(Keys.D) || IsNewKeyPress(Keys.Right) || IsNewButtonPress(Buttons.LeftThumbstickRight);
+            }
+
             public bool IsControllerLeftDown()
             {
                 return _currentGamePadState.IsButtonDown(Buttons.DPadLeft);
@@ -563,43 +578,25 @@ namespace Runers
             }
 
             /// <summary>
-            /// With a keyboard binding this reports the key held every frame. With a mouse binding
-            /// it reports only the frame the button goes down, so held movement through a mouse
-            /// button lasts one frame. The same applies to the other direction queries.
+            /// Reports the bound key held, every frame. The bindings in Globals are keyboard keys.
             /// </summary>
             public bool IsLeftDown()
             {
-                if (Globals.key_left.mouseKey)
-                {
-                    return IsNewMouseButtonPress(Globals.key_left.mouseButton);
-                }
                 // The DPad direction is fixed here and is not affected by the player's key
                 // binding.
-                return _currentKeyboardState.IsKeyDown(Globals.key_left.key)|| _currentGamePadState.IsButtonDown(Buttons.DPadLeft) ;
+                return _currentKeyboardState.IsKeyDown(Globals.key_left)|| _currentGamePadState.IsButtonDown(Buttons.DPadLeft) ;
             }
             public bool IsRightDown()
             {
-                if (Globals.key_right.mouseKey)
-                {
-                    return IsNewMouseButtonPress(Globals.key_right.mouseButton);
-                }
-                return _currentKeyboardState.IsKeyDown(Globals.key_right.key)|| _currentGamePadState.IsButtonDown(Buttons.DPadRight) ;
+                return _currentKeyboardState.IsKeyDown(Globals.key_right)|| _currentGamePadState.IsButtonDown(Buttons.DPadRight) ;
             }
             public bool IsUpDown()
             {
-                if (Globals.key_up.mouseKey)
-                {
-                    return IsNewMouseButtonPress(Globals.key_up.mouseButton);
-                }
-                return _currentKeyboardState.IsKeyDown(Globals.key_up.key)|| _currentGamePadState.IsButtonDown(Buttons.DPadUp) ;
+                return _currentKeyboardState.IsKeyDown(Globals.key_up)|| _currentGamePadState.IsButtonDown(Buttons.DPadUp) ;
             }
             public bool IsDownDown()
             {
-                if (Globals.key_down.mouseKey)
-                {
-                    return IsNewMouseButtonPress(Globals.key_down.mouseButton);
-                }
-                return _currentKeyboardState.IsKeyDown(Globals.key_down.key)|| _currentGamePadState.IsButtonDown(Buttons.DPadDown) ;
+                return _currentKeyboardState.IsKeyDown(Globals.key_down)|| _currentGamePadState.IsButtonDown(Buttons.DPadDown) ;
             }
 
             public bool IsUpPress()
@@ -636,16 +633,11 @@ namespace Runers
             }
 
             /// <summary>
-            /// A keyboard binding reports the key held every frame. A mouse binding reports only
-            /// the press frame.
+            /// Reports the key held every frame.
             /// </summary>
             public bool IsSpecialPress()
             {
-                if (Globals.key_special.mouseKey)
-                {
-                    return IsNewMouseButtonPress(Globals.key_special.mouseButton);
-                }
-                return _currentKeyboardState.IsKeyDown(Globals.key_special.key);
+                return _currentKeyboardState.IsKeyDown(Globals.key_special);
             }
 
             public bool IsPastePress()
@@ -679,30 +671,17 @@ namespace Runers
             {
                 return (IsNewKeyPress(Globals.key_map));
             }
-            /// <summary>
-            /// With a mouse binding this is true on the frame the button is released, not while it
-            /// is held.
-            /// </summary>
             public bool IsMapDown()
             {
-                if (Globals.key_map.mouseKey)
-                {
-                    return (IsNewMouseButtonRelease(Globals.key_map.mouseButton));
-                }
-                return KeyboardState.IsKeyDown(Globals.key_map.key);
+                return KeyboardState.IsKeyDown(Globals.key_map);
             }
 
             /// <summary>
-            /// A keyboard binding reports the held state. A mouse binding reports only the press
-            /// frame.
+            /// Reports the held state.
             /// </summary>
             public bool IsStatisticsPress()
             {
-                if (Globals.key_statistics.mouseKey)
-                {
-                    return IsNewMouseButtonPress(Globals.key_statistics.mouseButton);
-                }
-                return _currentKeyboardState.IsKeyDown(Globals.key_statistics.key);
+                return _currentKeyboardState.IsKeyDown(Globals.key_statistics);
             }
 
             public bool IsStatisticsRelease()
@@ -959,7 +938,10 @@ namespace Runers
 
         }
     }
+}
 
+namespace Runers
+{
     namespace Objects.Buffs
     {
         /// <summary>

@@ -6,8 +6,11 @@ using Runers.ScreenSystem;
 using Krypton;
 using Runers.Utilities;
 using Steamworks;
+using Runers;
 
-namespace Runers.Framework
+// Declared in FarseerPhysics.SamplesFramework, the namespace its callers name (Program and the casts
+// of ScreenManager.Game); the older copy in that folder is left out of the build.
+namespace FarseerPhysics.SamplesFramework
 {
     /// <summary>
     /// main game class
@@ -75,6 +78,9 @@ namespace Runers.Framework
         protected override void Initialize()
         {
             ScreenManager.Initialize();
+            // Program reads its arguments after building the game, so the resolution they set is
+            // applied here.
+            OptionsMenuScreen.ApplyResolution(Globals.video_resolution, Globals.video_fullscreen);
 
             //initialze all the visuals and load each screen progressively so that you don't have to wait for slow loads
             OptionsMenuScreen.ApplyPerformanceMode((Globals.performance_mode));
@@ -175,7 +181,7 @@ namespace Runers.Framework
                 System.Threading.ThreadPool.QueueUserWorkItem((p) =>
                 {
                     int num = (int)p;
-                    DataLoader.Load(ScreenManager, num);
+                    DataLoader.Load(ScreenManager);
                     prog_str.progress += 1;
                 }, i);
             }

@@ -496,7 +496,7 @@ namespace Runers.Objects
         }
 
         #region Misc Drawing
-        public void DrawHealthbar()
+        public virtual void DrawHealthbar()
         {
             if (Globals.enable_enemy_healthbars && current_hp < max_hp && dead == false && hp_bar_enabled && body != null)
             {
@@ -832,6 +832,31 @@ namespace Runers.Objects
 
             }
         }
+        /// <summary>
+        /// Size of the ground shadow an enemy asks for, in pixels.
+        /// </summary>
+        public enum ShadowSize
+        {
+            s16,
+            s24,
+            s32,
+            s48,
+            s64,
+        }
+        public ShadowSize shadow_size = ShadowSize.s16;
+        public Vector2 shadow_offset_pixels = Vector2.Zero;
+
+        /// <summary>
+        /// The timed forms play the same cast animation; its frames set how long it lasts.
+        /// </summary>
+        protected void SpellCastTextureFunction1DTimed()
+        {
+            SpellCastTextureFunction1D();
+        }
+        protected void SpellCastTextureFunction4DTimed()
+        {
+            SpellCastTextureFunction4D();
+        }
         protected void SpellCastTextureFunction1D()
         {
             utm.InsertAnimation(texture_cast_down);
@@ -1055,13 +1080,33 @@ namespace Runers.Objects
 
         public override void Die()
         {
+            Die(null);
+        }
+
+        /// <summary>
+        /// The permanent kill. Enemies whose Die only collapses them (skeletons) end here.
+        /// </summary>
+        public virtual void ForceDie(Hittable killer = null)
+        {
+            Die(killer);
+        }
+
+        /// <summary>
+        /// Keeps the enemy inside its room; the room calls it. Enemies that need it override it.
+        /// </summary>
+        public virtual void HandleOutsideRoom(bool force_check)
+        {
+        }
+
+        public virtual void Die(Hittable killer = null)
+        {
             // Die can be reached from OnHit, Update and other callers, so an enemy already removed
             // returns here to avoid dropping loot or awarding xp twice.
             if (remove_me)
             {
                 return;
             }
-            this.PreDeath(null);
+            this.PreDeath(killer);
 
             // The bestiary is saved to file only the first time this enemy type dies.
             if (Globals.beastiary_list[this.unique_object_id] == false)

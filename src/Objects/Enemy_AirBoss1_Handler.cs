@@ -10,7 +10,7 @@ using Runers.ScreenSystem;
 using Runers.Objects;
 using Runers.Utilities;
 using Runers.Objects.Spells;
-using LanritroMisc = LanritroLibrary.lanritro_Misc;
+using LanritroMisc = UberLibrary.uber_Misc;
 
 namespace Runers.Objects
 {

@@ -60,8 +60,8 @@ namespace Runers.Objects
             };
             // Bullet and spell go in separate lists indexed by different enums, so both slots must
             // be written for the spell to fire anything.
-            MasterSpellObject.master_bullet_list[(int)UniqueID.EnemyAirBossBullets.SpellHailBullet] = b_Hail;
-            MasterSpellObject.master_spell_list[(int)UniqueID.EnemyAirBossSpells.SpellHail] = s_Hail;
+            MasterSpellObject.master_bullet_list[345] = b_Hail;
+            MasterSpellObject.master_spell_list[435] = s_Hail;
 
             //
             //  Spark (Continious beam)
@@ -94,8 +94,8 @@ namespace Runers.Objects
                 range = 4f,
                 
             };
-            MasterSpellObject.master_bullet_list[(int)UniqueID.EnemyAirBossBullets.SpellSparkBullet] = b_Spark;
-            MasterSpellObject.master_spell_list[(int)UniqueID.EnemyAirBossSpells.SpellSpark] = s_Spark;
+            MasterSpellObject.master_bullet_list[346] = b_Spark;
+            MasterSpellObject.master_spell_list[436] = s_Spark;
 
 
 
@@ -129,7 +129,7 @@ namespace Runers.Objects
 
                 
             };
-            MasterSpellObject.master_bullet_list[(int)UniqueID.EnemyAirBossBullets.SpellPinSplashBullet] = b_Pin_Splash;
+            MasterSpellObject.master_bullet_list[347] = b_Pin_Splash;
 
             // Large (size 9) and very short-lived (0.05 s) bullet with no damage, registered under
             // its own id next to the real pin bullet.
@@ -140,7 +140,7 @@ namespace Runers.Objects
 
                 
             };
-            MasterSpellObject.master_bullet_list[(int)UniqueID.EnemyAirBossBullets.SpellPinSplashBulletDummy] = b_dummy;
+            MasterSpellObject.master_bullet_list[348] = b_dummy;
 
             // Stun debuff lasting 5 seconds, keyed by its own unique_object_id so the list index
             // and the stored id always agree.
@@ -151,12 +151,12 @@ namespace Runers.Objects
 
                 buff_duration = 5f,
 
-                unique_object_id = (int)UniqueID.BuffID.SpellPinSplash,
+                unique_object_id = 336,
                 
             };
             MasterSpellObject.master_buff_list[buff_Pin_Splash.unique_object_id] = buff_Pin_Splash;
 
-            MasterSpellObject.master_spell_list[(int)UniqueID.EnemyAirBossSpells.SpellPinSplash] = s_Pin_Splash;
+            MasterSpellObject.master_spell_list[437] = s_Pin_Splash;
 
 
 
@@ -190,7 +190,7 @@ namespace Runers.Objects
 
                 can_hit_multiple_times = true,
             };
-            MasterSpellObject.master_bullet_list[(int)UniqueID.EnemyAirBossBullets.SpellSandSprayBullet] = b_SandSpray_Swirl;
+            MasterSpellObject.master_bullet_list[349] = b_SandSpray_Swirl;
 
             // The callback_step set in this initializer is overwritten just below; the later
             // assignment is the one that takes effect.
@@ -207,13 +207,13 @@ namespace Runers.Objects
             };
             // Replaces the force-pulse step callback with the swirl's own step callback.
             buff_SandSpray_Swirl.callback_step = Runers.Objects.Buffs.Spell_AirBoss2_SandSpray_Swirl_Buff.StepCB;
-            buff_SandSpray_Swirl.unique_object_id = (int)UniqueID.BuffID.SpellSandSpray;
+            buff_SandSpray_Swirl.unique_object_id = 337;
             // Empty description updater, so the fixed icon_descriptions text is shown as is.
             buff_SandSpray_Swirl.update_descriptions = (b) => {};
 
             MasterSpellObject.master_buff_list[buff_SandSpray_Swirl.unique_object_id] = buff_SandSpray_Swirl;
 
-            MasterSpellObject.master_spell_list[(int)UniqueID.EnemyAirBossSpells.SpellSandSpray] = s_SandSpray_Swirl;
+            MasterSpellObject.master_spell_list[438] = s_SandSpray_Swirl;
 
 
 
@@ -246,13 +246,13 @@ namespace Runers.Objects
 
                 from_placer = true,
 
-                unique_object_id = (int)UniqueID.BuffID.SpellFreezingRainZone,
+                unique_object_id = 338,
                 
             };
 
             // Both dot_duration and buff_duration are 0.11 s, so a target only keeps taking damage
             // while the zone keeps reapplying it.
-            MasterSpellObject.master_buff_list[(int)UniqueID.BuffID.SpellFreezingRainZone] = buff_SandSpray_Swirl;
+            MasterSpellObject.master_buff_list[338] = buff_SandSpray_Swirl;
 
             // Moving zone (speed 20) lasting 8 seconds that only touches enemies, not bullets or
             // destructibles.
@@ -269,7 +269,7 @@ namespace Runers.Objects
                 affects_destructibles = false,
 
             };
-            MasterSpellObject.master_buff_placer_list[(int)UniqueID.PlacerID.SpellFreezingRain] = placer_SandSpray_Swirl;
+            MasterSpellObject.master_buff_placer_list[63] = placer_SandSpray_Swirl;
 
             // Second zone's buff slows to 0.8 of normal speed, also lasting only the short placer
             // duration so it ends soon after leaving the zone.
@@ -282,7 +282,7 @@ namespace Runers.Objects
                 move_speed = 0.8f,
 
                 from_placer = true,
-                unique_object_id = (int)UniqueID.BuffID.SpellFreezingRainZone2,
+                unique_object_id = 339,
                 
             };
 
@@ -301,10 +301,10 @@ namespace Runers.Objects
 
             };
 
-            MasterSpellObject.master_buff_list[(int)UniqueID.BuffID.SpellFreezingRainZone2] = buff_SandSpray_Swirl;
-            MasterSpellObject.master_buff_placer_list[(int)UniqueID.PlacerID.SpellFreezingRain2] = placer_SandSpray_Swirl;
+            MasterSpellObject.master_buff_list[339] = buff_SandSpray_Swirl;
+            MasterSpellObject.master_buff_placer_list[64] = placer_SandSpray_Swirl;
 
-            MasterSpellObject.master_spell_list[(int)UniqueID.EnemyAirBossSpells.SpellFreezingRain] = s_FreezingRain;
+            MasterSpellObject.master_spell_list[439] = s_FreezingRain;
 
 
 
@@ -336,7 +336,7 @@ namespace Runers.Objects
                 base_bullet_size = 0.3f,
                 duration = 0.16f,
             };
-            MasterSpellObject.master_bullet_list[(int)UniqueID.EnemyAirBossBullets.SpellIceStormBullet] = b_IceStorm;
+            MasterSpellObject.master_bullet_list[350] = b_IceStorm;
 
             // Non-unique slow of 0.97 for 3 seconds; being non-unique, repeated shard hits can
             // each add their own copy.
@@ -349,13 +349,13 @@ namespace Runers.Objects
                 buff_duration = 3.0f,
                 
                 unique = false,
-                unique_object_id = (int)UniqueID.BuffID.SpellIceStorm,
+                unique_object_id = 340,
 
                
             };
-            MasterSpellObject.master_buff_list[(int)UniqueID.BuffID.SpellIceStorm] = buff_SandSpray_Swirl;
+            MasterSpellObject.master_buff_list[340] = buff_SandSpray_Swirl;
 
-            MasterSpellObject.master_spell_list[(int)UniqueID.EnemyAirBossSpells.SpellIceStorm] = s_IceStorm;
+            MasterSpellObject.master_spell_list[440] = s_IceStorm;
 
 
 
@@ -389,9 +389,9 @@ namespace Runers.Objects
 
                 can_hit_multiple_times = true,
             };
-            MasterSpellObject.master_bullet_list[(int)UniqueID.EnemyAirBossBullets.SpellPressureBlastBullet] = b_PressureBlast;
+            MasterSpellObject.master_bullet_list[351] = b_PressureBlast;
 
-            MasterSpellObject.master_spell_list[(int)UniqueID.EnemyAirBossSpells.SpellPressureBlast] = s_PressureBlast;
+            MasterSpellObject.master_spell_list[441] = s_PressureBlast;
 
 
 
@@ -413,7 +413,7 @@ namespace Runers.Objects
 
                 CreateInstance = (owner, setup, unique_id_override) => { return new Spell_AirBoss2_Flow(owner, setup, unique_id_override); },
             };
-            MasterSpellObject.master_spell_list[(int)UniqueID.EnemyAirBossSpells.SpellFlow] = s_Flow;
+            MasterSpellObject.master_spell_list[442] = s_Flow;
 
 
             // Flow bullets live 8 seconds, longer than the 6-second spawn window in the Flow
@@ -429,7 +429,7 @@ namespace Runers.Objects
 
                 
             };
-            MasterSpellObject.master_bullet_list[(int)UniqueID.EnemyAirBossBullets.SpellFlowBullet] = b_Flow;
+            MasterSpellObject.master_bullet_list[355] = b_Flow;
 
 
 
@@ -455,7 +455,7 @@ namespace Runers.Objects
             // which are only indexed by list position.
             BuffPlacerData placer_Blowout = new BuffPlacerData
             {
-                unique_object_id = (int)UniqueID.PlacerID.SpellBlowout,
+                unique_object_id = 65,
 
                 duration = 1f,
                 base_move_speed = 0f,
@@ -473,12 +473,12 @@ namespace Runers.Objects
 
                 can_hit_multiple_times = true,
             };
-            MasterSpellObject.master_bullet_list[(int)UniqueID.EnemyAirBossBullets.SpellBlowoutBullet] = b_Blowout;
+            MasterSpellObject.master_bullet_list[353] = b_Blowout;
 
 
 
-            MasterSpellObject.master_buff_placer_list[(int)UniqueID.PlacerID.SpellBlowout] = placer_Blowout;
-            MasterSpellObject.master_spell_list[(int)UniqueID.EnemyAirBossSpells.SpellBlowout] = s_Blowout;
+            MasterSpellObject.master_buff_placer_list[65] = placer_Blowout;
+            MasterSpellObject.master_spell_list[443] = s_Blowout;
 
 
             //
@@ -511,10 +511,10 @@ namespace Runers.Objects
 
                 
             };
-            MasterSpellObject.master_bullet_list[(int)UniqueID.EnemyAirBossBullets.SpellFlickerstormBullet] = b_Flicker;
+            MasterSpellObject.master_bullet_list[354] = b_Flicker;
 
 
-            MasterSpellObject.master_spell_list[(int)UniqueID.EnemyAirBossSpells.SpellFlickerstorm] = s_Flicker;
+            MasterSpellObject.master_spell_list[444] = s_Flicker;
         }
 
         /// <summary>

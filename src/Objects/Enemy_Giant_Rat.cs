@@ -28,7 +28,7 @@ namespace Runers.Objects
             : base(source, unique_id_override)
         {
             name = GameText.BeastiaryLibraryGiantRatName;
-            unique_object_id = (int)Rune.Rune.Entity.Giant_Rat;
+            unique_object_id = (int)Utilities.Enums.MasterEnemyList.GiantRat;
 
             base_move_speed = 23.0f;
             base_hp = 28.0f;

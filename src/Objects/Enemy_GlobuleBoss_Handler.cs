@@ -55,7 +55,7 @@ namespace Runers.Objects
             s_water_split = screen_source.RegisterSEMSoundEffect( "sfx/enemy/waterboss1/water_split" );
         }
 
-        public override void InitialSpawn( Runers.Utilities.Room room )
+        public override void InitialSpawn( Room room )
         {
             globule_p1 = new Enemy_WaterGlobule_Boss( screen_source, -1 );
             globule_p1.LoadContent();

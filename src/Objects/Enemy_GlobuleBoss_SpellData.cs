@@ -24,7 +24,7 @@ namespace Runers.Objects {
             current_spell.rune1 = Utilities.Enums.Runes.none;
             current_spell.rune2 = Utilities.Enums.Runes.none;
             current_spell.rune3 = Utilities.Enums.Runes.none;
-            current_spell.CreateInstance = ((Utilities.Interfaces.Updatable owner, bool setup, int unique_id_override) => { return new Spells.Spell_GlobuleBoss_Droplet(owner, setup, unique_id_override); });
+            current_spell.CreateInstance = ((Updatable owner, bool setup, int unique_id_override) => { return new Spells.Spell_GlobuleBoss_Droplet(owner, setup, unique_id_override); });
 
             Utilities.BulletData current_bullet = new Utilities.BulletData();
             current_bullet.base_damage = 3;
@@ -49,7 +49,7 @@ namespace Runers.Objects {
             current_spell.rune1 = Utilities.Enums.Runes.none;
             current_spell.rune2 = Utilities.Enums.Runes.none;
             current_spell.rune3 = Utilities.Enums.Runes.none;
-            current_spell.CreateInstance = ((Utilities.Interfaces.Updatable owner, bool setup, int unique_id_override) => { return new Spells.Spell_GlobuleBoss_Splash(owner, setup, unique_id_override); });
+            current_spell.CreateInstance = ((Updatable owner, bool setup, int unique_id_override) => { return new Spells.Spell_GlobuleBoss_Splash(owner, setup, unique_id_override); });
 
             current_bullet = new Utilities.BulletData();
             current_bullet.base_density = 1;
@@ -71,7 +71,7 @@ namespace Runers.Objects {
             current_spell.rune1 = Utilities.Enums.Runes.none;
             current_spell.rune2 = Utilities.Enums.Runes.none;
             current_spell.rune3 = Utilities.Enums.Runes.none;
-            current_spell.CreateInstance = ((Utilities.Interfaces.Updatable owner, bool setup, int unique_id_override) => { return new Spells.Spell_GlobuleBoss_Icebolt(owner, setup, unique_id_override); });
+            current_spell.CreateInstance = ((Updatable owner, bool setup, int unique_id_override) => { return new Spells.Spell_GlobuleBoss_Icebolt(owner, setup, unique_id_override); });
 
             current_bullet = new Utilities.BulletData();
             current_bullet.base_damage = 5;
@@ -124,7 +124,7 @@ namespace Runers.Objects {
             current_spell.rune1 = Utilities.Enums.Runes.none;
             current_spell.rune2 = Utilities.Enums.Runes.none;
             current_spell.rune3 = Utilities.Enums.Runes.none;
-            current_spell.CreateInstance = ((Utilities.Interfaces.Updatable owner, bool setup, int unique_id_override) => { return new Spells.Spell_GlobuleBoss_IceTrail(owner, setup, unique_id_override); });
+            current_spell.CreateInstance = ((Updatable owner, bool setup, int unique_id_override) => { return new Spells.Spell_GlobuleBoss_IceTrail(owner, setup, unique_id_override); });
 
             current_buff = new Utilities.BuffData();
             current_buff.buffType = Utilities.Enums.BuffType.Debuff;
@@ -159,7 +159,7 @@ namespace Runers.Objects {
             current_spell.rune1 = Utilities.Enums.Runes.none;
             current_spell.rune2 = Utilities.Enums.Runes.none;
             current_spell.rune3 = Utilities.Enums.Runes.none;
-            current_spell.CreateInstance = ((Utilities.Interfaces.Updatable owner, bool setup, int unique_id_override) => { return new Spells.Spell_GlobuleBoss_Hail(owner, setup, unique_id_override); });
+            current_spell.CreateInstance = ((Updatable owner, bool setup, int unique_id_override) => { return new Spells.Spell_GlobuleBoss_Hail(owner, setup, unique_id_override); });
 
             current_bullet = new Utilities.BulletData();
             current_bullet.base_damage = 8;
@@ -182,7 +182,7 @@ namespace Runers.Objects {
             current_spell.rune1 = Utilities.Enums.Runes.none;
             current_spell.rune2 = Utilities.Enums.Runes.none;
             current_spell.rune3 = Utilities.Enums.Runes.none;
-            current_spell.CreateInstance = ((Utilities.Interfaces.Updatable owner, bool setup, int unique_id_override) => { return new Spells.Spell_GlobuleBoss_Waterfall(owner, setup, unique_id_override); });
+            current_spell.CreateInstance = ((Updatable owner, bool setup, int unique_id_override) => { return new Spells.Spell_GlobuleBoss_Waterfall(owner, setup, unique_id_override); });
 
             current_bullet = new Utilities.BulletData();
             current_bullet.base_density = 1;
@@ -212,7 +212,7 @@ namespace Runers.Objects {
             current_spell.rune1 = Utilities.Enums.Runes.none;
             current_spell.rune2 = Utilities.Enums.Runes.none;
             current_spell.rune3 = Utilities.Enums.Runes.none;
-            current_spell.CreateInstance = ((Utilities.Interfaces.Updatable owner, bool setup, int unique_id_override) => { return new Spells.Spell_GlobuleBoss_Bubble(owner, setup, unique_id_override); });
+            current_spell.CreateInstance = ((Updatable owner, bool setup, int unique_id_override) => { return new Spells.Spell_GlobuleBoss_Bubble(owner, setup, unique_id_override); });
 
             // This bullet sets no density, unlike the other globule bullets.
             current_bullet = new Utilities.BulletData();
@@ -235,7 +235,7 @@ namespace Runers.Objects {
             current_spell.rune1 = Utilities.Enums.Runes.none;
             current_spell.rune2 = Utilities.Enums.Runes.none;
             current_spell.rune3 = Utilities.Enums.Runes.none;
-            current_spell.CreateInstance = ((Utilities.Interfaces.Updatable owner, bool setup, int unique_id_override) => { return new Spells.Spell_GlobuleBoss_BitingEchoes(owner, setup, unique_id_override); });
+            current_spell.CreateInstance = ((Updatable owner, bool setup, int unique_id_override) => { return new Spells.Spell_GlobuleBoss_BitingEchoes(owner, setup, unique_id_override); });
 
             current_bullet = new Utilities.BulletData();
             current_bullet.base_damage = 5;

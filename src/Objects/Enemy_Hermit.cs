@@ -40,7 +40,7 @@ namespace Runers.Objects
             : base(source, unique_id_override)
         {
             name = GameText.BeastiaryLibraryHermitName;
-            unique_object_id = (int)Rune.Rune.Entity.Hermit;
+            unique_object_id = (int)Utilities.Enums.MasterEnemyList.Hermit;
 
             base_move_speed = 20.0f;
             base_hp = 13.0f;
@@ -184,9 +184,8 @@ namespace Runers.Objects
             // Once the hermit is marked for removal, it stops buffing and emitting its aura.
             if (!remove_me)
             {
-                // Only the listed entity kinds get the buff. The room's whole enemy list is
-                // searched every frame.
-                List<Enemy> to_affect = screen_source.current_room.enemies.FindAll(ex => ex.unique_object_id == (int)Rune.Rune.Entity.Teacher || ex.unique_object_id == (int)Rune.Rune.Entity.Madman || ex.unique_object_id == (int)Rune.Rune.Entity.Prophet || ex.unique_object_id == (int)Rune.Rune.Entity.Giant_Rat);
+                // Only giant rats get the buff. The room's whole enemy list is searched every frame.
+                List<Enemy> to_affect = screen_source.current_room.enemies.FindAll(ex => ex.unique_object_id == (int)Utilities.Enums.MasterEnemyList.GiantRat);
                 foreach (Enemy affect in to_affect)
                 {
                     // A new buff is built every frame for each target. Whether it stacks or only

@@ -10,7 +10,6 @@ using Runers.Utilities;
 using Runers.Objects.Spells;
 
 using UberLibrary;
-using RunersInput = Runers.Model.Input;
 
 namespace Runers.Objects
 {

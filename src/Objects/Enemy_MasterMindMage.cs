@@ -29,7 +29,7 @@ namespace Runers.Objects
         public Enemy_MasterMindMage(PhysicsGameScreen source, int unique_id_override) :base(source, unique_id_override)
         {
             name = "Master Dark Mage";
-            unique_object_id = (int)global_id.ENEMY_MasterMindMage;
+            unique_object_id = (int)Utilities.Enums.MasterEnemyList.MasterMindMage;
             base_move_speed = 20f;
             base_hp = 32.0f;
             base_density = 1f;

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
-using L = Logger;
 using Runers.ScreenSystem;
 using UberLibrary;
 using Krypton;

@@ -38,7 +38,7 @@ namespace Runers.Objects
 
         // Phase 3 Only
         int spell_4_Spell_Phoenix_Matriarch_Magma_Lazer;
-        public Spell_Phoenix_Matriarch_Blazing_Dash spell_blazing_dash;
+        public Spells.Spell_Phoenix_Matriarch_Blazing_Dash spell_blazing_dash;
 
         /// <summary>
         /// phaseThreeInput picks which behaviour set LoadBehaviors builds.
@@ -105,7 +105,7 @@ namespace Runers.Objects
 
             // Created with setup true but not added to the behaviour manager, so the behaviours
             // here never cast it.
-            spell_blazing_dash = new Spell_Phoenix_Matriarch_Blazing_Dash(this, true, -1);
+            spell_blazing_dash = new Spells.Spell_Phoenix_Matriarch_Blazing_Dash(this, true, -1);
         }
 
         public override void LoadBehaviors()

@@ -14,7 +14,6 @@ using Runers.Utilities;
 using Runers.Objects.Spells;
 
 using UberLibrary;
-using RunersInput = Runers.Model.Input;
 
 namespace Runers.Objects
 {

@@ -45,7 +45,7 @@ namespace Runers.Objects
             particle_die = screen_source.RegisterPEMParticle("particles/enemies/shrine_of_destiny/shrine_shield_burst");
             particle_alive = screen_source.RegisterPEMParticle("particles/enemies/shrine_of_destiny/shrine_shield");
 
-            spells = new List<Runers.Objects.Spells.Spell>();
+            spells = new List<Runers.Objects.Spell>();
 
             s_die1 = screen_source.RegisterSEMSoundEffect("sfx/enemy/shrine_of_destiny/shrine_shield_die");
             s_die_volume = 0.2f;

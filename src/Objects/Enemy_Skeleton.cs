@@ -41,7 +41,7 @@ namespace Runers.Objects
             : base(source, unique_id_override)
         {
             name = GameText.BeastiaryLibrarySkeletonName;
-            unique_object_id = (int)Rune.Rune.Entity.Skeleton;
+            unique_object_id = (int)Utilities.Enums.MasterEnemyList.Skeleton;
 
             shadow_size = ShadowSize.s16;
             shadow_offset_pixels = new Vector2(0f, 17f);

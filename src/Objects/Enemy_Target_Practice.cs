@@ -7,6 +7,7 @@ using FarseerPhysics.Common;
 using FarseerPhysics.Factories;
 using FarseerPhysics;
 using Runers.Utilities;
+using Runers.ScreenSystem;
 using Krypton.Lights;
 
 namespace Runers.Objects

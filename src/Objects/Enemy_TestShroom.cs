@@ -54,7 +54,7 @@ namespace Runers.Objects
 
             particle_die = screen_source.RegisterPEMParticle("particles/xml/enemy_die");
             // Creates a new, empty spell list, so this enemy casts nothing.
-            spells = new List<Runers.Objects.Spells.Spell>();
+            spells = new List<Runers.Objects.Spell>();
             s_hit_volume = 0.025f;
             s_attack_volume = 0.05f;
             s_hit1 = screen_source.RegisterSEMSoundEffect("sfx/enemy/rat/ratmangethit2");

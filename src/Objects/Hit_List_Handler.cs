@@ -30,7 +30,7 @@ namespace Runers.Objects
         private int enemyCount;
 
 
-        public Hit_List_Handler(Runers.Utilities.Room room) : base(room)
+        public Hit_List_Handler(Room room) : base(room)
         {
             event_name = "Hit List";
             event_description = "Enemies linked in a mysterious way. Kill all the enemies in order as marked with the ancient seal.";
@@ -53,7 +53,7 @@ namespace Runers.Objects
             this.MoveEventIconImage();
         }
 
-        public override void InitialSpawn(Runers.Utilities.Room room)
+        public override void InitialSpawn(Room room)
         {
             active = true;
 

@@ -39,6 +39,43 @@ namespace Runers.Objects
                 unique_instance_id = unique_id_override;
             }
         }
+
+        /// <summary>
+        /// Builds the body at position; subclasses register their particles and sounds after it.
+        /// </summary>
+        public virtual void CreatePhysicalObject(Vector2 position)
+        {
+            CreatePhysicalObjectEventHandler(position);
+        }
+
+        /// <summary>
+        /// A small free Cat5 circle whose contacts go to CollisionEvent, as every pickup makes.
+        /// </summary>
+        protected void CreatePhysicalObjectEventHandler(Vector2 position)
+        {
+            body = BodyFactory.CreateCircle(screen_source.World, .3f, 1f);
+            body.IsStatic = false;
+            body.Position = position;
+            body.OnCollision += new OnCollisionEventHandler(CollisionEvent);
+            body.FixedRotation = true;
+            body.CollisionCategories = Category.Cat5;
+        }
+
+        /// <summary>
+        /// Pickups touch walls, other pickups and the Cat7 bodies; everything else passes through.
+        /// </summary>
+        public virtual bool CollisionEvent(Fixture a, Fixture b, Contact c)
+        {
+            return b.Body.CollisionCategories == Category.Cat1 || b.Body.CollisionCategories == Category.Cat5 || b.Body.CollisionCategories == Category.All || b.Body.CollisionCategories == Category.Cat7;
+        }
+
+        /// <summary>
+        /// Plays the pickup sound where it lies; called when something takes it.
+        /// </summary>
+        public virtual void GrabSoundAndText(Updatable picker)
+        {
+            if (body != null) screen_source.PlaySEMSoundEffect(body.Position, s_pickup, .05f, 0);
+        }
         public override void Die()
         {
             // The guard stops the body from being disposed twice if Die is called again.

@@ -197,7 +197,7 @@ namespace Runers.Objects
         /// <summary>
         /// Use this to check if a spell is ready. It will also handle all post-check actions be it success or failure
         /// </summary>
-        protected bool CheckReadyAndApplybuffs(bool apply_self_buffs)
+        protected bool CheckReadyAndApplybuffs(bool apply_self_buffs = true)
         {
             // Order matters: readiness is checked before the fizzle roll, so a spell on cooldown
             // never rolls and never plays the fizzle effect.

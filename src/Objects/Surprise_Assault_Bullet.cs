@@ -24,7 +24,7 @@ namespace Runers.Objects
             int unique_id_override,
             SpellCastData cast_data
             )
-            : base((int)Objects.MasterSpellObject.BulletID.Surprise_Assault, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.SurpriseAssaultBullet, unique_id_override, source, cast_data)
         {
             // Cat3 is the category that enemy separation handling treats as a bullet, so hits are
             // tracked and cleared for it.

@@ -71,6 +71,31 @@ namespace Runers.Objects
             return "ERROR NOT OVERRIDDEN";
         }
 
+        /// <summary>
+        /// Writes what a trait keeps beyond its type and level; the save file holds it right after
+        /// them. Returns true when something was written.
+        /// </summary>
+        public virtual bool CustomDataSave(System.IO.BinaryWriter bw)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Reads back what CustomDataSave wrote.
+        /// </summary>
+        public virtual bool CustomDataLoad(System.IO.BinaryReader br)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// A short progress text for the HUD; empty when the trait has none.
+        /// </summary>
+        public virtual string GetHUDValue()
+        {
+            return "";
+        }
+
         public string GetEffectString()
         {
             return GetEffectString(level);

@@ -74,19 +74,19 @@ namespace Runers.Objects
             return level_up;
         }
 
-        //Used to save special information.  Return TRUE to ignore the default save.
+        //Used to save special information, after the trait's type and level.
         public override bool CustomDataSave(System.IO.BinaryWriter bw)
         {
             // Load reads exactly one Int32 back, so the writes here and the reads there must stay
-            // in step. Returning true skips the default save.
+            // in step.
             bw.Write(enemiesKilled);
             return true;
         }
 
-        //Used to load special information.  Return TRUE to ignore the default load.
+        //Used to load special information.
         public override bool CustomDataLoad(System.IO.BinaryReader br)
         {
-            // Must mirror CustomDataSave: one Int32. Returning true skips the default load.
+            // Must mirror CustomDataSave: one Int32.
             this.enemiesKilled = br.ReadInt32();
             return true;
         }

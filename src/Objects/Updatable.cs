@@ -245,6 +245,14 @@ namespace Runers.Objects
 		}
 
 		/// <summary>
+		/// Function is used to return the knockback multiplier; 1 where nothing changes it.
+		/// </summary>
+		public virtual float GetCurrentKnockback()
+		{
+			return 1.0f;
+		}
+
+		/// <summary>
 		/// Function used by projectiles to hurt something they hit. It is called by whatever
 		/// hits something on the other object. Example, if enemy crashes into player, Update
 		/// of enemy body would call:
@@ -264,6 +272,13 @@ namespace Runers.Objects
 		/// Function used to handle all logic for a given Updatable.
 		/// </summary>
 		public virtual void Update(RunersTime time)
+		{
+		}
+
+		/// <summary>
+		/// Function the screen calls for every Updatable after the physics step of the frame.
+		/// </summary>
+		public virtual void PostPhysicsUpdate(RunersTime time)
 		{
 		}
 
@@ -1056,7 +1071,7 @@ namespace Runers.Objects
 		/// Function loads the light with a given texture, range, color, color scale, intensity, shadowtype, and whether or not the light
 		/// is enabled or disabled at first.
 		/// </summary>
-		public virtual void LoadLight(PhysicsGameScreen screen, Texture2D lightTexture, float range, Color lightColor, float colorScale, float intensity, ShadowType shadowType, bool isOn)
+		public virtual void LoadLight(PhysicsGameScreen screen, Texture2D lightTexture, float range, Color lightColor, float colorScale = 1f, float intensity = 1f, ShadowType shadowType = ShadowType.Illuminated, bool isOn = true, bool attached = true)
 		{
 			if (lightTexture != null && screen.ScreenManager != null && ((FarseerPhysicsGame)screen.ScreenManager.Game) != null && ((FarseerPhysicsGame)screen.ScreenManager.Game).krypton != null)
 			{
@@ -1071,7 +1086,7 @@ namespace Runers.Objects
 				this.light.Intensity = intensity;
 				this.light.ShadowType = shadowType;
 
-				// The light is always activated here; the isOn argument is not read.
+				// The light is always activated here; the isOn and attached arguments are not read.
 				this.light.Activate();
 
 				((FarseerPhysicsGame)screen.ScreenManager.Game).krypton.Lights.Add(this.light);
@@ -1082,6 +1097,21 @@ namespace Runers.Objects
 		/// Function loads the light with range, color, color scale, intensity, shadowtype, and whether or not the light
 		/// is enabled or disabled at first.
 		/// </summary>
+		/// <summary>
+		/// Loads the light for a bolt drawn along path (world units) and sets it at the middle of
+		/// the path. The lifetime argument is not read.
+		/// </summary>
+		public void LoadLight(PhysicsGameScreen screen, Texture2D lightTexture, float range, Color lightColor, float colorScale, float intensity, ShadowType shadowType, bool isOn, List<Vector2> path, float lifetime = 0f)
+		{
+			LoadLight(screen, lightTexture, range, lightColor, colorScale, intensity, shadowType, isOn);
+			if (this.light != null && path != null && path.Count > 0)
+			{
+				Vector2 middle = ConvertUnits.ToDisplayUnits(path[path.Count / 2]);
+				this.light.X = middle.X;
+				this.light.Y = middle.Y;
+			}
+		}
+
 		public virtual void LoadLight(PhysicsGameScreen screen, float range, Color lightColor, float colorScale, float intensity, ShadowType shadowType, bool isOn)
 		{
 			if (screen.mLightTexture != null && screen.ScreenManager != null && ((FarseerPhysicsGame)screen.ScreenManager.Game) != null && ((FarseerPhysicsGame)screen.ScreenManager.Game).krypton != null)

@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
 using Runers.Framework;
+using FarseerPhysics.SamplesFramework;
 using Runers.Utilities;
 using UberLibrary;
 

@@ -64,7 +64,7 @@ namespace Runers.ScreenSystem
 
             // Unseen unlockables are covered with the lock image but keep their toggle drawn
             // underneath.
-            if (BossUnlockableLibrary.boss_unlockables[index].progress == BossUnlockableProgress.Unseen)
+            if (BossUnlockableLibrary.boss_unlockables[index].progress == Progress.Locked)
             {
                 Globals.DrawRectangle(bounds, 2, null, DataLoader.UI_white_pixel, sm.SpriteBatch, Color.Black);
                 sm.SpriteBatch.Draw(DataLoader.UI_locked, bounds, Color.White);

@@ -207,7 +207,7 @@ namespace Runers.ScreenSystem
             // Slot 1 gets one starter spell matching a random rune type. A type not listed below
             // leaves slot 1 holding whatever it held before.
             Enums.Runes temp = Rune.GetRandomType();
-            if (temp == Enums.Runes.None)
+            if (temp == Enums.Runes.Water)
                 RoomController.MyPlayer().spells[1] = new Objects.Spells.Spell_Droplet(RoomController.MyPlayer(), false, -1);
             if (temp == Enums.Runes.Fire)
                 RoomController.MyPlayer().spells[1] = new Objects.Spells.Spell_Kindle(RoomController.MyPlayer(), false, -1);

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Framework;
+using FarseerPhysics.SamplesFramework;
 using Runers.Utilities;
 using UberLibrary;
 using static Runers.Utilities.Enums;

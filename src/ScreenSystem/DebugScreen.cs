@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using Rune = Runers.Objects.Rune;
 using System.IO;
 using System.Reflection;
 
@@ -11,6 +12,7 @@ using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Media;
+using FarseerPhysics;
 using FarseerPhysics.SamplesFramework;
 using Runers.Objects;
 using Runers.Utilities;

@@ -331,7 +331,7 @@ namespace Runers.ScreenSystem
         {
             if (this is PhysicsGameScreen)
             {
-                if (Globals.paused == Globals.PauseState.unpaused)
+                if (Globals.paused == Enums.PauseState.Unpaused)
                     string_handler.Draw(this.ScreenManager.SpriteBatch, Matrix.Identity);
             }
             else
@@ -649,7 +649,7 @@ namespace Runers.ScreenSystem
             sem_cooldowns = new List<int>();
         }
 
-        public void PlaySEMSoundEffect(Vector2 origin, int x, float volume, int cooldown)
+        public void PlaySEMSoundEffect(Vector2 origin, int x, float volume = 1f, int cooldown = 0)
         {
             PlaySEMSoundEffect(origin,x, volume, 0f, cooldown);
         }
@@ -759,7 +759,7 @@ namespace Runers.ScreenSystem
                     do
                     {
                         int rand = Globals.RandomInt(MasterSpellObject.master_spell_list.Count);
-                        MasterSpellObject mso = MasterSpellObject.master_spell_list[rand];
+                        SpellData mso = MasterSpellObject.master_spell_list[rand];
                         if (mso != null)
                         {
                             spell = mso.CreateInstance(p, false, -1);

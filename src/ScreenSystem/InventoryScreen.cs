@@ -5,6 +5,7 @@ using System.Text;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Objects;
+using Rune = Runers.Objects.Rune;
 using Microsoft.Xna.Framework.Input;
 using FarseerPhysics.SamplesFramework;
 using Runers.Utilities;
@@ -1205,7 +1206,7 @@ namespace Runers.ScreenSystem
             #endregion
             #region Paused panel
             // Shown only for a player pause of a game screen.
-            if (_screen.screen_type == ScreenType.Game && Globals.paused == PauseState.Player)
+            if (_screen.screen_type == PhysicsGameScreen.PhysicsScreenType.Adventure && Globals.paused == PauseState.Player)
             {
                 Vector2 panelPosition = new Vector2(86, 290);
                 Vector2 pausedSize = ScreenManager.Fonts.DefaultFont.MeasureString("Paused");
@@ -1569,7 +1570,7 @@ namespace Runers.ScreenSystem
             button.check_click(input);
             // The pause key toggles only between player pause and unpaused; any other pause state
             // is left alone.
-            if (_screen.screen_type == ScreenType.Game)
+            if (_screen.screen_type == PhysicsGameScreen.PhysicsScreenType.Adventure)
             {
                 if (input.IsNewKeyPress(Globals.key_pause))
                 {

@@ -275,7 +275,7 @@ namespace Runers.ScreenSystem
                 + "are called " + uber_Misc.ColorText(Color.Yellow, "debuffs") + ". Debuffs are best placed on "
                 + "enemies, to lower their effectiveness."));
 
-            buffs_textblocks.Add(new TextBlock(500, 500, 700, ScreenManager.Fonts.MenuSpriteFont, uber_Misc.ColorText(menu_gold
+            buffs_textblocks.Add(new TextBlock(500, 500, 700, ScreenManager.Fonts.MenuSpriteFont, uber_Misc.ColorText(Color.Gold
                 , "Damage over Time")));
             // The 0.25 second DoT interval and the rule that total damage is fixed when the buff
             // is applied are stated here only as display text. Nothing in this file enforces them.

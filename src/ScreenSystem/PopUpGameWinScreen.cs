@@ -2,6 +2,7 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Framework;
+using FarseerPhysics.SamplesFramework;
 using Runers.Utilities;
 using UberLibrary;
 using static Runers.Utilities.Enums;

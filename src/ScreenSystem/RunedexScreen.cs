@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using Rune = Runers.Objects.Rune;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FarseerPhysics.SamplesFramework;
@@ -621,7 +622,7 @@ namespace Runers.ScreenSystem
 				// Starts at -2 and then divides by col_length. Any count up to 101 gives 0, which
 				// picks the first column; for example, 10 shown stats give 8 / 100 = 0.
 				int i = -2;
-				foreach (SpellStat ss in loaded_spell_data.info)
+				foreach (SpellData.SpellInfoData ss in loaded_spell_data.info)
 				{
 					if (!ss.runedex_only)
 					{
@@ -640,7 +641,7 @@ namespace Runers.ScreenSystem
 
 				i = 0;
 				// draw stats
-				foreach (SpellStat ss in loaded_spell_data.info)
+				foreach (SpellData.SpellInfoData ss in loaded_spell_data.info)
 				{
 					if (!ss.runedex_only)
 					{

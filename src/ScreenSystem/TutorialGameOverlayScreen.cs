@@ -96,7 +96,7 @@ namespace Runers.ScreenSystem
         /// may replace the whole InputHelper, not just edit it. Callers must pass the same variable
         /// they go on to read from.
         /// </summary>
-        public void ThrottleControls(ref InputHelper input)
+        public virtual void ThrottleControls(ref InputHelper input)
         {
             // A fresh InputHelper carries no presses, so every game action is ignored while the
             // controls are locked.
@@ -144,6 +144,13 @@ namespace Runers.ScreenSystem
         /// Sets up the overlay as a popup with a cursor, and picks a quit key that does not clash
         /// with the player's bindings.
         /// </summary>
+        /// <summary>
+        /// Sets the player up for this tutorial; called once the player is in the room.
+        /// </summary>
+        public virtual void FinalizeSetup()
+        {
+        }
+
         public TutorialGameOverlayScreen(ScreenManager sm, PhysicsGameScreen source)
         {
             screen_source = source;
@@ -727,7 +734,7 @@ namespace Runers.ScreenSystem
         /// objects, locking keys and setting the objective. Any new step needs its setup placed
         /// under the number before it.
         /// </summary>
-        private void LoadNextSlide()
+        public virtual void LoadNextSlide()
         {
             if (current_slide == 0)
             {
@@ -1142,26 +1149,26 @@ namespace Runers.ScreenSystem
         /// The public methods below are called by the inventory screen. Each one advances only on
         /// its matching slide, so repeated or out-of-order calls do nothing.
         /// </summary>
-        public void RunePickedUp()
+        public virtual void RunePickedUp()
         {
             // A single call can advance at most one slide: once slide 25 moves to 26, the check
             // for 34 no longer matches.
             if (current_slide == 25) LoadNextSlide();
             if (current_slide == 34) LoadNextSlide();
         }
-        public void RunePutInCombiner()
+        public virtual void RunePutInCombiner()
         {
             if (current_slide == 26) LoadNextSlide();
         }
-        public void CombinerCombined()
+        public virtual void CombinerCombined()
         {
             if (current_slide == 28) LoadNextSlide();
         }
-        public void SpellUpgraded()
+        public virtual void SpellUpgraded()
         {
             if (current_slide == 35) LoadNextSlide();
         }
-        public void SpellPlacedInEmptySlot()
+        public virtual void SpellPlacedInEmptySlot()
         {
             if (current_slide == 29) LoadNextSlide();
         }

@@ -9,6 +9,7 @@ using Runers.Utilities;
 using System;
 using System.Linq;
 using System.Text;
+using Rune = Runers.Objects.Rune;
 
 namespace Runers.ScreenSystem
 {

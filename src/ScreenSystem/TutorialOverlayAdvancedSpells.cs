@@ -1,6 +1,7 @@
 using System;
 using System.Web;
 using System.Text;
+using Rune = Runers.Objects.Rune;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;

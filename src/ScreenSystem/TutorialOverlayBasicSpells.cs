@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using Rune = Runers.Objects.Rune;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Content;

@@ -11,6 +11,7 @@ using UberLibrary;
 
 using Runers.ScreenSystem;
 using Runers.Framework;
+using FarseerPhysics.SamplesFramework;
 using Runers.Utilities;
 using Runers.Objects;
 

@@ -4,6 +4,7 @@ using System.Text;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
+using FarseerPhysics;
 using FarseerPhysics.SamplesFramework;
 using Krypton.Lights;
 

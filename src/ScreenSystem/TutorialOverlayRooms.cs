@@ -2,6 +2,7 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
+using FarseerPhysics;
 using FarseerPhysics.SamplesFramework;
 using Runers;
 using Runers.Objects;

@@ -3,6 +3,7 @@ using System.Linq;
 
 using FarseerPhysics;
 using FarseerPhysics.SamplesFramework;
+using Runers.Framework;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.ScreenSystem;
@@ -561,7 +562,7 @@ namespace UberLibrary
                                    float opacity_rate,
             int opacity_pause,
             OpacityMode opacity_mode,
-            OpacityLoopBehavior opacity_loop_behavior)
+            OpacityLoopBehavior opacity_loop_behavior = OpacityLoopBehavior.none)
         {
             this.origin_opacity = origin_opacity;
             this.target_opacity = target_opacity;
@@ -782,7 +783,7 @@ namespace UberLibrary
                                 float position_rate,
             int position_pause,
             PositionMode position_mode,
-            PositionLoopBehavior position_loop_behavior)
+            PositionLoopBehavior position_loop_behavior = PositionLoopBehavior.none)
         {
             this.origin_x = origin_x;
             this.origin_y = origin_y;
@@ -1336,7 +1337,7 @@ public void add_position( float origin_x,
                                 (byte)uber_Misc.Round(current_color.R + convert_linear_rate(origin_color.R, target_color.R, color_rate)),
                                 (byte)uber_Misc.Round(current_color.G + convert_linear_rate(origin_color.G, target_color.G, color_rate)),
                                 (byte)uber_Misc.Round(current_color.B + convert_linear_rate(origin_color.B, target_color.B, color_rate)),
-                                255);
+                                (byte)255);
 
                             color_timer += 1;
                             // Color uses > rather than >=, so a pass runs color_rate + 1 updates.
@@ -1376,7 +1377,7 @@ public void add_position( float origin_x,
                             (byte)uber_Misc.Round(current_color.R - convert_linear_rate(origin_color.R, target_color.R, color_rate)),
                             (byte)uber_Misc.Round(current_color.G - convert_linear_rate(origin_color.G, target_color.G, color_rate)),
                             (byte)uber_Misc.Round(current_color.B - convert_linear_rate(origin_color.B, target_color.B, color_rate)),
-                            255);
+                            (byte)255);
 
                         color_timer += 1;
                         // Same rate + 1 update count as the forward color pass. The snap to
@@ -1457,7 +1458,7 @@ public void add_position( float origin_x,
                     hover_draw_callback( this );
         }
 
-        public void Draw( SpriteBatch batch, Camera2D camera ) {
+        public void Draw( SpriteBatch batch, Runers.Framework.Camera2D camera ) {
             // The position is converted to screen space here, but size stays in pixels. The drawn
             // size does not change with camera zoom.
             Vector2 v = camera.ConvertWorldToScreen(new Vector2(current_x, current_y));

@@ -378,7 +378,7 @@ namespace UberLibrary
             public Runers.Utilities.Enums.HAlign halign = Runers.Utilities.Enums.HAlign.Center;
 
             public uber_menuItemText(string _text, Color __text_color, Vector2 _offset,
-                Runers.Utilities.Enums.HAlign _halign, float _scale, bool _shadowed)
+                Runers.Utilities.Enums.HAlign _halign, float _scale, bool _shadowed = false)
             {
                 text = _text;
                 text_color = __text_color;

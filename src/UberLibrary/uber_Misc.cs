@@ -7,6 +7,7 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
+using FarseerPhysics;
 using FarseerPhysics.SamplesFramework;
 using FarseerPhysics.Dynamics;
 using Runers.Utilities;
@@ -16,7 +17,7 @@ using Runers.Objects;
 
 namespace UberLibrary
 {
-    class uber_Misc
+    static class uber_Misc
     {
         /// <summary>
         /// Called once for each object caught by AOEHit, receiving the source and the object that
@@ -577,7 +578,7 @@ namespace UberLibrary
                     continue;
                 if (updatables[i].body.FixtureList.Count == 0)
                     continue;
-                if (updatables[i].updatable_type == UpdatableType.Hero)
+                if (updatables[i].updatable_type == UpdatableType.Player)
                 {
                     if (Vector2.Distance(from, updatables[i].body.Position) < nearest_distance)
                     {
@@ -798,12 +799,12 @@ namespace UberLibrary
         /// exactly as given, so any tags are drawn as visible characters and count toward
         /// alignment.
         /// </summary>
-        public static void DrawTextFast(SpriteBatch batch, SpriteFont font, string text, Vector2 position, Enums.HAlign alignment, Color color, float scale, bool shadowed)
+        public static void DrawTextFast(this SpriteBatch batch, SpriteFont font, string text, Vector2 position, Enums.HAlign alignment, Color color, float scale = 1f, bool shadowed = false)
         {
             DrawTextFast(batch, font, text, position, alignment, Enums.VAlign.Bottom, color, scale, shadowed);
         }
 
-        public static void DrawTextFast(SpriteBatch batch, SpriteFont font, string text, Vector2 position, Enums.HAlign alignment, Enums.VAlign v_alignment, Color color, float scale, bool shadowed)
+        public static void DrawTextFast(this SpriteBatch batch, SpriteFont font, string text, Vector2 position, Enums.HAlign alignment, Enums.VAlign v_alignment, Color color, float scale = 1f, bool shadowed = false)
         {
             // Returns early when the text is null or contains nothing but colour tags.
             if (text == null || ClearColorCodeText(text) == "")
@@ -854,22 +855,22 @@ namespace UberLibrary
 
         static Color _draw_leftover_color = Color.Transparent;
 
-        public static void DrawText(SpriteBatch batch, SpriteFont font, string text, Vector2 position, Enums.HAlign alignment, Color color, float scale, float rotation)
+        public static void DrawText(this SpriteBatch batch, SpriteFont font, string text, Vector2 position, Enums.HAlign alignment, Color color, float scale, float rotation)
         {
             DrawText(batch, font, text, position, alignment, Enums.VAlign.Bottom, color, scale, rotation);
         }
 
-        public static void DrawText(SpriteBatch batch, SpriteFont font, string text, Vector2 position, Enums.HAlign alignment, Color color, float scale, float rotation, bool shadowed)
+        public static void DrawText(this SpriteBatch batch, SpriteFont font, string text, Vector2 position, Enums.HAlign alignment, Color color, float scale = 1f, float rotation = 0f, bool shadowed = true)
         {
             DrawText(batch, font, text, position, alignment, Enums.VAlign.Bottom, color, scale, rotation, shadowed);
         }
 
-        public static void DrawText(SpriteBatch batch, SpriteFont font, string text, Vector2 position, Enums.HAlign alignment, Enums.VAlign v_alignment, Color color, float scale, float rotation)
+        public static void DrawText(this SpriteBatch batch, SpriteFont font, string text, Vector2 position, Enums.HAlign alignment, Enums.VAlign v_alignment, Color color, float scale, float rotation = 0f)
         {
             DrawText(batch, font, text, position, alignment, v_alignment, color, scale, rotation, true);
         }
 
-        public static void DrawText(SpriteBatch batch, SpriteFont font, string text, Vector2 position, Enums.HAlign alignment, Enums.VAlign v_alignment, Color color, float scale, float rotation, bool shadowed)
+        public static void DrawText(this SpriteBatch batch, SpriteFont font, string text, Vector2 position, Enums.HAlign alignment, Enums.VAlign v_alignment, Color color, float scale, float rotation, bool shadowed)
         {
             if (text == null || ClearColorCodeText(text) == "")
                 return;
@@ -1729,12 +1730,12 @@ namespace UberLibrary
             return Keys.Escape;
         }
 
-        public static Color ApplyAlpha(Color c, byte alpha_level)
+        public static Color ApplyAlpha(this Color c, byte alpha_level)
         {
             return Color.FromNonPremultiplied(c.R, c.G, c.B, alpha_level);
         }
 
-        public static Color ApplyAlpha(Color c, int alpha_level)
+        public static Color ApplyAlpha(this Color c, int alpha_level)
         {
             return Color.FromNonPremultiplied(c.R, c.G, c.B, alpha_level);
         }
@@ -1743,7 +1744,7 @@ namespace UberLibrary
         /// alpha_level from 0 to 1 is mapped to 0 to 255 and cut down to a whole number. For
         /// example, 0.5 gives 127.
         /// </summary>
-        public static Color ApplyAlpha(Color c, float alpha_level)
+        public static Color ApplyAlpha(this Color c, float alpha_level)
         {
             byte level = (byte)MathHelper.Lerp(0f, 255f, alpha_level);
             return Color.FromNonPremultiplied(c.R, c.G, c.B, level);
@@ -2015,7 +2016,7 @@ namespace UberLibrary
         /// <summary>
         /// Rounds a Vector3
         /// </summary>
-        public static Vector3 Round(Vector3 v)
+        public static Vector3 Round(this Vector3 v)
         {
             return new Vector3((int)Math.Round(v.X), (int)Math.Round(v.Y), (int)Math.Round(v.Z));
         }
@@ -2023,7 +2024,7 @@ namespace UberLibrary
         /// <summary>
         /// Rounds a Vector2
         /// </summary>
-        public static Vector2 Round(Vector2 v)
+        public static Vector2 Round(this Vector2 v)
         {
             return new Vector2((int)Math.Round(v.X), (int)Math.Round(v.Y));
         }
@@ -2031,7 +2032,7 @@ namespace UberLibrary
         /// <summary>
         /// Rounds a float and returns it as an int
         /// </summary>
-        public static int Round(float f)
+        public static int Round(this float f)
         {
             return (int)Math.Round(f);
         }
@@ -2161,7 +2162,7 @@ namespace UberLibrary
         /// Draws an outline (without the inside colored) of a rectangle, of extensible border width
         /// Should work correctly even when converting between room coords and screen coords
         /// </summary>
-        public static void DrawBorderAroundRectangle(SpriteBatch batch, Rectangle r, Color color, int width = 1)
+        public static void DrawBorderAroundRectangle(this SpriteBatch batch, Rectangle r, Color color, int width = 1)
         {
             Vector2 top_left = new Vector2(r.X, r.Y);
             Vector2 top_right = new Vector2(r.X + r.Width, r.Y);
@@ -2178,7 +2179,7 @@ namespace UberLibrary
         /// <summary>
         /// Wraps the SpriteBatch.Draw() call with a nicer looking function
         /// </summary>
-        public static void DrawLineWidth(SpriteBatch batch, Vector2 start, Vector2 end, Color color, int width = 2)
+        public static void DrawLineWidth(this SpriteBatch batch, Vector2 start, Vector2 end, Color color, int width = 2)
         {
             Vector2 edge = start;
             Vector2 edge2 = end;

@@ -117,9 +117,10 @@ namespace UberLibrary
                 }
             });
 
-            // XNA game threads are usually not STA, so this branch is the common path; the else
-            // branch avoids starting a thread when the caller is already STA.
-            if (System.Threading.Thread.CurrentThread.GetApartmentState() != System.Threading.ApartmentState.STA)
+            // XNA game threads are usually not STA, so this branch is the common path on Windows; the
+            // else branch avoids starting a thread when the caller is already STA, and serves every
+            // other system, which has no apartments (setting one throws there).
+            if (OperatingSystem.IsWindows() && System.Threading.Thread.CurrentThread.GetApartmentState() != System.Threading.ApartmentState.STA)
             {
                 System.Threading.Thread fff = new System.Threading.Thread(t);
                 fff.SetApartmentState(System.Threading.ApartmentState.STA);

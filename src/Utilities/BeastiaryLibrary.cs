@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Runers.ScreenSystem;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using Enums = Runers.Enums;
 namespace Runers.Utilities
 {
     /// <summary>

@@ -5,6 +5,6 @@ namespace Runers.Utilities
 {
     public enum ChallengeType
     {
-        Boss, Speed, Accuracy, Spell, Health
+        Boss, Speed, Accuracy, Spell, Health, Assassin
     }
 }

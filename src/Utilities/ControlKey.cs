@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Framework;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Utilities
 {

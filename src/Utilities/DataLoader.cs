@@ -13,6 +13,12 @@ namespace Runers.Utilities
     static class DataLoader
     {
         /// <summary>
+        /// How many loader calls LoadStartup queues; Load is one piece, since the libraries read
+        /// the textures it loads first.
+        /// </summary>
+        public const int load_max = 1;
+
+        /// <summary>
         /// Loaded first in Load, ahead of the font and every icon, so it is assigned even if a
         /// later asset fails to load.
         /// </summary>

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using Rune = Runers.Objects.Rune;
 using Runers.Objects;
 using Runers.ScreenSystem;
 using UberLibrary;

@@ -1602,6 +1602,130 @@ namespace Runers.Utilities
           return new Enemy_ChaoticOne_Eyeball(source, unique_id_override);
         case Enums.MasterEnemyList.RatNest:
           return new Enemy_RatNest(source, unique_id_override);
+        case Enums.MasterEnemyList.ArcaneImp:
+          return new Enemy_Arcane_Imp(source, unique_id_override);
+        case Enums.MasterEnemyList.ShiftingVoidling:
+          return new Enemy_Shifting_Voidling(source, unique_id_override);
+        case Enums.MasterEnemyList.EssenceOfAir:
+          return new Enemy_Essence_of_Air(source, unique_id_override);
+        case Enums.MasterEnemyList.ShroudedNinja:
+          return new Enemy_Shrouded_Ninja(source, unique_id_override);
+        case Enums.MasterEnemyList.EarthHunter:
+          return new Enemy_Earth_Hunter(source, unique_id_override);
+        case Enums.MasterEnemyList.Zombie:
+          return new Enemy_Zombie(source, unique_id_override);
+        case Enums.MasterEnemyList.AquaHunter:
+          return new Enemy_Aqua_Hunter(source, unique_id_override);
+        case Enums.MasterEnemyList.Rumbler:
+          return new Enemy_Rumbler(source, unique_id_override);
+        case Enums.MasterEnemyList.ConsumingSlime:
+          return new Enemy_Consuming_Slime(source, unique_id_override);
+        case Enums.MasterEnemyList.DarkKnight:
+          return new Enemy_Dark_Knight(source, unique_id_override);
+        case Enums.MasterEnemyList.IcePhoenix:
+          return new Enemy_Ice_Phoenix(source, unique_id_override);
+        case Enums.MasterEnemyList.BatWitch:
+          return new Enemy_Bat_Witch(source, unique_id_override);
+        case Enums.MasterEnemyList.DarkSpirit:
+          return new Enemy_Dark_Spirit(source, unique_id_override);
+        case Enums.MasterEnemyList.HellPortal:
+          return new Enemy_Hell_Portal(source, unique_id_override);
+        case Enums.MasterEnemyList.MysticStatue:
+          return new Enemy_Mystic_Statue(source, unique_id_override);
+        case Enums.MasterEnemyList.PoweredShrine:
+          return new Enemy_Powered_Shrine(source, unique_id_override);
+        case Enums.MasterEnemyList.Hermit:
+          return new Enemy_Hermit(source, unique_id_override);
+        case Enums.MasterEnemyList.BigSkeleton:
+          return new Enemy_BigSkeleton(source, unique_id_override);
+        case Enums.MasterEnemyList.Bombadier:
+          return new Enemy_Bombadier(source, unique_id_override);
+        case Enums.MasterEnemyList.ShrineOfDestiny:
+          return new Enemy_Shrine_Of_Destiny(source, unique_id_override);
+        case Enums.MasterEnemyList.GreaterDarkSpirit:
+          return new Enemy_Greater_Dark_Spirit(source, unique_id_override);
+        case Enums.MasterEnemyList.YggdrasilBranch:
+          return new Enemy_YggdrasilBranch(source, unique_id_override);
+        case Enums.MasterEnemyList.ImpPrime:
+          return new Enemy_Imp_Prime(source, unique_id_override);
+        case Enums.MasterEnemyList.ZombieUnderlord:
+          return new Enemy_Zombie_Underlord(source, unique_id_override);
+        case Enums.MasterEnemyList.AquaImp:
+          return new Enemy_Aqua_Imp(source, unique_id_override);
+        case Enums.MasterEnemyList.FlameHunter:
+          return new Enemy_Flame_Hunter(source, unique_id_override);
+        case Enums.MasterEnemyList.WindHunter:
+          return new Enemy_Wind_Hunter(source, unique_id_override);
+        case Enums.MasterEnemyList.SparkElemental:
+          return new Enemy_Spark_Elemental(source, unique_id_override);
+        case Enums.MasterEnemyList.MudGolem:
+          return new Enemy_Mud_Golem(source, unique_id_override);
+        case Enums.MasterEnemyList.BanditAce:
+          return new Enemy_Bandit_Ace(source, unique_id_override);
+        case Enums.MasterEnemyList.BanditKing:
+          return new Enemy_Bandit_King(source, unique_id_override);
+        case Enums.MasterEnemyList.EruptionWarlock:
+          return new Eruption_Warlock(source, unique_id_override);
+        case Enums.MasterEnemyList.WaterSpirit:
+          return new Enemy_Water_Spirit(source, unique_id_override);
+        case Enums.MasterEnemyList.ShockHunter:
+          return new Enemy_Shock_Hunter(source, unique_id_override);
+        case Enums.MasterEnemyList.LightHunter:
+          return new Enemy_Light_Hunter(source, unique_id_override);
+        case Enums.MasterEnemyList.DarkHunter:
+          return new Enemy_Dark_Hunter(source, unique_id_override);
+        case Enums.MasterEnemyList.HiddenHunter:
+          return new Enemy_Hidden_Hunter(source, unique_id_override);
+        case Enums.MasterEnemyList.ChaosHunter:
+          return new Enemy_ChaosHunter(source, unique_id_override);
+        case Enums.MasterEnemyList.SpeedHunter:
+          return new Enemy_Speed_Hunter(source, unique_id_override);
+        case Enums.MasterEnemyList.Speedster:
+          return new Enemy_Speedster(source, unique_id_override);
+        case Enums.MasterEnemyList.CursedBeing:
+          return new Enemy_Cursed_Being(source, unique_id_override);
+        case Enums.MasterEnemyList.Swarmer:
+          return new Enemy_Swarmer(source, unique_id_override);
+        case Enums.MasterEnemyList.BurrowerKing:
+          return new Enemy_Burrower_King(source, unique_id_override);
+        case Enums.MasterEnemyList.TimeWraith:
+          return new Enemy_Time_Wraith(source, unique_id_override);
+        case Enums.MasterEnemyList.HatchetZombie:
+          return new Enemy_Hatchet_Zombie(source, unique_id_override);
+        case Enums.MasterEnemyList.Skeleton:
+          return new Enemy_Skeleton(source, unique_id_override);
+        case Enums.MasterEnemyList.RedBones:
+          return new Enemy_Red_Bones(source, unique_id_override);
+        case Enums.MasterEnemyList.NecroSkeleton:
+          return new Enemy_Necromancer_Skeleton(source, unique_id_override);
+        case Enums.MasterEnemyList.Necromancer:
+          return new Enemy_Necromancer(source, unique_id_override);
+        case Enums.MasterEnemyList.Bandit:
+          return new Enemy_Bandit(source, unique_id_override);
+        case Enums.MasterEnemyList.GiantRat:
+          return new Enemy_Giant_Rat(source, unique_id_override);
+        case Enums.MasterEnemyList.NetherGateway:
+          return new Enemy_Nether_Gateway(source, unique_id_override);
+        case Enums.MasterEnemyList.DarkImp:
+          return new Enemy_Dark_Imp(source, unique_id_override);
+        case Enums.MasterEnemyList.HellfireCrawler:
+          return new Enemy_Hellfire_Crawler(source, unique_id_override);
+        case Enums.MasterEnemyList.WhiteKnight:
+          return new Enemy_White_Knight(source, unique_id_override);
+        case Enums.MasterEnemyList.ChaosKnight:
+          return new Enemy_Chaos_Knight(source, unique_id_override);
+        case Enums.MasterEnemyList.EarthElemental:
+          return new Enemy_Earth_Elemental(source, unique_id_override);
+        case Enums.MasterEnemyList.HauntingSpirit:
+          return new Enemy_Haunting_Spirit(source, unique_id_override);
+        case Enums.MasterEnemyList.EntropyElemental:
+          return new Enemy_Entropy_Elemental(source, unique_id_override);
+        case Enums.MasterEnemyList.EtherElemental:
+          return new Enemy_Ether_Elemental(source, unique_id_override);
+        case Enums.MasterEnemyList.FocusedWitch:
+          return new Enemy_Focused_Witch(source, unique_id_override);
+        case Enums.MasterEnemyList.SpitefulWitch:
+          return new Enemy_Spiteful_Witch(source, unique_id_override);
 
         // Every enum member that packs can list must have a case above. Otherwise spawning that
         // pack would produce a null enemy.

@@ -96,6 +96,15 @@ namespace Runers.Utilities
         }
 
         /// <summary>
+        /// How far a bestiary entry is unlocked. Undiscovered, 0, is the default.
+        /// </summary>
+        public enum BeastiaryStatus
+        {
+            Undiscovered,
+            Discovered,
+        }
+
+        /// <summary>
         /// A flag set so that more outcomes can be OR-ed in. None, 0, means no request.
         /// </summary>
         [Flags]
@@ -1195,6 +1204,69 @@ namespace Runers.Utilities
             ChaoticOneEyeball,
             RabidRat,
             FloatingBrain,
+            DarkSpirit,
+            ArcaneImp,
+            HellPortal,
+            MysticStatue,
+            PoweredShrine,
+            Hermit,
+            BigSkeleton,
+            FirebornVoidling,
+            Bombadier,
+            ShrineOfDestiny,
+            GreaterDarkSpirit,
+            YggdrasilBranch,
+            ImpPrime,
+            ZombieUnderlord,
+            AquaImp,
+            ShiftingVoidling,
+            FlameHunter,
+            EssenceOfAir,
+            WindHunter,
+            ShroudedNinja,
+            SparkElemental,
+            MudGolem,
+            EarthHunter,
+            Zombie,
+            BanditAce,
+            BanditKing,
+            EruptionWarlock,
+            WaterSpirit,
+            ShockHunter,
+            LightHunter,
+            DarkHunter,
+            HiddenHunter,
+            AquaHunter,
+            ChaosHunter,
+            SpeedHunter,
+            Speedster,
+            CursedBeing,
+            Swarmer,
+            Rumbler,
+            BurrowerKing,
+            TimeWraith,
+            HatchetZombie,
+            Skeleton,
+            RedBones,
+            NecroSkeleton,
+            Necromancer,
+            Bandit,
+            GiantRat,
+            NetherGateway,
+            DarkImp,
+            ConsumingSlime,
+            HellfireCrawler,
+            WhiteKnight,
+            DarkKnight,
+            ChaosKnight,
+            EarthElemental,
+            HauntingSpirit,
+            EntropyElemental,
+            EtherElemental,
+            FocusedWitch,
+            IcePhoenix,
+            BatWitch,
+            SpitefulWitch,
         }
 
         /// <summary>

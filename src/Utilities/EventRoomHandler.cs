@@ -32,6 +32,47 @@ namespace Runers.Utilities
         public int particle_trigger = -1;
         protected TimeSpan start_time = TimeSpan.Zero;
 
+        /// <summary>
+        /// One kind of enemy an event room spawns: count of them, with the weight of the kind.
+        /// </summary>
+        public class Floor10EnemySpawn
+        {
+            public Enums.MasterEnemyList type;
+            public float weight;
+            public int count;
+
+            public Floor10EnemySpawn(Enums.MasterEnemyList type, float weight, int count)
+            {
+                this.type = type;
+                this.weight = weight;
+                this.count = count;
+            }
+        }
+
+        protected List<Floor10EnemySpawn> spawns = new List<Floor10EnemySpawn>();
+
+        /// <summary>
+        /// Puts count enemies of each spawns entry at random points of the room, inactive: the
+        /// handler reveals them on EnterRoom and wakes them in InitialSpawn.
+        /// </summary>
+        protected void SpawnEnemies(Room room)
+        {
+            foreach (Floor10EnemySpawn spawn in spawns)
+            {
+                for (int i = 0; i < spawn.count; i++)
+                {
+                    Enemy e = EnemyPackLibrary.SpawnSpecificEnemy(spawn.type, screen_source, -1);
+                    if (e == null) continue;
+                    e.LoadContent();
+                    e.body.Position = room.RandomPointInRoom(3f);
+                    e.FinalizeSetup();
+                    e.Deactivate();
+                    screen_source.objects.Add(e);
+                    room.enemies.Add(e);
+                }
+            }
+        }
+
         public EventRoomHandler(Room room) : base(room.screen_source)
         {
             this.afflicted_room = room;
@@ -92,6 +133,13 @@ namespace Runers.Utilities
         {
             base.Draw();
             if(this.updatable_image != null) { this.updatable_image.Draw(screen_source.time); }
+        }
+
+        /// <summary>
+        /// Draws the event's own HUD text (counters and the like); the screen calls it with its HUD.
+        /// </summary>
+        public virtual void DrawUI()
+        {
         }
 
 

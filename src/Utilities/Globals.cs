@@ -30,6 +30,13 @@ namespace Runers.Utilities
         public static int difficulties_unlocked = 3;
         public static bool file_loaded = false;
         public static string game_filename = string.Empty;
+        /// <summary>
+        /// The text language, "English", "German" or "Russian"; empty until the game picks one at
+        /// start from Steam or the system culture.
+        /// </summary>
+        public static string language = "";
+        public static bool steam_enabled = false;
+        public static Steamworks.CSteamID steam_id;
         public static bool game_loadable = false;
 
         public static Enums.PauseState paused = Enums.PauseState.Unpaused;
@@ -122,6 +129,10 @@ namespace Runers.Utilities
         public static Microsoft.Xna.Framework.Input.Keys key_pause = Microsoft.Xna.Framework.Input.Keys.P;
         public static Microsoft.Xna.Framework.Input.Keys key_special = Microsoft.Xna.Framework.Input.Keys.Q;
         public static Microsoft.Xna.Framework.Input.Keys key_statistics = Microsoft.Xna.Framework.Input.Keys.O;
+        public static Microsoft.Xna.Framework.Input.Keys key_num_slot_1 = Microsoft.Xna.Framework.Input.Keys.D1;
+        public static Microsoft.Xna.Framework.Input.Keys key_num_slot_2 = Microsoft.Xna.Framework.Input.Keys.D2;
+        public static Microsoft.Xna.Framework.Input.Keys key_num_slot_3 = Microsoft.Xna.Framework.Input.Keys.D3;
+        public static Microsoft.Xna.Framework.Input.Keys key_num_slot_4 = Microsoft.Xna.Framework.Input.Keys.D4;
         #endregion
 
         /// <summary>
@@ -297,7 +308,7 @@ namespace Runers.Utilities
             }
             return potential_filename;
         }
-        private static Random random = new Random();
+        public static Random random = new Random();
 
         /// <summary>
         /// Choose a random integer between 0 and i

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
+using Rune = Runers.Objects.Rune;
 using System.IO;
 using UberLibrary;
 using static Runers.Utilities.Enums;
@@ -253,6 +254,7 @@ namespace Runers.Utilities
                 {
                     writer.Write((int)player.traits[i].type);
                     writer.Write(player.traits[i].level);
+                    player.traits[i].CustomDataSave(writer);
                 }
 
                 // Slot 0 is left out; LoadGame rebuilds it from the class. An empty slot is stored
@@ -609,6 +611,7 @@ namespace Runers.Utilities
                     // list starts out empty.
                     Trait t = TraitLibrary.traits[reader.ReadInt32()].func_create_instance(player);
                     t.level = reader.ReadInt32();
+                    t.CustomDataLoad(reader);
                     player.traits.Add(t);
                 }
 

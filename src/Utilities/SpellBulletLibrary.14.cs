@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using SW = System.Windows;
 using System.Runtime.Serialization.Formatters.Binary;
-using SWM = System.Windows.Media;
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;

@@ -7,7 +7,7 @@ using UberLibrary;
 using Runers.Objects;
 using Runers.Objects.Spells;
 
-using bulbase = Runers.Objects.MasterSpellObject.SpellFunctions.SpellBulletData;
+using bulbase = Runers.Utilities.Enums;
 
 namespace Runers.Utilities
 {

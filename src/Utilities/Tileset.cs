@@ -55,13 +55,13 @@ namespace Runers.Utilities
 
         public class Definition_Wall : Tileset_Definition
         {
-            public Definition_Wall(int _X, int _Y, int _Width, int _Height, int _depth, bool _clean, Runers.RoomGridObject.DoodadsEnum _lighting_enum)
+            public Definition_Wall(int _X, int _Y, int _Width, int _Height, int _depth, bool _clean, RoomGridObject.DoodadsEnum _lighting_enum)
                 : base(_X, _Y, _Width, _Height, _depth, _clean, _lighting_enum) { }
         }
 
         public class Definition_Flooring : Tileset_Definition
         {
-            public Definition_Flooring(int _X, int _Y, int _Width, int _Height, int _depth, bool _clean, Runers.RoomGridObject.DoodadsEnum _lighting_enum)
+            public Definition_Flooring(int _X, int _Y, int _Width, int _Height, int _depth, bool _clean, RoomGridObject.DoodadsEnum _lighting_enum)
                 : base(_X, _Y, _Width, _Height, _depth, _clean, _lighting_enum) { }
         }
 
@@ -86,7 +86,7 @@ namespace Runers.Utilities
 
             EdgeLocation location;
 
-            public Definition_Alternate_Flooring(EdgeLocation _location, int _X, int _Y, int _Width, int _Height, int _depth, bool _clean, Runers.RoomGridObject.DoodadsEnum _lighting_enum)
+            public Definition_Alternate_Flooring(EdgeLocation _location, int _X, int _Y, int _Width, int _Height, int _depth, bool _clean, RoomGridObject.DoodadsEnum _lighting_enum)
                 : base(_X, _Y, _Width, _Height, _depth, _clean, _lighting_enum) { location = _location; }
         }
 
@@ -108,14 +108,14 @@ namespace Runers.Utilities
             /// The weight defaults to 1 when the shorter constructor is used.
             /// </summary>
             public float weight = 1.0f;
-            public Runers.RoomGridObject.DoodadsEnum lighting_enum;
+            public RoomGridObject.DoodadsEnum lighting_enum;
             
-            public Tileset_Definition(int _X, int _Y, int _Width, int _Height, int _depth, bool _clean, Runers.RoomGridObject.DoodadsEnum _lighting_enum)
+            public Tileset_Definition(int _X, int _Y, int _Width, int _Height, int _depth, bool _clean, RoomGridObject.DoodadsEnum _lighting_enum)
             {
                 X = _X; Y = _Y; Width = _Width; Height = _Height; depth = _depth; clean = _clean; lighting_enum = _lighting_enum;
             }
 
-            public Tileset_Definition(int _X, int _Y, int _Width, int _Height, int _depth, bool _clean, Runers.RoomGridObject.DoodadsEnum _lighting_enum, float _weight)
+            public Tileset_Definition(int _X, int _Y, int _Width, int _Height, int _depth, bool _clean, RoomGridObject.DoodadsEnum _lighting_enum, float _weight)
             {
                 X = _X; Y = _Y; Width = _Width; Height = _Height; depth = _depth; clean = _clean; weight = _weight; lighting_enum = _lighting_enum;
             }
@@ -134,7 +134,7 @@ namespace Runers.Utilities
             /// The first point sets the base X and Y, so pnts must hold at least one point. Every
             /// point is kept as an animation frame.
             /// </summary>
-            public Definition_Animation(int _Width, int _Height, int _depth, bool _clean, Runers.RoomGridObject.DoodadsEnum _lighting_enum, float _weight, float anim_speed, int anim_pause, UberLibrary.uber_Texture.LoopBahvior anim_loop, int _initial_frame, Point pause_var, params Point[] pnts)
+            public Definition_Animation(int _Width, int _Height, int _depth, bool _clean, RoomGridObject.DoodadsEnum _lighting_enum, float _weight, float anim_speed, int anim_pause, UberLibrary.uber_Texture.LoopBahvior anim_loop, int _initial_frame, Point pause_var, params Point[] pnts)
                 : base(pnts[0].X, pnts[0].Y, _Width, _Height, _depth, _clean, _lighting_enum, _weight) 
             { 
                 speed = anim_speed; pause = anim_pause; loop_behavior = anim_loop; inital_frame = _initial_frame;

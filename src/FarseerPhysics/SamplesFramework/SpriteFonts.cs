@@ -15,6 +15,8 @@ namespace FarseerPhysics.SamplesFramework
         public SpriteFont FrameRateCounterFont;
         public SpriteFont MenuSpriteFont;
         public SpriteFont FloatingCombatTextFont;
+        public SpriteFont StringText;
+        public SpriteFont StringTextBig;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="SpriteFonts"/> class.
@@ -31,6 +33,8 @@ namespace FarseerPhysics.SamplesFramework
             // GenericFont is loaded from the asset named "font", not "genericFont".
             GenericFont = contentManager.Load<SpriteFont>("Fonts/font");
             GameFont = contentManager.Load<SpriteFont>("Fonts/gamefont");
+            StringText = contentManager.Load<SpriteFont>("Fonts/stringText");
+            StringTextBig = contentManager.Load<SpriteFont>("Fonts/stringTextBig");
             // DefaultFont is loaded last. Load order does not matter, because each field gets its
             // own asset.
             DefaultFont = contentManager.Load<SpriteFont>("Fonts/defaultFont");

@@ -15,7 +15,7 @@ namespace Runers.Objects.Buffs
         public Room_Cooldown_Down_Buff()
         {
             // This is a shared reference to the master entry, not a copy.
-            buff_data = MasterSpellObject.master_buff_list[(int)MasterBuffList.Room_CooldownDown];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.RoomCooldownDownBuff];
             source_type = UpdatableType.Room;
         }
     }
@@ -24,7 +24,7 @@ namespace Runers.Objects.Buffs
     {
         public Room_Cooldown_Up_Buff()
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)MasterBuffList.Room_CooldownUp];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.RoomCooldownUpBuff];
             source_type = UpdatableType.Room;
         }
     }

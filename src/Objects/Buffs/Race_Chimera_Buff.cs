@@ -11,7 +11,7 @@ namespace Runers.Objects.Buffs
         public Race_Chimera_Buff(Updatable source)
             : base()
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffID.RaceChimera];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.RaceChimeraBuff];
             source_type = Utilities.UpdatableType.Player;
             this.source = source;
             source_string = "Player's " + (this.source as Player).player_race.benefit_title;

@@ -17,7 +17,7 @@ namespace Runers.Objects.Buffs
     {
         public Race_Goblin_SlowBuff(Updatable source) : base()
         {
-            buff_data = MasterSpellObject.master_buff_list[MasterSpellObject.MasterBuffList.RACE_GOBLIN_SLOW];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.RaceGoblinSlowBuff];
             source_type = UpdatableType.Player;
             this.source = source;
             // The source has to be a Player. Any other Updatable makes the cast return null, and

@@ -63,7 +63,7 @@ namespace Runers.Objects.Buffs
         {
             Race_Spirit_Buff race_b = b as Race_Spirit_Buff;
             // Longer-cooldown spells charge faster. For example, 9.5 plus a 1.5 cooldown gives 11.
-            race_b.cooldown_counter += ((Spells.Spell)source).current_cooldown;
+            race_b.cooldown_counter += ((Spell)source).current_cooldown;
 
             if (race_b.cooldown_counter > 10)
             {

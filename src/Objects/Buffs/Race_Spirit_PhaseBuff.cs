@@ -8,7 +8,7 @@ namespace Runers.Objects.Buffs
         public Race_Spirit_PhaseBuff(Updatable source)
             : base()
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffID.RaceSpiritPhase];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.RaceSpiritPhaseBuff];
             source_type = Utilities.UpdatableType.Player;
             this.source = source;
             // source must be a Player, because its race's benefit_title labels the buff.

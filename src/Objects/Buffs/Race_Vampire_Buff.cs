@@ -22,7 +22,7 @@ namespace Runers.Objects.Buffs
         public Race_Vampire_Buff(Updatable source)
         {
             // A deep copy is taken because icons are added to this buff_data for every room.
-            this.buff_data = MasterSpellObject.master_buff_list[(int)Enums.RunerBuffList.B_Race_Vampire].DeepCopy();
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.RaceVampireBuff].DeepCopy();
             this.source_type = UpdatableType.Player;
             this.source = source;
             this.source_string = "Player's " + (source as Player).player_race.benefit_title;

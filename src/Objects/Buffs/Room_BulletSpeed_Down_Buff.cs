@@ -6,7 +6,7 @@ namespace Runers.Objects.Buffs
         public Room_BulletSpeed_Down_Buff()
         {
             // This class uses the BulletSpeedDown entry of the shared room buff list.
-            buff_data = MasterSpellObject.master_buff_list[(int)RoomBuffList.BulletSpeedDown];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.RoomBulletSpeedDownBuff];
             source_type = UpdatableType.Room;
         }
     }

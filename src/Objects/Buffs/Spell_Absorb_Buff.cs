@@ -14,7 +14,7 @@ namespace Runers.Objects.Buffs
         public Spell_Absorb_Buff(Spell source)
             : base()
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)SpellAIDex.Spell_Absorb_Buff];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.AbsorbBuff];
             source_type = UpdatableType.Spell;
             this.source = source;
         }

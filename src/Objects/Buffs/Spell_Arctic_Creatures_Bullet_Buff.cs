@@ -13,7 +13,7 @@ namespace Runers.Objects.Buffs
         public Spell_Arctic_Creatures_Bullet_Buff(Updatable source)
             : base()
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffID.SpellArcticCreaturesBullet];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.ArcticCreaturesBuff];
             source_type = Utilities.UpdatableType.Bullet;
             this.source = source;
         }

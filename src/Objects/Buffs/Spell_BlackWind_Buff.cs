@@ -14,7 +14,7 @@ namespace Runers.Objects.Buffs
         public Spell_BlackWind_Buff(Updatable source)
             : base()
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)SpellAIDex.Spell_BlackWind_Buff];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.BlackWindBuff];
             source_type = UpdatableType.Bullet;
             this.source = source;
         }

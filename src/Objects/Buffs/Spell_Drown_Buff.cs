@@ -14,7 +14,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Drown_Buff(Updatable source)
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)BuffID.Spell_Drown_Buff];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.DrownBuff];
             this.source_type = UpdatableType.Bullet;
             this.source = source;
         }

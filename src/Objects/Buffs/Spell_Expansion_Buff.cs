@@ -10,7 +10,7 @@ namespace Runers.Objects.Buffs
         public Spell_Expansion_Buff(Spell source)
             : base()
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)SpellAIDex.Spell_Expansion_Buff];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.ExpansionBuff];
             source_type = UpdatableType.Spell;
             this.source = source;
         }

@@ -13,7 +13,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_FlashFlame_Buff(Spell source)
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)BuffID.Spell_FlashFlame_Debuff];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.FlashFlameBuff];
             this.source_type = UpdatableType.Spell;
             this.source = source;
         }

@@ -16,7 +16,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_FlashFreeze_LingeringBuff(Spell source)
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)BuffID.Spell_FlashFreeze_Lingering];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.FlashFreezeLingeringBuff];
             this.source_type = UpdatableType.Spell;
             this.source = source;
         }

@@ -14,7 +14,7 @@ namespace Runers.Objects.Buffs
         public Spell_FleetingFortune_Buff(Updatable source)
             : base()
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)SpellAIDex.Spell_FleetingFortune_Buff];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.FleetingFortuneBuff];
             source_type = UpdatableType.Buffplacer;
             this.source = source;
         }

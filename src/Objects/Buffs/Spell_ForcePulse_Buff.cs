@@ -21,7 +21,7 @@ namespace Runers.Objects.Buffs
         public Spell_ForcePulse_Buff(Updatable source, SpellCastData cast_data)
             : base()
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)SpellAIDex.Spell_ForcePulse_Buff];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.ForcePulseBuff];
             source_type = UpdatableType.Bullet;
             this.source = source;
             spell_cast_data = cast_data;

@@ -13,7 +13,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Fortify_Debuff(Spell source, int unique_id_override)
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)BuffID.Spell_Fortify_Debuff];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.FortifyDebuff];
             this.source_type = UpdatableType.Spell;
             this.source = source;
         }

@@ -9,7 +9,7 @@ namespace Runers.Objects.Buffs
         public Spell_Geocurse_Buff(Spell source)
             : base()
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)SpellAIDex.Spell_Geocurse_Buff];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.GeocurseBuff];
             source_type = UpdatableType.Spell;
             this.source = source;
         }

@@ -16,7 +16,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Ghost_Assassin_Buff(Spell source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffType.Ghost_Assassin];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.ClassGhostAssassinBuff];
             this.source = source;
         }
     }

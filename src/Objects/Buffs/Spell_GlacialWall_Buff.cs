@@ -15,7 +15,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_GlacialWall_Buff(Updatable source)
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)BuffID.Spell_GlacialWall];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.GlacialWallBuff];
             this.source_type = UpdatableType.Buffplacer;
             this.source = source;
         }

@@ -18,7 +18,7 @@ namespace Runers.Objects.Buffs {
     class Spell_Gravity_Field_Buff : Buff {
         public Spell_Gravity_Field_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)Spell.SPELL.Gravity_Field_Buff];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.GravityFieldBuff];
             // The source is a buff placer, not a spell.
             source_type = UpdatableType.Buffplacer;
             this.source = source;

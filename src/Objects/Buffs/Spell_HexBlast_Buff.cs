@@ -32,7 +32,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_HexBlast_Buff(Updatable source)
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)BuffDataEnum.Spell_HexBlast];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.HexBlastBuff];
 
             this.source_type = UpdatableType.Bullet;
             this.source = source;

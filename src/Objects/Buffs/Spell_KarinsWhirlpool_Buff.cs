@@ -17,7 +17,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_KarinsWhirlpool_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffList.Spell_KarinsWhirlpool_Buff];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.KarinsWhirlpoolBuff];
             source_type = UpdatableType.Buffplacer;
 
             this.source = source;

@@ -34,7 +34,7 @@ namespace Runers.Objects.Buffs
         {
             // The data comes from the shared master list, so every instance uses the same
             // buff_data object.
-            this.buff_data = MasterSpellObject.master_buff_list[(int)BuffDataEnum.Spell_LiquidFire];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.LiquidFireBuff];
 
             // Marked as coming from a buff placer rather than a bullet.
             this.source_type = UpdatableType.Buffplacer;

@@ -21,7 +21,7 @@ namespace Runers.Objects.Buffs {
         /// </summary>
         public Spell_Lottery_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)Spell.SPELL.Lottery_Buff];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.LotteryBuff];
             source_type = UpdatableType.Spell;
             this.source = source;
         }

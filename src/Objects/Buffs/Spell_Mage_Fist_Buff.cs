@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
-using L = Logger;
 using Runers.ScreenSystem;
 using UberLibrary;
 
@@ -22,7 +21,7 @@ namespace Runers.Objects.Buffs
         public Spell_Mage_Fist_Buff(Spell source)
         {
             // The BuffID entry must exist in the master list before construction.
-            buff_data = MasterSpellObject.master_buff_list[MasterSpellObject.BuffID.Spell_MageFist_Buff];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.ClassMageFistBuff];
             this.source = source;
         }
     }

@@ -17,7 +17,7 @@ namespace Runers.Objects.Buffs
         public Spell_MagmaMite_Buff(Updatable source, SpellCastData cast_data)
             : base()
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)SpellAIDex.Spell_MagmaMite_Buff];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.MagmaMiteBuff];
             source_type = UpdatableType.Bullet;
             this.source = source;
             spell_cast_data = cast_data;

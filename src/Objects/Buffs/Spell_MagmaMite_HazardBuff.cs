@@ -14,7 +14,7 @@ namespace Runers.Objects.Buffs
         public Spell_MagmaMite_HazardBuff(Updatable source)
             : base()
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)SpellAIDex.Spell_MagmaMite_HazardBuff];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.MagmaMiteHazardBuff];
             source_type = UpdatableType.Buffplacer;
             this.source = source;
         }

@@ -17,7 +17,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_MagmaPit_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffList.Spell_MagmaPit_Buff];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.MagmaPitBuff];
             source_type = UpdatableType.Buffplacer;
 
             this.source = source;

@@ -13,7 +13,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Meditate_Charge_Debuff(Spell source)
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)BuffID.Spell_Meditate_Charge_Debuff];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.MeditateChargeDebuff];
             this.source_type = UpdatableType.Spell;
             this.source = source;
         }

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
-using L = Logger;
 using Runers.ScreenSystem;
 using UberLibrary;
 namespace Runers.Objects.Buffs
@@ -20,7 +19,7 @@ namespace Runers.Objects.Buffs
         public Spell_Mystic_Skies_Debuff(Spell source)
         {
             // Requires the master buff list to hold this BuffID before any instance is created.
-            buff_data = MasterSpellObject.master_buff_list[MasterSpellObject.BuffID.Spell_Mystic_Skies_Debuff];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.ClassMysticSkiesDebuff];
             source_type = UpdatableType.Spell;
             this.source = source;
         }

@@ -14,7 +14,7 @@ namespace Runers.Objects.Buffs
         public Spell_NorlanorAcidCone_Buff(Updatable source)
             : base()
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)SpellAIDex.Spell_NorlanorAcidCone_Buff];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.NorlanorAcidConeBuff];
             source_type = UpdatableType.Bullet;
             this.source = source;
         }

@@ -18,7 +18,7 @@ namespace Runers.Objects.Buffs
         /// </summary>
         public Spell_Phoenix_Matriarch_Firebrand_Spree_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)MasterSpellObject.MasterBuffList.Spell_Phoenix_Matriarch_Firebrand_Spree];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.PhoenixMatriarchFirebrandSpreeBuff];
 
             source_type = UpdatableType.Bullet;
             this.source = source;

@@ -17,7 +17,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Pin_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffList.Spell_Pin_Buff];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.PinBuff];
             source_type = UpdatableType.Bullet;
 
             this.source = source;

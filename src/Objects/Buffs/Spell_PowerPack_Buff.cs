@@ -18,7 +18,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_PowerPack_Buff(Spell source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffList.Spell_PowerPack_Buff];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.PowerPackBuff];
             source_type = UpdatableType.Spell;
 
             this.source = source;

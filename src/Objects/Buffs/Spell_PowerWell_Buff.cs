@@ -15,7 +15,7 @@ namespace Runers.Objects.Buffs
         public Spell_PowerWell_Buff(Updatable source)
             : base()
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)SpellAIDex.Spell_PowerWell_Buff];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.PowerWellBuff];
             source_type = UpdatableType.Buffplacer;
             this.source = source;
         }

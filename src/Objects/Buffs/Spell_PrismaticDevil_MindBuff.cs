@@ -17,7 +17,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_PrismaticDevil_MindBuff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffList.Spell_PrismaticDevil_MindBuff];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.PrismaticDevilMindBuff];
             source_type = UpdatableType.Spell;
 
             this.source = source;

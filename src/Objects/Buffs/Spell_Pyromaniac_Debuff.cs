@@ -17,7 +17,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Pyromaniac_Debuff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffList.Spell_Pyromaniac_Debuff];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.PyromaniacDebuff];
             source_type = UpdatableType.Spell;
 
             this.source = source;

@@ -15,7 +15,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Quake_Buff(Spell source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffType.Quake];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.QuakeBuff];
             source_type = UpdatableType.Spell;
             this.source = source;
         }

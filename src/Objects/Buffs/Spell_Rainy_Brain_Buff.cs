@@ -16,7 +16,7 @@ namespace Runers.Objects.Buffs
         public Spell_Rainy_Brain_Buff(Spell source)
             : base()
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)SpellAIDex.Spell_Rainy_Brain_Buff];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.RainyBrainBuff];
             source_type = UpdatableType.Spell;
             this.source = source;
         }

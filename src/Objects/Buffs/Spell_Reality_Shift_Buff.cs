@@ -14,7 +14,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Reality_Shift_Buff(Spell source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffList.Reality_Shift];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.RealityShiftBuff];
             source_type = UpdatableType.Spell;
             this.source = source;
         }

@@ -17,7 +17,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Reverberation_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffList.Spell_Reverberation_Buff];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.ReverberationBuff];
             source_type = UpdatableType.Bullet;
 
             this.source = source;

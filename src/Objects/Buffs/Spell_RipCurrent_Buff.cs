@@ -14,7 +14,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_RipCurrent_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffList.Rip_Current];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.RipCurrentBuff];
             source_type = UpdatableType.Buffplacer;
             this.source = source;
         }

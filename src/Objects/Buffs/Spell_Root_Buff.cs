@@ -8,7 +8,7 @@ namespace Runers.Objects.Buffs
     /// </summary>
     class Spell_Root_Buff : Buff
     {
-        public Spell_Root_Buff(Objects.Spells.Spell source, int unique_id_override)
+        public Spell_Root_Buff(Objects.Spell source, int unique_id_override)
             : base()
         {
             this.buff_data = MasterSpellObject.master_buff_list[23];

@@ -10,7 +10,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Shadow_Wraith_Agony_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)Enums.MasterBuffEnum.Spell_Shadow_Wraith_Agony_Buff];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.ShadowWraithAgonyBuff];
             source_type = UpdatableType.Bullet;
             this.source = source;
         }

@@ -12,7 +12,7 @@ namespace Runers.Objects.Buffs
         /// </summary>
         public Spell_Shadow_Wraith_DarkScythe_Buff(Updatable source)
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)Enums.Buffs.Spell_Shadow_Wraith_DarkScythe];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Enums.MasterBuffList.ShadowWraithDarkScytheBuff];
 
             this.source_type = UpdatableType.Bullet;
 

@@ -15,7 +15,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Slow_Burn_Buff(Spell source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffType.Slow_Burn];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.SlowBurnBuff];
             source_type = UpdatableType.Spell;
             this.source = source;
         }

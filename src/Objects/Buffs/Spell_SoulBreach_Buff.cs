@@ -15,7 +15,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_SoulBreach_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffType.Soul_Breach];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.SoulBreachBuff];
             source_type = UpdatableType.Pickup;
             this.source = source;
         }

@@ -26,7 +26,7 @@ namespace Runers.Objects.Buffs
 
         public Spell_StaticLink_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)MasterBuffList.SpellStaticLink];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.StaticLinkBuff];
             source_type = UpdatableType.Bullet;
             this.source = source;
         }

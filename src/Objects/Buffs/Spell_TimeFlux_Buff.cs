@@ -42,7 +42,7 @@ namespace Runers.Objects.Buffs
 
         public Spell_TimeFlux_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)MasterBuffList.TimeFlux];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.TimeFluxBuff];
             source_type = UpdatableType.Spell;
             this.source = source;
 

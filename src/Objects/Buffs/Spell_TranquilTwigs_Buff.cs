@@ -18,7 +18,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_TranquilTwigs_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)MasterBuffList.SpellTranquilTwigs];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.TranquilTwigsBuff];
             source_type = UpdatableType.Spell;
             this.source = source;
         }

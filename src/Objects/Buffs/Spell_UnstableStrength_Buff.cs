@@ -15,7 +15,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_UnstableStrength_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffType.Unstable_Strength];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.UnstableStrengthBuff];
             source_type = UpdatableType.Spell;
             this.source = source;
         }

@@ -41,7 +41,7 @@ namespace Runers.Objects.Buffs
         public static new void OnDieFunc(Buff b)
         {
             //b.source is the bullet
-            Runers.Objects.Spells.Spell owner_spell = (b.source as Runers.Objects.Spells.Spell_WildSpirit_Bullet).spell_source;
+            Runers.Objects.Spell owner_spell = (b.source as Runers.Objects.Spells.Spell_WildSpirit_Bullet).spell_source;
             Spell_WildSpirit_Buff wild_possession_buff = b as Spell_WildSpirit_Buff;
 
             // The new bullet starts at the afflicted body's position, heads in a random direction

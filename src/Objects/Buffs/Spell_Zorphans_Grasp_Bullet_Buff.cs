@@ -8,7 +8,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Zorphans_Grasp_Bullet_Buff(Updatable source)
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)MasterBuffList.Spell_Zorphans_Grasp_Bullet_Buff];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.ZorphansGraspBulletBuff];
             source_type = UpdatableType.Bullet;
             this.source = source;
         }

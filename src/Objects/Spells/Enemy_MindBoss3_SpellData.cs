@@ -4,7 +4,6 @@ using Runers.ScreenSystem;
 using Runers.Objects.Buffs;
 
 using Vector2 = Microsoft.Xna.Framework.Vector2;
-using Spell_Buff = Runers.Objects.Buffs.Spell_Buff;
 using uber_Misc = UberLibrary.uber_Misc;
 using uber_Texture = UberLibrary.uber_Texture;
 

@@ -11,7 +11,7 @@ namespace Runers.Objects.Spells
     class Race_Shade_Spell_Bullet:Bullet
     {
         public Race_Shade_Spell_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)BulletID.RaceShade, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.RaceShadeBullet, unique_id_override, source, cast_data)
         {
             CreateStandardBody(Category.Cat3);
             SetBodyPosition();
@@ -33,7 +33,7 @@ namespace Runers.Objects.Spells
     class Race_Shade_Spell : Spell
     {
         public Race_Shade_Spell(Updatable owner, bool setup, int unique_id_override)
-            : base((int)SpellID.RaceShade, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.RaceShade, owner, setup, unique_id_override)
         {
         }
 

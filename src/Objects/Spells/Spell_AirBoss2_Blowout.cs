@@ -24,7 +24,7 @@ namespace Runers.Objects.Spells
         #region Construction
 
         public Spell_AirBoss2_Blowout(Updatable owner, bool setup, int unique_id_override) :
-            base((int)SpellList.AirBoss2_WindInstillation, owner, setup, unique_id_override) { }
+            base(443, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

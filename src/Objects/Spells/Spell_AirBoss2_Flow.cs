@@ -19,7 +19,7 @@ namespace Runers.Objects.Spells
     class Spell_AirBoss2_Flow : Spell
     {
         public Spell_AirBoss2_Flow(Updatable owner, bool setup, int unique_id_override) :
-            base((int)UniqueID.EnemyAirBossSpells.SpellFlow, owner, setup, unique_id_override) { }
+            base(442, owner, setup, unique_id_override) { }
 
         /// <summary>
         /// Wind state set by Shoot and read by Update; the wind is applied only while

@@ -12,7 +12,7 @@ namespace Runers.Objects.Spells
 {
     class Spell_AirBoss2_FreezingRain : Spell
     {
-        public Spell_AirBoss2_FreezingRain(Updatable owner, bool setup, int unique_id_override) : base(MasterSpellObject.Spell_AirBoss2_FreezingRain, owner, setup, unique_id_override) { }
+        public Spell_AirBoss2_FreezingRain(Updatable owner, bool setup, int unique_id_override) : base(439, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

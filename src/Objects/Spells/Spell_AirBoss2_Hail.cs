@@ -16,7 +16,7 @@ namespace Runers.Objects.Spells
     class Spell_AirBoss2_Hail : Spell
     {
         public Spell_AirBoss2_Hail(Updatable owner, bool setup, int unique_id_override) :
-            base((int)UniqueID.EnemyAirBossSpells.SpellHail, owner, setup, unique_id_override) { }
+            base(435, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

@@ -5,6 +5,7 @@ using Microsoft.Xna.Framework.Graphics;
 using FarseerPhysics.Dynamics;
 
 using Runers.Framework;
+using FarseerPhysics.SamplesFramework;
 using Runers.Utilities;
 using Runers.ScreenSystem;
 using FarseerPhysics.Factories;

@@ -17,7 +17,7 @@ namespace Runers.Objects.Spells
     class Spell_AirBoss2_IceStorm : Spell
     {
         public Spell_AirBoss2_IceStorm(Updatable owner, bool setup, int unique_id_override) :
-            base((int)UniqueID.EnemyAirBossSpells.SpellIceStorm, owner, setup, unique_id_override) { }
+            base(440, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

@@ -17,7 +17,7 @@ namespace Runers.Objects.Spells
     class Spell_AirBoss2_Pin_Splash : Spell
     {
         public Spell_AirBoss2_Pin_Splash(Updatable owner, bool setup, int unique_id_override) :
-            base((int)UniqueID.EnemyAirBossSpells.SpellPinSplash, owner, setup, unique_id_override) { }
+            base(437, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

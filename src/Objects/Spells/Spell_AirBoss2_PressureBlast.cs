@@ -14,7 +14,7 @@ namespace Runers.Objects.Spells
     class Spell_AirBoss2_PressureBlast : Spell
     {
         public Spell_AirBoss2_PressureBlast(Updatable owner, bool setup, int unique_id_override) :
-            base((int)UniqueID.EnemyAirBossSpells.SpellPressureBlast, owner, setup, unique_id_override) { }
+            base(441, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

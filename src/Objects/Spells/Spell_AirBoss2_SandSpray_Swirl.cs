@@ -16,7 +16,7 @@ namespace Runers.Objects.Spells
     class Spell_AirBoss2_SandSpray_Swirl : Spell
     {
         public Spell_AirBoss2_SandSpray_Swirl(Updatable owner, bool setup, int unique_id_override) :
-            base((int)UniqueID.EnemyAirBossSpells.SpellSandSpray, owner, setup, unique_id_override) { }
+            base(438, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

@@ -9,7 +9,7 @@ namespace Runers.Objects.Spells
 {
     class Spell_AirBoss2_Spark : Spell
     {
-        public Spell_AirBoss2_Spark(Updatable owner, bool setup, int unique_id_override) : base(MasterSpellObject.Spell_AirBoss2_Spark, owner, setup, unique_id_override) { }
+        public Spell_AirBoss2_Spark(Updatable owner, bool setup, int unique_id_override) : base(436, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

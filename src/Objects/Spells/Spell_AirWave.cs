@@ -15,7 +15,7 @@ namespace Runers.Objects.Spells
     class Spell_AirWave : Spell
     {
         public Spell_AirWave(Updatable owner, bool setup, int unique_id_override)
-            : base(SpellList.AirWave, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.AirWave, owner, setup, unique_id_override)
         {
         }
 

@@ -4,7 +4,7 @@ namespace Runers.Objects.Spells {
     /// SpecialShoot.
     /// </summary>
     class Spell_Ancient_Laboratory_Powerbolt : Spell {
-        public Spell_Ancient_Laboratory_Powerbolt(Utilities.Interfaces.Updatable owner, bool setup, int unique_id_override) : base(340, owner, setup, unique_id_override) {
+        public Spell_Ancient_Laboratory_Powerbolt(Updatable owner, bool setup, int unique_id_override) : base(340, owner, setup, unique_id_override) {
             remove_if_no_bullets_or_owner = false;
         }
 

@@ -10,7 +10,7 @@ namespace Runers.Objects.Spells
     class Spell_Ancient_Laboratory_Shock_Array : Spell
     {
         public Spell_Ancient_Laboratory_Shock_Array( Updatable owner, bool setup, int unique_id_override = -1 )
-            : base( (int)SpellLibrary.spells.Spell_Ancient_Laboratory_Shock_Array, owner, setup, unique_id_override )
+            : base( (int)Utilities.Enums.MasterSpellList.AncientLaboratoryShockArray, owner, setup, unique_id_override )
         {
 
         }

@@ -14,7 +14,7 @@ namespace Runers.Objects.Spells
     /// </summary>
     class Spell_Arrow_Bullet : Bullet
     {
-        public Spell_Arrow_Bullet(Spell source, float direction_radians, int unique_id_override, Runers.Utilities.Details.SpellCastData cast_data)
+        public Spell_Arrow_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
             : base(307, unique_id_override, source, cast_data)
         {
             CreateStandardBodyExt(Category.Cat3, spell_source.owner.body.Position);

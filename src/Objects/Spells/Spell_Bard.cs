@@ -23,7 +23,7 @@ namespace Runers.Objects.Spells
         #region Spell Setup Functions
 
         public Spell_Bard(Updatable owner, bool setup, int unique_id_override)
-            : base((int)MasterSpellList.Bard, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.ClassBard, owner, setup, unique_id_override)
         {
 
         }

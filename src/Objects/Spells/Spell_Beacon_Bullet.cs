@@ -20,7 +20,7 @@ namespace Runers.Objects.Spells
         Vector2 rayOrigin = Vector2.Zero;
         Vector2 rayDestination = Vector2.Zero;
         public Spell_Beacon_Bullet(Spell source, float direction_radians, int unique_id_override, Vector2 beaconPosition, SpellCastData cast_data)
-            : base((int)BulletID.Beacon, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.BeaconBullet, unique_id_override, source, cast_data)
         {
             SetDirectionRotationStandard(direction_radians);
             rayOrigin = beaconPosition;

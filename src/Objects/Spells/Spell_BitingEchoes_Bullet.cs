@@ -24,7 +24,7 @@ namespace Runers.Objects.Spells
         /// </summary>
         float current_fraction = 1;
         public Spell_BitingEchoes_Bullet(Spell spell_source, Vector2 origin,float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)BulletID.BitingEchoes, unique_id_override, spell_source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.BitingEchoesBullet, unique_id_override, spell_source, cast_data)
         {
             orig = origin;
             direction_rads = direction_radians;

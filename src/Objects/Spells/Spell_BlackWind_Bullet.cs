@@ -10,7 +10,7 @@ namespace Runers.Objects.Spells
     /// </summary>
     class Spell_BlackWind_Bullet : Bullet
     {
-        public Spell_BlackWind_Bullet(Spell source, Vector2 origin, float direction_radians, int unique_id_override, Spell.SpellCastData cast_data)
+        public Spell_BlackWind_Bullet(Spell source, Vector2 origin, float direction_radians, int unique_id_override, SpellCastData cast_data)
             :base(223, unique_id_override, source, cast_data)
         {
             // Uses collision category 11 rather than the category 3 of the other bullets.

@@ -15,7 +15,7 @@ namespace Runers.Objects.Spells
     class Spell_BouncingBoulder_Bullet : Bullet
     {
         public Spell_BouncingBoulder_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)Enums.RunerSpellList.S_BouncingBoulder_Bullet, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.BouncingBoulderBullet, unique_id_override, source, cast_data)
         {
             applies_on_hit.Add(new Buffs.Spell_BouncingBoulder_Buff(this));
 

@@ -12,12 +12,12 @@ namespace Runers.Objects.Spells
     /// </summary>
     class Spell_Brimstone : Runers.Objects.Spell
     {
-        List<Spell_Brimstone_Destructible> bush_list;
+        List<Spell_Phoenix_Matriarch_Brimstone_Destructible> bush_list;
 
         public Spell_Brimstone(Updatable owner, bool setup, int unique_id_override)
-            : base((int)Enums.RunerSpellList.S_Brimstone, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.Brimstone, owner, setup, unique_id_override)
         {
-            bush_list = new List<Spell_Brimstone_Destructible>();
+            bush_list = new List<Spell_Phoenix_Matriarch_Brimstone_Destructible>();
         }
 
         public override void Setup()
@@ -49,7 +49,7 @@ namespace Runers.Objects.Spells
             Vector2 pos = GetMousePositionMeters();
             // The stone is built before the checks so its body can be tested for overlaps; every
             // failed check disposes that body.
-            Spell_Brimstone_Destructible bush = new Spell_Brimstone_Destructible(this, pos, -1);
+            Spell_Phoenix_Matriarch_Brimstone_Destructible bush = new Spell_Phoenix_Matriarch_Brimstone_Destructible(this, pos, -1);
             if (!this.ready || bush_list.Count >= 1)
             {
                 bush.body.Dispose();

@@ -19,7 +19,7 @@ namespace Runers.Objects.Spells
     /// </summary>
     class Spell_Caltrops : Spell
     {
-        public Framework.Sprite sprite = null;
+        public FarseerPhysics.SamplesFramework.Sprite sprite = null;
 
         public Spell_Caltrops(Updatable owner, bool setup, int unique_id_override)
             : base(185, owner, setup, unique_id_override)
@@ -42,7 +42,7 @@ namespace Runers.Objects.Spells
             particle_trail2 = screen_source.RegisterPEMParticle("particles/xml/caltrops_shoot");
 
             //sprite
-            sprite = new Framework.Sprite(screen_source.ScreenManager.Content.Load<Texture2D>("SpellSprites/caltrop"));
+            sprite = new FarseerPhysics.SamplesFramework.Sprite(screen_source.ScreenManager.Content.Load<Texture2D>("SpellSprites/caltrop"));
         }
 
         public override float GetCurrentCooldown()

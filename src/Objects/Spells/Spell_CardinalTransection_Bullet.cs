@@ -20,7 +20,7 @@ namespace Runers.Objects.Spells
     class Spell_CardinalTransection_Bullet : Bullet
     {
         public Spell_CardinalTransection_Bullet(Spell spell_source, float direction_radians, Vector2 position, int unique_id_override, SpellCastData cast_data)
-            : base((int)SpellAIDex.Spell_CardinalTransection_Bullet, unique_id_override, spell_source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.CardinalTransectionBullet, unique_id_override, spell_source, cast_data)
         {
             CreateStandardBody(Category.Cat3);
             SetBodyPosition();

@@ -24,7 +24,7 @@ namespace Runers.Objects.Spells
     class Spell_Cataclysm_Bullet : Bullet
     {
         public Spell_Cataclysm_Bullet(Spell spell_source, Vector2 origin, int unique_id_override, SpellCastData cast_data)
-            : base((int)Enums.RunerSpellList.S_Cataclysm_Bullet, unique_id_override, spell_source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.CataclysmBullet, unique_id_override, spell_source, cast_data)
         {
             CreateStandardBody(Category.Cat11);
 

@@ -23,7 +23,7 @@ namespace Runers.Objects.Spells
     class Spell_ChakramSweep_Bullet : Bullet
     {
         public Spell_ChakramSweep_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)Enums.RunerSpellList.S_ChakramSweep_Bullet, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.ChakramSweepBullet, unique_id_override, source, cast_data)
         {
             CreateStandardBody(Category.Cat3);
             SetBodyPosition();

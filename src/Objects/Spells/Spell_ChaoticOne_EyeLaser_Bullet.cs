@@ -17,7 +17,7 @@ namespace Runers.Objects.Spells
                                             float direction_radians,
                                             int unique_id_override,
                                             SpellCastData cast_data)
-            : base(SpellLibrary.SpellLibraryID.ChaoticOne_EyeLaser, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.ChaoticOneEyeLaserBullet, unique_id_override, source, cast_data)
         {
             // Polygonal Body
             body = BodyFactory.CreateBody(screen_source.World);

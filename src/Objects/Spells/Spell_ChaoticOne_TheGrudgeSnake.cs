@@ -16,7 +16,7 @@ namespace Runers.Objects.Spells
         public Spell_ChaoticOne_TheGrudgeSnake(  Updatable owner,
                                                 bool setup,
                                                 int unique_id_override)
-            : base(SpellLibrary.SpellLibraryID.ChaoticOne_TheGrudgeSnake,
+            : base((int)Utilities.Enums.MasterSpellList.ChaoticOneTheGrudgeSnake,
                    owner,
                    setup,
                    unique_id_override)

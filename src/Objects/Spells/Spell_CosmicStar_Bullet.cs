@@ -19,7 +19,7 @@ namespace Runers.Objects.Spells
         float rotation_gain;
         TimeSpan last_shard_break = TimeSpan.Zero;
 
-        public Spell_CosmicStar_Bullet(Spell spell_source, float direction_radians, int unique_id_override, Spell.SpellCastData cast_data)
+        public Spell_CosmicStar_Bullet(Spell spell_source, float direction_radians, int unique_id_override, SpellCastData cast_data)
             :base(158, unique_id_override, spell_source, cast_data)
         {
             CreateStandardBody(Category.Cat3);

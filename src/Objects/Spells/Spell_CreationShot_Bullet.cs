@@ -15,7 +15,7 @@ namespace Runers.Objects.Spells
          */
 
         public Spell_CreationShot_Bullet(Spell spell_source, Vector2 target, int unique_id_override, SpellCastData cast_data)
-            : base((int)BulletID.CreationShot, unique_id_override, spell_source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.CreationShotBullet, unique_id_override, spell_source, cast_data)
         {
             CreateStandardBody(Category.Cat3);
             float range = GetComponent(spell_source, 1);

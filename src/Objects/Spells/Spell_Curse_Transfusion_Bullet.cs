@@ -32,7 +32,7 @@ namespace Runers.Objects.Spells
         private Vector2 target_point;
 
         public Spell_Curse_Transfusion_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)Enums.RunerSpellList.S_CurseTransfusion_Bullet, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.CurseTransfusionBullet, unique_id_override, source, cast_data)
         {
             SetDirectionRotationStandard(direction_radians);
             this.rayOrigin = source.owner.body.Position;

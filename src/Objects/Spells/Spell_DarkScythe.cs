@@ -18,7 +18,7 @@ namespace Runers.Objects.Spells
     class Spell_DarkScythe : Spell
     {
         public Spell_DarkScythe(Updatable owner, bool setup, int unique_id_override)
-            : base((int)Enums.RunerSpellList.S_DarkScythe, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.DarkScythe, owner, setup, unique_id_override)
         {
 
         }

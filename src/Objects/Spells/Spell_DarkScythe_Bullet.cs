@@ -35,7 +35,7 @@ namespace Runers.Objects.Spells
         private int rotation_direction = 1;
 
         public Spell_DarkScythe_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)Enums.RunerSpellList.S_DarkScythe_Bullet, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.DarkScytheBullet, unique_id_override, source, cast_data)
         {
             applies_on_hit.Add(new Buffs.Spell_DarkScythe_Buff(this));
 

@@ -23,7 +23,7 @@ namespace Runers.Objects.Spells
         public int particle_trail_manifested;
 
         public Spell_Dark_Manifestation(Updatable owner, bool setup, int unique_id_override)
-            : base((int)Enums.RunerSpellList.S_DarkManifestation, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.DarkManifestation, owner, setup, unique_id_override)
         {
 
         }

@@ -23,7 +23,7 @@ namespace Runers.Objects.Spells
         #region Spell Setup Functions
 
         public Spell_Deific_Assassin(Updatable owner, bool setup, int unique_id_override)
-            : base((int)MasterSpellList.DeificAssassin, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.ClassDeificAssassin, owner, setup, unique_id_override)
         {
 
         }

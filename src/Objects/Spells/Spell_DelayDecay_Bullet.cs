@@ -20,7 +20,7 @@ namespace Runers.Objects.Spells
 
         TimeSpan death_time = TimeSpan.Zero;
 
-        public Spell_DelayDecay_Bullet(Spell spell_source, float direction_radians, int unique_id_override, Spell.SpellCastData cast_data)
+        public Spell_DelayDecay_Bullet(Spell spell_source, float direction_radians, int unique_id_override, SpellCastData cast_data)
             :base(102, unique_id_override, spell_source, cast_data)
         {
             CreateStandardBody(Category.Cat3);

@@ -5,7 +5,7 @@ using FarseerPhysics.Factories;
 using Runers.Framework;
 using Runers.ScreenSystem;
 using Runers.Utilities;
-using LanritroMisc = LanritroLibrary.lanritro_Misc;
+using LanritroMisc = UberLibrary.uber_Misc;
 
 namespace Runers.Objects.Spells
 {

@@ -17,7 +17,7 @@ namespace Runers.Objects.Spells
         private Vector2 rayDestination = Vector2.Zero;
 
         public Spell_Diamond_Shock_Bullet(Spell source, Vector2 start, Vector2 end, int unique_id_override, SpellCastData cast_data)
-            : base((int)SpellAIDex.Spell_Diamond_Shock_Bullet, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.DiamondShockBullet, unique_id_override, source, cast_data)
         {
             direction = uber_Misc.GetVectorToVector(start, end);
 

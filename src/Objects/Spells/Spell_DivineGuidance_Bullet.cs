@@ -22,7 +22,7 @@ namespace Runers.Objects.Spells
 
         TimeSpan homing_increase_time = TimeSpan.Zero;
         
-        public Spell_DivineGuidance_Bullet(Spell source, Updatable target, int unique_id_override, Spell.SpellCastData cast_data)
+        public Spell_DivineGuidance_Bullet(Spell source, Updatable target, int unique_id_override, SpellCastData cast_data)
             :base(71, unique_id_override, source, cast_data)
         {
             CreateStandardBody(Category.Cat3);

@@ -7,7 +7,7 @@ namespace Runers.Objects.Spells
     class Spell_Duelist_Buff_Placer : BuffPlacer
     {
         public Spell_Duelist_Buff_Placer(Spell_Duelist spell_source, int unique_id_override, SpellCastData cast_data)
-            : base(BuffPlacerList.Duelist, spell_source, spell_source.screen_source, unique_id_override, cast_data)
+            : base((int)Utilities.Enums.MasterBuffPlacerList.DuelistBuffPlacer, spell_source, spell_source.screen_source, unique_id_override, cast_data)
         {
             // Contact with this placer applies the Duelist buff.
             applies_on_contact.Add(new Spell_Duelist_Buff(this));

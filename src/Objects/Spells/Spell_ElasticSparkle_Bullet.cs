@@ -17,7 +17,7 @@ namespace Runers.Objects.Spells
         private Body mega_body;
 
         public Spell_ElasticSparkle_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)SpellAIDex.Spell_ElasticSparkle_Bullet, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.ElasticSparkleBullet, unique_id_override, source, cast_data)
         {
             CreateStandardBody(Category.Cat3);
             SetBodyPosition();

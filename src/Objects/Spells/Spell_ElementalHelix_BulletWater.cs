@@ -13,7 +13,7 @@ namespace Runers.Objects.Spells
     /// </summary>
     class Spell_ElementalHelix_BulletWater : Bullet
     {     
-        public Spell_ElementalHelix_BulletWater(Objects.Spell source, float direction_radians, int unique_id_override, Utilities.SpellCastData cast_data)
+        public Spell_ElementalHelix_BulletWater(Objects.Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
             : base(Enums.BulletType.ElementalHelix_Water, unique_id_override, source, cast_data)
         {
             CreateStandardBody(FarseerPhysics.Dynamics.Category.Cat3);

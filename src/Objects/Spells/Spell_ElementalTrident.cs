@@ -18,7 +18,7 @@ namespace Runers.Objects.Spells
     class Spell_ElementalTrident : Spell
     {
         public Spell_ElementalTrident(Updatable owner, bool setup, int unique_id_override)
-            : base((int)Enums.RunerSpellList.S_ElementalTrident, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.ElementalTrident, owner, setup, unique_id_override)
         {
 
         }

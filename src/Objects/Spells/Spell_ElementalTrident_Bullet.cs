@@ -20,7 +20,7 @@ namespace Runers.Objects.Spells
         public bool fire = true;	//Decides particle effects
         public bool center = true;	//Decides whether to use the narrow center path or the wide spread path.
         public Spell_ElementalTrident_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)BulletID.ElementalTrident, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.ElementalTridentBullet, unique_id_override, source, cast_data)
         {
             CreateStandardBody(Category.Cat3);
             SetDirectionRotationStandard(direction_radians);

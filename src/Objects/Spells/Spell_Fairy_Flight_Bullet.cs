@@ -29,7 +29,7 @@ namespace Runers.Objects.Spells
         public Spell_Fairy_Flight_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
             : base(61, unique_id_override, source, cast_data)
         {
-            CreateStandardBody(category_override: Category.Cat3);
+            CreateStandardBody(Category.Cat3);
 
             body.Position = uber_Misc.RotateAboutOrigin(source.owner.body.Position + (direction * 4), source.owner.body.Position, 90);
 			

@@ -16,7 +16,7 @@ namespace Runers.Objects.Spells
         public Spell_FallenPaladins_Triple_LightSphere(Updatable owner,
                                            bool setup,
                                            int unique_id_override)
-            : base(SpellLibrary.SpellLibraryID.FallenPaladins_Triple_LightSphere,
+            : base((int)Utilities.Enums.MasterSpellList.FallenPaladinsTripleLightSphere,
                    owner,
                    setup,
                    unique_id_override)

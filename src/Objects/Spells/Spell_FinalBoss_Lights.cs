@@ -51,7 +51,7 @@ namespace Runers.Objects.Spells
     {
         TimeSpan last_hit_time = TimeSpan.Zero;
 
-        public Spell_FinalBoss_LightSphere_Bullet(Spell source, float direction_radians, int unique_id_override, Runers.Utilities.Details.SpellCastData cast_data)
+        public Spell_FinalBoss_LightSphere_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
             : base(411, unique_id_override, source, cast_data)
         {
             CreateStandardBody(Category.Cat3);

@@ -6,7 +6,7 @@ namespace Runers.Objects.Spells
     class Spell_ForcePulse_DmgBullet : Bullet
     {
         public Spell_ForcePulse_DmgBullet(Spell source,int unique_id_override, SpellCastData cast_data)
-            : base((int)BulletID.ForcePulseDmg,unique_id_override,source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.ForcePulseDmgBullet,unique_id_override,source, cast_data)
         {
           
         }

@@ -22,7 +22,7 @@ namespace Runers.Objects.Spells
         public int forks_remaining = 3;
 
         public Spell_ForkedLightning_Bullet(Spell source, Vector2 origin, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)SpellAIDex.Spell_ForkedLightning_Bullet, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.ForkedLightningBullet, unique_id_override, source, cast_data)
         {
             SetDirectionRotationStandard(direction_radians);
             rayOrigin = origin;

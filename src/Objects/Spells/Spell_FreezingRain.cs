@@ -15,7 +15,7 @@ namespace Runers.Objects.Spells
     class Spell_FreezingRain : Spell
     {
         public Spell_FreezingRain(Updatable owner, bool setup, int unique_id_override)
-            : base((int)SpellAIDex.Spell_FreezingRain, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.FreezingRain, owner, setup, unique_id_override)
         { }
 
         public override void Setup()

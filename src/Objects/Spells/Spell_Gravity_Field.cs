@@ -16,7 +16,7 @@ using Runers;
 
 namespace Runers.Objects.Spells {
     class Spell_Gravity_Field : Spell {
-        public Spell_Gravity_Field(Updatable owner, bool setup, int unique_id_override) : base((int)SPELL.Gravity_Field, owner, setup, unique_id_override) { }
+        public Spell_Gravity_Field(Updatable owner, bool setup, int unique_id_override) : base((int)Utilities.Enums.MasterSpellList.GravityField, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

@@ -14,7 +14,7 @@ namespace Runers.Objects.Spells
     class Spell_Howl : Spell
     {
         public Spell_Howl(Updatable owner, bool setup, int unique_id_override)
-            : base((int)SpellAIDex.Spell_Howl, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.Howl, owner, setup, unique_id_override)
         { }
 
         public override void Setup()

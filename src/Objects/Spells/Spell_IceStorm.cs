@@ -17,7 +17,7 @@ using Runers;
 
 namespace Runers.Objects.Spells {
     class Spell_IceStorm : Spell {
-        public Spell_IceStorm(Updatable owner, bool setup, int unique_id_override) : base((int)SPELL.IceStorm, owner, setup, unique_id_override) { }
+        public Spell_IceStorm(Updatable owner, bool setup, int unique_id_override) : base((int)Utilities.Enums.MasterSpellList.IceStorm, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

@@ -17,7 +17,7 @@ namespace Runers.Objects.Spells
     class Spell_KineticBolt : Spell
     {
         public Spell_KineticBolt(Updatable owner, bool setup, int unique_id_override)
-            : base(SpellList.KineticBolt, owner, setup, unique_id_override) { }
+            : base((int)Utilities.Enums.MasterSpellList.KineticBolt, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

@@ -20,7 +20,7 @@ namespace Runers.Objects.Spells {
     /// Fires one spear along the caster's facing.
     /// </summary>
     class Spell_Lightning_Spear : Spell {
-        public Spell_Lightning_Spear(Updatable owner, bool setup, int unique_id_override) : base((int)SPELL.Lightning_Spear, owner, setup, unique_id_override) { }
+        public Spell_Lightning_Spear(Updatable owner, bool setup, int unique_id_override) : base((int)Utilities.Enums.MasterSpellList.LightningSpear, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

@@ -17,7 +17,7 @@ using Runers;
 
 namespace Runers.Objects.Spells {
     internal class Spell_Lightwave_Bullet : Bullet {
-        public Spell_Lightwave_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data) : base((int)SPELL.Lightwave_Bullet, unique_id_override, source, cast_data)
+        public Spell_Lightwave_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data) : base((int)Utilities.Enums.MasterBulletList.LightwaveBullet, unique_id_override, source, cast_data)
         {
             CreateStandardBody(Category.Cat3);
             SetBodyPosition();

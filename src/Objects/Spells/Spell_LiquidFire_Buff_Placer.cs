@@ -38,7 +38,7 @@ namespace Runers.Objects.Spells
     {
         TimeSpan last_particle_time = TimeSpan.Zero;
 
-        public Spell_LiquidFire_Buff_Placer(Spell spell_source, Microsoft.Xna.Framework.Vector2 position, int unique_id_override, Runers.Utilities.SpellCastData cast_data)
+        public Spell_LiquidFire_Buff_Placer(Spell spell_source, Microsoft.Xna.Framework.Vector2 position, int unique_id_override, SpellCastData cast_data)
             : base(50, spell_source, spell_source.screen_source, unique_id_override, cast_data)
         {
             applies_on_contact.Add(new Spell_LiquidFire_Buff(this));

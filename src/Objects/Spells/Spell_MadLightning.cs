@@ -17,7 +17,7 @@ namespace Runers.Objects.Spells
     class Spell_MadLightning : Spell
     {
         public Spell_MadLightning(Updatable owner, bool setup, int unique_id_override)
-            : base((int)SpellAIDex.Spell_MadLightning, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.MadLightning, owner, setup, unique_id_override)
         { }
 
         public override void Setup()

@@ -32,7 +32,7 @@ namespace Runers.Objects.Spells {
         public int num_bolts = 3;
         public bool first_shot = true;
         private float range;
-        public Spell_MadLightning_Bullet(Spell source, Vector2 origin, float direction_radians, int unique_id_override, SpellCastData cast_data) : base((int)SPELL.MadLightning_Bullet, unique_id_override, source, cast_data)
+        public Spell_MadLightning_Bullet(Spell source, Vector2 origin, float direction_radians, int unique_id_override, SpellCastData cast_data) : base((int)Utilities.Enums.MasterBulletList.MadLightningBullet, unique_id_override, source, cast_data)
         {
             screen_source.PlaySEMSoundEffect(origin, spell_source.s_fire, spell_source.s_fire_volume, spell_source.s_fire_cooldown);
             SetDirectionRotationStandard(direction_radians);

@@ -18,7 +18,7 @@ using Runers;
 namespace Runers.Objects.Spells {
     internal class Spell_MagmaMite_Bullet : Bullet {
         Sprite sprite;
-        public Spell_MagmaMite_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data) : base((int)SPELL.Magma_Mite_Bullet, unique_id_override, source, cast_data)
+        public Spell_MagmaMite_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data) : base((int)Utilities.Enums.MasterBulletList.MagmaMiteBullet, unique_id_override, source, cast_data)
         {
             // The cast data is passed to the buff so it uses this cast's values.
             applies_on_hit.Add(new Spell_MagmaMite_Buff(this, spell_cast_data));

@@ -13,7 +13,7 @@ namespace Runers.Objects.Spells
     class Spell_MagmaPit : Spell
     {
         public Spell_MagmaPit(Updatable owner, bool setup, int unique_id_override)
-            : base((int)SpellAIDex.Spell_MagmaPit, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.MagmaPit, owner, setup, unique_id_override)
         { }
 
         public override void Setup()

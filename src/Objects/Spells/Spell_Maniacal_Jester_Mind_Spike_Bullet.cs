@@ -21,7 +21,7 @@ namespace Runers.Objects.Spells
     class Spell_Maniacal_Jester_Mind_Spike_Bullet : Bullet
     {
         public Spell_Maniacal_Jester_Mind_Spike_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)MasterSpellObject.MasterSpellList.Spell_Maniacal_Jester_Mind_Spike, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.ManiacalJesterMindSpikeBullet, unique_id_override, source, cast_data)
         {
             CreateStandardBody(Category.Cat11);
             SetBodyPosition();

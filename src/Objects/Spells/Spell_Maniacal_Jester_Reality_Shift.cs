@@ -43,7 +43,7 @@ namespace Runers.Objects.Spells
                 return 0.0f;
             }
 
-            Utilities.Room current_room = screen_source.current_room;
+            Room current_room = screen_source.current_room;
             
             List<Updatable> valid_player_exchanges = current_room.GetAllObjects(GetPotentialEntityVictimTypes());
             // Immovable entities are removed first, so the swap never picks a body that cannot be

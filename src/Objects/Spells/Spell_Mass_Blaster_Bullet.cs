@@ -18,7 +18,7 @@ using Runers;
 namespace Runers.Objects.Spells {
     internal class Spell_Mass_Blaster_Bullet : Bullet {
         float randomDensity;
-        public Spell_Mass_Blaster_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data) : base((int)SPELL.Mass_Blaster_Bullet, unique_id_override, source, cast_data)
+        public Spell_Mass_Blaster_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data) : base((int)Utilities.Enums.MasterBulletList.MassBlasterBullet, unique_id_override, source, cast_data)
         {
             CreateStandardBody(Category.Cat3);
             SetBodyPosition();

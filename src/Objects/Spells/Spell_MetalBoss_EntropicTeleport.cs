@@ -15,7 +15,7 @@ namespace Runers.Objects.Spells
     class Spell_MetalBoss_EntropicTeleport : Spell
     {
 
-        public Spell_MetalBoss_EntropicTeleport(Updatable owner, bool setup, int unique_id_override) : base(spell_id : 496, owner : owner, setup : setup, unique_id_override : unique_id_override)
+        public Spell_MetalBoss_EntropicTeleport(Updatable owner, bool setup, int unique_id_override) : base(496, owner, setup, unique_id_override)
         {
         }
 
@@ -23,10 +23,10 @@ namespace Runers.Objects.Spells
         {
             base.Setup();
 
-            s_fire = screen_source.RegisterSEMSoundEffect(asset_name: "sfx/spells/entropic_teleport_shoot");
+            s_fire = screen_source.RegisterSEMSoundEffect("sfx/spells/entropic_teleport_shoot");
             s_fire_volume = 0.1f;
 
-            particle_trail2 = screen_source.RegisterPEMParticle(asset_name: "particles/enemies/metalboss/big_gear_explode");
+            particle_trail2 = screen_source.RegisterPEMParticle("particles/enemies/metalboss/big_gear_explode");
         }
 
         public override float Shoot()
@@ -44,7 +44,7 @@ namespace Runers.Objects.Spells
             // Read after the move, so this burst marks the arrival point.
             screen_source.TriggerPEMParticle(particle_trail2, owner.MyPositionInPixels);
 
-            screen_source.PlaySEMSoundEffect(origin: owner.body.Position, sem: s_fire, volume: s_fire_volume, cooldown: s_fire_cooldown);
+            screen_source.PlaySEMSoundEffect(owner.body.Position, s_fire, s_fire_volume, s_fire_cooldown);
 
             return GetCurrentGlobalCooldown();
         }

@@ -14,7 +14,7 @@ namespace Runers.Objects.Spells
     class Spell_MindSpike : Spell
     {
         public Spell_MindSpike(Updatable owner, bool setup, int unique_id_override)
-            : base((int)SpellList.MindSpike, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.MindSpike, owner, setup, unique_id_override)
         {
         }
 

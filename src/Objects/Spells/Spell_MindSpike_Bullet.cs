@@ -13,7 +13,7 @@ namespace Runers.Objects.Spells
     class Spell_MindSpike_Bullet : Bullet
     {
         public Spell_MindSpike_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            :base(BulletList.MindSpike, unique_id_override, source, cast_data)
+            :base((int)Utilities.Enums.MasterBulletList.MindSpikeBullet, unique_id_override, source, cast_data)
         {
             // The body is created before any position, rotation or sound call, since each of those
             // reads body.

@@ -14,7 +14,7 @@ using FarseerPhysics.Dynamics.Joints;
 
 namespace Runers.Objects.Spells {
     class Spell_MirroringBullet : Spell {
-        public Spell_MirroringBullet(Updatable owner, bool setup, int unique_id_override) : base((int)SPELL.MirroringBullet, owner, setup, unique_id_override) { }
+        public Spell_MirroringBullet(Updatable owner, bool setup, int unique_id_override) : base((int)Utilities.Enums.MasterSpellList.MirroringBullet, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

@@ -9,7 +9,7 @@ namespace Runers.Objects.Spells
     class Spell_Molten_Hammer : Spell
     {
         public Spell_Molten_Hammer(Updatable owner, bool setup, int unique_id_override)
-            : base(SpellList.MoltenHammer, owner, setup, unique_id_override) { }
+            : base((int)Utilities.Enums.MasterSpellList.MoltenHammer, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

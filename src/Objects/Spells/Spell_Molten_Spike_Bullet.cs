@@ -6,6 +6,7 @@ using Runers.Utilities;
 using Microsoft.Xna.Framework.Graphics;
 using ProjectMercury.Emitters;
 using Runers.Framework;
+using FarseerPhysics.SamplesFramework;
 using FarseerPhysics.Collision.Shapes;
 using Runers.Objects.Buffs;
 

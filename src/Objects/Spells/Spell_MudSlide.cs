@@ -14,7 +14,7 @@ namespace Runers.Objects.Spells
     class Spell_MudSlide : Spell
     {
         public Spell_MudSlide(Updatable owner, bool setup, int unique_id_override)
-            : base((int)SpellList.MudSlide, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.MudSlide, owner, setup, unique_id_override)
         {
         }
 

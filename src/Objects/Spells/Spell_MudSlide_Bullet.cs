@@ -12,7 +12,7 @@ namespace Runers.Objects.Spells
     /// </summary>
     class Spell_MudSlide_Bullet : Bullet
     {     
-        public Spell_MudSlide_Bullet(Objects.Spell source, float direction_radians, int unique_id_override, Utilities.SpellCastData cast_data) 
+        public Spell_MudSlide_Bullet(Objects.Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data) 
             : base(Enums.BulletType.MudBall, unique_id_override, source, cast_data)
         {
             CreateStandardBody(FarseerPhysics.Dynamics.Category.Cat3);

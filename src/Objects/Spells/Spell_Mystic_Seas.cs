@@ -3,7 +3,7 @@ namespace Runers.Objects.Spells {
     /// Spell 34, whose only effect set here is a buff on the caster.
     /// </summary>
     class Spell_Mystic_Seas : Spell {
-        public Spell_Mystic_Seas(Utilities.Interfaces.Updatable owner, bool setup, int unique_id_override) : base(34, owner, setup, unique_id_override) {
+        public Spell_Mystic_Seas(Updatable owner, bool setup, int unique_id_override) : base(34, owner, setup, unique_id_override) {
 
         }
 

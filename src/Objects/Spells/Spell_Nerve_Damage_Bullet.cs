@@ -17,7 +17,7 @@ using Runers;
 
 namespace Runers.Objects.Spells {
     internal class Spell_Nerve_Damage_Bullet : Bullet {
-        public Spell_Nerve_Damage_Bullet(Spell spell_source, float direction_radians, int unique_id_override, SpellCastData cast_data) : base((int)SPELL.Nerve_Damage_Bullet, unique_id_override, spell_source, cast_data)
+        public Spell_Nerve_Damage_Bullet(Spell spell_source, float direction_radians, int unique_id_override, SpellCastData cast_data) : base((int)Utilities.Enums.MasterBulletList.NerveDamageBullet, unique_id_override, spell_source, cast_data)
         {
             // The on-hit buff is added before the body exists so it is in place before any
             // collision.

@@ -24,7 +24,7 @@ namespace Runers.Objects.Spells {
     internal class Spell_NorlanorAcidCone_Bullet : Bullet {
         float size = 1;
         float size_multiplier = 1;
-        public Spell_NorlanorAcidCone_Bullet(Spell spell_source, float direction_radians, int unique_id_override, SpellCastData cast_data) : base((int)SPELL.Norlanor_Acid_Cone_Bullet, unique_id_override, spell_source, cast_data)
+        public Spell_NorlanorAcidCone_Bullet(Spell spell_source, float direction_radians, int unique_id_override, SpellCastData cast_data) : base((int)Utilities.Enums.MasterBulletList.NorlanorAcidConeBullet, unique_id_override, spell_source, cast_data)
         {
             applies_on_hit.Add(new Buffs.Spell_NorlanorAcidCone_Buff(this));
             size = GetComponent(spell_source, 1);

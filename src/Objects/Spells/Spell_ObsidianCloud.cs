@@ -17,7 +17,7 @@ using Runers;
 
 namespace Runers.Objects.Spells {
     class Spell_ObsidianCloud : Spell {
-        public Spell_ObsidianCloud(Updatable owner, bool setup, int unique_id_override) : base((int)SPELL.ObsidianCloud, owner, setup, unique_id_override) { }
+        public Spell_ObsidianCloud(Updatable owner, bool setup, int unique_id_override) : base((int)Utilities.Enums.MasterSpellList.ObsidianCloud, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

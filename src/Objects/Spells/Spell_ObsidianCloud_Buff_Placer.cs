@@ -45,7 +45,7 @@ namespace Runers.Objects.Spells
 
         Spell_ObsidianCloud_Bullet bullet;
 
-        public Spell_ObsidianCloud_Buff_Placer(Spell spell_source, Microsoft.Xna.Framework.Vector2 position, int unique_id_override, Runers.Utilities.SpellCastData cast_data)
+        public Spell_ObsidianCloud_Buff_Placer(Spell spell_source, Microsoft.Xna.Framework.Vector2 position, int unique_id_override, SpellCastData cast_data)
             : base(39, spell_source, spell_source.screen_source, unique_id_override, cast_data)
         {
             applies_on_contact.Add(new Spell_ObsidianCloud_Buff(this));

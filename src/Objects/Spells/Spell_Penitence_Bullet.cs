@@ -13,7 +13,7 @@ namespace Runers.Objects.Spells
     class Spell_Penitence_Bullet : Bullet
     {
         public Spell_Penitence_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base(BulletList.Penitence, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.PenitenceBullet, unique_id_override, source, cast_data)
         {
             // This bullet collides as Category 3, unlike the Category 11 bullets.
             CreateStandardBody(Category.Cat3);

@@ -27,7 +27,7 @@ namespace Runers.Objects.Spells
         float rotation;
 
         public Spell_Phoenix_Matriarch_Dinixias_Stars_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)MasterSpellObject.MasterSpellList.Spell_Phoenix_Matriarch_Dinixias_Stars, unique_id_override, source, cast_data) 
+            : base((int)Utilities.Enums.MasterBulletList.PhoenixMatriarchDinixiasStarsBullet, unique_id_override, source, cast_data) 
         {
             // Every hit applies the spell's damage over time.
             applies_on_hit.Add(new Spell_Phoenix_Matriarch_Dinixias_Stars_DotBuff(this));

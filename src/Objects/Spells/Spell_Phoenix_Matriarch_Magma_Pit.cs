@@ -20,7 +20,7 @@ namespace Runers.Objects.Spells
     class Spell_Phoenix_Matriarch_Magma_Pit : Spell
     {
         public Spell_Phoenix_Matriarch_Magma_Pit(Updatable owner, bool setup, int unique_id_override)
-            : base((int)MasterSpellObject.MasterSpellList.Spell_Phoenix_Matriarch_Magma_Pit, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.PhoenixMatriarchMagmaPit, owner, setup, unique_id_override)
         {
 
         }

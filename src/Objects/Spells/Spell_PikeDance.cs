@@ -17,7 +17,7 @@ using Runers;
 
 namespace Runers.Objects.Spells {
     internal class Spell_PikeDance : Spell {
-        public Spell_PikeDance(Updatable owner, bool setup, int unique_id_override) : base((int)SPELL.PikeDance, owner, setup, unique_id_override) { }
+        public Spell_PikeDance(Updatable owner, bool setup, int unique_id_override) : base((int)Utilities.Enums.MasterSpellList.PikeDance, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

@@ -23,7 +23,7 @@ namespace Runers.Objects.Spells {
         float current_angle = 0;
         float current_radius = 2;
         bool clockwise = true;
-        public Spell_PrismaticDevil_DarkBullet(Spell source, int unique_id_override, SpellCastData cast_data) : base((int)SPELL.Prismatic_Spray_Bullet, unique_id_override, source, cast_data)
+        public Spell_PrismaticDevil_DarkBullet(Spell source, int unique_id_override, SpellCastData cast_data) : base((int)Utilities.Enums.MasterBulletList.PrismaticSprayBullet, unique_id_override, source, cast_data)
         {
             CreateStandardBody(Category.Cat3);
             body.Position = source.owner.body.Position;

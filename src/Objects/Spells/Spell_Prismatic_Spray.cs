@@ -28,7 +28,7 @@ namespace Runers.Objects.Spells {
         private int speedBullet, speedExplode;
         private int mindBullet, mindExplode;
         private int lightBullet, lightExplode;
-        public Spell_Prismatic_Spray(Updatable owner, bool setup, int unique_id_override) : base((int)SPELL.Prismatic_Spray, owner, setup, unique_id_override) { }
+        public Spell_Prismatic_Spray(Updatable owner, bool setup, int unique_id_override) : base((int)Utilities.Enums.MasterSpellList.PrismaticSpray, owner, setup, unique_id_override) { }
 
         public override float GetCurrentCooldown()
         {

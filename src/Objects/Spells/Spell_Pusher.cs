@@ -14,7 +14,7 @@ namespace Runers.Objects.Spells
     class Spell_Pusher : Spell
     {
         public Spell_Pusher(Updatable owner, bool setup, int unique_id_override)
-            : base(SpellList.Pusher, owner, setup, unique_id_override) { }
+            : base((int)Utilities.Enums.MasterSpellList.Pusher, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

@@ -20,7 +20,7 @@ namespace Runers.Objects.Spells
         private Vector2 rayDestination = Vector2.Zero;
 
         public Spell_Red_Lightning_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)SpellAIDex.Spell_Red_Lightning_Bullet, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.RedLightningBullet, unique_id_override, source, cast_data)
         {
             applies_on_hit.Add(new Buffs.Spell_Red_Lightning_Buff(source));
 

@@ -15,7 +15,7 @@ namespace Runers.Objects.Spells
         float damage_output_multiplier = 0f;
 
         public Spell_Sandstorm_Buff_Placer(Spell spell_source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base(BuffPlacerList.Sandstorm, spell_source, spell_source.screen_source, unique_id_override, cast_data)
+            : base((int)Utilities.Enums.MasterBuffPlacerList.SandstormBuffPlacer, spell_source, spell_source.screen_source, unique_id_override, cast_data)
         {
             // Destructibles get a custom hit through DestructibleHit instead of the normal contact
             // buff.

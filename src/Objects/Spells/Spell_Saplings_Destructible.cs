@@ -9,6 +9,7 @@ using FarseerPhysics.Dynamics.Contacts;
 using Runers.ScreenSystem;
 using ProjectMercury.Emitters;
 using UberLibrary;
+using Runers.Utilities;
 
 
 namespace Runers.Objects.Spells

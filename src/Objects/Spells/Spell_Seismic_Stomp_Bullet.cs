@@ -67,7 +67,7 @@ namespace Runers.Objects.Spells
                 if (Globals.RandomInt(100) + bias > 65)
                 {
                     Vector2 d = uber_Misc.GetVectorToVector(this.location, target.body.Position);
-                    target.ApplyForce(d, 500 * this.knockback);
+                    target.ApplyForce(d, 500 * GetCurrentKnockback());
                 }
 
                 if (Globals.RandomInt(100) + bias > 65)

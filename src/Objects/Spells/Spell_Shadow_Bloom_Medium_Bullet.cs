@@ -24,7 +24,7 @@ namespace Runers.Objects.Spells
         /// <param name="source">The originating spell.</param>
         /// <param name="position">The position it appears at.</param>
         public Spell_Shadow_Bloom_Medium_Bullet(Spell source, Vector2 position, int unique_id_override, SpellCastData cast_data)
-            : base((int)SpellAIDex.Spell_Shadow_Bloom_Medium_Bullet, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.ShadowBloomMediumBullet, unique_id_override, source, cast_data)
         {
             applies_on_hit.Add(new Buffs.Spell_Shadow_Bloom_Armor_Debuff(source));
 

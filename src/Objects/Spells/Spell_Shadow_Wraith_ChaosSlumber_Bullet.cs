@@ -12,7 +12,7 @@ namespace Runers.Objects.Spells
                                              float direction_radians,
                                              int unique_id_override,
                                              SpellCastData cast_data)
-            : base(SpellLibrary.SpellLibraryID.Shadow_Wraith_ChaosSlumber, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.ShadowWraithChaosSlumberBullet, unique_id_override, source, cast_data)
         {
             // The body, position and rotation are set here, but the force waits until the bullet
             // is finalized, after setup is complete.

@@ -14,7 +14,7 @@ namespace Runers.Objects.Spells
         public Spell_Shadow_Wraith_ObsidianCloud_Bullet(Spell spell_source,
                                                         int unique_id_override,
                                                         SpellCastData cast_data)
-            : base(SpellLibrary.SpellLibraryID.Shadow_Wraith_ObsidianCloud, unique_id_override, spell_source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.ShadowWraithObsidianCloudBullet, unique_id_override, spell_source, cast_data)
         {
         }
     }

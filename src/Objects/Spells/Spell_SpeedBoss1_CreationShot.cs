@@ -20,7 +20,7 @@ namespace Runers.Objects.Spells
     class Spell_SpeedBoss1_CreationShot : Spell
     {
         public Spell_SpeedBoss1_CreationShot(Updatable owner, bool setup, int unique_id_override)
-            : base((int)MasterSpellObject.MasterSpellList.Spell_SpeedBoss1_CreationShot, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.SpeedBoss1CreationShot, owner, setup, unique_id_override)
         {
         }
 

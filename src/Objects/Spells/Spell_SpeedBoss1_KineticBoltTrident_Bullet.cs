@@ -20,7 +20,7 @@ namespace Runers.Objects.Spells
     class Spell_SpeedBoss1_KineticBoltTrident_Bullet : Bullet
     {
         public Spell_SpeedBoss1_KineticBoltTrident_Bullet(Spell spell_source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)MasterSpellObject.MasterSpellList.Spell_SpeedBoss1_KineticBoltTrident, unique_id_override, spell_source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.SpeedBoss1KineticBoltTridentBullet, unique_id_override, spell_source, cast_data)
         {
             CreateStandardBody(Category.Cat3);
             SetBodyPosition();

@@ -25,7 +25,7 @@ namespace Runers.Objects.Spells
         float current_radius = 2f;
         Spell_TranquilTwig_Single_GuideBullet host = null;
 
-        Framework.Sprite sprite = null;
+        FarseerPhysics.SamplesFramework.Sprite sprite = null;
         float rotation = 0f;
 
         bool first = true;
@@ -38,7 +38,7 @@ namespace Runers.Objects.Spells
             // Start at the guide's centre; the first update moves it onto the circle.
             body.Position = origin.body.Position;
 
-            sprite = new Framework.Sprite(screen_source.ScreenManager.Content.Load<Texture2D>("SpellSprites/tranquil_twig"));
+            sprite = new FarseerPhysics.SamplesFramework.Sprite(screen_source.ScreenManager.Content.Load<Texture2D>("SpellSprites/tranquil_twig"));
 
             screen_source.PlaySEMSoundEffect(body.Position, spell_source.s_fire, spell_source.s_fire_volume, spell_source.s_fire_cooldown);
 

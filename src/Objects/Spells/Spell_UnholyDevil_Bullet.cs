@@ -29,7 +29,7 @@ namespace Runers.Objects.Spells
         private TimeSpan hit_time = TimeSpan.Zero;
 
         public Spell_UnholyDevil_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base(BulletList.UnholyDevil, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.UnholyDevilBullet, unique_id_override, source, cast_data)
         {
             CreateStandardBody(Category.Cat11);
             // The bullet starts on the owner and is not given a launch force.

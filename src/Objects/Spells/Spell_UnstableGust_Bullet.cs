@@ -23,7 +23,7 @@ namespace Runers.Objects.Spells
         TimeSpan last_buff_time = TimeSpan.Zero;
 
         public Spell_UnstableGust_Bullet(Spell spell_source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base(BulletList.UnstableGust, unique_id_override, spell_source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.UnstableGustBullet, unique_id_override, spell_source, cast_data)
         {
             CreateStandardBody(Category.Cat3);
             SetBodyPosition();

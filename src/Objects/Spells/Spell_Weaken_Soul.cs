@@ -12,7 +12,7 @@ namespace Runers.Objects.Spells
     class Spell_Weaken_Soul : Spell
     {
         public Spell_Weaken_Soul(Updatable owner, bool setup, int unique_id_override)
-            : base(SpellList.WeakenSoul, owner, setup, unique_id_override) { }
+            : base((int)Utilities.Enums.MasterSpellList.WeakenSoul, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

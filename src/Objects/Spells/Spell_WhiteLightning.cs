@@ -8,7 +8,7 @@ namespace Runers.Objects.Spells
     class Spell_WhiteLightning : Spell
     {
         public Spell_WhiteLightning(Updatable owner, bool setup, int unique_id_override)
-            : base(SpellList.WhiteLightning, owner, setup, unique_id_override) { }
+            : base((int)Utilities.Enums.MasterSpellList.WhiteLightning, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

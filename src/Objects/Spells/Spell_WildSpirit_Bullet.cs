@@ -21,7 +21,7 @@ namespace Runers.Objects.Spells
         UberLibrary.uber_TextureManager utm;
 
         public Spell_WildSpirit_Bullet(Spell source, Vector2 origin, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base(BulletList.WildSpirit, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.WildSpiritBullet, unique_id_override, source, cast_data)
         {
             // The buff gets this bullet's instance id so each on-hit effect can be traced back to
             // the bullet that applied it.

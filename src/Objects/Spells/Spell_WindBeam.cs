@@ -17,7 +17,7 @@ namespace Runers.Objects.Spells
     class Spell_WindBeam : Spell
     {
         public Spell_WindBeam(Updatable owner, bool setup, int unique_id_override)
-            : base(SpellList.WindBeam, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.WindBeam, owner, setup, unique_id_override)
         {
         }
 

@@ -8,7 +8,7 @@ namespace Runers.Objects.Spells
     class Spell_Zorphans_Grasp : Spell
     {
         public Spell_Zorphans_Grasp(Updatable owner, bool setup, int unique_id_override)
-            : base(MasterSpellList.Spell_Zorphans_Grasp, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.ZorphansGrasp, owner, setup, unique_id_override)
         {
         }
         public override void Setup()

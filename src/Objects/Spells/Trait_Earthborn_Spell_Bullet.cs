@@ -5,6 +5,7 @@ using FarseerPhysics.Dynamics.Contacts;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using UberLibrary;
+using Runers.Utilities;
 
 namespace Runers.Objects.Spells
 {

@@ -12,7 +12,7 @@ namespace Runers.Objects.Spells
     class Trait_Excess_Energy_Spell : Spell
     {
         public Trait_Excess_Energy_Spell(Updatable owner, bool setup, int unique_id_override) :
-            base(MasterSpellList.Trait_Excess_Energy, owner, setup, unique_id_override)
+            base((int)Utilities.Enums.MasterSpellList.TraitExcessEnergy, owner, setup, unique_id_override)
         {
         }
         public override void Setup()

@@ -20,9 +20,9 @@ namespace Runers.Objects.Spells
         Vector2 origin = Vector2.Zero;
 
 
-        public Spell_FinalBoss_Lights_Nova_Bullet_Token(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data) : base(type_id : 370, unique_id_override : unique_id_override, spell_source : source, spell_data : cast_data)
+        public Spell_FinalBoss_Lights_Nova_Bullet_Token(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data) : base(370, unique_id_override, source, cast_data)
         {
-            CreateStandardBody(collision_layer: FarseerPhysics.Dynamics.Category.Cat11);
+            CreateStandardBody(FarseerPhysics.Dynamics.Category.Cat11);
             SetBodyPosition();
             SetDirectionRotationStandard(direction_radians);
 
@@ -35,7 +35,7 @@ namespace Runers.Objects.Spells
 
         public override float GetCurrentBulletDuration()
         {
-            return GetComponent(spell_source: spell_source, index: 2) * spell_cast_data.duration;
+            return GetComponent(spell_source, 2) * spell_cast_data.duration;
         }
 
         public override bool CollisionEvent(FarseerPhysics.Dynamics.Fixture a, FarseerPhysics.Dynamics.Fixture b, FarseerPhysics.Dynamics.Contacts.Contact c)
@@ -75,11 +75,11 @@ namespace Runers.Objects.Spells
                     last_light_place_time = time.gameTime;
 
 
-                    screen_source.PlaySEMSoundEffect(origin : origin, sem : spell_source.s_fire, volume : spell_source.s_fire_volume, offset_y_position: Globals.RandomFloat() - 0.5f, cooldown: spell_source.s_fire_cooldown);
+                    screen_source.PlaySEMSoundEffect(origin, spell_source.s_fire, spell_source.s_fire_volume, Globals.RandomFloat() - 0.5f, spell_source.s_fire_cooldown);
                     // Each light is jittered by up to ±0.05 units so the trail does not form a
                     // perfect line.
                     Vector2 alt_position = body.Position + new Vector2(Globals.RandomFloat(0.1f) - 0.05f, Globals.RandomFloat(0.1f) - 0.05f);
-                    Spell_FinalBoss_Lights_Nova_Bullet bullet = new Spell_FinalBoss_Lights_Nova_Bullet(source: spell_source, position: alt_position, unique_id_override: -1, cast_data: spell_cast_data);
+                    Spell_FinalBoss_Lights_Nova_Bullet bullet = new Spell_FinalBoss_Lights_Nova_Bullet(source: spell_source, alt_position, -1, cast_data: spell_cast_data);
                     // Lights copy the carrier's direction before FinalizeSetup.
                     bullet.direction = direction;
                     bullet.FinalizeSetup();
@@ -92,11 +92,11 @@ namespace Runers.Objects.Spells
 
     class Spell_FinalBoss_Lights_Nova_Bullet : Bullet
     {
-        public Spell_FinalBoss_Lights_Nova_Bullet(Spell source, Vector2 position, int unique_id_override, SpellCastData cast_data) : base(type_id : 370, unique_id_override : unique_id_override, spell_source : source, spell_data : cast_data)
+        public Spell_FinalBoss_Lights_Nova_Bullet(Spell source, Vector2 position, int unique_id_override, SpellCastData cast_data) : base(370, unique_id_override, source, cast_data)
         {
          
 
-            CreateStandardBodyExt(collision_layer: FarseerPhysics.Dynamics.Category.Cat3, position : position);
+            CreateStandardBodyExt(FarseerPhysics.Dynamics.Category.Cat3, position);
 
             screen_source.TriggerPEMParticle(spell_source.particle_trail2, MyPositionInPixels);
         }
@@ -106,12 +106,12 @@ namespace Runers.Objects.Spells
         /// </summary>
         public override float GetCurrentBulletSize()
         {
-            return GetComponent(spell_source: spell_source, index: 1) * spell_cast_data.base_damage_modifier;
+            return GetComponent(spell_source, 1) * spell_cast_data.base_damage_modifier;
         }
 
         public override float GetCurrentBulletDamage()
         {
-            return GetComponent(spell_source: spell_source, index: 0) * spell_cast_data.base_damage_modifier;
+            return GetComponent(spell_source, 0) * spell_cast_data.base_damage_modifier;
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Runers.Objects.Spells
     /// </summary>
     class Spell_FinalBoss_MagmaLazer : Spell
     {
-        public Spell_FinalBoss_MagmaLazer(Updatable owner, bool setup, int unique_id_override) : base(spell_id : 461, owner : owner, setup : setup, unique_id_override : unique_id_override)
+        public Spell_FinalBoss_MagmaLazer(Updatable owner, bool setup, int unique_id_override) : base(461, owner, setup, unique_id_override)
         {
 
         }
@@ -23,11 +23,11 @@ namespace Runers.Objects.Spells
         {
             base.Setup();
 
-            s_fire = screen_source.RegisterSEMSoundEffect(asset_name: "sfx/spells/magma_lazer");
+            s_fire = screen_source.RegisterSEMSoundEffect("sfx/spells/magma_lazer");
             s_fire_volume = 0.1f;
 
-            particle_trail2 = screen_source.RegisterPEMParticle(asset_name: "particles/xml/magma_lazer");
-            particle_placer_puddle = screen_source.RegisterPEMParticle(asset_name: "particles/enemies/finalboss/magma_lazer");
+            particle_trail2 = screen_source.RegisterPEMParticle("particles/xml/magma_lazer");
+            particle_placer_puddle = screen_source.RegisterPEMParticle("particles/enemies/finalboss/magma_lazer");
 
             
         }
@@ -55,8 +55,8 @@ namespace Runers.Objects.Spells
             }
             );
 
-            Script.CallIn(script_source: screen_source, time: 2f, function: func, data: null);
-            TimedEmitter.Emit(source_frame: screen_source, particle: particle_placer_puddle, time_in_seconds : 2f, position: ConvertUnits.ToDisplayUnits(origin), speed_multiplier: 1f);
+            Script.CallIn(screen_source, 2f, func, null);
+            TimedEmitter.Emit(screen_source, particle_placer_puddle, 2f, ConvertUnits.ToDisplayUnits(origin), 1f);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace Runers.Objects.Spells
     class Spell_Metal_Shocker : Spell
     {
 
-        public Spell_Metal_Shocker(Updatable owner, bool setup, int unique_id_override) : base(spell_id : 497, owner : owner, setup : setup, unique_id_override : unique_id_override)
+        public Spell_Metal_Shocker(Updatable owner, bool setup, int unique_id_override) : base(497, owner, setup, unique_id_override)
         {
             // Kept alive with no bullets or owner, for reasons not shown in this code.
             remove_if_no_bullets_or_owner = false;
@@ -23,9 +23,9 @@ namespace Runers.Objects.Spells
         {
             base.Setup();
 
-            s_fire = screen_source.RegisterSEMSoundEffect(asset_name: "sfx/spells/spark_shoot");
+            s_fire = screen_source.RegisterSEMSoundEffect("sfx/spells/spark_shoot");
             s_fire_volume = 0.1f;
-            s_explode = screen_source.RegisterSEMSoundEffect(asset_name: "sfx/spells/shock_devil_hit");
+            s_explode = screen_source.RegisterSEMSoundEffect("sfx/spells/shock_devil_hit");
             s_explode_volume = 0.28f;
         }
 
@@ -40,7 +40,7 @@ namespace Runers.Objects.Spells
 
             // Spawns one shock bullet at a random wall spot; side -1 is passed to RandomSpotOnWall
             // as it stands.
-            Spell_Metal_Shocker_Bullet bullet = new Spell_Metal_Shocker_Bullet(spell_source : this, spawn_location : screen_source.current_room.RandomSpotOnWall(side : -1, border : 0.5f), unique_id_override : -1);
+            Spell_Metal_Shocker_Bullet bullet = new Spell_Metal_Shocker_Bullet(this, screen_source.current_room.RandomSpotOnWall(-1, 0.5f), -1, null);
             bullet.FinalizeSetup();
             bullets.Add(bullet);
 
@@ -69,12 +69,12 @@ namespace Runers.Objects.Spells
             force_direction = uber_Misc.GetDirectionVectorFromRadians(direction_radians + (float)RunersMath.PI / 2f);
 
             direction_radians -= MathHelper.ToRadians(45f);
-            CreateStandardBody(collision_layer: FarseerPhysics.Dynamics.Category.Cat3);
+            CreateStandardBody(FarseerPhysics.Dynamics.Category.Cat3);
             SetBodyPosition();
             SetDirectionRotationStandard(direction_radians);
 
-            LoadLight(source_frame: screen_source, t_lightTexture: screen_source.mLightTexture, light_size: 15f, light_color: Color.BlanchedAlmond, light_intensity: 1f, light_lifetime: 1f, pShadowType: Krypton.Lights.ShadowType.Illuminated, enemies_cast_shadows: true);
-            screen_source.PlaySEMSoundEffect(origin: body.Position, sem: spell_source.s_fire2, volume: spell_source.s_fire2_volume, cooldown:spell_source.s_fire2_cooldown);
+            LoadLight(screen_source, screen_source.mLightTexture, 15f, Color.BlanchedAlmond, 1f, 1f, Krypton.Lights.ShadowType.Illuminated, true);
+            screen_source.PlaySEMSoundEffect(body.Position, spell_source.s_fire2, spell_source.s_fire2_volume, spell_source.s_fire2_cooldown);
 
             apply_force_when_finalized = true;
             use_particle_trail = false;
@@ -82,7 +82,7 @@ namespace Runers.Objects.Spells
 
         public override float GetCurrentBulletDamage()
         {
-            return GetComponent(spell_source: spell_source, index : 0) * spell_cast_data.base_damage_modifier;
+            return GetComponent(spell_source, 0) * spell_cast_data.base_damage_modifier;
         }
 
         public override void Draw(RunersTime time)
@@ -106,16 +106,16 @@ namespace Runers.Objects.Spells
 
             if (body != null)
             {
-                if (!uber_Misc.has_time_expired(time_in_seconds: 4f, pObject: fire_time, gameTime: time))
+                if (!uber_Misc.has_time_expired(4f, fire_time, time))
                 {
                     ApplyForce(force_direction, 0.7f);
                 }
 
-                if (uber_Misc.has_time_expired(time_in_seconds: 2f, pObject: fire_time, gameTime: time))
+                if (uber_Misc.has_time_expired(2f, fire_time, time))
                 {
                     // Homing pull, capped at a speed that grows with homing_power; at power 1.0
                     // the cap is 1.5 times the base speed.
-                    ApplyForce(uber_Misc.GetVectorToVector(pFrom: body.Position, pTo: spell_source.owner.body.Position), homing_power * (float)this.base_bullet_speed / 3f);
+                    ApplyForce(uber_Misc.GetVectorToVector(body.Position, spell_source.owner.body.Position), homing_power * (float)this.base_bullet_speed / 3f);
                     EnforceMaxSpeed((float)base_bullet_speed * homing_power * 1.5f);
                     // The catch radius is homing_power squared, so it grows each frame; for
                     // example, at power 2.0 it is 4 units.

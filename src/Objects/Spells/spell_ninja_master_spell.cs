@@ -14,7 +14,7 @@ namespace Runers.Objects.Spells
     /// </summary>
     class Spell_Ninja_Master_Spell : Spell
     {
-        public Spell_Ninja_Master_Spell(Updatable owner, bool setup, int unique_id_override) : base(spell_id: 495, owner: owner, setup: setup, unique_id_override: unique_id_override)
+        public Spell_Ninja_Master_Spell(Updatable owner, bool setup, int unique_id_override) : base(495, owner, setup, unique_id_override)
         {
             
         }
@@ -23,17 +23,17 @@ namespace Runers.Objects.Spells
         {
             base.Setup();
             
-            s_fire = screen_source.RegisterSEMSoundEffect(asset_name: "sfx/spells/master_shoot");
+            s_fire = screen_source.RegisterSEMSoundEffect("sfx/spells/master_shoot");
             s_fire_volume = 0.1f;
             s_fire_cooldown = 6;
 
-            s_explode = screen_source.RegisterSEMSoundEffect(asset_name: "sfx/spells/master_explode");
+            s_explode = screen_source.RegisterSEMSoundEffect("sfx/spells/master_explode");
             s_explode_volume = 0.2f;
             s_explode_cooldown = 6;
 
-            particle_trail = screen_source.RegisterPEMParticle(asset_name: "particles/xml/master_trail");
-            particle_explosion = screen_source.RegisterPEMParticle(asset_name: "particles/xml/master_explode");
-            particle_explosion2 = screen_source.RegisterPEMParticle(asset_name: "particles/enemies/metalboss/metal_master_warning");
+            particle_trail = screen_source.RegisterPEMParticle("particles/xml/master_trail");
+            particle_explosion = screen_source.RegisterPEMParticle("particles/xml/master_explode");
+            particle_explosion2 = screen_source.RegisterPEMParticle("particles/enemies/metalboss/metal_master_warning");
 
         }
 
@@ -78,7 +78,7 @@ namespace Runers.Objects.Spells
 
             ScriptFunction func = new ScriptFunction(delegate (RunersTime time, object data)
             {
-                Spell_Ninja_Master_Spell_Bullet bullet = new Spell_Ninja_Master_Spell_Bullet(spell_source: this, spawn_location: origin, direction: (float)data, unique_id_override: -1);
+                Spell_Ninja_Master_Spell_Bullet bullet = new Spell_Ninja_Master_Spell_Bullet(spell_source: this, spawn_location: origin, direction: (float)data, -1);
                 bullet.FinalizeSetup();
                 bullets.Add(bullet);
             }
@@ -93,7 +93,7 @@ namespace Runers.Objects.Spells
                 // Spreads 160 bullets evenly over 4 seconds while the angle turns through 4π, so
                 // it makes two full turns starting behind the owner; for example, bullet 80 fires
                 // at 2 s at orig_r + 3π.
-                sc.AddFunction(func: func, time: 4f * ((float)i / (float)ammount), data: orig_r + (float)RunersMath.PI + (float)(RunersMath.PI * 4) * ((float)i / (float)ammount));
+                sc.AddFunction(func, 4f * ((float)i / (float)ammount), orig_r + (float)RunersMath.PI + (float)(RunersMath.PI * 4) * ((float)i / (float)ammount));
             }
 
         }
@@ -109,7 +109,7 @@ namespace Runers.Objects.Spells
 
             ScriptFunction func = new ScriptFunction(delegate (RunersTime time, object data)
             {
-                Spell_Ninja_Master_Spell_Bullet bullet = new Spell_Ninja_Master_Spell_Bullet(spell_source: this, spawn_location: origin, direction: (float)data, unique_id_override: -1);
+                Spell_Ninja_Master_Spell_Bullet bullet = new Spell_Ninja_Master_Spell_Bullet(spell_source: this, spawn_location: origin, direction: (float)data, -1);
                 bullet.FinalizeSetup();
                 bullets.Add(bullet);
             }
@@ -124,8 +124,8 @@ namespace Runers.Objects.Spells
             {
                 // The angle sweeps from 90 degrees off the facing toward it, by at most 1.38 rad,
                 // over 1 second.
-                sc.AddFunction(func: func, time: time + 1f * ((float)i / (float)ammount), data: orig_r + (((float)RunersMath.PI / 2f) - MathHelper.Lerp(0, 1.38f, (float)i / (float)ammount)) * side);
-                sc.AddFunction(func: func, time: time + 1f * ((float)i / (float)ammount), data: orig_r + (((float)RunersMath.PI / 2f) - MathHelper.Lerp(0, 1.38f, (float)i / (float)ammount)) * -1);
+                sc.AddFunction(func, time + 1f * ((float)i / (float)ammount), orig_r + (((float)RunersMath.PI / 2f) - MathHelper.Lerp(0, 1.38f, (float)i / (float)ammount)) * side);
+                sc.AddFunction(func, time + 1f * ((float)i / (float)ammount), orig_r + (((float)RunersMath.PI / 2f) - MathHelper.Lerp(0, 1.38f, (float)i / (float)ammount)) * -1);
             }
 
             // GetLatestTime is read while entries are still in insertion order, so each later
@@ -138,8 +138,8 @@ namespace Runers.Objects.Spells
             {
                 // The second phase fans out from straight ahead to 1.1 rad on each side, over 2
                 // seconds.
-                sc.AddFunction(func: func, time: time + 2f * ((float)i / (float)ammount), data: orig_r + MathHelper.Lerp(0, 1.1f, (float)i / (float)ammount) * side);
-                sc.AddFunction(func: func, time: time + 2f * ((float)i / (float)ammount), data: orig_r + MathHelper.Lerp(0, 1.1f, (float)i / (float)ammount) * -1);
+                sc.AddFunction(func, time + 2f * ((float)i / (float)ammount), orig_r + MathHelper.Lerp(0, 1.1f, (float)i / (float)ammount) * side);
+                sc.AddFunction(func, time + 2f * ((float)i / (float)ammount), orig_r + MathHelper.Lerp(0, 1.1f, (float)i / (float)ammount) * -1);
             }
 
             time = sc.GetLatestTime() + 0.3f;
@@ -147,8 +147,8 @@ namespace Runers.Objects.Spells
             ammount = 26;
             for (int i = 0; i < ammount; i++)
             {
-                sc.AddFunction(func: func, time: time + 1.7f * ((float)i / (float)ammount), data: orig_r + (((float)RunersMath.PI / 2f) - MathHelper.Lerp(0, 1.38f, (float)i / (float)ammount)) * side);
-                sc.AddFunction(func: func, time: time + 1.7f * ((float)i / (float)ammount), data: orig_r + (((float)RunersMath.PI / 2f) - MathHelper.Lerp(0, 1.38f, (float)i / (float)ammount)) * -1);
+                sc.AddFunction(func, time + 1.7f * ((float)i / (float)ammount), orig_r + (((float)RunersMath.PI / 2f) - MathHelper.Lerp(0, 1.38f, (float)i / (float)ammount)) * side);
+                sc.AddFunction(func, time + 1.7f * ((float)i / (float)ammount), orig_r + (((float)RunersMath.PI / 2f) - MathHelper.Lerp(0, 1.38f, (float)i / (float)ammount)) * -1);
             }
 
             // This phase uses times starting at 0, so it overlaps the others and fires steady
@@ -156,8 +156,8 @@ namespace Runers.Objects.Spells
             ammount = 50;
             for (int i = 0; i < ammount; i++)
             {
-                sc.AddFunction(func: func, time: 4f * (float)((float)i / (float)ammount), data: orig_r + (((float)RunersMath.PI / 2f)) * side);
-                sc.AddFunction(func: func, time: 4f * (float)((float)i / (float)ammount), data: orig_r + (((float)RunersMath.PI / -2f)));
+                sc.AddFunction(func, 4f * (float)((float)i / (float)ammount), orig_r + (((float)RunersMath.PI / 2f)) * side);
+                sc.AddFunction(func, 4f * (float)((float)i / (float)ammount), orig_r + (((float)RunersMath.PI / -2f)));
             }
 
             // The sort is needed because the last phase was added with earlier times than the
@@ -179,7 +179,7 @@ namespace Runers.Objects.Spells
 
             ScriptFunction func = new ScriptFunction(delegate (RunersTime time, object data)
             {
-                Spell_Ninja_Master_Spell_Bullet bullet = new Spell_Ninja_Master_Spell_Bullet(spell_source: this, spawn_location: origin, direction: (float)data, unique_id_override: -1);
+                Spell_Ninja_Master_Spell_Bullet bullet = new Spell_Ninja_Master_Spell_Bullet(spell_source: this, spawn_location: origin, direction: (float)data, -1);
                 // Slower bullets with twice the duration still reach about as far, but they fill
                 // the area more densely.
                 bullet.base_bullet_speed *= 0.4f;
@@ -197,7 +197,7 @@ namespace Runers.Objects.Spells
             {
                 // 200 bullets over 5 seconds, each at a random angle within 90 degrees of the
                 // facing, so only the front half is covered.
-                sc.AddFunction(func: func, time: 5f * ((float)i / (float)ammount), data: orig_r + Globals.RandomFloatBetween(-(float)RunersMath.PI / 2f, (float)RunersMath.PI / 2f));
+                sc.AddFunction(func, 5f * ((float)i / (float)ammount), orig_r + Globals.RandomFloatBetween(-(float)RunersMath.PI / 2f, (float)RunersMath.PI / 2f));
             }
 
             current_cooldown = 7f;
@@ -221,7 +221,7 @@ namespace Runers.Objects.Spells
             ScriptFunction func_shoot = new ScriptFunction(delegate (RunersTime time, object data)
             {
                 // Every bullet flies along the cast facing; only its spawn point differs.
-                Spell_Ninja_Master_Spell_Bullet bullet = new Spell_Ninja_Master_Spell_Bullet(spell_source: this, spawn_location: (Vector2)data, direction: orig_rot, unique_id_override: -1);
+                Spell_Ninja_Master_Spell_Bullet bullet = new Spell_Ninja_Master_Spell_Bullet(spell_source: this, spawn_location: (Vector2)data, direction: orig_rot, -1);
                 bullet.base_bullet_speed *= 1.4f;
                 bullet.FinalizeSetup();
                 bullets.Add(bullet);
@@ -243,8 +243,8 @@ namespace Runers.Objects.Spells
                     // RotateAboutOrigin takes its angle in degrees here, which is why the radians
                     // are converted.
                     offset_vector = uber_Misc.RotateAboutOrigin(pPoint: origin + offset_vector, pOrigin: origin, pAngle: MathHelper.ToDegrees(radians: orig_rot + (float)RunersMath.PI / 2f));
-                    sc.AddFunction(func: func_warning, time: time, data: offset_vector);
-                    sc.AddFunction(func: func_shoot, time: time + 0.8f, data: offset_vector);
+                    sc.AddFunction(func_warning, time, offset_vector);
+                    sc.AddFunction(func_shoot, time + 0.8f, offset_vector);
                 }
                 time += 1f;
             }

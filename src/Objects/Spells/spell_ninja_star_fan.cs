@@ -14,7 +14,7 @@ namespace Runers.Objects.Spells
     /// </summary>
     class Spell_Ninja_Star_Fan : Spell
     {
-        public Spell_Ninja_Star_Fan(Updatable owner, bool setup, int unique_id_override) : base(spell_id : 491, owner : owner, setup : setup, unique_id_override : unique_id_override)
+        public Spell_Ninja_Star_Fan(Updatable owner, bool setup, int unique_id_override) : base(491, owner, setup, unique_id_override)
         {
         }
 
@@ -22,13 +22,13 @@ namespace Runers.Objects.Spells
         {
             base.Setup();
 
-            s_fire = screen_source.RegisterSEMSoundEffect(asset_name: "sfx/spells/dinixias_stars_shoot");
+            s_fire = screen_source.RegisterSEMSoundEffect("sfx/spells/dinixias_stars_shoot");
             s_fire_volume = 0.1f;
-            s_explode = screen_source.RegisterSEMSoundEffect(asset_name: "sfx/spells/Kindle_explode");
+            s_explode = screen_source.RegisterSEMSoundEffect("sfx/spells/Kindle_explode");
             s_explode_volume = 0.1f;
 
-            particle_trail = screen_source.RegisterPEMParticle(asset_name: "particles/enemies/metalboss/gear_trail");
-            particle_explosion = screen_source.RegisterPEMParticle(asset_name: "particles/enemies/spark_elemental/spark_elemental_die");
+            particle_trail = screen_source.RegisterPEMParticle("particles/enemies/metalboss/gear_trail");
+            particle_explosion = screen_source.RegisterPEMParticle("particles/enemies/spark_elemental/spark_elemental_die");
         }
 
         public override float Shoot()
@@ -46,7 +46,7 @@ namespace Runers.Objects.Spells
                 // case the shot is skipped.
                 if(owner != null && owner.body != null)
                 {
-                    Spell_Ninja_Star_Fan_Bullet bullet = new Spell_Ninja_Star_Fan_Bullet(spell_source: this, direction: owner.body.Rotation + Globals.RandomFloatBetween(-0.4f, 0.4f), unique_id_override: -1, cast_data : cast_data);
+                    Spell_Ninja_Star_Fan_Bullet bullet = new Spell_Ninja_Star_Fan_Bullet(this, owner.body.Rotation + Globals.RandomFloatBetween(-0.4f, 0.4f), -1, cast_data);
                     bullet.FinalizeSetup();
                     bullets.Add(bullet);
                 }
@@ -56,10 +56,10 @@ namespace Runers.Objects.Spells
             // This script has no screen passed in, so it is added to the screen's objects by hand
             // below in order to run.
             Script script = new Script();
-            script.AddFunction(func: func, time: 0f);
-            script.AddFunction(func: func, time: 0.2f);
-            script.AddFunction(func: func, time: 0.4f);
-            script.AddFunction(func: func, time: 0.6f);
+            script.AddFunction(func, 0f);
+            script.AddFunction(func, 0.2f);
+            script.AddFunction(func, 0.4f);
+            script.AddFunction(func, 0.6f);
 
 
             screen_source.objects.Add(script);

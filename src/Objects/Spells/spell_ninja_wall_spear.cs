@@ -18,7 +18,7 @@ namespace Runers.Objects.Spells
     class Spell_Ninja_Wall_Spear : Spell
     {
 
-        public Spell_Ninja_Wall_Spear(Updatable owner, bool setup, int unique_id_override) : base(spell_id : 493, owner : owner, setup : setup, unique_id_override : unique_id_override)
+        public Spell_Ninja_Wall_Spear(Updatable owner, bool setup, int unique_id_override) : base(493, owner, setup, unique_id_override)
         {
         }
 
@@ -26,13 +26,13 @@ namespace Runers.Objects.Spells
         {
             base.Setup();
 
-            s_fire = screen_source.RegisterSEMSoundEffect(asset_name: "sfx/enemy/earthboss2/wall_spell_shoot");
+            s_fire = screen_source.RegisterSEMSoundEffect("sfx/enemy/earthboss2/wall_spell_shoot");
             s_fire_volume = 0.11f;
-            s_explode = screen_source.RegisterSEMSoundEffect(asset_name: "sfx/enemy/earthboss2/earthboss2_wall_explode");
+            s_explode = screen_source.RegisterSEMSoundEffect("sfx/enemy/earthboss2/earthboss2_wall_explode");
             s_explode_volume = 0.08f;
             s_explode_cooldown = 1;
 
-            particle_explosion = screen_source.RegisterPEMParticle(asset_name: "particles/enemies/metalboss/metal_boss_hurt");
+            particle_explosion = screen_source.RegisterPEMParticle("particles/enemies/metalboss/metal_boss_hurt");
             texture1 = screen_source.ScreenManager.Content.Load<Texture2D>("enemies/metalboss/metal_spike");
         }
 
@@ -73,13 +73,13 @@ namespace Runers.Objects.Spells
             {
 
                 case 0:
-                    FireBulletsAtOnceGap(points: points, direction: direction);
+                    FireBulletsAtOnceGap(points: points, direction);
                     break;
                 case 1:
-                    FireBulletsRandom(points: points, direction: direction);
+                    FireBulletsRandom(points: points, direction);
                     break;
                 case 2:
-                    FireBulletsCascading(points: points, direction: direction, side: side, origin: owner.body.Position);
+                    FireBulletsCascading(points: points, direction, side: side, origin: owner.body.Position);
                     break;
             }
 
@@ -108,7 +108,7 @@ namespace Runers.Objects.Spells
 
                 for(int i = 0; i < points.Count; i++)
                 {
-                    Spell_Ninja_Wall_Spear_Spell_Bullet bullet = new Spell_Ninja_Wall_Spear_Spell_Bullet(spell_source: this, spawn_location: points[i], direction: direction, unique_id_override: -1, cast_data : cast_data);
+                    Spell_Ninja_Wall_Spear_Spell_Bullet bullet = new Spell_Ninja_Wall_Spear_Spell_Bullet(this, points[i], direction, -1, cast_data);
                     bullet.FinalizeSetup();
                     bullets.Add(bullet);
                 }
@@ -175,7 +175,7 @@ namespace Runers.Objects.Spells
         private void FireBullet(RunersTime time, object data)
         {
             MetalWallSpellCastData cast_data = data as MetalWallSpellCastData;
-            Spell_Ninja_Wall_Spear_Spell_Bullet bullet = new Spell_Ninja_Wall_Spear_Spell_Bullet(spell_source: this, spawn_location: cast_data.origin, direction: cast_data.direction, unique_id_override: -1, cast_data: cast_data.cast_data);
+            Spell_Ninja_Wall_Spear_Spell_Bullet bullet = new Spell_Ninja_Wall_Spear_Spell_Bullet(this, cast_data.origin, cast_data.direction, -1, cast_data.cast_data);
             bullet.FinalizeSetup();
             bullets.Add(bullet);
         }

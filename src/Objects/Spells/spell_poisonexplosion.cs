@@ -451,7 +451,7 @@ namespace Runers.Objects.Spells
     /// </summary>
     class Spell_Bonetrops : Spell
     {
-        public Runers.Framework.Sprite sprite;
+        public FarseerPhysics.SamplesFramework.Sprite sprite;
 
         public Spell_Bonetrops(Updatable owner, bool setup, int unique_id_override = -1)
             : base(396, owner, setup, unique_id_override) { }
@@ -468,7 +468,7 @@ namespace Runers.Objects.Spells
 
             particle_trail = screen_source.RegisterPEMParticle("particles/non_spell_xml/bone_hit");
             particle_trail2 = screen_source.RegisterPEMParticle("particles/xml/caltrops_shoot");
-            sprite = new Framework.Sprite(screen_source.ScreenManager.Content.Load<Texture2D>("SpellSprites/bonetrops"));
+            sprite = new FarseerPhysics.SamplesFramework.Sprite(screen_source.ScreenManager.Content.Load<Texture2D>("SpellSprites/bonetrops"));
         }
 
         public override float Shoot()
