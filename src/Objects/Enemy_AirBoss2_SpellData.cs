@@ -151,7 +151,7 @@ namespace Runers.Objects
 
                 buff_duration = 5f,
 
-                unique_object_id = 336,
+                unique_object_id = 326,
                 
             };
             MasterSpellObject.master_buff_list[buff_Pin_Splash.unique_object_id] = buff_Pin_Splash;
@@ -207,7 +207,7 @@ namespace Runers.Objects
             };
             // Replaces the force-pulse step callback with the swirl's own step callback.
             buff_SandSpray_Swirl.callback_step = Runers.Objects.Buffs.Spell_AirBoss2_SandSpray_Swirl_Buff.StepCB;
-            buff_SandSpray_Swirl.unique_object_id = 337;
+            buff_SandSpray_Swirl.unique_object_id = 327;
             // Empty description updater, so the fixed icon_descriptions text is shown as is.
             buff_SandSpray_Swirl.update_descriptions = (b) => {};
 
@@ -246,13 +246,13 @@ namespace Runers.Objects
 
                 from_placer = true,
 
-                unique_object_id = 338,
+                unique_object_id = 328,
                 
             };
 
             // Both dot_duration and buff_duration are 0.11 s, so a target only keeps taking damage
             // while the zone keeps reapplying it.
-            MasterSpellObject.master_buff_list[338] = buff_SandSpray_Swirl;
+            MasterSpellObject.master_buff_list[328] = buff_SandSpray_Swirl;
 
             // Moving zone (speed 20) lasting 8 seconds that only touches enemies, not bullets or
             // destructibles.
@@ -269,7 +269,7 @@ namespace Runers.Objects
                 affects_destructibles = false,
 
             };
-            MasterSpellObject.master_buff_placer_list[63] = placer_SandSpray_Swirl;
+            MasterSpellObject.master_buff_placer_list[71] = placer_SandSpray_Swirl;
 
             // Second zone's buff slows to 0.8 of normal speed, also lasting only the short placer
             // duration so it ends soon after leaving the zone.
@@ -282,7 +282,7 @@ namespace Runers.Objects
                 move_speed = 0.8f,
 
                 from_placer = true,
-                unique_object_id = 339,
+                unique_object_id = 329,
                 
             };
 
@@ -301,8 +301,8 @@ namespace Runers.Objects
 
             };
 
-            MasterSpellObject.master_buff_list[339] = buff_SandSpray_Swirl;
-            MasterSpellObject.master_buff_placer_list[64] = placer_SandSpray_Swirl;
+            MasterSpellObject.master_buff_list[329] = buff_SandSpray_Swirl;
+            MasterSpellObject.master_buff_placer_list[72] = placer_SandSpray_Swirl;
 
             MasterSpellObject.master_spell_list[439] = s_FreezingRain;
 
@@ -349,11 +349,11 @@ namespace Runers.Objects
                 buff_duration = 3.0f,
                 
                 unique = false,
-                unique_object_id = 340,
+                unique_object_id = 330,
 
                
             };
-            MasterSpellObject.master_buff_list[340] = buff_SandSpray_Swirl;
+            MasterSpellObject.master_buff_list[330] = buff_SandSpray_Swirl;
 
             MasterSpellObject.master_spell_list[440] = s_IceStorm;
 
@@ -455,7 +455,7 @@ namespace Runers.Objects
             // which are only indexed by list position.
             BuffPlacerData placer_Blowout = new BuffPlacerData
             {
-                unique_object_id = 65,
+                unique_object_id = 73,
 
                 duration = 1f,
                 base_move_speed = 0f,
@@ -477,7 +477,7 @@ namespace Runers.Objects
 
 
 
-            MasterSpellObject.master_buff_placer_list[65] = placer_Blowout;
+            MasterSpellObject.master_buff_placer_list[73] = placer_Blowout;
             MasterSpellObject.master_spell_list[443] = s_Blowout;
 
 
@@ -511,7 +511,7 @@ namespace Runers.Objects
 
                 
             };
-            MasterSpellObject.master_bullet_list[354] = b_Flicker;
+            MasterSpellObject.master_bullet_list[352] = b_Flicker;
 
 
             MasterSpellObject.master_spell_list[444] = s_Flicker;

@@ -123,10 +123,10 @@ namespace Runers.Objects
             bm.behaviors[behavior_Burrow].moves_regarding_target = false;
             bm.behaviors[behavior_Burrow].target_check_cooldown = 2f;
             bm.behaviors[behavior_Burrow].direction_check_cooldown = 0.4f;
-            bm.behaviors[behavior_Burrow].target_point_distance_to_trigger = 0.4f;
+            bm.behaviors[behavior_Burrow].move_to_point_distance_to_trigger = 0.4f;
             // Reaching the random point within 0.4 returns to Chase, so the creature surfaces
             // either at a point or when time runs out.
-            bm.behaviors[behavior_Burrow].target_point_reached_next_behavior = behavior_Chase;
+            bm.behaviors[behavior_Burrow].move_to_point_reached_next_behavior = behavior_Chase;
             bm.behaviors[behavior_Burrow].arriving_callback = this.Burrow;
 
         }

@@ -147,8 +147,8 @@ namespace Runers.Objects
             bm.behaviors[behavior_Burrow].can_shoot = false;
             bm.behaviors[behavior_Burrow].target_check_cooldown = 2;
             bm.behaviors[behavior_Burrow].direction_check_cooldown = .4f;
-            bm.behaviors[behavior_Burrow].target_point_distance_to_trigger = .4f;
-            bm.behaviors[behavior_Burrow].target_point_reached_next_behavior = behavior_Chase;
+            bm.behaviors[behavior_Burrow].move_to_point_distance_to_trigger = .4f;
+            bm.behaviors[behavior_Burrow].move_to_point_reached_next_behavior = behavior_Chase;
             // Burrow holds still until the dig animation finishes and BurrowTextureCallback allows
             // movement.
             bm.behaviors[behavior_Burrow].arriving_callback = Burrow;

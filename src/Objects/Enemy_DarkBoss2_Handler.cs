@@ -61,12 +61,12 @@ namespace Runers.Objects
 
             torch_spawn_particle = screen_source.RegisterPEMParticle("particles/xml/stone_place");
 
-            spell_kinetic = Spell.CreateOwnerlessSpell((int)SpellDB.SpellKeys.Enemy_Dark_Boss2_KineticBolt, UpdatableType.Enemy, screen_source, -1) as Spell_DarkBoss2_KineticBolt;
-            spell_kindle = Spell.CreateOwnerlessSpell((int)SpellDB.SpellKeys.Enemy_Dark_Boss2_Kindle, UpdatableType.Enemy, screen_source, -1) as Spell_DarkBoss2_Kindle;
-            spell_wave = Spell.CreateOwnerlessSpell((int)SpellDB.SpellKeys.Enemy_Dark_Boss2_Lightwave, UpdatableType.Enemy, screen_source, -1) as Spell_DarkBoss2_Lightwave;
-            spell_sandstorm = Spell.CreateOwnerlessSpell((int)SpellDB.SpellKeys.Enemy_Dark_Boss2_Sandstorm, UpdatableType.Enemy, screen_source, -1) as Spell_DarkBoss2_Sandstorm;
-            spell_icebolt = Spell.CreateOwnerlessSpell((int)SpellDB.SpellKeys.Enemy_Dark_Boss2_Icebolt, UpdatableType.Enemy, screen_source, -1) as Spell_DarkBoss2_Icebolt;
-            spell_star = Spell.CreateOwnerlessSpell((int)SpellDB.SpellKeys.Enemy_Dark_Boss2_CosmicStar, UpdatableType.Enemy, screen_source, -1) as Spell_DarkBoss2_CosmicStar;
+            spell_kinetic = Spell.CreateOwnerlessSpell(454, UpdatableType.Enemy, screen_source, -1) as Spell_DarkBoss2_KineticBolt;
+            spell_kindle = Spell.CreateOwnerlessSpell(453, UpdatableType.Enemy, screen_source, -1) as Spell_DarkBoss2_Kindle;
+            spell_wave = Spell.CreateOwnerlessSpell(451, UpdatableType.Enemy, screen_source, -1) as Spell_DarkBoss2_Lightwave;
+            spell_sandstorm = Spell.CreateOwnerlessSpell(452, UpdatableType.Enemy, screen_source, -1) as Spell_DarkBoss2_Sandstorm;
+            spell_icebolt = Spell.CreateOwnerlessSpell(450, UpdatableType.Enemy, screen_source, -1) as Spell_DarkBoss2_Icebolt;
+            spell_star = Spell.CreateOwnerlessSpell(455, UpdatableType.Enemy, screen_source, -1) as Spell_DarkBoss2_CosmicStar;
 
             // These spells are ownerless and shared for the whole fight. Between shots they may
             // have no bullets, so automatic removal stays off until Destroy.

@@ -42,8 +42,8 @@ namespace Runers.Objects
             // Bullets live up to 10 seconds.
             b.duration = 10.0f;
 
-            MasterSpellObject.master_bullet_list[UniqueObjectIDs.Spell_EarthBoss2_Wall_Spell_Bullet] = b;
-            MasterSpellObject.master_spell_list[UniqueObjectIDs.Spell_EarthBoss2_Wall_Spell] = spell_data;
+            MasterSpellObject.master_bullet_list[319] = b;
+            MasterSpellObject.master_spell_list[410] = spell_data;
 
 
 
@@ -65,8 +65,8 @@ namespace Runers.Objects
             b.base_bullet_size = 0.3f;
             b.duration = 10.0f;
 
-            MasterSpellObject.master_bullet_list[UniqueObjectIDs.Spell_EarthBoss2_Stone_Devil_Bullet] = b;
-            MasterSpellObject.master_spell_list[UniqueObjectIDs.Spell_EarthBoss2_Stone_Devil] = spell_data;
+            MasterSpellObject.master_bullet_list[320] = b;
+            MasterSpellObject.master_spell_list[411] = spell_data;
 
 
 
@@ -89,7 +89,7 @@ namespace Runers.Objects
             b.duration = int.MaxValue;
             // Lets one lingering blast hit the same target repeatedly.
             b.can_hit_multiple_times = true;
-            MasterSpellObject.master_bullet_list[UniqueObjectIDs.Spell_Poisongedden_Bullet] = b;
+            MasterSpellObject.master_bullet_list[321] = b;
 
             BuffData buff_data = new BuffData();
             buff_data.buffType = Utilities.Enums.BuffType.Debuff;
@@ -98,10 +98,10 @@ namespace Runers.Objects
             buff_data.buff_duration = 5;
             // unique = true, so one target holds only one instance of this poison at a time.
             buff_data.unique = true;
-            buff_data.unique_object_id = UniqueObjectIDs.Spell_Poisongedden_Buff;
+            buff_data.unique_object_id = 311;
             MasterSpellObject.master_buff_list[buff_data.unique_object_id] = buff_data;
 
-            MasterSpellObject.master_spell_list[UniqueObjectIDs.Spell_Poisongedden] = spell_data;
+            MasterSpellObject.master_spell_list[471] = spell_data;
 
 
 
@@ -139,12 +139,12 @@ namespace Runers.Objects
             buff_data.unique = false;
             // Stun pulsing is driven by StepCB on each buff step.
             buff_data.callback_step = Spell_EarthBoss2_SandSpray_Buff.StepCB;
-            buff_data.unique_object_id = UniqueObjectIDs.Spell_EarthBoss2_SandSpray_Buff;
+            buff_data.unique_object_id = 309;
             // Empty handler: the description never changes.
             buff_data.update_descriptions = (buff) => { };
             MasterSpellObject.master_buff_list[buff_data.unique_object_id] = buff_data;
 
-            MasterSpellObject.master_spell_list[UniqueObjectIDs.Spell_EarthBoss2_Large_SandSpray] = spell_data;
+            MasterSpellObject.master_spell_list[484] = spell_data;
 
             /*
              * Fairy Explosion
@@ -164,9 +164,9 @@ namespace Runers.Objects
             b.base_bullet_size = 0.45f;
             b.base_damage = 3f;
 
-            MasterSpellObject.master_bullet_list[UniqueObjectIDs.Spell_EarthBoss2_Fairy_Bullet] = b;
+            MasterSpellObject.master_bullet_list[323] = b;
 
-            MasterSpellObject.master_spell_list[UniqueObjectIDs.Spell_EarthBoss2_FairyExplosion] = spell_data;
+            MasterSpellObject.master_spell_list[412] = spell_data;
 
 
             // Damage over time buff registered under the wall spell's buff id, even though it is
@@ -177,7 +177,7 @@ namespace Runers.Objects
             buff_data.dot_duration = 5f;
             buff_data.buff_duration = 5;
             buff_data.unique = false;
-            buff_data.unique_object_id = UniqueObjectIDs.Spell_EarthBoss2_Wall_Spell_Buff;
+            buff_data.unique_object_id = 310;
             MasterSpellObject.master_buff_list[buff_data.unique_object_id] = buff_data;
 
         }

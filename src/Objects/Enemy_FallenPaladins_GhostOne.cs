@@ -199,8 +199,8 @@ namespace Runers.Objects
             bm.behaviors[behavior_Pickup].arriving_callback = new BehaviorCallback(this.StartPickup);
             // Reaching the point re-enters Pickup itself. CallbackReachedPoint then ends the
             // ghost, so it never goes back to circling.
-            bm.behaviors[behavior_Pickup].target_point_reached_next_behavior = behavior_Pickup;
-            bm.behaviors[behavior_Pickup].target_point_reached_callback = new BehaviorCallback(this.CallbackReachedPoint);
+            bm.behaviors[behavior_Pickup].move_to_point_reached_next_behavior = behavior_Pickup;
+            bm.behaviors[behavior_Pickup].move_to_point_reached_callback = new BehaviorCallback(this.CallbackReachedPoint);
             bm.behaviors[behavior_Pickup].find_direction_every_step = true;
 
             bm.behaviors[behavior_Circle].title = "Circle";

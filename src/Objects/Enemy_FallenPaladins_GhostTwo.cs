@@ -129,8 +129,8 @@ namespace Runers.Objects
             bm.behaviors[behavior_Pickup].can_shoot = false;
             bm.behaviors[behavior_Pickup].arriving_callback = StartPickup;
             // Reaching the point keeps it in Pickup. CallbackReachedPoint does the finishing work.
-            bm.behaviors[behavior_Pickup].target_point_reached_next_behavior = behavior_Pickup;
-            bm.behaviors[behavior_Pickup].target_point_reached_callback = CallbackReachedPoint;
+            bm.behaviors[behavior_Pickup].move_to_point_reached_next_behavior = behavior_Pickup;
+            bm.behaviors[behavior_Pickup].move_to_point_reached_callback = CallbackReachedPoint;
             bm.behaviors[behavior_Pickup].find_direction_every_step = true;
 
             bm.behaviors[behavior_Follow].title = "Follow";

@@ -267,7 +267,7 @@ namespace Runers.Objects {
             bm.behaviors[behavior_GotoMazeStart].departing_callback = GotToMazeStart;
             // RoomCenter is read once, when the phase loads, not each time the behaviour runs.
             bm.behaviors[behavior_GotoMazeStart].move_to_point = screen_source.current_room.RoomCenter - new Vector2(0, 10); ;
-            bm.behaviors[behavior_GotoMazeStart].target_point_reached_next_behavior = behavior_SelectMaze;
+            bm.behaviors[behavior_GotoMazeStart].move_to_point_reached_next_behavior = behavior_SelectMaze;
             bm.behaviors[behavior_GotoMazeStart].direction_check_every_step = true;
             
             bm.behaviors[behavior_SelectMaze].title = "SelectMaze";

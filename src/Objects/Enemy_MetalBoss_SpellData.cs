@@ -44,8 +44,8 @@ namespace Runers.Objects
             bullet.base_bullet_speed = 133.0f;
             bullet.base_bullet_size = 0.3f;
             bullet.duration = 0.9f;
-            MasterSpellObject.master_bullet_list[BulletsDB.enemy_metal_electro_web_bullet] = bullet;
-            MasterSpellObject.master_spell_list[SpellsDB.enemy_metal_electro_web] = spell;
+            MasterSpellObject.master_bullet_list[397] = bullet;
+            MasterSpellObject.master_spell_list[490] = spell;
             #endregion
 
             ////////////////////////////////////////////////////////////
@@ -70,7 +70,7 @@ namespace Runers.Objects
             bullet.base_bullet_speed = 70f;
             bullet.base_bullet_size = 0.7f;
             bullet.duration = 5f;
-            MasterSpellObject.master_bullet_list[BulletsDB.enemy_metal_chakram_sweep_bullet] = bullet;
+            MasterSpellObject.master_bullet_list[393] = bullet;
 
             // Each component has two delegates of rune level rl, both given here; at rl 10 damage
             // is 3 + 1.7 = 4.7.
@@ -80,7 +80,7 @@ namespace Runers.Objects
             spell.component_data.Add(new SpellData.ComponentData(Runes.Burst_Cooldown, delegate(int rl) { return 0.3f - 0.1f * rl; }, delegate(int rl) { return 0.3f - 0.02f * rl; }));
             // Rounded to whole degrees, for example rl 5 gives 6 + 2.5 = 8.5 before rounding.
             spell.component_data.Add(new SpellData.ComponentData(Runes.Degrees, delegate(int rl) { return uber_Misc.Round(6f + 0.5f * rl); }, delegate(int rl) { return uber_Misc.Round(6f + 0.2f * rl); }));
-            MasterSpellObject.master_spell_list[SpellsDB.enemy_metal_chakram_sweep] = spell;
+            MasterSpellObject.master_spell_list[492] = spell;
             #endregion
 
             ///////////////////////////////////////////////////////////////////
@@ -105,8 +105,8 @@ namespace Runers.Objects
             bullet.base_bullet_speed = 200.0f;
             bullet.base_bullet_size = 0.7f;
             bullet.duration = 2f;
-            MasterSpellObject.master_bullet_list[BulletsDB.enemy_metal_ninja_master_bullet] = bullet;
-            MasterSpellObject.master_spell_list[SpellsDB.enemy_metal_ninja_master] = spell;
+            MasterSpellObject.master_bullet_list[395] = bullet;
+            MasterSpellObject.master_spell_list[495] = spell;
             #endregion
 
             ////////////////////////////////////////////////////////////////
@@ -125,7 +125,7 @@ namespace Runers.Objects
             };
             // Registered before its bullet; order does not matter because each entry is stored
             // under its own key.
-            MasterSpellObject.master_spell_list[SpellsDB.enemy_metal_ninja_star_fan] = spell;
+            MasterSpellObject.master_spell_list[491] = spell;
 
             bullet = new BulletData();
             bullet.base_damage = 6f;
@@ -134,7 +134,7 @@ namespace Runers.Objects
             bullet.base_bullet_size = 0.3f;
             bullet.can_hit_multiple_times = true;
             bullet.duration = 0.9f;
-            MasterSpellObject.master_bullet_list[BulletsDB.enemy_metal_ninja_star_fan_bullet] = bullet;
+            MasterSpellObject.master_bullet_list[394] = bullet;
             #endregion
 
             ////////////////////////////////////////////////////////////
@@ -146,7 +146,7 @@ namespace Runers.Objects
             buff.buff_duration = 1f;
             // Not unique, so more than one stun from this buff can be applied to a target.
             buff.unique = false;
-            buff.unique_object_id = BuffsDB.NinjaStunBuff;
+            buff.unique_object_id = 294;
             MasterSpellObject.master_buff_list[buff.unique_object_id] = buff;
             #endregion
 
@@ -172,7 +172,7 @@ namespace Runers.Objects
             bullet.base_bullet_size = 0.3f;
             bullet.duration = 2f;
             bullet.can_hit_multiple_times = true;
-            MasterSpellObject.master_bullet_list[BulletsDB.enemy_metal_ninja_static_arrow_bullet] = bullet;
+            MasterSpellObject.master_bullet_list[398] = bullet;
 
             // The arrow bullet reads component 0, so this entry must stay first; at rl 10 this
             // gives 4 + 3 = 7 or 4 + 1.5 = 5.5.
@@ -180,7 +180,7 @@ namespace Runers.Objects
             spell.component_data.Add(new SpellData.ComponentData(Runes.Cast_Delay, delegate(int rl) { return 1f - 0.03f * rl; }, delegate(int rl) { return 1f - 0.03f * rl; }));
             // Grows with level, from 1.1 at rl 0 to 1.2 at rl 10.
             spell.component_data.Add(new SpellData.ComponentData(Runes.Burst_Cooldown, delegate(int rl) { return 1.1f + 0.01f * rl; }, delegate(int rl) { return 1.1f + 0.01f * rl; }));
-            MasterSpellObject.master_spell_list[SpellsDB.enemy_metal_ninja_static_arrow] = spell;
+            MasterSpellObject.master_spell_list[494] = spell;
             #endregion
 
             ////////////////////////////////////////////////////////////
@@ -206,8 +206,8 @@ namespace Runers.Objects
             bullet.base_bullet_speed = 2.4f;
             bullet.base_bullet_size = 0.3f;
             bullet.duration = 10f;
-            MasterSpellObject.master_bullet_list[BulletsDB.enemy_metal_ninja_wall_spear_bullet] = bullet;
-            MasterSpellObject.master_spell_list[SpellsDB.enemy_metal_ninja_wall_spear] = spell;
+            MasterSpellObject.master_bullet_list[396] = bullet;
+            MasterSpellObject.master_spell_list[493] = spell;
             #endregion
 
             ////////////////////////////////////////////////////////////
@@ -224,7 +224,7 @@ namespace Runers.Objects
             {
                 return new Spell_MetalBoss_EntropicTeleport(owner, setup, unique_id_override);
             };
-            MasterSpellObject.master_spell_list[SpellsDB.enemy_metal_ninja_teleport] = spell;
+            MasterSpellObject.master_spell_list[496] = spell;
             #endregion
 
             ////////////////////////////////////////////////////////////
@@ -241,7 +241,7 @@ namespace Runers.Objects
             {
                 return new Spell_Metal_Shocker(owner, setup, unique_id_override);
             };
-            MasterSpellObject.master_spell_list[SpellsDB.enemy_metal_shocker] = spell;
+            MasterSpellObject.master_spell_list[497] = spell;
 
             bullet = new BulletData();
             bullet.base_damage = 3f;
@@ -249,7 +249,7 @@ namespace Runers.Objects
             bullet.base_bullet_speed = 15f;
             bullet.base_bullet_size = 0.3f;
             bullet.duration = 10f;
-            MasterSpellObject.master_bullet_list[BulletsDB.enemy_metal_ninja_shocker_bullet] = bullet;
+            MasterSpellObject.master_bullet_list[399] = bullet;
             #endregion
 
         }

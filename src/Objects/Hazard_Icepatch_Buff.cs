@@ -11,7 +11,7 @@ namespace Runers.Objects
     {
         public Hazard_Icepatch_Buff()
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffType.Icepatch];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.HazardIcepatchBuff];
             source_type = UpdatableType.Buffplacer;
         }
     }

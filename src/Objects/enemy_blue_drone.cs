@@ -97,7 +97,7 @@ namespace Runers.Objects
             bm.behaviors[behavior_FindMineSpot].direction_check_cooldown = 0.3f;
             // A target check cooldown of 100 s keeps the same random point until it is reached.
             bm.behaviors[behavior_FindMineSpot].target_check_cooldown =100.0f;
-            bm.behaviors[behavior_FindMineSpot].target_point_reached_next_behavior = behavior_LayMine;
+            bm.behaviors[behavior_FindMineSpot].move_to_point_reached_next_behavior = behavior_LayMine;
 
             bm.behaviors[behavior_Chase].title = "Chase";
             bm.behaviors[behavior_Chase].can_shoot = false;

@@ -232,7 +232,7 @@ namespace Runers.ScreenSystem
                  new Vector2(350, 90), Enums.HAlign.Center, Color.White, 0.6f);
             // Fill fraction is discovered over total, for example 12/48 gives a quarter bar. It
             // divides by zero when the total is 0.
-            Globals.DrawBar(50, 130, 600, 6, (float)discovered_enemies / (float)total_enemies, 0, null, DataLoader.UI_white_pixel, Color.Green, 255, true, this.ScreenManager.SpriteBatch);
+            Globals.DrawBar(50, 130, 600, 6, (float)discovered_enemies / (float)total_enemies, 0, null, DataLoader.UI_white_pixel, Color.Green, true, this.ScreenManager.SpriteBatch);
 
             menu.Draw();
             this.ScreenManager.SpriteBatch.End();

@@ -44,7 +44,7 @@ namespace Runers.ScreenSystem
         public bool spells_grabbable = false;
         public bool runes_grabbable = false;
         public bool combine_clickable = false;
-        PhysicsGameScreen screen_source;
+        protected PhysicsGameScreen screen_source;
 
         /// <summary>
         /// When true, ThrottleControls replaces the frame's input with an empty InputHelper, so the
@@ -62,7 +62,7 @@ namespace Runers.ScreenSystem
         /// Shared one-shot latch for the watcher slides in Update. Every LoadNextSlide branch that
         /// starts such a slide must reset it, or the watcher will see a stale true.
         /// </summary>
-        private bool last_object_processed = false; // Used for slides that delete an object and move to the next slide, should only keep one object on screen making the slide.
+        protected bool last_object_processed = false; // Used for slides that delete an object and move to the next slide, should only keep one object on screen making the slide.
 
         /// <summary>
         /// Keys removed from the keyboard state every frame. SetForbiddenKeys replaces the whole
@@ -75,21 +75,42 @@ namespace Runers.ScreenSystem
         /// Index of the slide being shown. The progress bar divides it by 48, and the last slide
         /// reached is 48 (after 47 advances).
         /// </summary>
-        int current_slide = 0;
+        protected int current_slide = 0;
         public bool draw_overlay = true;
         /// <summary>
         /// Screen-space position of the object an arrow should point at. It is refreshed from the
         /// world by the watcher slides in Update.
         /// </summary>
-        Vector2 last_object_position = Vector2.Zero;
+        protected Vector2 last_object_position = Vector2.Zero;
         private Texture2D arrow_texture;
         private Texture2D arrow_head;
 
-        string objective = "Hit enter to continue";
+        protected string objective = "Hit enter to continue";
         /// <summary>
         /// Changed in the constructor if the player has already bound this key to a game action.
         /// </summary>
-        Keys exit_key = Keys.Escape;
+        protected Keys exit_key = Keys.Escape;
+
+        /// <summary>
+        /// The last slide; going past it ends a topic tutorial. The progress bar shows
+        /// current_slide out of it.
+        /// </summary>
+        protected int total_slides = 48;
+        /// <summary>
+        /// When true, a left click advances the slide once click_delay has run out (SetClickForNext).
+        /// </summary>
+        protected bool waiting_for_click = false;
+        private float click_delay = 0f;
+        /// <summary>
+        /// Which topic this is, for the completion mark TutorialDone sets; the screen that opens
+        /// the tutorial sets it.
+        /// </summary>
+        public Enums.TutorialID tutorial_id;
+        /// <summary>
+        /// True for this class itself, which runs the complete tutorial; the topic tutorials derived
+        /// from it bring their own slides and share only the frame (footer, input, boxes).
+        /// </summary>
+        private readonly bool full_tutorial;
 
         /// <summary>
         /// Filters the player's input for the current slide. It takes the input by ref because it
@@ -128,7 +149,7 @@ namespace Runers.ScreenSystem
             // This check runs after filtering, so the inventory key only advances a slide if the
             // current forbidden list lets it through. On each listed slide, toggling the inventory
             // is the step the player is asked to do.
-            if ((input.IsNewKeyPress(Globals.key_inventory)))
+            if (full_tutorial && input.IsNewKeyPress(Globals.key_inventory))
             {
                 if (current_slide == 18 ||
                     current_slide == 31 ||
@@ -154,6 +175,7 @@ namespace Runers.ScreenSystem
         public TutorialGameOverlayScreen(ScreenManager sm, PhysicsGameScreen source)
         {
             screen_source = source;
+            full_tutorial = GetType() == typeof(TutorialGameOverlayScreen);
             IsPopup = true;
             HasCursor = true;
             allowed_keys = new List<Keys>();
@@ -229,6 +251,10 @@ namespace Runers.ScreenSystem
             {
                 LoadNextSlide();
             }
+            else if (waiting_for_click && click_delay <= 0 && input.IsLeftClick())
+            {
+                LoadNextSlide();
+            }
             base.HandleInput(input, gameTime);
         }
         /// <summary>
@@ -245,13 +271,18 @@ namespace Runers.ScreenSystem
                 new Vector2(90, 710), Color.White);
 
             // Progress fraction is current_slide / 48. For example, slide 24 fills half the bar.
-            Globals.DrawBar(1140, 700, 140, 20, (float)current_slide / 48.0f, 1, DataLoader.UI_white_pixel, DataLoader.UI_white_pixel, Color.Green, ScreenManager.SpriteBatch);
+            Globals.DrawBar(1140, 700, 140, 20, (float)current_slide / total_slides, 1, DataLoader.UI_white_pixel, DataLoader.UI_white_pixel, Color.Green, ScreenManager.SpriteBatch);
 
             Vector2 sf_measurement = ScreenManager.Fonts.GenericFont.MeasureString(objective);
             // Black backing sized to the objective text plus 10 px on each side, centred on x 640.
             ScreenManager.SpriteBatch.Draw(DataLoader.UI_white_pixel, new Rectangle(640 - (int)(sf_measurement.X / 2) - 10, 700, (int)sf_measurement.X + 20, 20), Color.Black);
             uber_Misc.DrawStringCentered(ScreenManager.SpriteBatch, ScreenManager.Fonts.GenericFont, objective,
                 new Vector2(640, 710), Color.White);
+            if (!full_tutorial)
+            {
+                ScreenManager.SpriteBatch.End();
+                return;
+            }
 
             if (current_slide == 0)
             {
@@ -549,6 +580,7 @@ namespace Runers.ScreenSystem
             // Passes false for both flags so the overlay keeps updating while the inventory or a
             // dialog covers it. Otherwise the watcher slides would stall.
             base.Update(gameTime, false, false);
+            click_delay -= (float)gameTime.ElapsedGameTime.TotalSeconds;
             // Health is pinned to max every frame so the player cannot die in the tutorial. On
             // slide 13 it is held 30 below max so the healthpack pickup has something to restore.
             if (current_slide != 13)
@@ -559,6 +591,9 @@ namespace Runers.ScreenSystem
             {
                 RoomController.players[0].current_hp = RoomController.players[0].max_hp - 30;
             }
+            // The topic tutorials watch their own slides.
+            if (!full_tutorial)
+                return;
             // The watchers below are independent ifs. Each checks current_slide as it stands at
             // that point, so if a watcher advances the slide, a later block in the same frame can
             // see the new number.
@@ -680,7 +715,7 @@ namespace Runers.ScreenSystem
         /// <summary>
         /// Info box that fades when the player stands under it.
         /// </summary>
-        private void DrawInfoBox(Rectangle destination, string text)
+        protected void DrawInfoBox(Rectangle destination, string text)
         {
             DrawInfoBox(destination, false, text);
         }
@@ -688,7 +723,7 @@ namespace Runers.ScreenSystem
         /// Panel sized to the wrapped text plus 20 px padding on every side. The height passed in
         /// is ignored, and only the width is used for wrapping.
         /// </summary>
-        private void DrawInfoBox(Rectangle destination, bool never_fade, string text)
+        protected void DrawInfoBox(Rectangle destination, bool never_fade, string text)
         {
             Color info_color = Color.White;
             Vector2 player_position = ScreenManager.Game_Screen.Camera.ConvertWorldToScreen(RoomController.players[0].body.Position);
@@ -709,7 +744,60 @@ namespace Runers.ScreenSystem
             uber_Misc.DrawRectangleTexture(ScreenManager.SpriteBatch, newRectangle, DataLoader.UI_panel_border);
             uber_Misc.DrawTextInABox(ScreenManager.Fonts.DetailsFont, destination.Width - 40, new Vector2(destination.X + 20, destination.Y + 20), ScreenManager, info_color, text);
         }
-        private void DrawHighlightBox(Rectangle destination)
+        /// <summary>
+        /// The forms the topic tutorials use. The primary box of a slide also says "click to
+        /// continue" while a click is awaited; without text, the box shows the objective.
+        /// </summary>
+        protected void DrawInfoBox(bool primary, Rectangle destination, string text)
+        {
+            DrawInfoBox(primary, destination, false, text);
+        }
+        protected void DrawInfoBox(bool primary, Rectangle destination)
+        {
+            DrawInfoBox(primary, destination, true, objective);
+        }
+        protected void DrawInfoBox(bool primary, Rectangle destination, bool never_fade, string text)
+        {
+            if (primary && waiting_for_click)
+                text += DOUBLELINE + uber_Misc.ColorText(Color.Yellow, GameText.TutorialClickContinue);
+            DrawInfoBox(destination, never_fade, text);
+        }
+
+        /// <summary>
+        /// Lets a left click advance the slide after delay seconds, so the click that opened this
+        /// slide does not also skip it.
+        /// </summary>
+        protected void SetClickForNext(float delay = 0.25f)
+        {
+            waiting_for_click = true;
+            click_delay = delay;
+        }
+
+        /// <summary>
+        /// Ends a topic tutorial: marks it completed and goes back to the main menu.
+        /// </summary>
+        protected void TutorialDone()
+        {
+            Globals.tutorials_completed[(int)tutorial_id] = true;
+            ExitScreen();
+            LoadingScreen.Load(ScreenManager, true, "Loading Menu...", new BackgroundScreen(), new MainMenuScreen(true));
+        }
+
+        public static string GetTutorialName(Enums.TutorialID id)
+        {
+            switch (id)
+            {
+                case Enums.TutorialID.ControlsUI: return GameText.ControlsTutorialName;
+                case Enums.TutorialID.EnemiesObjectsItems: return GameText.EnemiesTutorialName;
+                case Enums.TutorialID.BasicSpells: return GameText.BasicSpellsTutorialName;
+                case Enums.TutorialID.AdvancedSpells: return GameText.AdvancedSpellsTutorialName;
+                case Enums.TutorialID.Rooms: return GameText.RoomsTutorialName;
+                case Enums.TutorialID.CharacterImprovement: return GameText.CharacterTutorialName;
+                default: return "Advanced Mechanics";
+            }
+        }
+
+        protected void DrawHighlightBox(Rectangle destination)
         {
             uber_Misc.DrawBorderAroundRectangle(ScreenManager.SpriteBatch, destination, Color.Yellow, 2);
         }
@@ -717,7 +805,7 @@ namespace Runers.ScreenSystem
         /// Draws only the arrow head, rotated toward arrow_to. The arrow_from point only sets the
         /// direction.
         /// </summary>
-        private void DrawArrow(Vector2 arrow_from, Vector2 arrow_to)
+        protected void DrawArrow(Vector2 arrow_from, Vector2 arrow_to)
         {
             float arrow_rotation = (float)Math.Atan2(arrow_to.Y - arrow_from.Y, arrow_to.X - arrow_from.X);
             // Pulls the head back along the direction by 1.1 head widths. The texture origin is
@@ -1136,7 +1224,7 @@ namespace Runers.ScreenSystem
         /// Replaces the forbidden key list with exactly these keys. Calling it with no arguments
         /// clears all restrictions.
         /// </summary>
-        private void SetForbiddenKeys(params Keys[] keys)
+        protected void SetForbiddenKeys(params Keys[] keys)
         {
             forbidden_keys.Clear();
             foreach (Keys k in keys)

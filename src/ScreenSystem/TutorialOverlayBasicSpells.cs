@@ -62,8 +62,8 @@ namespace Runers.ScreenSystem
             if (current_slide == 0)
             {
                 DrawArrow(new Vector2(90f, 600f), new Vector2(90f, 680f));
-                DrawInfoBox(true, new Rectangle(490, 200, 300, 0), "Welcome to the " + Library.UberLibrary.uber_Misc.ColorText(Color.Yellow, "Basic Spells and Inventory") + " tutorial!" + Environment.NewLine + Environment.NewLine + "This tutorial will teach you about the inventory, and how to create a spell.");
-                DrawInfoBox(false, new Rectangle(50, 400, 100, 0), "Press " + Library.UberLibrary.uber_Misc.ColorText(Color.Yellow, exit_key.ToString()) + " to quit");
+                DrawInfoBox(true, new Rectangle(490, 200, 300, 0), "Welcome to the " + UberLibrary.uber_Misc.ColorText(Color.Yellow, "Basic Spells and Inventory") + " tutorial!" + Environment.NewLine + Environment.NewLine + "This tutorial will teach you about the inventory, and how to create a spell.");
+                DrawInfoBox(false, new Rectangle(50, 400, 100, 0), "Press " + UberLibrary.uber_Misc.ColorText(Color.Yellow, exit_key.ToString()) + " to quit");
             }
 
             /*Slide 1*/

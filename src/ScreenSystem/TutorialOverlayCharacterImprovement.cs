@@ -26,7 +26,7 @@ namespace Runers.ScreenSystem
         public TutorialOverlayCharacterImprovement(ScreenManager sm, PhysicsGameScreen source) : base(sm, source)
         {
             total_slides = 7;
-            objective = String.Format(GameText.TutorialEnterInventoryMessage, UberLibrary.uber_Misc.GetReadableString(Globals.key_inventory));
+            objective = String.Format(GameText.TutorialEnterInventoryMessage, Globals.key_inventory.ToString());
             waiting_for_click = false;
         }
 
@@ -70,7 +70,7 @@ namespace Runers.ScreenSystem
             {
                 DrawArrow(new Vector2(90,600), new Vector2(90,680));
                 DrawInfoBox(true, new Rectangle(490, 200, 300, 0), String.Format(GameText.CharacterImprovementTutorialWelcome, UberLibrary.uber_Misc.ColorText(Color.Yellow, GameText.CharacterTutorialName), System.Environment.NewLine + System.Environment.NewLine));
-                DrawInfoBox(false, new Rectangle(50, 400, 100, 0), String.Format(GameText.TutorialQuitPressMessage, UberLibrary.uber_Misc.ColorText(Color.Yellow, UberLibrary.uber_Misc.GetReadableString(exit_key))));
+                DrawInfoBox(false, new Rectangle(50, 400, 100, 0), String.Format(GameText.TutorialQuitPressMessage, UberLibrary.uber_Misc.ColorText(Color.Yellow, exit_key.ToString())));
                  
             }
 

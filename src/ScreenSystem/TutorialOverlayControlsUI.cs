@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using FarseerPhysics.SamplesFramework;
 using Runers.Utilities;
 using Runers.Objects;
+using Runers.Objects.Buffs;
 using UberLibrary;
 
 namespace Runers.ScreenSystem

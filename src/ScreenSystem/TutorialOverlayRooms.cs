@@ -40,7 +40,7 @@ namespace Runers.ScreenSystem {
             // current_slide draws.
             if (current_slide == 0) {
                 DrawArrow(new Vector2(90, 600), new Vector2(90, 680));
-                DrawInfoBox(true, new Rectangle(490, 200, 300, 0), "Welcome to the " + uber_Misc.ColorText(Color.Yellow, GetTutorialName(TutorialID.Rooms)) + " tutorial!" + Environment.NewLine + Environment.NewLine + "This tutorial will teach you some basic things about rooms and what you may find in them.");
+                DrawInfoBox(true, new Rectangle(490, 200, 300, 0), "Welcome to the " + uber_Misc.ColorText(Color.Yellow, GetTutorialName(Enums.TutorialID.Rooms)) + " tutorial!" + Environment.NewLine + Environment.NewLine + "This tutorial will teach you some basic things about rooms and what you may find in them.");
                 DrawInfoBox(false, new Rectangle(50, 400, 100, 0), "Press " + uber_Misc.ColorText(Color.Yellow, exit_key.ToString()) + " to quit");
             }
             if (current_slide == 1) {

@@ -341,7 +341,7 @@ namespace UberLibrary
 
         private Color _draw_color = Color.White;
 
-        public uber_MenuItem(int _x, int _y, int _w, int _h, EventHandler eh)
+        public uber_MenuItem(int _x, int _y, int _w, int _h, EventHandler eh = null)
         {
             texts = new List<uber_menuItemText>();
             textures = new List<uber_menuItemTexture>();
@@ -358,12 +358,22 @@ namespace UberLibrary
             public Texture2D texture;
             public Vector2 offset = Vector2.Zero;
             public float scale = 1.0f;
+            /// <summary>
+            /// The part of the texture drawn (a frame of a sheet); null draws all of it.
+            /// </summary>
+            public Rectangle? source_rectangle;
 
             public uber_menuItemTexture(Texture2D _texture, Vector2 _offset, float _scale)
             {
                 texture = _texture;
                 offset = _offset;
                 scale = _scale;
+            }
+
+            public uber_menuItemTexture(Texture2D _texture, Vector2 _offset, float _scale, Rectangle _source_rectangle)
+                : this(_texture, _offset, _scale)
+            {
+                source_rectangle = _source_rectangle;
             }
         }
 
@@ -378,7 +388,7 @@ namespace UberLibrary
             public Runers.Utilities.Enums.HAlign halign = Runers.Utilities.Enums.HAlign.Center;
 
             public uber_menuItemText(string _text, Color __text_color, Vector2 _offset,
-                Runers.Utilities.Enums.HAlign _halign, float _scale, bool _shadowed = false)
+                Runers.Utilities.Enums.HAlign _halign, float _scale = 1f, bool _shadowed = false)
             {
                 text = _text;
                 text_color = __text_color;
@@ -417,8 +427,9 @@ namespace UberLibrary
 
             foreach (uber_menuItemTexture texture in textures)
             {
-                sm.SpriteBatch.Draw(texture.texture, GetCenterV() + texture.offset, null, _draw_color,
-                    0, new Vector2(texture.texture.Width / 2f, texture.texture.Height / 2f), texture.scale,
+                Rectangle drawn = texture.source_rectangle ?? texture.texture.Bounds;
+                sm.SpriteBatch.Draw(texture.texture, GetCenterV() + texture.offset, texture.source_rectangle, _draw_color,
+                    0, new Vector2(drawn.Width / 2f, drawn.Height / 2f), texture.scale,
                     SpriteEffects.None, 0.0f);
             }
         }
@@ -605,17 +616,17 @@ namespace UberLibrary
         private const int CONTROL_SIZE = 20;
         private const int SLIDER_SIZE = 50;
 
-        private uber_Menu host;
+        protected uber_Menu host;
 
         public List<uber_MenuItem> items;
 
-        private int x;
-        private int y;
+        protected int x;
+        protected int y;
         private int w;
         private int h;
 
-        private int item_spacing;
-        private int num_items;
+        protected int item_spacing;
+        protected int num_items;
 
         public uber_MenuItem first_item_nav_up;
         public uber_MenuItem last_item_nav_down;
@@ -626,7 +637,7 @@ namespace UberLibrary
         public Texture2D texture_scroll_down;
         public Texture2D texture_scroll_bar;
 
-        private int top_index;
+        protected int top_index;
         private int selected_index = -1;
 
         private bool dragging = false;
@@ -644,7 +655,7 @@ namespace UberLibrary
             get { return new Rectangle(x, y, w, h); }
         }
 
-        private bool active = true;
+        protected bool active = true;
 
         public uber_MenuScroller(uber_Menu _host, int _x, int _y, int _w, int _h,
             int _item_spacing, int _num_items)
@@ -666,7 +677,7 @@ namespace UberLibrary
             scroll_box_rectangle = new Rectangle(x + w - CONTROL_SIZE, y + CONTROL_SIZE, CONTROL_SIZE, h - 40);
         }
 
-        public void AddItem(uber_MenuItem item)
+        public virtual void AddItem(uber_MenuItem item)
         {
             if (items.Count > 0)
             {
@@ -772,7 +783,7 @@ namespace UberLibrary
                 return;
         }
 
-        public void HandleInput(FarseerPhysics.SamplesFramework.InputHelper input)
+        public virtual void HandleInput(FarseerPhysics.SamplesFramework.InputHelper input)
         {
             if (!active)
                 return;
@@ -917,7 +928,7 @@ namespace UberLibrary
             }
         }
 
-        private void RecalibrateList()
+        protected virtual void RecalibrateList()
         {
             for (int i = 0; i < items.Count; i++)
             {
@@ -943,6 +954,18 @@ namespace UberLibrary
             }
         }
 
+        /// <summary>
+        /// Makes the navigation wrap: up from the first item goes to the last and down from the
+        /// last to the first.
+        /// </summary>
+        public virtual void WrapItems()
+        {
+            if (items.Count < 2)
+                return;
+            items[0].item_nav_up = items[items.Count - 1];
+            items[items.Count - 1].item_nav_down = items[0];
+        }
+
         public void Clear()
         {
             // i-- followed by i++ keeps i at 0, so this removes from the front until the list is
@@ -954,7 +977,7 @@ namespace UberLibrary
             }
         }
 
-        public void SelectItem(uber_MenuItem item)
+        public virtual void SelectItem(uber_MenuItem item)
         {
             int i = items.FindIndex(delegate(uber_MenuItem find) { return find == item; });
             if (i >= 0)
@@ -972,6 +995,99 @@ namespace UberLibrary
                 }
 
                 RecalibrateList();
+            }
+        }
+    }
+
+    /// <summary>
+    /// A scroller that lays its items out in a grid, columns across and rows down, and scrolls a
+    /// row at a time with the mouse wheel; the view follows the selection.
+    /// </summary>
+    public class uber_MenuGridScroller : uber_MenuScroller
+    {
+        private int columns;
+
+        public uber_MenuGridScroller(uber_Menu _host, int _x, int _y, int _w, int _h,
+            int _item_spacing, int _columns, int _rows)
+            : base(_host, _x, _y, _w, _h, _item_spacing, _rows)
+        {
+            columns = _columns;
+        }
+
+        public override void AddItem(uber_MenuItem item)
+        {
+            items.Add(item);
+            top_index = 0;
+            RecalibrateList();
+        }
+
+        /// <summary>
+        /// Links every item to its grid neighbours, wrapping around each row and each column.
+        /// </summary>
+        public override void WrapItems()
+        {
+            int count = items.Count;
+            int rows = (count + columns - 1) / columns;
+            for (int i = 0; i < count; i++)
+            {
+                int row = i / columns;
+                int col = i % columns;
+                int row_start = row * columns;
+                int row_length = Math.Min(columns, count - row_start);
+                items[i].item_nav_left = items[row_start + (col + row_length - 1) % row_length];
+                items[i].item_nav_right = items[row_start + (col + 1) % row_length];
+
+                int up = i - columns;
+                if (up < 0)
+                {
+                    up = (rows - 1) * columns + col;
+                    if (up >= count)
+                        up -= columns;
+                }
+                items[i].item_nav_up = items[Math.Max(up, 0)];
+                items[i].item_nav_down = items[i + columns < count ? i + columns : col];
+            }
+        }
+
+        public override void HandleInput(FarseerPhysics.SamplesFramework.InputHelper input)
+        {
+            if (!active || !bounding_box.Contains(input.MousePosition))
+                return;
+            if (input.IsScrollWheelDown() && (top_index + num_items) * columns < items.Count)
+                top_index++;
+            if (input.IsScrollWheelUp() && top_index > 0)
+                top_index--;
+            RecalibrateList();
+        }
+
+        public override void SelectItem(uber_MenuItem item)
+        {
+            int i = items.IndexOf(item);
+            if (i < 0)
+                return;
+            int row = i / columns;
+            if (row < top_index)
+                top_index = row;
+            else if (row >= top_index + num_items)
+                top_index = row - num_items + 1;
+            RecalibrateList();
+        }
+
+        protected override void RecalibrateList()
+        {
+            for (int i = 0; i < items.Count; i++)
+            {
+                int row = i / columns - top_index;
+                if (row >= 0 && row < num_items)
+                {
+                    Rectangle size = items[i].bounding_box;
+                    items[i].SetPosition(new Point(x + (i % columns) * (size.Width + item_spacing), y + row * (size.Height + item_spacing)));
+                    items[i].active = true;
+                }
+                else
+                {
+                    items[i].active = false;
+                }
             }
         }
     }

@@ -51,7 +51,7 @@ namespace UberLibrary
             }           
         }
 
-        public static float GetRadiansFromVector(Vector2 vector)
+        public static float GetRadiansFromVector(this Vector2 vector)
         {
             double angle = Math.Atan2(vector.Y, vector.X);
             return (float)angle;
@@ -74,7 +74,7 @@ namespace UberLibrary
         /// Returns Vector2.One for two equal points, to avoid the NaN that normalising a zero
         /// vector would give. This result is not unit length: its length is about 1.414.
         /// </summary>
-        public static Vector2 GetVectorToVector(Vector2 vector, Vector2 vectortwo)
+        public static Vector2 GetVectorToVector(this Vector2 vector, Vector2 vectortwo)
         {
             Vector2 ret = new Vector2(vectortwo.X - vector.X, vectortwo.Y - vector.Y);
             if (ret == Vector2.Zero)
@@ -96,7 +96,7 @@ namespace UberLibrary
             return ret;
         }
 
-        public static Vector2 GetDirectionVectorFromRadians(float radians)
+        public static Vector2 GetDirectionVectorFromRadians(this float radians)
         {
             Vector2 ret = new Vector2((float)Math.Cos(radians), (float)Math.Sin(radians));
             ret.Normalize();
@@ -167,7 +167,7 @@ namespace UberLibrary
         /// time never expires, zero always counts as expired, and a start at or after the current
         /// game time counts as not expired.
         /// </summary>
-        public static bool has_time_expired(float time, TimeSpan span, RunersTime end)
+        public static bool has_time_expired(this float time, TimeSpan span, RunersTime end)
         {
             if (time < 0)
             {
@@ -596,7 +596,7 @@ namespace UberLibrary
         /// <summary>
         /// `rotation` is in degrees, unlike the other rotate helpers, which use radians.
         /// </summary>
-        public static Vector2 RotateAboutOrigin(Vector2 point, Vector2 origin, float rotation)
+        public static Vector2 RotateAboutOrigin(this Vector2 point, Vector2 origin, float rotation)
         {
             point -= origin;
             point = Vector2.Transform(point, Matrix.CreateRotationZ(MathHelper.ToRadians(rotation)));

@@ -116,7 +116,7 @@ namespace Runers.Utilities {
 		public bool direction_check_every_step = false; //Per Update of the hugger
 		public bool find_direction_every_step = false; //Per Update of the move
 
-		public BehaviorCallback target_point_reached_callback;
+		public BehaviorCallback move_to_point_reached_callback;
 		public BehaviorCallback time_elapsed_callback;
 		public BehaviorCallback arriving_callback;
 		public BehaviorCallback departing_callback;
@@ -155,8 +155,8 @@ namespace Runers.Utilities {
 
 		public float move_wait = 0; //Gives the behavior a chance before it moves
 
-		public int target_point_reached_next_behavior = -1; //The next behavior selected when the enemy is finished with the point
-		public float target_point_distance_to_trigger = 0.3f;
+		public int move_to_point_reached_next_behavior = -1; //The next behavior selected when the enemy is finished with the point
+		public float move_to_point_distance_to_trigger = 0.3f;
 
 
 		public bool CheckSmartCover(Vector2 target) {

@@ -690,16 +690,16 @@ namespace Runers.Utilities
             // never be used as a destination.
             if (b.move_to_point != Vector2.Zero)
             {
-                if (Vector2.Distance(b.host.body.Position, b.move_to_point) < b.target_point_distance_to_trigger)
+                if (Vector2.Distance(b.host.body.Position, b.move_to_point) < b.move_to_point_distance_to_trigger)
                 {
-                    if (b.target_point_reached_callback != null)
-                        b.target_point_reached_callback();
+                    if (b.move_to_point_reached_callback != null)
+                        b.move_to_point_reached_callback();
 
                     // Reaching the point without a next behavior only fires the callback, and it
                     // fires again every step while the host stays within range.
-                    if (b.target_point_reached_next_behavior != -1)
+                    if (b.move_to_point_reached_next_behavior != -1)
                     {
-                        GetNextBehavior(time, b.target_point_reached_next_behavior);
+                        GetNextBehavior(time, b.move_to_point_reached_next_behavior);
                     }
                 }
             }

@@ -11,7 +11,7 @@ namespace Runers.Utilities
         public float base_crit_damage;
         public float duration = 1f;
         public float range = 100f;
-        public float knockback_modifier = 1f;
+        public float base_knockback = 1f;
         public bool can_hit_multiple_times;
         public bool duration_is_independant;
 

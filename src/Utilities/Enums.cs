@@ -1796,6 +1796,21 @@ namespace Runers.Utilities
         /// set to 100, 101 and 102, well above count, so such a loop never reaches them. A new
         /// element has to go before count or count will no longer equal the number of elements.
         /// </summary>
+        /// <summary>
+        /// The topic tutorials, in the order of the tutorial list; Globals.tutorials_completed is
+        /// indexed by it.
+        /// </summary>
+        public enum TutorialID
+        {
+            ControlsUI,
+            EnemiesObjectsItems,
+            BasicSpells,
+            AdvancedSpells,
+            Rooms,
+            CharacterImprovement,
+            AdvancedMechanics
+        }
+
         public enum Runes
         {
             Water,

@@ -401,7 +401,7 @@ namespace Runers.Utilities
             return_string += return_percent + "%";
             return return_string;
         }
-        public static string ConvertFloatToStringPercentDistance(float orig)
+        public static string ConvertFloatToStringPercentDistance(this float orig)
         {
             // Shows the size of the change from 1.0 and drops its sign. Both 0.9 and 1.1 read as
             // "10%".
@@ -412,7 +412,7 @@ namespace Runers.Utilities
             return_string += return_percent + "%";
             return return_string;
         }
-        public static string ConvertFloatToStringFlatDistance(float orig)
+        public static string ConvertFloatToStringFlatDistance(this float orig)
         {
             // Prints the absolute raw value with no scaling or rounding, so 5 reads as "5%".
             orig = Microsoft.Xna.Framework.MathHelper.Distance(0, orig);

@@ -210,9 +210,22 @@ namespace FarseerPhysics.Dynamics
             this.force += force;
         }
 
+        /// <summary>A force at a world point off the body's origin also turns the body.</summary>
+        public void ApplyForce(Vector2 force, Vector2 point)
+        {
+            this.force += force;
+            torque += Vertices.Cross(point - Position, force);
+        }
+
         public void ApplyLinearImpulse(Vector2 impulse)
         {
             LinearVelocity += impulse * InvMass;
+        }
+
+        public void ApplyLinearImpulse(Vector2 impulse, Vector2 point)
+        {
+            LinearVelocity += impulse * InvMass;
+            AngularVelocity += InvInertia * Vertices.Cross(point - Position, impulse);
         }
 
         public void ApplyTorque(float torque)

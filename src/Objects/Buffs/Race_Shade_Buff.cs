@@ -18,12 +18,12 @@ namespace Runers.Objects.Buffs
 
         public Race_Shade_Buff(Updatable source)
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)Enums.RunerBuffList.B_Race_Shade_Attack];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.RaceShadeBuff];
             this.source_type = UpdatableType.Player;
             this.source = source;
             this.source_string = "Player's " + (source as Player).player_race.benefit_title;
 
-            spell = MasterSpellObject.master_spell_list[(int)Enums.RunerSpellList.S_Race_Shade_Strike].CreateInstance(source, true, -1) as Race_Shade_Spell;
+            spell = MasterSpellObject.master_spell_list[(int)Utilities.Enums.MasterSpellList.RaceShade].CreateInstance(source, true, -1) as Race_Shade_Spell;
             // The spell is added to the screen objects so it gets updated alongside the buff.
             source.screen_source.objects.Add(spell);
         }

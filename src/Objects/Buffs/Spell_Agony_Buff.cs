@@ -23,7 +23,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Agony_Buff(Updatable source)
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)Enums.RunerBuffList.B_Spell_AgonyBullet_Affliction];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.AgonyBuff];
             this.source_type = UpdatableType.Bullet;
             this.source = source;
         }

@@ -17,6 +17,6 @@ namespace Runers.Objects.Buffs
         /// Contact effect of the freezing-rain cloud. Its data comes from the master buff list, and
         /// its source is recorded as the buff placer that carries it.
         /// </summary>
-        public Spell_AirBoss2_FreezingRain_Buff(Updatable source) : base() { buff_data = MasterSpellObject.master_buff_list[BD.Spell_AirBoss2_FreezingRain_Buff]; this.source_type = UpdatableType.Buffplacer; this.source = source; }
+        public Spell_AirBoss2_FreezingRain_Buff(Updatable source) : base() { buff_data = MasterSpellObject.master_buff_list[328]; this.source_type = UpdatableType.Buffplacer; this.source = source; }
     }
 }

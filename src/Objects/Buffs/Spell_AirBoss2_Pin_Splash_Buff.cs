@@ -7,7 +7,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_AirBoss2_Pin_Splash_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)GameEnums.BuffType.SPELL_AIR_BOSS2_PIN_SPLASH_01];
+            buff_data = MasterSpellObject.master_buff_list[326];
             source_type = Utilities.UpdatableType.Bullet;
             this.source = source;
         }

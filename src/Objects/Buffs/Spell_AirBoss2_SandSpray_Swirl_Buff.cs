@@ -17,7 +17,7 @@ namespace Runers.Objects.Buffs
 
         public Spell_AirBoss2_SandSpray_Swirl_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)Globals.BUFF_ID_NAMES.TRICKLE];
+            buff_data = MasterSpellObject.master_buff_list[327];
             source_type = UpdatableType.Bullet;
             this.source = source;
         }

@@ -15,7 +15,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Carapace_Buff(Spell source)
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)Enums.RunerBuffList.B_Spell_Carapace];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.CarapaceBuff];
             this.source_type = UpdatableType.Spell;
             this.source = source;
         }

@@ -7,7 +7,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_EarthBoss2_Poisongedden_Bullet_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)GameEnums.BuffType.SPELL_EARTH_BOSS2_POISONGEDDEN_01];
+            buff_data = MasterSpellObject.master_buff_list[311];
             source_type = Utilities.UpdatableType.Bullet;
             this.source = source;
         }

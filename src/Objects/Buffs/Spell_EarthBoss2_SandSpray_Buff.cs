@@ -21,7 +21,7 @@ namespace Runers.Objects.Buffs
 
         public Spell_EarthBoss2_SandSpray_Buff(Updatable source) 
         {
-            buff_data = MasterSpellObject.master_buff_list[UniqueObjectIDs.Spell_EarthBoss2_SandSpray_Buff];
+            buff_data = MasterSpellObject.master_buff_list[309];
             source_type = UpdatableType.Bullet;
             this.source = source;
         }

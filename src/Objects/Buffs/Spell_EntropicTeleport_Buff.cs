@@ -15,7 +15,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_EntropicTeleport_Buff(Spell source)
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)Enums.RunerBuffList.B_Spell_EntropicTele_StatRework];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.EntropicTeleportBuff];
             this.source_type = UpdatableType.Spell;
             this.source = source;
         }

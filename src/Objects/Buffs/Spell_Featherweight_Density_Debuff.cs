@@ -15,7 +15,7 @@ namespace Runers.Objects.Buffs
         public Spell_Featherweight_Density_Debuff(Spell source)
             : base()
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)SpellAIDex.Spell_Featherweight_Density_Debuff];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.FeatherweightDebuff];
             source_type = UpdatableType.Spell;
             this.source = source;
         }

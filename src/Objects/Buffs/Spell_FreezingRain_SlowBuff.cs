@@ -17,7 +17,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_FreezingRain_SlowBuff(Updatable source)
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)Enums.RunerBuffList.B_Spell_FreezingRain_Slow];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.FreezingRainSlowBuff];
             this.source_type = UpdatableType.Buffplacer;
             this.source = source;
         }

@@ -12,7 +12,7 @@ namespace Runers.Objects.Buffs
         public Spell_HolyPath_Bullet_Buff(Updatable source)
             : base()
         {
-            this.buff_data = MasterSpellObject.master_buff_list[(int)SpellAIDex.Spell_HolyPath_Bullet_Buff];
+            this.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.HolyPathTrailBuff];
             source_type = UpdatableType.Buffplacer;
             this.source = source;
         }

@@ -18,7 +18,7 @@ namespace Runers.Objects.Buffs
         public Spell_Hot_Feet_Caster_Buff(Spell source, int replication)
             : base()
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffID.SpellHotFeet_Bullet_Puff];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.HotFeetCasterBuff];
             source_type = Utilities.UpdatableType.Spell;
             this.source = source;
             fireTime = this.source.screen_source.time.gameTime;

@@ -14,7 +14,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Poisongedden_Bullet_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffList.Spell_Poisongedden_Bullet_Buff];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.PoisongeddenBuff];
             source_type = UpdatableType.Bullet;
             
             this.source = source;

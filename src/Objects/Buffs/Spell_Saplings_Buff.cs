@@ -18,7 +18,7 @@ namespace Runers.Objects.Buffs
 
         public Spell_Saplings_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)BuffList.Sapling_Infection];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.SaplingsBuff];
             source_type = UpdatableType.Bullet;
             this.source = source;
         }

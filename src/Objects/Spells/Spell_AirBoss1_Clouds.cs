@@ -12,7 +12,7 @@ namespace Runers.Objects.Spells
     class Spell_AirBoss1_Clouds : Spell
     {
         public Spell_AirBoss1_Clouds(Updatable owner, bool setup, int unique_id_override)
-            : base((int)Enums.SpellID.Spell_AirBoss1_Clouds, owner, setup, unique_id_override)
+            : base(425, owner, setup, unique_id_override)
         {
         }
 

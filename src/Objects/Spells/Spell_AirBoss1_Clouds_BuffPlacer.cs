@@ -18,7 +18,7 @@ namespace Runers.Objects.Spells
         private TimeSpan last_particle_time = TimeSpan.Zero;
 
         public Spell_AirBoss1_Clouds_BuffPlacer(Spell spell_source, Vector2 position, int unique_id_override, SpellCastData cast_data)
-            : base((int)Enums.SpellID.Spell_AirBoss1_Clouds_BuffPlacer, spell_source, spell_source.screen_source, unique_id_override, cast_data)
+            : base(69, spell_source, spell_source.screen_source, unique_id_override, cast_data)
         {
             body.Position = position;
 

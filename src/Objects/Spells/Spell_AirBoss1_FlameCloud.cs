@@ -13,7 +13,7 @@ namespace Runers.Objects.Spells
     class Spell_AirBoss1_FlameCloud : Spell
     {
         public Spell_AirBoss1_FlameCloud(Updatable owner, bool setup, int unique_id_override)
-            : base((int)Enums.SpellID.Spell_AirBoss1_FlameCloud, owner, setup, unique_id_override)
+            : base(428, owner, setup, unique_id_override)
         {
         }
 

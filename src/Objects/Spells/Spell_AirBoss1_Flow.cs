@@ -22,7 +22,7 @@ namespace Runers.Objects.Spells
         public Vector2 current_direction = Vector2.One;
 
         public Spell_AirBoss1_Flow(Updatable owner, bool setup, int unique_id_override)
-            : base((int)Enums.SpellID.Spell_AirBoss1_Flow, owner, setup, unique_id_override)
+            : base(427, owner, setup, unique_id_override)
         {
         }
 

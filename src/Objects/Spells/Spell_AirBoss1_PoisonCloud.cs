@@ -13,7 +13,7 @@ namespace Runers.Objects.Spells
     class Spell_AirBoss1_PoisonCloud : Spell
     {
         public Spell_AirBoss1_PoisonCloud(Updatable owner, bool setup, int unique_id_override)
-            : base((int)Enums.SpellID.Spell_AirBoss1_PoisonCloud, owner, setup, unique_id_override)
+            : base(423, owner, setup, unique_id_override)
         {
         }
 

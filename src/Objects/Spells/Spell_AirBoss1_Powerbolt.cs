@@ -12,7 +12,7 @@ namespace Runers.Objects.Spells
     class Spell_AirBoss1_Powerbolt : Spell
     {
         public Spell_AirBoss1_Powerbolt(Updatable owner, bool setup, int unique_id_override)
-            : base((int)Enums.SpellID.Spell_AirBoss1_Powerbolt, owner, setup, unique_id_override)
+            : base(422, owner, setup, unique_id_override)
         {
         }
 

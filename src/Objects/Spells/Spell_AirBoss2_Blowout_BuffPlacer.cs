@@ -42,7 +42,7 @@ namespace Runers.Objects.Spells
 
         #region Construction
         public Spell_AirBoss2_Blowout_BuffPlacer(Spell spell_source, Vector2 position, int unique_id_override, SpellCastData cast_data) :
-            base(65, spell_source, spell_source.screen_source, unique_id_override, cast_data) 
+            base(73, spell_source, spell_source.screen_source, unique_id_override, cast_data) 
         {
             this.body.Position = position;
 			// The suction radius is 100 and the pull force is 500. The blast reuses the force at

@@ -25,7 +25,7 @@ namespace Runers.Objects.Spells
         float base_visual_scale = 1;
         float base_radius = 1;
         TimeSpan last_lay_time = TimeSpan.Zero;
-        public Spell_AirBoss2_FreezingRain_Buff_Placer(Spell spell_source, float direction_radians, int unique_id_override, SpellCastData cast_data) : base(63, spell_source, spell_source.screen_source, unique_id_override, cast_data) {
+        public Spell_AirBoss2_FreezingRain_Buff_Placer(Spell spell_source, float direction_radians, int unique_id_override, SpellCastData cast_data) : base(71, spell_source, spell_source.screen_source, unique_id_override, cast_data) {
             applies_on_contact.Add(new Spell_AirBoss2_FreezingRain_Buff(this));
             this.SetDirectionRotationStandard(direction_radians);
             this.SetBodyPosition();

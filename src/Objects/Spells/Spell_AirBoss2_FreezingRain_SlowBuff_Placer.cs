@@ -23,7 +23,7 @@ namespace Runers.Objects.Spells
         /// </summary>
         public float size = 1;
         TimeSpan last_puddle_time = TimeSpan.Zero;
-        public Spell_AirBoss2_FreezingRain_SlowBuff_Placer(Spell spell_source, Vector2 origin, int unique_id_override, SpellCastData cast_data) : base(64, spell_source, spell_source.screen_source, unique_id_override, cast_data) {
+        public Spell_AirBoss2_FreezingRain_SlowBuff_Placer(Spell spell_source, Vector2 origin, int unique_id_override, SpellCastData cast_data) : base(72, spell_source, spell_source.screen_source, unique_id_override, cast_data) {
             applies_on_contact.Add(new Spell_AirBoss2_FreezingRain_SlowBuff(this));
             body.Position = origin;
         }

@@ -20,7 +20,7 @@ namespace Runers.Objects.Spells
         Body mega_body;
 
         public Spell_BallAndChain_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)BulletID.SacrificialBautzi, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.BallAndChainBullet, unique_id_override, source, cast_data)
         {
             CreateStandardBody(Category.Cat3);
             SetBodyPosition();

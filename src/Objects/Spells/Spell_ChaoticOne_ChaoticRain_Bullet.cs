@@ -42,7 +42,7 @@ namespace Runers.Objects.Spells
                     haste = new Spell_ChaoticOne_ChaoticRain_Buff(this);
                     // The master buff entry is deep-copied so the per-bullet changes below stay
                     // off the shared master list.
-                    haste.buff_data = MasterSpellObject.master_buff_list[(int)Enums.MasterBuffEnum.Spell_ChaoticOne_ChaoticRain_Buff_Haste].DeepCopy();
+                    haste.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.ChaoticOneChaoticRainBuff].DeepCopy();
                     // Only one of the seven stats is changed per drop; the other six keep their
                     // master values.
                     int random2 = Globals.RandomInt(7);
@@ -79,7 +79,7 @@ namespace Runers.Objects.Spells
                     slow = new Spell_ChaoticOne_ChaoticRain_Buff(this);
                     // This also copies the Haste master entry; only the 0.7/1.3 swaps below set it
                     // apart from case 0.
-                    slow.buff_data = MasterSpellObject.master_buff_list[(int)Enums.MasterBuffEnum.Spell_ChaoticOne_ChaoticRain_Buff_Haste].DeepCopy();
+                    slow.buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.ChaoticOneChaoticRainBuff].DeepCopy();
                     int random3 = Globals.RandomInt(7);
                     switch (random3)
                     {

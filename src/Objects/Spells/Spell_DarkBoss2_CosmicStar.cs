@@ -13,7 +13,7 @@ namespace Runers.Objects.Spells
     class Spell_DarkBoss2_CosmicStar : Spell
     {
         public Spell_DarkBoss2_CosmicStar(Updatable owner, bool setup, int unique_id_override)
-            : base((int)Enums.SpellID.Spell_DarkBoss2_CosmicStar, owner, setup, unique_id_override)
+            : base(455, owner, setup, unique_id_override)
         {
         }
 

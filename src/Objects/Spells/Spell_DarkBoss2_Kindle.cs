@@ -12,7 +12,7 @@ namespace Runers.Objects.Spells
     class Spell_DarkBoss2_Kindle : Spell
     {
         public Spell_DarkBoss2_Kindle(Updatable owner, bool setup, int unique_id_override)
-            : base((int)Enums.SpellID.Spell_DarkBoss2_Kindle, owner, setup, unique_id_override)
+            : base(453, owner, setup, unique_id_override)
         {
         }
 

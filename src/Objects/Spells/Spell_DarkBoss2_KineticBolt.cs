@@ -12,7 +12,7 @@ namespace Runers.Objects.Spells
     class Spell_DarkBoss2_KineticBolt : Spell
     {
         public Spell_DarkBoss2_KineticBolt(Updatable owner, bool setup, int unique_id_override)
-            : base((int)Enums.SpellID.Spell_DarkBoss2_KineticBolt, owner, setup, unique_id_override)
+            : base(454, owner, setup, unique_id_override)
         {
         }
 

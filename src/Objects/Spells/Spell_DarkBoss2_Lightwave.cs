@@ -12,7 +12,7 @@ namespace Runers.Objects.Spells
     class Spell_DarkBoss2_Lightwave : Spell
     {
         public Spell_DarkBoss2_Lightwave(Updatable owner, bool setup, int unique_id_override)
-            : base((int)Enums.SpellID.Spell_DarkBoss2_Lightwave, owner, setup, unique_id_override)
+            : base(451, owner, setup, unique_id_override)
         {
         }
 

@@ -12,7 +12,7 @@ namespace Runers.Objects.Spells
     class Spell_DarkBoss2_Sandstorm : Spell
     {
         public Spell_DarkBoss2_Sandstorm(Updatable owner, bool setup, int unique_id_override)
-            : base((int)Enums.SpellID.Spell_DarkBoss2_Sandstorm, owner, setup, unique_id_override)
+            : base(452, owner, setup, unique_id_override)
         {
         }
 

@@ -25,7 +25,7 @@ namespace Runers.Objects.Spells
             SpellCastData cast_data
             )
             : base(
-            (int)Enums.RunerBuffList.B_Spell_DarkFront_BuffPlacer,
+            (int)Utilities.Enums.MasterBuffPlacerList.DarkFrontBuffPlacer,
             spell_source,
             spell_source.screen_source,
             unique_id_override,

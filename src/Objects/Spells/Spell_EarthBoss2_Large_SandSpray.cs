@@ -8,7 +8,7 @@ namespace Runers.Objects.Spells
     class Spell_EarthBoss2_Large_SandSpray : Spell
     {
         public Spell_EarthBoss2_Large_SandSpray(Updatable owner, bool setup, int unique_id_override)
-            : base(UniqueObjectIDs.Spell_EarthBoss2_Large_SandSpray, owner, setup, unique_id_override)
+            : base(484, owner, setup, unique_id_override)
         {
         }
 
@@ -26,7 +26,7 @@ namespace Runers.Objects.Spells
             if (!CheckReadyAndApplybuffs(true)) return 0f;
 
             // No cast data is passed; the stun comes from the sand spray buff.
-            Spell_EarthBoss2_Large_SandSpray_Bullet b = new Spell_EarthBoss2_Large_SandSpray_Bullet(this, owner.body.Rotation, ID_GENERATE, null);
+            Spell_EarthBoss2_Large_SandSpray_Bullet b = new Spell_EarthBoss2_Large_SandSpray_Bullet(this, owner.body.Rotation, -1, null);
             b.FinalizeSetup();
             bullets.Add(b);
 

@@ -15,7 +15,7 @@ namespace Runers.Objects.Spells
         int numberOfExplosions = 20;
 
         public Spell_EarthBoss2_Poisongedden(Updatable owner, bool setup, int unique_id_override)
-            : base(UniqueObjectIDs.Spell_Poisongedden, owner, setup, unique_id_override)
+            : base(471, owner, setup, unique_id_override)
         {
             // Overrides the bullet size for this caster.
             bullet_size = 0.5f;
@@ -53,7 +53,7 @@ namespace Runers.Objects.Spells
                     Vector2 pos = screen_source.current_room.RandomPointInRoom();
                     
 
-                    Spell_EarthBoss2_Poisongedden_Bullet b = new Spell_EarthBoss2_Poisongedden_Bullet(this, pos, ID_GENERATE, cast_data);
+                    Spell_EarthBoss2_Poisongedden_Bullet b = new Spell_EarthBoss2_Poisongedden_Bullet(this, pos, -1, cast_data);
                     b.FinalizeSetup();
                     bullets.Add(b);
                 }

@@ -9,7 +9,7 @@ namespace Runers.Objects.Spells
     class Spell_EarthBoss2_Stone_Devil : Spell
     {
         public Spell_EarthBoss2_Stone_Devil(Updatable owner, bool setup, int unique_id_override)
-            : base(UniqueObjectIDs.Spell_EarthBoss2_Stone_Devil, owner, setup, unique_id_override)
+            : base(411, owner, setup, unique_id_override)
         {
         }
 
@@ -32,7 +32,7 @@ namespace Runers.Objects.Spells
             if (!CheckReadyAndApplybuffs(true)) return 0f;
 
             // Aimed at the owner's body rotation; no cast data is passed.
-            Spell_EarthBoss2_Stone_Devil_Bullet bullet = new Spell_EarthBoss2_Stone_Devil_Bullet(this, owner.body.Rotation, ID_GENERATE, null);
+            Spell_EarthBoss2_Stone_Devil_Bullet bullet = new Spell_EarthBoss2_Stone_Devil_Bullet(this, owner.body.Rotation, -1, null);
             bullet.FinalizeSetup();
             bullets.Add(bullet);
 

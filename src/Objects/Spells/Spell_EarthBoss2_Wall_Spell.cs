@@ -13,7 +13,7 @@ namespace Runers.Objects.Spells
     class Spell_EarthBoss2_Wall_Spell : Spell
     {
         public Spell_EarthBoss2_Wall_Spell(Updatable owner, bool setup, int unique_id_override) 
-            : base(UniqueObjectIDs.Spell_EarthBoss2_Wall_Spell, owner, setup, unique_id_override)
+            : base(410, owner, setup, unique_id_override)
         {
         }
 
@@ -100,7 +100,7 @@ namespace Runers.Objects.Spells
 
                 for (int i = 0; i < points.Count; i++)
                 {
-                    Spell_EarthBoss2_Wall_Spell_Bullet bullet = new Spell_EarthBoss2_Wall_Spell_Bullet(this, points[i], direction, ID_GENERATE, cast_data);
+                    Spell_EarthBoss2_Wall_Spell_Bullet bullet = new Spell_EarthBoss2_Wall_Spell_Bullet(this, points[i], direction, -1, cast_data);
                     bullet.FinalizeSetup();
                     bullets.Add(bullet);
                 }
@@ -182,7 +182,7 @@ namespace Runers.Objects.Spells
             if (owner == null || (owner as Hittable).current_hp <= 0 || owner.remove_me) return;
 
             EarthBoss2WallSpellCastData d = data as EarthBoss2WallSpellCastData;
-            Spell_EarthBoss2_Wall_Spell_Bullet b = new Spell_EarthBoss2_Wall_Spell_Bullet(this, d.origin, d.direction, ID_GENERATE, d.cast_data);
+            Spell_EarthBoss2_Wall_Spell_Bullet b = new Spell_EarthBoss2_Wall_Spell_Bullet(this, d.origin, d.direction, -1, d.cast_data);
             b.FinalizeSetup();
             bullets.Add(b);
         }

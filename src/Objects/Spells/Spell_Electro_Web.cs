@@ -15,7 +15,7 @@ namespace Runers.Objects.Spells
     {
 
         public Spell_Electro_Web(Updatable owner, bool setup, int unique_id_override)
-            : base(SpellsDB.enemy_metal_electro_web, owner, setup, unique_id_override) { }
+            : base(490, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

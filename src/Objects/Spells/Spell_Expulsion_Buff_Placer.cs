@@ -52,7 +52,7 @@ namespace Runers.Objects.Spells
             SpellCastData cast_data
             )
             : base(
-            (int)Enums.RunerBuffList.B_Spell_Expulsion_BuffPlacer,
+            (int)Utilities.Enums.MasterBuffPlacerList.ExpulsionBuffPlacer,
             spell_source,
             spell_source.screen_source,
             unique_id_override,

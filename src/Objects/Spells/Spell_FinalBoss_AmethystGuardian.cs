@@ -26,7 +26,7 @@ namespace Runers.Objects.Spells
         #region Construction
 
         public Spell_FinalBoss_AmethystGuardian(Updatable owner, bool setup, int unique_id_override) :
-            base((int)SpellList.FinalBoss_AmethystGuardian, owner, setup, unique_id_override) { }
+            base(470, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

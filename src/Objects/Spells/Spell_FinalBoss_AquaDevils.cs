@@ -27,7 +27,7 @@ namespace Runers.Objects.Spells
         #region Construction
 
         public Spell_FinalBoss_AquaDevils(Updatable owner, bool setup, int unique_id_override) :
-            base((int)SpellList.FinalBoss_AquaDevils, owner, setup, unique_id_override) { }
+            base(463, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

@@ -32,7 +32,7 @@ namespace Runers.Objects.Spells
         #region Construction
 
         public Spell_FinalBoss_Beacon(Updatable owner, bool setup, int unique_id_override) :
-            base((int)SpellList.FinalBoss_Beacons, owner, setup, unique_id_override) { }
+            base(467, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

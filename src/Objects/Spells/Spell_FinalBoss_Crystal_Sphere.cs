@@ -29,7 +29,7 @@ namespace Runers.Objects.Spells
         #region Construction
 
         public Spell_FinalBoss_Crystal_Sphere(Updatable owner, bool setup, int unique_id_override) :
-            base((int)SpellList.FinalBoss_Crystal_Sphere, owner, setup, unique_id_override) { }
+            base(462, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

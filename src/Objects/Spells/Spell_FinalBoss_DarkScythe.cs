@@ -27,7 +27,7 @@ namespace Runers.Objects.Spells
         #region Construction
 
         public Spell_FinalBoss_DarkScythe(Updatable owner, bool setup, int unique_id_override) :
-            base((int)SpellList.FinalBoss_DarkScythe, owner, setup, unique_id_override) { }
+            base(465, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

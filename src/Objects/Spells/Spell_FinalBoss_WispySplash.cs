@@ -28,7 +28,7 @@ namespace Runers.Objects.Spells
         #region Construction
 
         public Spell_FinalBoss_WispySplash(Updatable owner, bool setup, int unique_id_override) :
-            base((int)SpellList.FinalBoss_WispyWonder, owner, setup, unique_id_override)
+            base(472, owner, setup, unique_id_override)
         { }
 
         public override void Setup()

@@ -27,7 +27,7 @@ namespace Runers.Objects.Spells
         #region Construction
 
         public Spell_FinalBoss_Zorphans_Grasp(Updatable owner, bool setup, int unique_id_override) :
-            base((int)SpellList.FinalBoss_Zorphans_Bane, owner, setup, unique_id_override) { }
+            base(473, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

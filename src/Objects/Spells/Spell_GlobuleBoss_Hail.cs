@@ -12,7 +12,7 @@ namespace Runers.Objects.Spells
     class Spell_GlobuleBoss_Hail : Spell
     {
         public Spell_GlobuleBoss_Hail( Updatable owner, bool setup, int unique_id_override = -1 )
-            : base( (int)SpellLibrary.spells.Spell_GlobuleBoss_Hail, owner, setup, unique_id_override )
+            : base( (int)Utilities.Enums.MasterSpellList.GlobuleHail, owner, setup, unique_id_override )
         {
 
         }

@@ -30,7 +30,7 @@ namespace Runers.Objects.Spells
         SpellCastData cast_data;
 
         public Spell_GlobuleBoss_IceTrail(Updatable owner, bool setup, int unique_id_override)
-            : base((int)MasterSpellObject.MasterSpellList.Spell_GlobuleBoss_IceTrail, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.GlobuleIceTrail, owner, setup, unique_id_override)
         {
 
         }

@@ -19,7 +19,7 @@ namespace Runers.Objects.Spells
         float grow_speed = 1;
 
         public Spell_Growing_Demise_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)BulletID.IceOverRaider, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.GrowingDemiseBullet, unique_id_override, source, cast_data)
         {
             CreateStandardBody(Category.Cat3);
             SetBodyPosition();

@@ -24,7 +24,7 @@ namespace Runers.Objects.Spells
         private float current_force;
 
         public Spell_Gust(Updatable owner, bool setup, int unique_id_override)
-            : base((int)Enums.RunerSpellList.S_Gust_Gust, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.Gust, owner, setup, unique_id_override)
         {
 
         }

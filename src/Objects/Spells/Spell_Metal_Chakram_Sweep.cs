@@ -16,7 +16,7 @@ namespace Runers.Objects.Spells
     {
 
         public Spell_Metal_Chakram_Sweep(Updatable owner, bool setup, int unique_id_override)
-            : base(SpellsDB.enemy_metal_chakram_sweep, owner, setup, unique_id_override) { }
+            : base(492, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

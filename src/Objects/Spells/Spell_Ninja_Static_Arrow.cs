@@ -24,7 +24,7 @@ namespace Runers.Objects.Spells
     {
 
         public Spell_Ninja_Static_Arrow(Updatable owner, bool setup, int unique_id_override)
-            : base(SpellsDB.enemy_metal_ninja_static_arrow, owner, setup, unique_id_override) { }
+            : base(494, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {
@@ -137,7 +137,7 @@ namespace Runers.Objects.Spells
         TimeSpan last_position_check = TimeSpan.Zero;
 
         public Spell_Ninja_Static_Arrow_Bullet(Spell source, Vector2 origin, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base(BulletsDB.enemy_metal_ninja_static_arrow_bullet, unique_id_override, source, cast_data)
+            : base(398, unique_id_override, source, cast_data)
         {
 
             CreateStandardBody(Category.Cat11);

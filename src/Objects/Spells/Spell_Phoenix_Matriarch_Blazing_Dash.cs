@@ -48,7 +48,7 @@ namespace Runers.Objects.Spells
             {
                 // Lays at most one placer every 0.03 s, so the trail's density depends on the
                 // owner's speed, not on the frame rate.
-                if (fired && time.has_time_expired(0.03f, last_lay_time))
+                if (fired && uber_Misc.has_time_expired(0.03f, last_lay_time, time))
                 {
                     last_lay_time = time.gameTime;
 
@@ -61,7 +61,7 @@ namespace Runers.Objects.Spells
 
                 // The trail lasts as long as the dash buff (master buff 28), counted from
                 // fire_time.
-                if (fired && time.has_time_expired(MasterSpellObject.master_buff_list[28].buff_duration, fire_time))
+                if (fired && uber_Misc.has_time_expired(MasterSpellObject.master_buff_list[28].buff_duration, fire_time, time))
                 {
                     fired = false;
                 }

@@ -13,7 +13,7 @@ namespace Runers.Objects.Spells
     {
         float scale_factor;
         public Spell_Phoenix_Matriarch_Dinixias_Stars_Buff_Placer(Spell spell_source, Vector2 position, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)Utilities.Enums.BuffID.Matriarch_Dinixias_Stars, spell_source, spell_source.screen_source, unique_id_override, cast_data)
+            : base((int)Utilities.Enums.MasterBuffPlacerList.PhoenixMatriarchDinixiasStarsBuffPlacer, spell_source, spell_source.screen_source, unique_id_override, cast_data)
         {
             applies_on_contact.Add(new Spell_Phoenix_Matriarch_Dinixias_Stars_Buff(this));
             scale_factor = 1;

@@ -11,7 +11,7 @@ namespace Runers.Objects.Spells
     class Spell_Phoenix_Matriarch_Magma_Pit_Buff_Placer : BuffPlacer
     {
         public Spell_Phoenix_Matriarch_Magma_Pit_Buff_Placer(Spell spell_source, Vector2 position, int unique_id_override, SpellCastData cast_data)
-            : base((int)Utilities.Enums.BuffID.Matriarch_Magma_Pit, spell_source, spell_source.screen_source, unique_id_override, cast_data)
+            : base((int)Utilities.Enums.MasterBuffPlacerList.PhoenixMatriarchMagmaPitBuffPlacer, spell_source, spell_source.screen_source, unique_id_override, cast_data)
         {
             applies_on_contact.Add(new Spell_Phoenix_Matriarch_Magma_Pit_Buff(this));
             body.Position = position;

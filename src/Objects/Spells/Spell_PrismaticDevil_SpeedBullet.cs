@@ -21,7 +21,7 @@ namespace Runers.Objects.Spells
         private bool clockwise = true;
 
         public Spell_PrismaticDevil_SpeedBullet(Spell source, int unique_id_override, SpellCastData cast_data)
-            : base((int)SpellAIDex.Spell_PrismaticDevil_SpeedBullet, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.PrismaticDevilBullet, unique_id_override, source, cast_data)
         {
             CreateStandardBody(Category.Cat3);
             body.Position = source.owner.body.Position;

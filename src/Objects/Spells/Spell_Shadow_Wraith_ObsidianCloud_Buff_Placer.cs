@@ -48,7 +48,7 @@ namespace Runers.Objects.Spells
         {
             if (remove_me == false && body != null)
             {
-                if (time.has_time_expired(4, spawn_time))
+                if (uber_Misc.has_time_expired(4, spawn_time, time))
                 {
                     current_size -= shrink_rate;
 
