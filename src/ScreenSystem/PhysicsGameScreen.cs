@@ -445,7 +445,7 @@ namespace Runers.ScreenSystem
 
             if (death_time == TimeSpan.Zero)
                 death_time = time.gameTime;
-            if (!uber_Misc.has_time_expired(3f, death_time, time))
+            if (uber_Misc.has_time_expired(3f, death_time, time))
             {
                 game_over = true;
 
@@ -564,7 +564,7 @@ namespace Runers.ScreenSystem
         /// </summary>
         private void ShowDoorHints()
         {
-            if (current_room.locked || !uber_Misc.has_time_expired(0.15f, last_hint_time, time) == false && last_hint_time != TimeSpan.Zero)
+            if (current_room.locked || (last_hint_time != TimeSpan.Zero && !uber_Misc.has_time_expired(0.15f, last_hint_time, time)))
                 return;
             last_hint_time = time.gameTime;
 
@@ -584,8 +584,8 @@ namespace Runers.ScreenSystem
                 if (particle < 0 || particle >= pem.Count)
                     continue;
 
-                // The emitters point out of the room, through the door.
-                float angle = side == 1 ? MathHelper.Pi * 1.5f : side == 2 ? 0f : side == 3 ? MathHelper.PiOver2 : MathHelper.Pi;
+                // The emitters lie along the doorway.
+                float angle = side == 1 || side == 3 ? 0f : MathHelper.PiOver2;
                 for (int i = 0; i < GetPEMEmitter(particle).Count; i++)
                 {
                     if (GetPEMEmitter(particle)[i] is LineEmitter)

@@ -9,5 +9,5 @@ using Runers.Objects.Spells;
 
 namespace Runers.Utilities
 {
-    public delegate void BehaviorCallback();
+    public delegate void BehaviorCallback(Behavior b);
 }

@@ -140,7 +140,7 @@ namespace Runers.Utilities
             if (inserted_behavior != -1)
             {
                 if (behaviors[inserted_behavior].departing_callback != null)
-                    behaviors[inserted_behavior].departing_callback.Invoke();
+                    behaviors[inserted_behavior].departing_callback.Invoke(behaviors[inserted_behavior]);
                 // TimeSpan is immutable, so Add returns a new value and these two calls leave
                 // behavior_begin_time and last_direction_check unchanged; the resumed behavior's
                 // timers are not shifted by the time spent in the inserted one.
@@ -151,7 +151,7 @@ namespace Runers.Utilities
             }
 
             if (behaviors[current_behavior].departing_callback != null)
-                behaviors[current_behavior].departing_callback.Invoke();
+                behaviors[current_behavior].departing_callback.Invoke(behaviors[current_behavior]);
 
             if (specific != -1)
                 current_behavior = specific;
@@ -161,7 +161,7 @@ namespace Runers.Utilities
                 GetNewRandomBehavior();
 
             if (behaviors[current_behavior].arriving_callback != null)
-                behaviors[current_behavior].arriving_callback.Invoke();
+                behaviors[current_behavior].arriving_callback.Invoke(behaviors[current_behavior]);
 
             behaviors[current_behavior].behavior_begin_time = time.gameTime;
             behaviors[current_behavior].expire_me = false;
@@ -693,7 +693,7 @@ namespace Runers.Utilities
                 if (Vector2.Distance(b.host.body.Position, b.move_to_point) < b.move_to_point_distance_to_trigger)
                 {
                     if (b.move_to_point_reached_callback != null)
-                        b.move_to_point_reached_callback();
+                        b.move_to_point_reached_callback(b);
 
                     // Reaching the point without a next behavior only fires the callback, and it
                     // fires again every step while the host stays within range.
@@ -1174,7 +1174,7 @@ namespace Runers.Utilities
                 && b.time_elapsed_callback_time.has_time_happened(b.behavior_begin_time, time)
                 && b.time_elapsed_callback != null)
             {
-                b.time_elapsed_callback.Invoke();
+                b.time_elapsed_callback.Invoke(b);
             }
 
             // A one-shot behavior switches after exactly one step, after any spell it fired in
