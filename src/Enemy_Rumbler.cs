@@ -112,8 +112,8 @@ namespace Runers
                 bm.behaviors[behavior_Burrow].target_check_cooldown = .5f;
                 bm.behaviors[behavior_Burrow].arriving_callback = Burrow;
                 // While burrowing, hitting Cat1 or Cat7 calls Collided, which picks a new offset.
-                bm.behaviors[behavior_Burrow].collision_categories.Add(Category.Cat1);
-                bm.behaviors[behavior_Burrow].collision_categories.Add(Category.Cat7);
+                bm.behaviors[behavior_Burrow].collision_end_categories.Add(Category.Cat1);
+                bm.behaviors[behavior_Burrow].collision_end_categories.Add(Category.Cat7);
                 bm.behaviors[behavior_Burrow].collision_callback = Collided;
                 bm.behaviors[behavior_Burrow].move_to_point_override_function = CustomDirection;
                 bm.behaviors[behavior_Burrow].next_behavior = behavior_Chase;

@@ -4,6 +4,7 @@ using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.ScreenSystem;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Framework
 {

@@ -41,7 +41,7 @@ namespace FarseerPhysics.SamplesFramework
             Activated += GameActivated;
             Deactivated += GameDeactivated;
             //load all the content
-            Content.RootDirectory = "Content";
+            Content = new Runers.Framework.IgnoreCaseContentManager(Services, "Content");
 
             #region MY_SECTION
 

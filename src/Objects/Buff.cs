@@ -70,6 +70,7 @@ namespace Runers.Objects
         public float damage_input = 1;
         public float bullet_size = 1;
         public float bullet_speed = 1;
+        public float knockback = 1;
         public float bullet_density = 1;
         public float accuracy = 1;
         public float global_cooldown = 1;

@@ -61,7 +61,7 @@ namespace Runers.Objects
             {
                 float rads = UberLibrary.uber_Misc.GetRadiansBetweenPoints(shootPos, UberLibrary.uber_Misc.RandomPointInCircle(RoomController.MyPlayer().body.Position, 5f));
 
-                Spells.Challenge_Surprisiest_Assault_Pusher_Bullet bullet = new Spells.Challenge_Surprisiest_Assault_Pusher_Bullet(this, rads, shootPos, -1);
+                Spells.Challenge_Surprisiest_Assault_Pusher_Bullet bullet = new Spells.Challenge_Surprisiest_Assault_Pusher_Bullet(this, rads, shootPos, -1, null);
                 bullet.FinalizeSetup();
                 bullets.Add(bullet);
             }

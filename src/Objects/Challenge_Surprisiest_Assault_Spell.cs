@@ -67,7 +67,7 @@ namespace Runers.Objects
                 // Aims within a 5 unit circle around the player, so shots can miss.
                 float rads = UberLibrary.uber_Misc.GetRadiansBetweenPoints(shootPos, UberLibrary.uber_Misc.RandomPointInCircle(RoomController.MyPlayer().body.Position, 5f));
 
-                Challenge_Surprisiest_Assault_Bullet bullet = new Challenge_Surprisiest_Assault_Bullet(this, rads, shootPos, -1);
+                Challenge_Surprisiest_Assault_Bullet bullet = new Challenge_Surprisiest_Assault_Bullet(this, rads, shootPos, -1, null);
                 bullet.FinalizeSetup();
                 bullets.Add(bullet);
             }
@@ -87,7 +87,7 @@ namespace Runers.Objects
             {
                 float rads = UberLibrary.uber_Misc.GetRadiansBetweenPoints(shootPos, UberLibrary.uber_Misc.RandomPointInCircle(RoomController.MyPlayer().body.Position, 5f));
 
-                Challenge_Surprisiest_Assault_Bullet bullet = new Challenge_Surprisiest_Assault_Bullet(this, rads, shootPos, -1);
+                Challenge_Surprisiest_Assault_Bullet bullet = new Challenge_Surprisiest_Assault_Bullet(this, rads, shootPos, -1, null);
                 // Speed is written to current, base and bullet data before FinalizeSetup so it
                 // takes effect.
                 bullet.current_bullet_speed = 50;
@@ -112,7 +112,7 @@ namespace Runers.Objects
                 // Same aiming as the normal shot, at speed 75 instead of 50.
                 float rads = UberLibrary.uber_Misc.GetRadiansBetweenPoints(shootPos, UberLibrary.uber_Misc.RandomPointInCircle(RoomController.MyPlayer().body.Position, 5f));
 
-                Challenge_Surprisiest_Assault_Bullet bullet = new Challenge_Surprisiest_Assault_Bullet(this, rads, shootPos, -1);
+                Challenge_Surprisiest_Assault_Bullet bullet = new Challenge_Surprisiest_Assault_Bullet(this, rads, shootPos, -1, null);
                 bullet.current_bullet_speed = 75;
                 bullet.base_bullet_speed = 75;
                 bullet.bullet_data.base_bullet_speed = 75;

@@ -28,10 +28,10 @@ namespace Runers.Objects
         public int texture_idle = -1;
         public int death_particle = -1;
 
-        protected int s_die1 = -1, s_die2 = -1, s_die3 = -1, s_die4 = -1, s_die5 = -1;
-        protected float s_die_volume = 0.1f;
-        protected int s_hit1 = -1, s_hit2 = -1, s_hit3 = -1;
-        protected float s_hit_volume = 0.1f;
+        public int s_die1 = -1, s_die2 = -1, s_die3 = -1, s_die4 = -1, s_die5 = -1;
+        public float s_die_volume = 0.1f;
+        public int s_hit1 = -1, s_hit2 = -1, s_hit3 = -1;
+        public float s_hit_volume = 0.1f;
         protected OnHitSoundFunction on_hit_sound_function = null;
 
         /// <summary>

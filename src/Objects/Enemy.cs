@@ -844,6 +844,19 @@ namespace Runers.Objects
             s64,
         }
         public ShadowSize shadow_size = ShadowSize.s16;
+
+        /// <summary>
+        /// Rows of the usual four-direction sprite sheet.
+        /// </summary>
+        public enum AnimationDirections
+        {
+            Down,
+            Left,
+            Right,
+            Up,
+        }
+        public bool frozen = false;
+        public bool is_miniboss = false;
         public Vector2 shadow_offset_pixels = Vector2.Zero;
 
         /// <summary>
@@ -1135,24 +1148,7 @@ namespace Runers.Objects
             {
                 this.RemoveBuff(0);
             }
-            for (int i = 0; i < bm.spells.Count; i++)
-            {
-                if (bm.spells[i] != null)
-                {
-                    // Spells are given up by their owner and added to the screen so bullets
-                    // already in flight keep updating after the enemy is gone.
-                    bm.spells[i].spell.owner = null;
-                    screen_source.objects.Add(bm.spells[i].spell);
-                }
-            }
-            for (int i = 0; i < on_death_spells.Count; i++)
-            {
-                if (on_death_spells[i] != null)
-                {
-                    on_death_spells[i].owner = null;
-                    screen_source.objects.Add(on_death_spells[i]);
-                }
-            }
+            DumpSpells();
             if (light != null)
             {
                 ((FarseerPhysics.SamplesFramework.FarseerPhysicsGame)screen_source.ScreenManager.Game).krypton.Lights.Remove(light);
@@ -1378,6 +1374,30 @@ namespace Runers.Objects
             }
             // Vector2.One is returned when there is no screen or room.
             return Vector2.One;
+        }
+
+        /// <summary>
+        /// Gives the enemy's spells up and hands them to the screen, so bullets already in flight
+        /// keep updating after the enemy is gone.
+        /// </summary>
+        protected void DumpSpells()
+        {
+            for (int i = 0; i < bm.spells.Count; i++)
+            {
+                if (bm.spells[i] != null)
+                {
+                    bm.spells[i].spell.owner = null;
+                    screen_source.objects.Add(bm.spells[i].spell);
+                }
+            }
+            for (int i = 0; i < on_death_spells.Count; i++)
+            {
+                if (on_death_spells[i] != null)
+                {
+                    on_death_spells[i].owner = null;
+                    screen_source.objects.Add(on_death_spells[i]);
+                }
+            }
         }
 
         public void ReadyGo()

@@ -102,7 +102,7 @@ namespace Runers.Objects
 
             // This uses index 0 directly, which assumes the slime animation is the first one
             // registered in utm.
-            utm.animations[0].animation_loop_behavior = Runers.UberLibrary.uber_Texture.LoopBahvior.Restart;
+            utm.animations[0].animation_loop_behavior = UberLibrary.uber_Texture.LoopBahvior.Restart;
 
             utm.SetStandardAnimation(0);
 

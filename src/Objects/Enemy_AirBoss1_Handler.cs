@@ -11,6 +11,7 @@ using Runers.Objects;
 using Runers.Utilities;
 using Runers.Objects.Spells;
 using LanritroMisc = UberLibrary.uber_Misc;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects
 {
@@ -110,7 +111,7 @@ namespace Runers.Objects
         private void MakeCloud(RunersTime time, object data)
         {
             // The data must be a Vector2, because the script passes the spawn position here.
-            Spell_AirBoss1_Clouds_BuffPlacer clood = new Spell_AirBoss1_Clouds_BuffPlacer(spell_clouds, (Vector2)data, -1);
+            Spell_AirBoss1_Clouds_BuffPlacer clood = new Spell_AirBoss1_Clouds_BuffPlacer(spell_clouds, (Vector2)data, -1, null);
             screen_source.objects.Add(clood);
         }
 
@@ -176,12 +177,12 @@ namespace Runers.Objects
                 // clouds.
                 next_pushmon = .45f;
                 max_tornados = 4;
-                Spell_AirBoss1_Clouds_BuffPlacer new_cloud = new Spell_AirBoss1_Clouds_BuffPlacer(spell_clouds, screen_source.current_room.RandomSpotOnWall(-1, 2f), -1);
+                Spell_AirBoss1_Clouds_BuffPlacer new_cloud = new Spell_AirBoss1_Clouds_BuffPlacer(spell_clouds, screen_source.current_room.RandomSpotOnWall(-1, 2f), -1, null);
                 new_cloud.FinalizeSetup();
                 screen_source.objects.Add(new_cloud);
                 AirBoss1CloudStruct cloudstr = new AirBoss1CloudStruct { cloud = new_cloud, target = screen_source.current_room.RandomPointInRoom() };
                 moving_clouds.Add(cloudstr);
-                new_cloud = new Spell_AirBoss1_Clouds_BuffPlacer(spell_clouds, screen_source.current_room.RandomSpotOnWall(-1, 2f), -1);
+                new_cloud = new Spell_AirBoss1_Clouds_BuffPlacer(spell_clouds, screen_source.current_room.RandomSpotOnWall(-1, 2f), -1, null);
                 new_cloud.FinalizeSetup();
                 screen_source.objects.Add(new_cloud);
                 cloudstr = new AirBoss1CloudStruct { cloud = new_cloud, target = screen_source.current_room.RandomPointInRoom() };
@@ -193,12 +194,12 @@ namespace Runers.Objects
                 // and a cap of 5.
                 next_pushmon = .35f;
                 max_tornados = 5;
-                Spell_AirBoss1_Clouds_BuffPlacer new_cloud = new Spell_AirBoss1_Clouds_BuffPlacer(spell_clouds, screen_source.current_room.RandomSpotOnWall(-1, 2f), -1);
+                Spell_AirBoss1_Clouds_BuffPlacer new_cloud = new Spell_AirBoss1_Clouds_BuffPlacer(spell_clouds, screen_source.current_room.RandomSpotOnWall(-1, 2f), -1, null);
                 new_cloud.FinalizeSetup();
                 screen_source.objects.Add(new_cloud);
                 AirBoss1CloudStruct cloudstr = new AirBoss1CloudStruct { cloud = new_cloud, target = screen_source.current_room.RandomPointInRoom() };
                 moving_clouds.Add(cloudstr);
-                new_cloud = new Spell_AirBoss1_Clouds_BuffPlacer(spell_clouds, screen_source.current_room.RandomSpotOnWall(-1, 2f), -1);
+                new_cloud = new Spell_AirBoss1_Clouds_BuffPlacer(spell_clouds, screen_source.current_room.RandomSpotOnWall(-1, 2f), -1, null);
                 new_cloud.FinalizeSetup();
                 screen_source.objects.Add(new_cloud);
                 cloudstr = new AirBoss1CloudStruct { cloud = new_cloud, target = screen_source.current_room.RandomPointInRoom() };

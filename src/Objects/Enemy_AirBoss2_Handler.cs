@@ -9,6 +9,7 @@ using Runers.ScreenSystem;
 using Runers.Objects;
 using Runers.Utilities;
 using Runers.Objects.Spells;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects
 {

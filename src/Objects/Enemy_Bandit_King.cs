@@ -182,9 +182,9 @@ namespace Runers.Objects
             // Indexes come back in call order, so spell_2 is registered before spell_1. The
             // fields, not the numbers, decide which spell is used.
             spell_0_Arrow = bm.AddSpell(new Spell_Arrow(this, false), 1f, 0f, -1f);
-            spell_2_Entropic_Teleport = bm.AddSpell(new Spell_EntropicTeleport(this, false), 1f, 5f);
-            spell_1_Teleport = bm.AddSpell(new Spell_Teleport(this, false), 1f, 5f, -1f, 5f);
-            spell_3_Wind_Aura = bm.AddSpell(new Spell_WindAura(this, false), 1f, 5f);
+            spell_2_Entropic_Teleport = bm.AddSpell(new Spell_EntropicTeleport(this, false, -1), 1f, 5f);
+            spell_1_Teleport = bm.AddSpell(new Spell_Teleport(this, false, -1), 1f, 5f, -1f, 5f);
+            spell_3_Wind_Aura = bm.AddSpell(new Spell_WindAura(this, false, -1), 1f, 5f);
 
             // With this set, each behaviour fires only the spells listed for it. Entropic teleport
             // is in no list and is only cast through CastEntropic.

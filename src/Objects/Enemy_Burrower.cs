@@ -70,7 +70,7 @@ namespace Runers.Objects
             utm.SetSpeed(texture_down, 0.2f);
             // Index 0 is texture_down, the first animation registered here; the calls after it
             // rely on that order.
-            utm.animations[0].animation_loop_behavior = LoopBahvior.Restart;
+            utm.animations[0].animation_loop_behavior = uber_Texture.LoopBahvior.Restart;
 
             // Burrow and unburrow play the same row 1 frames in opposite order.
             texture_burrow = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/burrower/burrower", 32, 32, 4, 4,
@@ -135,7 +135,7 @@ namespace Runers.Objects
             
         }
 
-        private void Unburrow()
+        private void Unburrow(Utilities.Behavior b = null)
         {
             // Movement stops while the transition animation plays; can_move is set back to true
             // only in the texture callback.
@@ -163,7 +163,7 @@ namespace Runers.Objects
             this.targetable = true;
             bm.GetCurrentBehavior().can_move = true;
         }
-        private void Burrow()
+        private void Burrow(Utilities.Behavior b = null)
         {
             this.body.ResetDynamics();
             this.utm.InsertAnimation(texture_burrow, this.BurrowTextureCallback, 3);

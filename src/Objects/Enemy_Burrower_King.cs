@@ -157,8 +157,8 @@ namespace Runers.Objects
             bm.behaviors[behavior_Burrow].move_to_point_reached_next_behavior = behavior_Chase;
 
             // These categories are what trigger the Collided callback while underground.
-            bm.behaviors[behavior_Burrow].collision_categories.Add(Category.Cat1);
-            bm.behaviors[behavior_Burrow].collision_categories.Add(Category.Cat7);
+            bm.behaviors[behavior_Burrow].collision_end_categories.Add(Category.Cat1);
+            bm.behaviors[behavior_Burrow].collision_end_categories.Add(Category.Cat7);
 
             bm.behaviors[behavior_Burrow].collision_callback = Collided;
             bm.behaviors[behavior_Burrow].arriving_callback = Burrow;

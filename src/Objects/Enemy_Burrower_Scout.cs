@@ -158,7 +158,7 @@ namespace Runers.Objects
         {
         }
 
-        private void Unburrow()
+        private void Unburrow(Utilities.Behavior b = null)
         {
             // Clearing velocity stops the fast burrowed movement carrying over into the surfaced
             // state.
@@ -196,7 +196,7 @@ namespace Runers.Objects
             targetable = true;
         }
 
-        private void Burrow()
+        private void Burrow(Utilities.Behavior b = null)
         {
             //Stop Body
             body.ResetDynamics();

@@ -156,7 +156,7 @@ namespace Runers.Objects
 
             spell_cast_texture_function = new SpellCastTextureFunction(SpellCastTextureFunction4DTimed);
 
-            update_direction_texture_function = new Hittable.UpdateDirectionTextureFunction(UpdateDirectionTextureFunction4D);
+            update_direction_texture_function = new UpdateDirectionTextureFunction(UpdateDirectionTextureFunction4D);
 
 
             // Our sound on death:

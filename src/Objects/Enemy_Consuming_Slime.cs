@@ -6,6 +6,7 @@ using FarseerPhysics.Dynamics.Contacts;
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
 using Runers.Framework;
+using FarseerPhysics.SamplesFramework;
 #endregion
 
 namespace Runers.Objects

@@ -4,6 +4,7 @@ using Runers.Utilities;
 using Microsoft.Xna.Framework;
 using static Runers.Utilities.Enums;
 using Runers.Objects.Spells;
+using UberLibrary;
 
 namespace Runers.Objects
 {
@@ -129,17 +130,17 @@ namespace Runers.Objects
                 // Lights go out one every 0.2 seconds, in list order.
                 light_jam.AddFunction(sf, i * 0.2f);
             }
-            light_jam.AddFunction(sf2, light_jam.GetLatestTime() + 0.2f);
+            light_jam.AddFunction(sf2, light_jam.EndTime + 0.2f);
 
             // GetLatestTime chains each step after the previous one. Torches appear one second
             // apart at the four diagonal offsets of 6.5 from the centre, and the fight starts one
             // second after the last torch.
-            light_jam.AddFunction(new ScriptFunction(SpawnTorch), light_jam.GetLatestTime() + 1, new Vector2(6.5f, 6.5f));
-            light_jam.AddFunction(new ScriptFunction(SpawnTorch), light_jam.GetLatestTime() + 1, new Vector2(-6.5f, 6.5f));
-            light_jam.AddFunction(new ScriptFunction(SpawnTorch), light_jam.GetLatestTime() + 1, new Vector2(6.5f, -6.5f));
-            light_jam.AddFunction(new ScriptFunction(SpawnTorch), light_jam.GetLatestTime() + 1, new Vector2(-6.5f, -6.5f));
+            light_jam.AddFunction(new ScriptFunction(SpawnTorch), light_jam.EndTime + 1, new Vector2(6.5f, 6.5f));
+            light_jam.AddFunction(new ScriptFunction(SpawnTorch), light_jam.EndTime + 1, new Vector2(-6.5f, 6.5f));
+            light_jam.AddFunction(new ScriptFunction(SpawnTorch), light_jam.EndTime + 1, new Vector2(6.5f, -6.5f));
+            light_jam.AddFunction(new ScriptFunction(SpawnTorch), light_jam.EndTime + 1, new Vector2(-6.5f, -6.5f));
 
-            light_jam.AddFunction(new ScriptFunction(FightStart), light_jam.GetLatestTime() + 1, null);
+            light_jam.AddFunction(new ScriptFunction(FightStart), light_jam.EndTime + 1, null);
             screen_source.objects.Add(light_jam);
         }
 

@@ -176,9 +176,9 @@ namespace Runers.Objects
             behavior_Chase = bm.AddBehavior();
             behavior_Find = bm.AddBehavior();
 
-            spell_0_Spell_Pike_Dance = bm.AddSpell(new Spells.Spell_PikeDance(this), 1f, 1.5f);
-            spell_1_Spell_Chakram_Sweep = bm.AddSpell(new Spells.Spell_ChakramSweep(this), 1f, 1.5f);
-            spell_2_Spell_Knife = bm.AddSpell(new Spells.Spell_Knife(this), 1f, 1.5f);
+            spell_0_Spell_Pike_Dance = bm.AddSpell(new Spells.Spell_PikeDance(this, false, -1), 1f, 1.5f);
+            spell_1_Spell_Chakram_Sweep = bm.AddSpell(new Spells.Spell_ChakramSweep(this, false, -1), 1f, 1.5f);
+            spell_2_Spell_Knife = bm.AddSpell(new Spells.Spell_Knife(this, false, -1), 1f, 1.5f);
 
             bm.behaviors[behavior_Guard].title = "Guard";
             bm.behaviors[behavior_Guard].maximum_distance = 8f;

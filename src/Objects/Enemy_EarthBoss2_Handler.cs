@@ -8,6 +8,7 @@ using Runers.Framework;
 using Runers.ScreenSystem;
 using Runers.Objects;
 using Runers.Utilities;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects
 {

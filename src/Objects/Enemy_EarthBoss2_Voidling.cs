@@ -236,8 +236,8 @@ namespace Runers.Objects
             // The charge ends on hitting Cat1 or Cat7 bodies; ChargeDepart then runs the wall
             // spell and the camera shake.
             bm.behaviors[behavior_4_Phase2_WallCharge].ends_at_collision = true;
-            bm.behaviors[behavior_4_Phase2_WallCharge].collision_categories.Add(Category.Cat1);
-            bm.behaviors[behavior_4_Phase2_WallCharge].collision_categories.Add(Category.Cat7);
+            bm.behaviors[behavior_4_Phase2_WallCharge].collision_end_categories.Add(Category.Cat1);
+            bm.behaviors[behavior_4_Phase2_WallCharge].collision_end_categories.Add(Category.Cat7);
             bm.behaviors[behavior_4_Phase2_WallCharge].next_behavior = behavior_1_Phase2;
 
             bm.behaviors[behavior_2_Phase3].title = "Phase 3";
@@ -255,8 +255,8 @@ namespace Runers.Objects
             bm.behaviors[behavior_6_Phase3_WallCharge].arriving_callback = new BehaviorCallback(ChargeArrive);
             bm.behaviors[behavior_6_Phase3_WallCharge].departing_callback = new BehaviorCallback(ChargeDepart);
             bm.behaviors[behavior_6_Phase3_WallCharge].ends_at_collision = true;
-            bm.behaviors[behavior_6_Phase3_WallCharge].collision_categories.Add(Category.Cat1);
-            bm.behaviors[behavior_6_Phase3_WallCharge].collision_categories.Add(Category.Cat7);
+            bm.behaviors[behavior_6_Phase3_WallCharge].collision_end_categories.Add(Category.Cat1);
+            bm.behaviors[behavior_6_Phase3_WallCharge].collision_end_categories.Add(Category.Cat7);
             bm.behaviors[behavior_6_Phase3_WallCharge].next_behavior = behavior_2_Phase3;
 
             ((Spell_Dummy)bm.spells[spell_0_Dummy_P1Charge].spell).SetCooldown(5);

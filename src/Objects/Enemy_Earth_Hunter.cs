@@ -179,12 +179,12 @@ namespace Runers.Objects
 
 
             //adding spells
-            spell_0_Sand_Spray = bm.AddSpell(new Spell_SandSpray(this), 1, 1.5f, -1, 5, 0, 1, null);
+            spell_0_Sand_Spray = bm.AddSpell(new Spell_SandSpray(this, false, -1), 1, 1.5f, -1, 5, 0, 1, null);
             // Earth Spike is added with the other spells but no behaviour lists it; Update fires
             // it directly as the burrow trail, so its index must remain valid.
-            spell_1_Dust_Drone = bm.AddSpell(new Spell_DustDrone(this), 1, 1.5f, 7, -1, 0, 1, null);
-            spell_2_Bouncing_Boulder = bm.AddSpell(new Spell_BouncingBoulder(this), 1, 1.5f, 7, -1, 0, 1, null);
-            spell_3_Earth_Spike = bm.AddSpell(new Spell_EarthSpike(this), 1, 0, 7, -1, 0, 1, null);
+            spell_1_Dust_Drone = bm.AddSpell(new Spell_DustDrone(this, false, -1), 1, 1.5f, 7, -1, 0, 1, null);
+            spell_2_Bouncing_Boulder = bm.AddSpell(new Spell_BouncingBoulder(this, false, -1), 1, 1.5f, 7, -1, 0, 1, null);
+            spell_3_Earth_Spike = bm.AddSpell(new Spell_EarthSpike(this, false, -1), 1, 0, 7, -1, 0, 1, null);
 
 
             //Behavior Details
@@ -216,8 +216,8 @@ namespace Runers.Objects
             bm.behaviors[behavior_Burrow].arriving_callback = Burrow;
             // Collisions with these categories call Collided, which picks a new offset so the
             // burrower does not stay stuck against the same obstacle.
-            bm.behaviors[behavior_Burrow].collision_categories.Add(Category.Cat1);
-            bm.behaviors[behavior_Burrow].collision_categories.Add(Category.Cat7);
+            bm.behaviors[behavior_Burrow].collision_end_categories.Add(Category.Cat1);
+            bm.behaviors[behavior_Burrow].collision_end_categories.Add(Category.Cat7);
             bm.behaviors[behavior_Burrow].collision_callback = Collided;
             bm.behaviors[behavior_Burrow].move_to_point_override_function = CustomDirection;
             bm.behaviors[behavior_Burrow].ends_at_time = 10.0f;
@@ -353,7 +353,7 @@ namespace Runers.Objects
                     // Spikes are added straight to the Earth Spike spell's bullet list at the body
                     // position, so they go through that spell's update and collision like cast
                     // bullets.
-                    Spell_EarthSpike_Bullet b = new Spell_EarthSpike_Bullet(bm.spells[spell_3_Earth_Spike].spell, body.Position);
+                    Spell_EarthSpike_Bullet b = new Spell_EarthSpike_Bullet(bm.spells[spell_3_Earth_Spike].spell, body.Position, -1, null);
                     b.FinalizeSetup();
                     bm.spells[spell_3_Earth_Spike].spell.bullets.Add(b);
                 }

@@ -115,9 +115,9 @@ namespace Runers.Objects
             behavior_Wander = bm.AddBehavior();
             // Keeps the index of Spell_Current so its cooldown modifier can be set after the
             // spells are added.
-            spell_current = bm.AddSpell(new Spell_Current(this), 1, 1, -1, -1, 0, 1);
-            bm.AddSpell(new Spell_Expulsion(this), 1, 1, -1, -1, 0, 1);
-            bm.AddSpell(new Spell_EntropicTeleport(this), 1, 1, -1, -1, 0, 1);
+            spell_current = bm.AddSpell(new Spell_Current(this, false, -1), 1, 1, -1, -1, 0, 1);
+            bm.AddSpell(new Spell_Expulsion(this, false, -1), 1, 1, -1, -1, 0, 1);
+            bm.AddSpell(new Spell_EntropicTeleport(this, false, -1), 1, 1, -1, -1, 0, 1);
 
             bm.behaviors[behavior_Wander].title = "Wander";
             bm.behaviors[behavior_Wander].strafes = true;

@@ -101,7 +101,7 @@ namespace Runers.Objects
 
             // The index returned here is what the later cooldown tweak uses, so this must run
             // before the spell settings below.
-            spell_0_Remnants = bm.AddSpell(new Spell_Remnants(this), 1, 0, -1, -1, 0, 1);
+            spell_0_Remnants = bm.AddSpell(new Spell_Remnants(this, false, -1), 1, 0, -1, -1, 0, 1);
 
             bm.behaviors[behavior_Wander].title = "Wander";
             bm.behaviors[behavior_Wander].new_target_closest_hostile = true;

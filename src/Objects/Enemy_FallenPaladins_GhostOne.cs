@@ -214,10 +214,10 @@ namespace Runers.Objects
         /// Runs as Pickup's arriving callback, raising the speed from 20 to 70 for the run to the
         /// pillar.
         /// </summary>
-        private void StartPickup() {
+        private void StartPickup(Utilities.Behavior b = null) {
             base_move_speed = 70;
         }
-        private void CallbackReachedPoint()
+        private void CallbackReachedPoint(Utilities.Behavior b = null)
         {
             // Guards against a second reached-point callback after Die, so the handler hears about
             // this ghost only once.

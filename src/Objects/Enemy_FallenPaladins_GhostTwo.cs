@@ -146,12 +146,12 @@ namespace Runers.Objects
 
         }
 
-        void StartPickup()
+        void StartPickup(Utilities.Behavior b = null)
         {
             base_move_speed = 70f;
         }
 
-        void CallbackReachedPoint()
+        void CallbackReachedPoint(Utilities.Behavior b = null)
         {
             // The remove_me check keeps the pillar from being reported twice if the point is
             // reached again before removal.

@@ -174,8 +174,8 @@ namespace Runers.Objects
             bm.behaviors[behavior_Pickup].find_direction_every_step = true;
             // The speed goes up to 50 only while picking up, and departing puts back the 23 set in
             // the constructor; change both if the base speed changes.
-            bm.behaviors[behavior_Pickup].arriving_callback = new BehaviorCallback(() => { base_move_speed = 50f; });
-            bm.behaviors[behavior_Pickup].departing_callback = new BehaviorCallback(() => { base_move_speed = 23f; });
+            bm.behaviors[behavior_Pickup].arriving_callback = new BehaviorCallback(b => { base_move_speed = 50f; });
+            bm.behaviors[behavior_Pickup].departing_callback = new BehaviorCallback(b => { base_move_speed = 23f; });
 
             //chase
             bm.behaviors[behavior_Chase].title = "Chase";

@@ -11,6 +11,7 @@ using static Runers.Utilities.Enums;
 using Runers.Objects.Buffs;
 using Runers.Objects.Spells;
 using UberLibrary;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects
 {

@@ -1006,8 +1006,8 @@ namespace Runers.Objects
             // to 0.85, so the whole maze is visible while it is drawn. StartMazeExplode turns
             // tracking back on, and EndMazeDraw restores the zoom.
             screen_source.camera_tracking = false;
-            screen_source.Camera.SetPosition(Runers.Framework.ConvertUnits.ToDisplayUnits(screen_source.current_room.RoomCenter));
-            screen_source.Camera.SetAnchor(Runers.Framework.ConvertUnits.ToDisplayUnits(screen_source.current_room.RoomCenter));
+            screen_source.Camera.SetPosition(FarseerPhysics.SamplesFramework.ConvertUnits.ToDisplayUnits(screen_source.current_room.RoomCenter));
+            screen_source.Camera.SetAnchor(FarseerPhysics.SamplesFramework.ConvertUnits.ToDisplayUnits(screen_source.current_room.RoomCenter));
             screen_source.Camera.SetZoom(.85f, 1);
         }
 
@@ -1223,13 +1223,13 @@ namespace Runers.Objects
                 // is added.
                 vr.LoadContent();
                 screen_source.objects.Add(vr);
-                screen_source.TriggerPEMParticle(this.bm.spells[this.spell_1_Volcano].spell.particle_explosion, Runers.Framework.ConvertUnits.ToDisplayUnits(position));
+                screen_source.TriggerPEMParticle(this.bm.spells[this.spell_1_Volcano].spell.particle_explosion, FarseerPhysics.SamplesFramework.ConvertUnits.ToDisplayUnits(position));
             };
             // The 1.5 second delay matches the length of the warning emitter, so the rock appears
             // as the warning ends.
             Runers.Utilities.Script.CallIn(screen_source, 1.5f, sf, null);
 
-            Runers.Utilities.TimedEmitter.Emit(screen_source, this.bm.spells[this.spell_1_Volcano].spell.particle_trail2, 1.5f, Runers.Framework.ConvertUnits.ToDisplayUnits(position));
+            Runers.Utilities.TimedEmitter.Emit(screen_source, this.bm.spells[this.spell_1_Volcano].spell.particle_trail2, 1.5f, FarseerPhysics.SamplesFramework.ConvertUnits.ToDisplayUnits(position));
         }
 
         public override void HandleOutsideRoom(bool force_check)

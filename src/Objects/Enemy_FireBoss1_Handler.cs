@@ -6,6 +6,7 @@ using static Runers.Utilities.Enums;
 using Runers.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FarseerPhysics.Dynamics;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects
 {

@@ -154,7 +154,7 @@ namespace Runers.Objects
             // must be registered before this.
             spell_cast_texture_function = new SpellCastTextureFunction(SpellCastTextureFunction4DTimed);
 
-            update_direction_texture_function = new Hittable.UpdateDirectionTextureFunction(UpdateDirectionTextureFunction4D);
+            update_direction_texture_function = new UpdateDirectionTextureFunction(UpdateDirectionTextureFunction4D);
 
             // Our sound on death function.
             die_sound_function = new DieSoundFunction(DieSoundFunction3);

@@ -138,7 +138,7 @@ namespace Runers.Objects
             bm.behaviors[behavior_charge].move_to_point_reached_callback = CollisionCallback;
             bm.behaviors[behavior_charge].collision_callback = CollisionCallback;
             // Only contacts with these two categories count as collisions for the charge.
-            bm.behaviors[behavior_charge].collision_categories = new List<Category>() { Category.Cat1, Category.Cat9 };
+            bm.behaviors[behavior_charge].collision_end_categories = new List<Category>() { Category.Cat1, Category.Cat9 };
         }
 
         /// <summary>

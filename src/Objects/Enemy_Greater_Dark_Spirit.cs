@@ -65,19 +65,19 @@ namespace Runers.Objects
 
             texture_left =utm.RegisterAnimation(screen_source.ScreenManager, "enemies/elemental/dark_elemental", 16,32, 5,4, new Point[] { new Point(0, 1), new Point(1, 1) ,new Point(2, 1)});
             utm.SetSpeed(texture_left, 0.07f);
-           utm.animations[texture_left].animation_loop_behavior = LoopBahvior.Reverse;
+           utm.animations[texture_left].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
 
              texture_up = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/elemental/dark_elemental", 16, 32, 5, 4, new Point[] { new Point(0, 3), new Point(1, 3), new Point(2, 3) });
              utm.SetSpeed(texture_up, 0.07f);
-             utm.animations[texture_up].animation_loop_behavior = LoopBahvior.Reverse;
+             utm.animations[texture_up].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
 
              texture_down = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/elemental/dark_elemental", 16, 32, 5, 4, new Point[] { new Point(0, 0), new Point(1, 0), new Point(2, 0) });
              utm.SetSpeed(texture_down, 0.07f);
-             utm.animations[texture_down].animation_loop_behavior = LoopBahvior.Reverse;
+             utm.animations[texture_down].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
             
              texture_right = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/elemental/dark_elemental", 16, 32, 5, 4, new Point[] { new Point(0, 2), new Point(1, 2), new Point(2, 2) });
              utm.SetSpeed(texture_right, 0.07f);
-             utm.animations[texture_right].animation_loop_behavior = LoopBahvior.Reverse;
+             utm.animations[texture_right].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
 
 
             utm.SetStandardAnimation(texture_down);
@@ -119,13 +119,13 @@ namespace Runers.Objects
 
             // All spells are registered before the behaviors reference them, because
             // can_shoot_spells and the end conditions store the indices that AddSpell returns.
-            spell_0_Spell_Spirit_Sorcerer = bm.AddSpell(new Spell_SpiritSorcerer(this, false),1,1,-1,-1,0,1);
-            spell_1_Spell_Vispers_Offering = bm.AddSpell(new Spell_VispersDarkOffering(this, false),1,1,-1,-1,0,1);
-            spell_2_Spell_Dark_Parasite = bm.AddSpell(new Spell_Dark_Parasite(this, false),1,1,-1,-1,0,1);
-            spell_3_Spell_Black_Wind = bm.AddSpell(new Spell_BlackWind(this, false),1,1,-1,-1,0,1);
+            spell_0_Spell_Spirit_Sorcerer = bm.AddSpell(new Spell_SpiritSorcerer(this, false, -1),1,1,-1,-1,0,1);
+            spell_1_Spell_Vispers_Offering = bm.AddSpell(new Spell_VispersDarkOffering(this, false, -1),1,1,-1,-1,0,1);
+            spell_2_Spell_Dark_Parasite = bm.AddSpell(new Spell_Dark_Parasite(this, false, -1),1,1,-1,-1,0,1);
+            spell_3_Spell_Black_Wind = bm.AddSpell(new Spell_BlackWind(this, false, -1),1,1,-1,-1,0,1);
             // The summon spell is never added to any behavior's can_shoot_spells. It fires only
             // through ShootSpellOverride in RemoveHealth.
-            spell_4_Spell_SummonLauncher = bm.AddSpell(new Spell_Summon_Dark_Launcher(this, false),1,0,-1,-1,0,1);
+            spell_4_Spell_SummonLauncher = bm.AddSpell(new Spell_Summon_Dark_Launcher(this, false, -1),1,0,-1,-1,0,1);
 
             // With this flag set, each behavior may cast only the spells listed in its own
             // can_shoot_spells.

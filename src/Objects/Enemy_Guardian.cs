@@ -542,7 +542,7 @@ namespace Runers.Objects {
         /// Set as the arriving callback of every traverse behaviour. It gives each maze run a fresh
         /// random 15–30 s before detonation begins.
         /// </summary>
-        private void SetRandomMazeDetonateTime() {
+        private void SetRandomMazeDetonateTime(Utilities.Behavior b = null) {
             // Applies to whichever behaviour is current when this runs, which is the traverse
             // behaviour that just arrived.
             bm.behaviors[bm.current_behavior].time_elapsed_callback_time = Globals.RandomFloatBetween(15f, 30f);
@@ -576,11 +576,11 @@ namespace Runers.Objects {
             screen_source.current_room.enemies.Add(summoned_minion);
         }
 
-        private void GoingToMazeStart() {
+        private void GoingToMazeStart(Utilities.Behavior b = null) {
             immune_to_forces = true;
         }
 
-        private void GotToMazeStart() {
+        private void GotToMazeStart(Utilities.Behavior b = null) {
             immune_to_forces = false;
         }
 
@@ -599,7 +599,7 @@ namespace Runers.Objects {
         /// way the boss keeps walking until the walls break. With the timer at 20 s, the behaviour
         /// ends at 27 s.
         /// </summary>
-        private void StartMazeDetonation() {
+        private void StartMazeDetonation(Utilities.Behavior b = null) {
             bm.behaviors[bm.current_behavior].ends_at_time = bm.behaviors[bm.current_behavior].time_elapsed_callback_time + 7f ;
             // The spell is forced through ShootSpellOverride, so it fires even though spell 5 is
             // not in this behaviour's can_shoot_spells list.
@@ -619,7 +619,7 @@ namespace Runers.Objects {
         /// lists and the matching travels_on_path_points must stay in step, or the walked route
         /// will cut through walls.
         /// </summary>
-        private void CBMaze1CreatorStarter() {
+        private void CBMaze1CreatorStarter(Utilities.Behavior b = null) {
             utm.InsertAnimation(anim_maze_spawning, CBMazeCreator);
             screen_source.TriggerCameraShake(4f, 1f);
 
@@ -729,7 +729,7 @@ namespace Runers.Objects {
             MakeRockWalls(pts);
         }
 
-        private void CBMaze2CreatorStarter() {
+        private void CBMaze2CreatorStarter(Utilities.Behavior b = null) {
             utm.InsertAnimation(anim_maze_spawning, CBMazeCreator);
             screen_source.TriggerCameraShake(4f, 1f);
 
@@ -824,7 +824,7 @@ namespace Runers.Objects {
             MakeRockWalls(pts);
         }
 
-        private void CBMaze3CreatorStarter() {
+        private void CBMaze3CreatorStarter(Utilities.Behavior b = null) {
             utm.InsertAnimation(anim_maze_spawning, CBMazeCreator);
             screen_source.TriggerCameraShake(4f, 1f);
             List<Point> pts = new List<Point>();
@@ -933,7 +933,7 @@ namespace Runers.Objects {
             MakeRockWalls(pts);
         }
 
-        private void CBMaze4CreatorStarter() {
+        private void CBMaze4CreatorStarter(Utilities.Behavior b = null) {
             utm.InsertAnimation(anim_maze_spawning, CBMazeCreator);
             screen_source.TriggerCameraShake(4f, 1f);
             List<Point> pts = new List<Point>();

@@ -74,7 +74,7 @@ namespace Runers.Objects
             ScriptFunction function1 = new ScriptFunction(delegate(RunersTime timee, object dataa)
                 {
                     ////Gameplay Stuff
-                    guardian = new Enemy_Guardian(screen_source);
+                    guardian = new Enemy_Guardian(screen_source, -1);
                     guardian.LoadContent();
                     guardian.body.Position = ConvertUnits.ToSimUnits(screen_source.current_room.camera_center_position);
                     // Kept static so the intro cannot move it; ActivatePhase switches it to
@@ -90,16 +90,16 @@ namespace Runers.Objects
 
 
                     ////Spells
-                    solar_spell = new Spell_Guardian_Large_SolarCharge(guardian, true);
+                    solar_spell = new Spell_Guardian_Large_SolarCharge(guardian, true, -1);
                     screen_source.objects.Add(solar_spell);
 
-                    stoneline_spell = new Spell_Guardian_StoneLine(guardian, true);
+                    stoneline_spell = new Spell_Guardian_StoneLine(guardian, true, -1);
                     screen_source.objects.Add(stoneline_spell);
 
-                    minimeteor_spell = new Spell_Guardian_MiniMeteor(guardian, true);
+                    minimeteor_spell = new Spell_Guardian_MiniMeteor(guardian, true, -1);
                     screen_source.objects.Add(minimeteor_spell);
 
-                    minimeteor_overcharged_spell = new Spell_Guardian_Overcharged_MiniMeteor(guardian, true);
+                    minimeteor_overcharged_spell = new Spell_Guardian_Overcharged_MiniMeteor(guardian, true, -1);
                     screen_source.objects.Add(minimeteor_overcharged_spell);
                 });
 

@@ -143,7 +143,7 @@ namespace Runers.Objects
 
             behavior_Photosynthesis = bm.AddBehavior();
             // Photosynthesis has can_move false, so the minion stays in place while casting.
-            spell_0_Spell_Guardian_Mini_SolarCharge = bm.AddSpell(new Spell_Guardian_Mini_SolarCharge(this, false), 1, 0, -1, -1, 0, 1, null);
+            spell_0_Spell_Guardian_Mini_SolarCharge = bm.AddSpell(new Spell_Guardian_Mini_SolarCharge(this, false, -1), 1, 0, -1, -1, 0, 1, null);
             
             bm.behaviors[behavior_Photosynthesis].title = "Photosynthesis";
             bm.behaviors[behavior_Photosynthesis].can_move = false;

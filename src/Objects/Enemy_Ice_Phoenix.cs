@@ -103,8 +103,8 @@ namespace Runers.Objects
             behavior_bite = bm.AddBehavior();
 
             //adding spells
-            bm.AddSpell(new Spell_FlashChill(this), 1, 0, -1, 3, 0, 1, null);
-            bm.AddSpell(new Spell_Phoenix_IceStorm(this), 1, 0, -1, -1, 0, 1, null);
+            bm.AddSpell(new Spell_FlashChill(this, false, -1), 1, 0, -1, 3, 0, 1, null);
+            bm.AddSpell(new Spell_Phoenix_IceStorm(this, false, -1), 1, 0, -1, -1, 0, 1, null);
             
             //Behavior Details
             bm.behaviors[behavior_bite].title = "Chase";

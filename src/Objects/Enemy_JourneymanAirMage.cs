@@ -91,7 +91,7 @@ namespace Runers.Objects
 
             // Reverse looping plays the three walk frames forward and then back, avoiding a jump
             // from the last frame to the first.
-            utm.animations[texture_left].animation_loop_behavior = Runers.UberLibrary.uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_left].animation_loop_behavior = UberLibrary.uber_Texture.LoopBahvior.Reverse;
 
             // The movement multiplier ties the walk speed to how fast the body moves.
             utm.animations[texture_left].use_movement_multiplier = true;
@@ -111,7 +111,7 @@ namespace Runers.Objects
 
             utm.SetSpeed(texture_up, 0.55f);
 
-            utm.animations[texture_up].animation_loop_behavior = Runers.UberLibrary.uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_up].animation_loop_behavior = UberLibrary.uber_Texture.LoopBahvior.Reverse;
 
             utm.animations[texture_up].use_movement_multiplier = true;
 
@@ -130,7 +130,7 @@ namespace Runers.Objects
 
             utm.SetSpeed(texture_down, 0.55f);
 
-            utm.animations[texture_down].animation_loop_behavior = Runers.UberLibrary.uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_down].animation_loop_behavior = UberLibrary.uber_Texture.LoopBahvior.Reverse;
 
             utm.animations[texture_down].use_movement_multiplier = true;
 
@@ -149,7 +149,7 @@ namespace Runers.Objects
 
             utm.SetSpeed(texture_right, 0.55f);
 
-            utm.animations[texture_right].animation_loop_behavior = Runers.UberLibrary.uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_right].animation_loop_behavior = UberLibrary.uber_Texture.LoopBahvior.Reverse;
 
             utm.animations[texture_right].use_movement_multiplier = true;
 

@@ -209,14 +209,14 @@ namespace Runers.Objects
         /// <summary>
         /// Rerolls the clockwise leg's duration so consecutive circuits vary in length.
         /// </summary>
-        void RandomClockTime()
+        void RandomClockTime(Utilities.Behavior b = null)
         {
             int rand_timer = Globals.RandomIntBetween(7, 20);
 
             bm.behaviors[behavior_Hug_Clock].ends_at_time = rand_timer;
         }
 
-        void RandomCounterTime()
+        void RandomCounterTime(Utilities.Behavior b = null)
         {
             int rand_timer = Globals.RandomIntBetween(7, 20);
 

@@ -223,12 +223,12 @@ namespace Runers.Objects
             ((Spell_Dummy)bm.spells[spell_7_Spell_Dummy].spell).SetCooldown(7.0f);
         }
 
-        void ThrowBall2()
+        void ThrowBall2(Utilities.Behavior b = null)
         {
 
         }
 
-        void StartPhase3()
+        void StartPhase3(Utilities.Behavior b = null)
         {
         }
 

@@ -186,7 +186,7 @@ namespace Runers.Objects
         /// </summary>
         void BehaviorOnHurt(float amount, RemoveHealthType type)
         {
-            if (type == RemoveHealthType.Projectile || type == RemoveHealthType.Touch)
+            if (type == RemoveHealthType.Bullet || type == RemoveHealthType.Touch)
             {
                 bm.spells[spell_2_Spell_CloakOfShadows].spell.Shoot();
             }

@@ -83,7 +83,7 @@ namespace Runers.Objects
             utm.SetSpeed(texture_left, 0.55f);
 
             // Reverse looping ping-pongs the three walk frames.
-            utm.animations[texture_left].animation_loop_behavior = Runers.UberLibrary.uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_left].animation_loop_behavior = UberLibrary.uber_Texture.LoopBahvior.Reverse;
 
             utm.animations[texture_left].use_movement_multiplier = true;
 
@@ -102,7 +102,7 @@ namespace Runers.Objects
 
             utm.SetSpeed(texture_up, 0.55f);
 
-            utm.animations[texture_up].animation_loop_behavior = Runers.UberLibrary.uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_up].animation_loop_behavior = UberLibrary.uber_Texture.LoopBahvior.Reverse;
 
             utm.animations[texture_up].use_movement_multiplier = true;
 
@@ -121,7 +121,7 @@ namespace Runers.Objects
 
             utm.SetSpeed(texture_down, 0.55f);
 
-            utm.animations[texture_down].animation_loop_behavior = Runers.UberLibrary.uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_down].animation_loop_behavior = UberLibrary.uber_Texture.LoopBahvior.Reverse;
 
             utm.animations[texture_down].use_movement_multiplier = true;
 
@@ -140,7 +140,7 @@ namespace Runers.Objects
 
             utm.SetSpeed(texture_right, 0.55f);
 
-            utm.animations[texture_right].animation_loop_behavior = Runers.UberLibrary.uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_right].animation_loop_behavior = UberLibrary.uber_Texture.LoopBahvior.Reverse;
 
             utm.animations[texture_right].use_movement_multiplier = true;
 

@@ -22,6 +22,7 @@ using EntityType = Runers.Utilities.Enums.EntityType;
 using Vector2 = Microsoft.Xna.Framework.Vector2;
 using uber_Misc = UberLibrary.uber_Misc;
 using uber_Texture = UberLibrary.uber_Texture;
+using FarseerPhysics.SamplesFramework;
 
 #endregion
 

@@ -89,8 +89,8 @@ namespace Runers.Objects
 
             // Added as the idle behaviour's spells; both use the same weight argument, and only
             // the reactive pillar gets a nonzero third value.
-            bm.AddSpell(new Spells.Spell_ReactivePillar(this, false), 1, 1.3f);
-            bm.AddSpell(new Spells.Spell_Arcane_Watchers(this, false), 1, 0);
+            bm.AddSpell(new Spells.Spell_ReactivePillar(this, false, -1), 1, 1.3f);
+            bm.AddSpell(new Spells.Spell_Arcane_Watchers(this, false, -1), 1, 0);
 
             bm.behaviors[behavior_Idle].title = "Wander";
             bm.behaviors[behavior_Idle].can_move = false;

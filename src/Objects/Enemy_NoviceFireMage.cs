@@ -149,7 +149,7 @@ namespace Runers.Objects
 
             // Kindle is the mage's only spell. The behaviors below govern only where it stands
             // while casting.
-            bm.AddSpell(new Spell_Kindle(this, false), 1, 1.5f, -1, -1, 0, 1.0f);
+            bm.AddSpell(new Spell_Kindle(this, false, -1), 1, 1.5f, -1, -1, 0, 1.0f);
 
             behavior_Follow = bm.AddBehavior();
             behavior_Wander = bm.AddBehavior();

@@ -197,7 +197,7 @@ namespace Runers.Objects
         /// Runs when FirebrandSpree begins. It shows a radius-6 warning circle, then plays the
         /// flap, whose end callback fires the attacks.
         /// </summary>
-        private void BeginWingflap()
+        private void BeginWingflap(Utilities.Behavior b = null)
         {
             Utilities.LightningDrawer.DrawIndicatorCircle(screen_source, body.Position, 6f);
 

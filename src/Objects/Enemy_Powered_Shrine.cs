@@ -13,6 +13,7 @@ using Krypton;
 using Microsoft.Xna.Framework.Graphics.PackedVector;
 using Krypton.Lights;
 using static Runers.Utilities.Enums;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects
 {

@@ -97,7 +97,7 @@ namespace Runers.Objects
             particle_buffplacer = screen_source.RegisterPEMParticle("particles/enemies/darkboss3/wraith_buffplacer", ParticleDepth.UnderObjects);
             particle_alternate_die = screen_source.RegisterPEMParticle("particles/enemies/darkboss3/wraith_alternate_die");
 
-            bullet_hell_spell = (Spell_Shadow_Wraith_Corruption)Spell.CreateOwnerlessSpell((int)Spell.SpellUniqueID.Spell_Shadow_Wraith_Corruption, UpdatableType.Enemy, screen_source);
+            bullet_hell_spell = (Spell_Shadow_Wraith_Corruption)Spell.CreateOwnerlessSpell((int)Utilities.Enums.MasterSpellList.ShadowWraithCorruption, UpdatableType.Enemy, screen_source);
         }
 
         public override void InitialSpawn(Room room)

@@ -1,3 +1,4 @@
+using FarseerPhysics.SamplesFramework;
 namespace Runers.Objects
 {
     using Krypton.Lights;

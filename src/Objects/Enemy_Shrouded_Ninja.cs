@@ -172,12 +172,12 @@ namespace Runers.Objects
             behavior_Wander = bm.AddBehavior();
             behavior_Charge = bm.AddBehavior();
 
-            spell_Throwing_Star = bm.AddSpell(new Spells.Spell_Throwing_Star(this), 7f);
+            spell_Throwing_Star = bm.AddSpell(new Spells.Spell_Throwing_Star(this, false, -1), 7f);
             // The behaviour manager uses the throwing star's own cooldown for this spell rather
             // than only the 7 passed above.
             bm.spells[spell_Throwing_Star].bm_cooldown_is_spells_cooldown = true;
-            spell_Dummy_Shroud = bm.AddSpell(new Spells.Spell_Dummy(this), 1f);
-            spell_Chakram_Sweep = bm.AddSpell(new Spells.Spell_ChakramSweep(this), 1f, 0f, -1f, 2f, 0f);
+            spell_Dummy_Shroud = bm.AddSpell(new Spells.Spell_Dummy(this, false, -1), 1f);
+            spell_Chakram_Sweep = bm.AddSpell(new Spells.Spell_ChakramSweep(this, false, -1), 1f, 0f, -1f, 2f, 0f);
 
             // Each behaviour only fires the spells listed in its own can_shoot_spells, which keeps
             // the sweep out of Wander and the star out of Charge.

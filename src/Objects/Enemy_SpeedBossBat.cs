@@ -225,7 +225,7 @@ namespace Runers.Objects
             bm.behaviors[behavior_P3_shoot].possible_random_behaviors.Add(behavior_P3_bite);
         }
 
-        private void SpawnSomeBats()
+        private void SpawnSomeBats(Utilities.Behavior b = null)
         {
             for (int i = 0; i < 7; i++)
             {
@@ -253,12 +253,12 @@ namespace Runers.Objects
             }
         }
 
-        private void PhaseThreeBiteStart()
+        private void PhaseThreeBiteStart(Utilities.Behavior b = null)
         {
             base_move_speed = 80f;
         }
 
-        private void PhaseThreeBiteEnd()
+        private void PhaseThreeBiteEnd(Utilities.Behavior b = null)
         {
             base_move_speed = 60f;
         }

@@ -9,6 +9,7 @@ using static Runers.Utilities.Enums;
 using ProjectMercury.Emitters;
 using Runers.Objects.Spells;
 using ProjectMercury;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects
 {

@@ -239,7 +239,7 @@ namespace Runers.Objects
             behavior_Hug = bm.AddBehavior();
             behavior_Chase = bm.AddBehavior();
             behavior_GiveUp = bm.AddBehavior();
-            bm.AddSpell(new Spell_Sprint(this), 1, 4, -1, -1, 0, 1);
+            bm.AddSpell(new Spell_Sprint(this, false, -1), 1, 4, -1, -1, 0, 1);
 
             bm.behaviors[behavior_Hug].title = "Hug";
             bm.behaviors[behavior_Hug].hugs_walls_mode = HugsWallsDirection.Random;
@@ -268,9 +268,9 @@ namespace Runers.Objects
             // GiveUp wanders in a random direction until it touches one of the three listed
             // collision categories, then returns to Hug.
             bm.behaviors[behavior_GiveUp].ends_at_collision = true;
-            bm.behaviors[behavior_GiveUp].collision_categories.Add(Category.Cat1);
-            bm.behaviors[behavior_GiveUp].collision_categories.Add(Category.Cat9);
-            bm.behaviors[behavior_GiveUp].collision_categories.Add(Category.Cat7);
+            bm.behaviors[behavior_GiveUp].collision_end_categories.Add(Category.Cat1);
+            bm.behaviors[behavior_GiveUp].collision_end_categories.Add(Category.Cat9);
+            bm.behaviors[behavior_GiveUp].collision_end_categories.Add(Category.Cat7);
             bm.behaviors[behavior_GiveUp].next_behavior = behavior_Hug;
         }
         public override void InitDropTable()

@@ -89,10 +89,10 @@ namespace Runers.Objects {
             utm.SetStandardAnimation(0);
 
             on_hit_sound_function = new Enemy.OnHitSoundFunction(OnHitSoundFunction3);
-            on_hit_texture_function = new Hittable.OnHitTextureFunction(OnHitTextureFunction4D);
-            update_direction_texture_function = new Hittable.UpdateDirectionTextureFunction(UpdateDirectionTextureFunction8D);
+            on_hit_texture_function = new OnHitTextureFunction(OnHitTextureFunction4D);
+            update_direction_texture_function = new UpdateDirectionTextureFunction(UpdateDirectionTextureFunction8D);
             die_sound_function = new Enemy.DieSoundFunction(DieSoundFunction3);
-            collision_attack_sound_function = new Hittable.CollisionAttackSoundFunction(CollisionAttackSoundFunction1);
+            collision_attack_sound_function = new CollisionAttackSoundFunction(CollisionAttackSoundFunction1);
             // Uses the standard collision attack, so unlike the swarmer it keeps charging after a
             // hit instead of breaking off.
             collision_attack_funtion = new CollisionAttackFunction(CollisionAttackFunctionStandard);
@@ -123,7 +123,7 @@ namespace Runers.Objects {
             bm.behaviors[behavior_charge].move_to_point_reached_callback = new BehaviorCallback(CollisionCallback);
             bm.behaviors[behavior_charge].collision_callback = new BehaviorCallback(CollisionCallback);
             // Only collisions with these two categories end a charge and pick a new wall target.
-            bm.behaviors[behavior_charge].collision_categories = new List<Category>() { Category.Cat1, Category.Cat9 };
+            bm.behaviors[behavior_charge].collision_end_categories = new List<Category>() { Category.Cat1, Category.Cat9 };
         }
 
         /// <summary>

@@ -144,7 +144,7 @@ namespace Runers.Objects
             bm.behaviors[behavior_Burrow].arriving_callback = Burrow;
             bm.behaviors[behavior_Burrow].departing_callback = Unburrow;
         }
-        private void Unburrow()
+        private void Unburrow(Utilities.Behavior b = null)
         {
             utm.enabled = true;
             hp_bar_enabled = true;
@@ -158,7 +158,7 @@ namespace Runers.Objects
             // can_shoot_spells list.
             bm.ShootSpellOverride(bm.GetCurrentBehavior(), spell_0_Spell_GlobuleBoss_Splash);
         }
-        private void Burrow()
+        private void Burrow(Utilities.Behavior b = null)
         {
             // While burrowed, the globule is hidden, deals no contact damage, cannot be targeted
             // and moves slower.

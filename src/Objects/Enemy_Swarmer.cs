@@ -101,10 +101,10 @@ namespace Runers.Objects {
             on_hit_sound_function = new Enemy.OnHitSoundFunction(OnHitSoundFunction3);
             // Gives the swarmer its scatter on being hit; the speedster sets no such function.
             on_hit_unique_function = new Enemy.OnHitUniqueFunction(OnHitUnique);
-            update_direction_texture_function = new Hittable.UpdateDirectionTextureFunction(UpdateDirectionTextureFunction8D);
+            update_direction_texture_function = new UpdateDirectionTextureFunction(UpdateDirectionTextureFunction8D);
             die_sound_function = new Enemy.DieSoundFunction(DieSoundFunction3);
             collision_attack_funtion = new CollisionAttackFunction(CollisionAttackFunctionStandardBat);
-            collision_attack_sound_function = new Hittable.CollisionAttackSoundFunction(CollisionAttackSoundFunction1);
+            collision_attack_sound_function = new CollisionAttackSoundFunction(CollisionAttackSoundFunction1);
 
             CreateStandardBody();
             body.OnCollision += new OnCollisionEventHandler(CollisionEventMelee);
@@ -153,7 +153,7 @@ namespace Runers.Objects {
             Hittable h = u as Hittable;
             if (h != null) {
                 if (collision_attack_sound_function != null) {
-                    collision_attack_sound_function((h as Destructible != null) ? 0.5f : 1f);
+                    collision_attack_sound_function();
                 }
                 h.OnHit(this);
                 bm.InsertBehavior(behavior_1_flee);

@@ -101,8 +101,8 @@ namespace Runers.Objects {
             utm.SetScaleAll(1.3f);
 
             on_hit_sound_function = new Enemy.OnHitSoundFunction(OnHitSoundFunction3);
-            on_hit_texture_function = new Hittable.OnHitTextureFunction(OnHitTextureFunction4D);
-            update_direction_texture_function = new Hittable.UpdateDirectionTextureFunction(UpdateDirectionTextureFunction4D);
+            on_hit_texture_function = new OnHitTextureFunction(OnHitTextureFunction4D);
+            update_direction_texture_function = new UpdateDirectionTextureFunction(UpdateDirectionTextureFunction4D);
             die_sound_function = new Enemy.DieSoundFunction(DieSoundFunction1);
             CreateStandardBody();
             // A larger warm light than the bats' 10; SetRange then makes the radius pulse between

@@ -142,7 +142,7 @@ namespace Runers.Objects
             bm.behaviors[behavior_Burrow].departing_callback = Unburrow;
         }
 
-        void Unburrow()
+        void Unburrow(Utilities.Behavior b = null)
         {
             utm.enabled = true;
             hp_bar_enabled = true;
@@ -163,7 +163,7 @@ namespace Runers.Objects
         /// Update treats category 12 as the burrowed flag, so Burrow and Unburrow must set and
         /// clear it as a pair.
         /// </summary>
-        void Burrow()
+        void Burrow(Utilities.Behavior b = null)
         {
             utm.enabled = false;
             hp_bar_enabled = false;

@@ -11,6 +11,7 @@ using Runers.Utilities;
 using static Runers.Utilities.Enums;
 using static Runers.Utilities.BossHandler;
 using Runers.Objects.Buffs;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects
 {

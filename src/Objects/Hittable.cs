@@ -97,7 +97,7 @@ namespace Runers.Objects
                         }
                         else place = body.Position + new Vector2(Globals.RandomFloat(10) - 5, Globals.RandomFloat(10) - 5);
                     }
-                    if (obj.updatable_type == UpdatableType.Entity || obj.updatable_type == UpdatableType.Enemy)
+                    if (obj.updatable_type == UpdatableType.Player || obj.updatable_type == UpdatableType.Enemy)
                     {
                         Entity ent = obj as Entity;
                         place = ent.body.Position;

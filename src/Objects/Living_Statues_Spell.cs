@@ -57,7 +57,7 @@ namespace Runers.Objects
             // Aims within a 2 unit circle around the player body, which must exist.
             float rads = UberLibrary.uber_Misc.GetRadiansBetweenPoints(shootPos, UberLibrary.uber_Misc.RandomPointInCircle(RoomController.MyPlayer().body.Position, 2f));
             
-            Living_Statues_Spell_Bullet bullet = new Living_Statues_Spell_Bullet(this, rads, shootPos, -1);
+            Living_Statues_Spell_Bullet bullet = new Living_Statues_Spell_Bullet(this, rads, shootPos, -1, null);
             bullet.FinalizeSetup();
             bullets.Add(bullet);
 

@@ -4,6 +4,7 @@ using Runers.ScreenSystem;
 using Runers.Framework;
 using Runers.Utilities;
 using UberLibrary;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects
 {

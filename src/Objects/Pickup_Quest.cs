@@ -105,7 +105,7 @@ namespace Runers.Objects
 
             if (uber_Misc.has_time_expired(duration, spawn_time, time))
             {
-                Spells.Spell_Quest_Bullet df = new Spells.Spell_Quest_Bullet(spell_source, -1);
+                Spells.Spell_Quest_Bullet df = new Spells.Spell_Quest_Bullet(spell_source, -1, null);
                 df.FinalizeSetup();
                 // Damage scales by power_level / 1.5, so an uncaught pickup (level 0) deals zero;
                 // level 3 doubles it.

@@ -1371,6 +1371,28 @@ namespace Runers.Objects
         public float xp = 0.0f;
         private int pending_levels = 0;
         public int luck = 0;
+        public bool activateNorlanorFlustersCheck = false;
+        public bool disable_controls = false;
+
+        /// <summary>
+        /// The player's luck, which lowers the odds a boss's secret roll needs.
+        /// </summary>
+        public int GetLuck()
+        {
+            return luck;
+        }
+
+        /// <summary>
+        /// Player spell slots: 0 is the class spell, then the two mouse spells and their swapped pair.
+        /// </summary>
+        public enum SpellIndex
+        {
+            Special,
+            LeftAttack,
+            RightAttack,
+            LeftAlt,
+            RightAlt,
+        }
         internal SpellSelection spellSelection;
         internal bool spellSelectionChanged;
         public float gcd = 0.0f;

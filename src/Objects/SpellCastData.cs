@@ -11,6 +11,16 @@ namespace Runers.Objects
     public class SpellCastData
     {
         /// <summary>
+        /// Kinds of change a cast can carry; drop tables pass them as combiner data.
+        /// </summary>
+        public enum CastModifierType
+        {
+            None,
+            Pierce,
+            Range
+        }
+
+        /// <summary>
         /// Created in the constructor, so it is never null for a new instance.
         /// </summary>
         public List<BulletState> bullet_states;

@@ -112,7 +112,7 @@ namespace Runers.Objects
 
 
         }
-        private void LayMine()
+        private void LayMine(Utilities.Behavior b = null)
         {
             bm.ShootSpellOverride(bm.GetCurrentBehavior(),spell_0_Spell_Ancient_Laboratory_Elemental_Mine);
         }

@@ -147,11 +147,11 @@ namespace Runers.Objects
 
             // The same spell is added five times with identical settings. Removing copies changes
             // how often it is picked or how many are ready at once.
-            bm.AddSpell(new Spell_Curse_Transfusion(this), 1f, 1.5f, -1, -1, 0, 1);
-            bm.AddSpell(new Spell_Curse_Transfusion(this), 1f, 1.5f, -1, -1, 0, 1);
-            bm.AddSpell(new Spell_Curse_Transfusion(this), 1f, 1.5f, -1, -1, 0, 1);
-            bm.AddSpell(new Spell_Curse_Transfusion(this), 1f, 1.5f, -1, -1, 0, 1);
-            bm.AddSpell(new Spell_Curse_Transfusion(this), 1f, 1.5f, -1, -1, 0, 1);
+            bm.AddSpell(new Spell_Curse_Transfusion(this, false, -1), 1f, 1.5f, -1, -1, 0, 1);
+            bm.AddSpell(new Spell_Curse_Transfusion(this, false, -1), 1f, 1.5f, -1, -1, 0, 1);
+            bm.AddSpell(new Spell_Curse_Transfusion(this, false, -1), 1f, 1.5f, -1, -1, 0, 1);
+            bm.AddSpell(new Spell_Curse_Transfusion(this, false, -1), 1f, 1.5f, -1, -1, 0, 1);
+            bm.AddSpell(new Spell_Curse_Transfusion(this, false, -1), 1f, 1.5f, -1, -1, 0, 1);
 
             bm.behaviors[0].look_at_target = true;
             bm.behaviors[0].new_target_closest_hostile = true;

@@ -91,10 +91,10 @@ namespace Runers.ScreenSystem
                     PlaySEMSoundEffect(Vector2.Zero, s_move, 0.2f);
                 _selectedEntry = hover;
             }
-            else if (_menuEntries.Count > 0 && (input.IsUpPress() || input.IsDownPress()))
+            else if (_menuEntries.Count > 0 && (input.IsUpPress() || input.IsUpArrowPress() || input.IsDownPress() || input.IsDownArrowPress()))
             {
                 PlaySEMSoundEffect(Vector2.Zero, s_move, 0.2f);
-                int step = input.IsUpPress() ? -1 : 1;
+                int step = (input.IsUpPress() || input.IsUpArrowPress()) ? -1 : 1;
                 do
                 {
                     _selectedEntry = (_selectedEntry + step + _menuEntries.Count) % _menuEntries.Count;

@@ -95,7 +95,6 @@ namespace Runers.ScreenSystem
         /// </summary>
         private Room previous_room;
         private bool room_pan_pending;
-        private int s_door = -1;
 
         private float shake_magnitude;
         private bool shake_fade;
@@ -176,7 +175,6 @@ namespace Runers.ScreenSystem
                 shifting_technique = draw_effect.Techniques["Shifting"];
 
             s_crit = RegisterSEMSoundEffect("sfx/player/crit");
-            s_door = RegisterSEMSoundEffect("sfx/menu/door");
             champion_particle = RegisterPEMParticle("particles/xml/champion_aura", ParticleDepth.UnderObjects);
             adjacent_room_boss_particle = RegisterPEMParticle("particles/non_spell_xml/adjacent_room_boss");
             adjacent_room_buff_particle = RegisterPEMParticle("particles/non_spell_xml/adjacent_room_buff");
@@ -186,7 +184,7 @@ namespace Runers.ScreenSystem
         /// <summary>
         /// Generates the rooms of a floor, lays them out in the world and fills them.
         /// </summary>
-        protected void BuildFloor(int level)
+        protected virtual void BuildFloor(int level)
         {
             rooms = FloorGenerator.GenerateFloor(level, this);
             current_room = rooms.Find(r => r.current_room);
@@ -271,25 +269,26 @@ namespace Runers.ScreenSystem
             if (World == null || game_over)
                 return;
 
-            if (ScreenManager.Tutorial_Overlay_Screen != null)
-                ScreenManager.Tutorial_Overlay_Screen.ThrottleControls(ref input);
-
-            if (input.IsNewKeyPress(Globals.key_pause))
-            {
-                if (Globals.paused == Enums.PauseState.Player)
-                    SetPauseMode(Enums.PauseState.Unpaused);
-                else if (Globals.paused == Enums.PauseState.Unpaused)
-                    SetPauseMode(Enums.PauseState.Player);
-            }
             if (input.IsNewKeyPress(Globals.key_map))
                 map_shown = !map_shown;
             map_held = input.KeyboardState.IsKeyDown(Globals.key_map);
 
+            // A challenge opens its own menu on these keys.
             Player player = RoomController.MyPlayer();
-            if (input.IsNewKeyPress(Globals.key_inventory) && player != null && !player.dead && !(this is ChallengeScreen))
+            if (!(this is ChallengeScreen))
             {
-                ScreenManager.AddScreen(new InventoryScreen(this));
-                return;
+                if (input.IsNewKeyPress(Globals.key_pause))
+                {
+                    if (Globals.paused == Enums.PauseState.Player)
+                        SetPauseMode(Enums.PauseState.Unpaused);
+                    else if (Globals.paused == Enums.PauseState.Unpaused)
+                        SetPauseMode(Enums.PauseState.Player);
+                }
+                if (input.IsNewKeyPress(Globals.key_inventory) && player != null && !player.dead)
+                {
+                    ScreenManager.AddScreen(new InventoryScreen(this));
+                    return;
+                }
             }
 
             if (player != null && !room_pan_pending)
@@ -664,7 +663,7 @@ namespace Runers.ScreenSystem
             return uber_Misc.CollisionCircle(this, origin, radius, types);
         }
 
-        public void AOEHit(Updatable source, Vector2 origin, float radius, uber_Misc.AOEFunction func, params UpdatableType[] types)
+        internal void AOEHit(Updatable source, Vector2 origin, float radius, uber_Misc.AOEFunction func, params UpdatableType[] types)
         {
             uber_Misc.AOEHit(this, source, origin, radius, func, types);
         }

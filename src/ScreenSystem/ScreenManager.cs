@@ -11,7 +11,8 @@ namespace Runers.ScreenSystem
 {
     /// <summary>
     /// Holds the stack of screens (the last one added is on top), updates and draws them, and
-    /// hands the input to the topmost active one. It also holds what every screen draws with: the
+    /// hands the input to the topmost active one (and through the tutorial overlay to the one
+    /// under it). It also holds what every screen draws with: the
     /// sprite batch, the fonts, the line batch, the shared effect and the cursor input.
     /// </summary>
     public class ScreenManager : DrawableGameComponent
@@ -110,7 +111,10 @@ namespace Runers.ScreenSystem
                         _input.ShowCursor = screen.HasCursor;
                         _input.EnableVirtualStick = screen.HasVirtualStick;
                         screen.HandleInput(_input, gameTime);
-                        otherScreenHasFocus = true;
+                        // The tutorial overlay reads only its own keys and leaves the input to the
+                        // screen under it, which filters it through ThrottleControls.
+                        if (screen != Tutorial_Overlay_Screen)
+                            otherScreenHasFocus = true;
                     }
                     if (!screen.IsPopup)
                         coveredByOtherScreen = true;

@@ -1,3 +1,5 @@
+using Microsoft.Xna.Framework;
+using FarseerPhysics.SamplesFramework;
 using Runers.Utilities;
 
 namespace Runers.ScreenSystem
@@ -25,6 +27,25 @@ namespace Runers.ScreenSystem
         }
 
         /// <summary>
+        /// The tutorial floor is a single empty room; the overlay brings in what each slide needs.
+        /// </summary>
+        protected override void BuildFloor(int level)
+        {
+            int[,] ids = new int[10, 10];
+            for (int x = 0; x < 10; x++)
+                for (int y = 0; y < 10; y++)
+                    ids[x, y] = -1;
+            ids[0, 0] = 0;
+            rooms = FloorGenerator.BuildFloor(this, ids, new int[10, 10]);
+            current_room = rooms[0];
+            foreach (Room r in rooms)
+            {
+                r.GenerateRoomLayout();
+                r.FinalizeSetup();
+            }
+        }
+
+        /// <summary>
         /// The overlay goes on once this screen is on the stack, so it sits above it.
         /// </summary>
         public override void EnterScreen()
@@ -34,6 +55,16 @@ namespace Runers.ScreenSystem
             overlay.tutorial_id = topic;
             ScreenManager.Tutorial_Overlay_Screen = overlay;
             ScreenManager.AddScreen(overlay);
+        }
+
+        /// <summary>
+        /// The overlay decides which of the player's keys reach the game on each slide.
+        /// </summary>
+        public override void HandleInput(InputHelper input, GameTime gameTime)
+        {
+            if (ScreenManager.Tutorial_Overlay_Screen != null)
+                ScreenManager.Tutorial_Overlay_Screen.ThrottleControls(ref input);
+            base.HandleInput(input, gameTime);
         }
 
         private TutorialGameOverlayScreen CreateOverlay()

@@ -19,6 +19,21 @@ namespace UberLibrary
 {
     static class uber_Misc
     {
+        public const float PiOver2 = MathHelper.PiOver2;
+
+        /// <summary>
+        /// The point at an angle (radians) on a circle round the origin, or round a centre.
+        /// </summary>
+        public static Vector2 PointOnCircle(float radius, float radians)
+        {
+            return new Vector2((float)Math.Cos(radians), (float)Math.Sin(radians)) * radius;
+        }
+
+        public static Vector2 PointOnCircle(Vector2 center, float radians, float radius)
+        {
+            return center + PointOnCircle(radius, radians);
+        }
+
         /// <summary>
         /// Called once for each object caught by AOEHit, receiving the source and the object that
         /// was hit.
@@ -1182,6 +1197,16 @@ namespace UberLibrary
         /// Adds the room map's top-left corner and a fixed 40-pixel X offset, then converts from
         /// display units to simulation units.
         /// </summary>
+        /// <summary>
+        /// The reverse of ConvertRoomScreenToWorld: a world point (simulation units) to the
+        /// room's screen coordinates.
+        /// </summary>
+        public static Vector2 ConvertWorldToRoomScreen(Room r, Vector2 point)
+        {
+            Vector2 display = ConvertUnits.ToDisplayUnits(point);
+            return new Vector2(display.X - r.room_map_topleft.X - 40, display.Y - r.room_map_topleft.Y);
+        }
+
         public static Vector2 ConvertRoomScreenToWorld(Room r, float x, float y)
         {
             Vector2 mouse_pt = new Vector2(x + r.room_map_topleft.X + 40, y + r.room_map_topleft.Y);

@@ -46,6 +46,18 @@ namespace UberLibrary
         /// Scales frame advance only for animations whose use_movement_multiplier flag is set.
         /// </summary>
         public float movement_multiplier = 1f;
+
+        /// <summary>
+        /// Opacity every animation is drawn with, 0 to 1. FadeOut lowers it by fade_step each
+        /// update.
+        /// </summary>
+        public float opacity = 1f;
+        private float fade_step = 0f;
+        /// <summary>
+        /// Updates left for a timed insert (InsertAnimationTimed); -1 when the insert lasts until
+        /// its animation ends.
+        /// </summary>
+        private int timed_updates_left = -1;
         //===========
         //Textures
         //===========
@@ -252,10 +264,42 @@ namespace UberLibrary
             this.callback = callback;
             inserted_animation = x;
             inserted_priority = priority;
+            timed_updates_left = -1;
             // Restart from the first frame and clear expired, so an animation inserted again
             // replays instead of ending at once.
             animations[x].current_frame = 0;
             animations[x].expired = false;
+        }
+
+        /// <summary>
+        /// Inserts an animation for a set time, counted from start in the game's 60 updates a
+        /// second, whether or not the animation ends first; then the callback runs.
+        /// </summary>
+        public void InsertAnimationTimed(int x, float seconds, TimeSpan start, Current_Callback_Funtion callback = null, int priority = 0)
+        {
+            InsertAnimation(x, callback, priority);
+            if (inserted_animation == x)
+                timed_updates_left = (int)Math.Round(seconds * 60f);
+        }
+
+        public void SetScaleAll(float scale)
+        {
+            foreach (uber_Texture animation in animations)
+                animation.scale = scale;
+        }
+
+        public void SetOpacity(float opacity)
+        {
+            this.opacity = opacity;
+            fade_step = 0f;
+        }
+
+        /// <summary>
+        /// Fades the drawing out to nothing over the given seconds (60 updates a second).
+        /// </summary>
+        public void FadeOut(float seconds)
+        {
+            fade_step = opacity / Math.Max(1f, seconds * 60f);
         }
 
         /// <summary>
@@ -344,11 +388,16 @@ namespace UberLibrary
             if (!enabled || animations.Count == 0)
                 return;
 
+            if (fade_step > 0f)
+                opacity = Math.Max(0f, opacity - fade_step);
+
             if (inserted_animation != -1)
             {
                 animations[inserted_animation].Update();
-                if (animations[inserted_animation].expired)
+                bool done = timed_updates_left >= 0 ? --timed_updates_left < 0 : animations[inserted_animation].expired;
+                if (done)
                 {
+                    timed_updates_left = -1;
                     // The insert is cleared before the callback runs. That lets the callback
                     // insert another animation without its priority being compared to the finished
                     // one.
@@ -372,6 +421,7 @@ namespace UberLibrary
         {
             if (!enabled)
                 return;
+            color *= opacity;
 
             // Sprite sheets ignore the sourceRectangle argument and use the current frame's rect
             // and origin instead.
@@ -391,6 +441,11 @@ namespace UberLibrary
                     batch.Draw(GetTexture(), position, sourceRectangle, color, rotation,
                         new Vector2(GetTexture().Width / 2, GetTexture().Height / 2),
                         GetScale() * visual_scale, effects, layerDepth);
+        }
+
+        public void Draw(SpriteBatch batch, Vector2 position)
+        {
+            Draw(batch, position, null, Color.White, 0f, SpriteEffects.None, 0f);
         }
 
         /*****************************************

@@ -115,6 +115,19 @@ namespace Runers.Utilities
             achievements[3] = buffer;
         }
 
+        /// <summary>
+        /// Marks one achievement as done, at full progress.
+        /// </summary>
+        public static void AchieveAchievement(Enums.MasterAchievementList id)
+        {
+            Achievement a = (int)id < achievements.Count ? achievements[(int)id] : null;
+            if (a != null)
+            {
+                a.progress = a.max;
+                a.achieved = true;
+            }
+        }
+
         public static void LoadUnfinishedGameScreenAchievements()
         {
         }

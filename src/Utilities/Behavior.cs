@@ -117,6 +117,18 @@ namespace Runers.Utilities {
 		public bool find_direction_every_step = false; //Per Update of the move
 
 		public BehaviorCallback move_to_point_reached_callback;
+		public BehaviorCallback init_callback; //Called with arriving_callback when the behavior starts
+		public BehaviorCallback collision_callback; //Called when a collision_end_categories contact ends the behavior
+		public BehaviorCallback dodge_callback;
+		public FindTargetOverride new_target_override_function; //Replaces the default choice of a new target
+		public GetDirectionPointOverride move_to_point_override_function; //Replaces the point moved toward
+		public object user_data; //Free slot for the host's own data
+		public float zig_preference = 0; //Bias of the zig side, -1 to 1
+		public bool bullet_dodging = false;
+		public bool predictive_movement = false;
+		public bool avoids_wall_pillars = true;
+		public HugsWallsDirection hugs_walls_mode = HugsWallsDirection.None;
+		public float new_direction_is_specific_direction = -1; //Radians; -1 none
 		public BehaviorCallback time_elapsed_callback;
 		public BehaviorCallback arriving_callback;
 		public BehaviorCallback departing_callback;

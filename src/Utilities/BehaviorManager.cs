@@ -162,6 +162,8 @@ namespace Runers.Utilities
 
             if (behaviors[current_behavior].arriving_callback != null)
                 behaviors[current_behavior].arriving_callback.Invoke(behaviors[current_behavior]);
+            if (behaviors[current_behavior].init_callback != null)
+                behaviors[current_behavior].init_callback.Invoke(behaviors[current_behavior]);
 
             behaviors[current_behavior].behavior_begin_time = time.gameTime;
             behaviors[current_behavior].expire_me = false;
@@ -405,6 +407,8 @@ namespace Runers.Utilities
             if (i >= 0)
             {
                 behaviors[current_behavior].expire_me = true;
+                if (behaviors[current_behavior].collision_callback != null)
+                    behaviors[current_behavior].collision_callback.Invoke(behaviors[current_behavior]);
             }
         }
 
@@ -760,7 +764,11 @@ namespace Runers.Utilities
                 if (!b.new_target_requires_null_target || b.target == null || b.target.body == null || b.target.remove_me)
                 {
                     #region Target New: Not from Point
-                    if (b.new_target_random_hostile)
+                    if (b.new_target_override_function != null)
+                    {
+                        b.target = b.new_target_override_function(b);
+                    }
+                    else if (b.new_target_random_hostile)
                     {
                         if (b.new_target_is_class_type == null)
                         {
@@ -890,6 +898,8 @@ namespace Runers.Utilities
                     b.host.body.LinearVelocity = uber_Misc.GetVectorToVector(b.host.body.Position, point) * magnitude;
                 }
             }
+            else if (b.move_to_point_override_function != null)
+                point = b.move_to_point_override_function(b);
             else if (b.move_to_point != Vector2.Zero)
                 point = b.move_to_point;
             else if (b.moves_regarding_target && b.target != null && b.target.body != null)

@@ -63,6 +63,7 @@ namespace Runers.Utilities
         public static Texture2D spell_icon_pusher;
         public static Texture2D spell_icon_air_field;
         public static Texture2D spell_icon_jinxies_mastery;
+        public static Texture2D spell_icon_master;
         public static Texture2D spell_icon_root;
         public static Texture2D spell_icon_taze;
         public static Texture2D spell_icon_quest;
@@ -495,6 +496,12 @@ namespace Runers.Utilities
         public static Texture2D event_escort_pickup;
         public static Texture2D event_surprise_assault_pickup;
         public static Texture2D event_portal_protector_pickup;
+        public static Texture2D event_spawning_pits_pickup;
+        public static Texture2D event_shrinkify_pickup;
+        public static Texture2D event_living_statues_pickup;
+        public static Texture2D event_eruption_pickup;
+        public static Texture2D event_memory_pickup;
+        public static Texture2D event_arena_pickup;
         /// <summary>
         /// Interface graphics used across screens. UI_white_pixel is a one-texture source for
         /// drawing plain rectangles and fills.
@@ -601,6 +608,7 @@ namespace Runers.Utilities
             spell_icon_pusher = sm.Content.Load<Texture2D>("SpellIcons/pusher_icon");
             spell_icon_air_field = sm.Content.Load<Texture2D>("SpellIcons/air_field_icon");
             spell_icon_jinxies_mastery = sm.Content.Load<Texture2D>("SpellIcons/jinxie's_mastery_icon");
+            spell_icon_master = sm.Content.Load<Texture2D>("SpellIcons/master_icon");
             spell_icon_root = sm.Content.Load<Texture2D>("SpellIcons/root_icon");
             spell_icon_taze = sm.Content.Load<Texture2D>("SpellIcons/taze_icon");
             spell_icon_quest = sm.Content.Load<Texture2D>("SpellIcons/quest_icon");
@@ -1059,6 +1067,12 @@ namespace Runers.Utilities
             event_magic_wrangler_pickup = sm.Content.Load<Texture2D>("UI/Event Icons/event_magic_wrangler_pickup");
             event_portal_protector_pickup = sm.Content.Load<Texture2D>("UI/Event Icons/event_portal_protector_pickup");
             event_surprise_assault_pickup = sm.Content.Load<Texture2D>("UI/Event Icons/event_surprise_assault_pickup");
+            event_spawning_pits_pickup = sm.Content.Load<Texture2D>("UI/Event Icons/event_spawning_pits_pickup");
+            event_shrinkify_pickup = sm.Content.Load<Texture2D>("UI/Event Icons/event_shrinkify_pickup");
+            event_living_statues_pickup = sm.Content.Load<Texture2D>("UI/Event Icons/event_living_statues_pickup");
+            event_eruption_pickup = sm.Content.Load<Texture2D>("UI/Event Icons/event_eruption_pickup");
+            event_memory_pickup = sm.Content.Load<Texture2D>("UI/Event Icons/event_memory_pickup");
+            event_arena_pickup = sm.Content.Load<Texture2D>("UI/Event Icons/event_arena_pickup");
 
             //OTHER UI
             UI_bar_fill = sm.Content.Load<Texture2D>("UI/healthbar_filling");

@@ -9,6 +9,7 @@ using Runers.Objects;
 using Runers.Objects.Spells;
 using Runers.ScreenSystem;
 using UberLibrary;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Utilities
 {
@@ -79,6 +80,7 @@ namespace Runers.Utilities
         public Vector2 room_map_topleft;
 
         private bool populated;
+        private TimeSpan last_aura_time = TimeSpan.Zero;
         private bool fight_started;
 
         public Room(int id, PhysicsGameScreen source)
@@ -567,7 +569,7 @@ namespace Runers.Utilities
         {
             foreach (Updatable u in GetAllObjects(AllTypes))
             {
-                if (!(u is Player))
+                if (u.body != null && !(u is Player))
                     u.Activate();
             }
             foreach (RoomGridObject o in grid_objects)
@@ -590,7 +592,7 @@ namespace Runers.Utilities
         {
             foreach (Updatable u in GetAllObjects(AllTypes))
             {
-                if (!(u is Player) && !screen_source.player_summons.Contains(u as Enemy))
+                if (u.body != null && !(u is Player) && !screen_source.player_summons.Contains(u as Enemy))
                     u.Deactivate();
             }
             foreach (RoomGridObject o in grid_objects)
@@ -647,8 +649,10 @@ namespace Runers.Utilities
             foreach (Enemy e in enemies)
                 e.HandleOutsideRoom(false);
 
-            if (room_buffs.Count > 0)
+            // Auras are given again a few times a second, so they last while one stays in the room.
+            if (room_buffs.Count > 0 && (last_aura_time == TimeSpan.Zero || uber_Misc.has_time_expired(0.1f, last_aura_time, time)))
             {
+                last_aura_time = time.gameTime;
                 foreach (Updatable u in GetAllObjects(UpdatableType.Player, UpdatableType.Enemy))
                 {
                     if (u.body != null && u.buffs != null)

@@ -12,6 +12,7 @@ namespace Runers.Utilities
         Script,
         Pickup,
         Room,
-        Image
+        Image,
+        Wall
     }
 }

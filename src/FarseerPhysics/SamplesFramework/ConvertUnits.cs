@@ -1,6 +1,6 @@
 using Microsoft.Xna.Framework;
 
-namespace FarseerPhysics
+namespace FarseerPhysics.SamplesFramework
 {
     /// <summary>
     /// Converts between display units (pixels of the 1280x720 virtual screen) and simulation units

@@ -27,7 +27,7 @@ namespace Runers.Objects.Buffs
         public Race_Dryad_Buff(Updatable source)
         {
             // A deep copy keeps one player's buff data apart from the shared master entry.
-            buff_data = MasterSpellObject.master_buff_list[(int)DataLoader.BUFF.RACE_BENEFIT_DRYAD].DeepCopy();
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.RaceDryadBuff].DeepCopy();
             source_type = UpdatableType.Player;
             this.source = source;
             this.source_string = "Player's " + (source as Player).player_race.benefit_title;

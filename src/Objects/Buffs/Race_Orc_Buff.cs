@@ -17,7 +17,7 @@ namespace Runers.Objects.Buffs
 
         public Race_Orc_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)DataLoader.BUFF.RACE_BENEFIT_ORC];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.RaceOrcBuff];
             source_type = UpdatableType.Player;
             this.source = source;
             this.source_string = "Player's " + (source as Player).player_race.benefit_title;

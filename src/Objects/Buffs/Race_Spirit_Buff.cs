@@ -26,7 +26,7 @@ namespace Runers.Objects.Buffs
         public Race_Spirit_Buff(Updatable source)
         {
             // Index 216 in the master list must stay this buff's data entry.
-            buff_data = Spells.MasterSpellObject.master_buff_list[216];
+            buff_data = MasterSpellObject.master_buff_list[216];
             source_type = UpdatableType.Player;
             this.source = source;
             // The source must be a Player; any other Updatable makes this cast throw.

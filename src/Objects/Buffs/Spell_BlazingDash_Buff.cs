@@ -7,7 +7,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_BlazingDash_Buff(Spell source)
         {
-            buff_data = Objects.Spells.MasterSpellObject.master_buff_list[28];
+            buff_data = MasterSpellObject.master_buff_list[28];
             source_type = UpdatableType.Spell;
             this.source = source;
         }

@@ -8,7 +8,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_ChaoticPutrefication_Buff(Spell source)
         {
-            buff_data = master_buff_list[52];
+            buff_data = MasterSpellObject.master_buff_list[52];
             source_type = UpdatableType.Spell;
             this.source = source;
         }

@@ -10,7 +10,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_CombustionZone_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)DataLoader.BUFF.SPELL_COMBUSTION_ZONE];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.CombustionZoneBuff];
 
             source_type = UpdatableType.Buffplacer;
             this.source = source;

@@ -12,7 +12,7 @@ namespace Runers.Objects.Buffs
 
         public Spell_DangerZone_Buff(Updatable source)
         {
-            buff_data = master_buff_list[38];
+            buff_data = MasterSpellObject.master_buff_list[38];
             source_type = UpdatableType.Buffplacer;
             this.source = source;
         }

@@ -12,7 +12,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_DarkFront_Buff(Updatable source)
         {
-            buff_data = master_buff_list[174];
+            buff_data = MasterSpellObject.master_buff_list[174];
             source_type = UpdatableType.Buffplacer;
             this.source = source;
         }

@@ -12,7 +12,7 @@ namespace Runers.Objects.Buffs
 
         public Spell_Degradation_CasterBuff(Spell source)
         {
-            buff_data = master_buff_list[187];
+            buff_data = MasterSpellObject.master_buff_list[187];
             this.source = source;
         }
 

@@ -13,7 +13,7 @@ namespace Runers.Objects.Buffs
 
         public Spell_DinixiasStars_Buff(Updatable source)
         {
-            buff_data = master_buff_list[181];
+            buff_data = MasterSpellObject.master_buff_list[181];
             source_type = UpdatableType.Buffplacer;
             this.source = source;
         }

@@ -7,7 +7,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Disembolden_Buff_Bullet_Speed(Spell source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)DataLoader.BUFF.DISEMBOLDEN_BULLET_SPEED];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.DisemboldenBulletSpeedBuff];
 
             source_type = UpdatableType.Spell;
             this.source = source;

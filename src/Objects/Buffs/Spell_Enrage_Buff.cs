@@ -13,7 +13,7 @@ namespace Runers.Objects.Buffs
 
         public Spell_Enrage_Buff(Spell source)
         {
-            buff_data = master_buff_list[47];
+            buff_data = MasterSpellObject.master_buff_list[47];
             source_type = UpdatableType.Spell;
             this.source = source;
         }

@@ -10,7 +10,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Entanglement_Bullet_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)DataLoader.BUFF.SPELL_ENTANGLEMENT_BULLET_BUFF];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.EntanglementBuff];
 
             source_type = UpdatableType.Bullet;
             this.source = source;

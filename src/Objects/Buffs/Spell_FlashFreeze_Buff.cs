@@ -13,7 +13,7 @@ namespace Runers.Objects.Buffs
 
         public Spell_FlashFreeze_Buff(Updatable source)
         {
-            buff_data = master_buff_list[94];
+            buff_data = MasterSpellObject.master_buff_list[94];
             source_type = UpdatableType.Spell;
             this.source = source;
         }

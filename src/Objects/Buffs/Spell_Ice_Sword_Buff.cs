@@ -40,7 +40,7 @@ namespace Runers.Objects.Buffs
         public override void TotalRecalculateCustom()
         {
             // The flat component replaces density here instead of being added to it.
-            density = GetComponent(ComponentTypes.Flat);
+            density = GetComponent(0);
         }
     }
 }

@@ -39,7 +39,7 @@ namespace Runers.Objects.Buffs
         public override void TotalRecalculateCustom()
         {
             // The flat component replaces move speed rather than adding to it.
-            move_speed = GetComponent(ComponentTypes.Flat);
+            move_speed = GetComponent(0);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace Runers.Objects.Buffs
 
         public Spell_Shadow_Wraith_WraithSlumber_Buff(Updatable source, SpellCastData cast_data)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)Spell.SpellUniqueBuffID.Spell_Shadow_Wraith_WraithSlumber_Buff];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.ShadowWraithWraithSlumberBuff];
             this.source_type = UpdatableType.Spell;
             this.source = source;
             this.cast_data = cast_data;

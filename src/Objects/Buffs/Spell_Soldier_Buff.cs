@@ -17,7 +17,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Soldier_Buff(Spell source)
         {
-            buff_data = Objects.Spells.MasterSpellObject.master_buff_list[12];
+            buff_data = MasterSpellObject.master_buff_list[12];
             this.source = source;
         }
 

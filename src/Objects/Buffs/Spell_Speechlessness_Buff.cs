@@ -6,7 +6,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Speechlessness_Buff(Spell source)
         {
-            buff_data = Objects.Spells.MasterSpellObject.master_buff_list[152];
+            buff_data = MasterSpellObject.master_buff_list[152];
             source_type = UpdatableType.Spell;
             this.source = source;
         }

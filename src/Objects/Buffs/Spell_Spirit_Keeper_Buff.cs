@@ -10,7 +10,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Spirit_Keeper_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)DataLoader.BUFF.SPELL_SPIRIT_KEEPER];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.ClassSpiritKeeperBuff];
 
             source_type = UpdatableType.Buffplacer;
             this.source = source;

@@ -14,7 +14,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_ThornBush_Buff(Updatable source)
         {
-            buff_data = Objects.Spells.MasterSpellObject.master_buff_list[139];
+            buff_data = MasterSpellObject.master_buff_list[139];
             source_type = UpdatableType.Destructible;
             this.source = source;
         }

@@ -9,7 +9,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_VispersOffering_Buff(Updatable source)
         {
-            buff_data = Objects.Spells.MasterSpellObject.master_buff_list[175];
+            buff_data = MasterSpellObject.master_buff_list[175];
             source_type = UpdatableType.Spell;
             this.source = source;
         }

@@ -11,7 +11,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Warlock_Trials_Buff(Updatable source)
         {
-            buff_data = Objects.Spells.MasterSpellObject.master_buff_list[11];
+            buff_data = MasterSpellObject.master_buff_list[11];
             source_type = UpdatableType.Bullet;
             this.source = source;
         }

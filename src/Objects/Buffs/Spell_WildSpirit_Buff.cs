@@ -21,7 +21,7 @@ namespace Runers.Objects.Buffs
         public int bullet_id = -1;
         public Spell_WildSpirit_Buff(Updatable source, SpellCastData cast_data)
         {
-            buff_data = Objects.Spells.MasterSpellObject.master_buff_list[192];
+            buff_data = MasterSpellObject.master_buff_list[192];
             source_type = UpdatableType.Bullet;
             this.source = source;
             spell_cast_data = cast_data;

@@ -20,7 +20,7 @@ namespace Runers.Objects.Buffs
     {
         public Trait_Toughen_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuff.Trait_Toughen];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.ToughenBuff];
             source_type = UpdatableType.Player;
             this.source = source;
         }

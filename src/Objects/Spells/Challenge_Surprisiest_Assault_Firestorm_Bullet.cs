@@ -8,6 +8,7 @@ using FarseerPhysics.Dynamics;
 using Krypton.Lights;
 using UberLibrary;
 using FarseerPhysics.Dynamics.Contacts;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects.Spells
 {

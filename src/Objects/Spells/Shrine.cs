@@ -3,6 +3,7 @@ using Runers.Framework;
 using Runers.ScreenSystem;
 using Runers.Utilities;
 using UberLibrary;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects.Spells
 {

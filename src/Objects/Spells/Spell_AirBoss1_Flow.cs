@@ -6,6 +6,7 @@ using Runers.Utilities;
 using UberLibrary;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects.Spells
 {

@@ -17,6 +17,7 @@ using FarseerPhysics.Collision.Shapes;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
 using FarseerPhysics.Dynamics.Contacts;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects.Spells
 {

@@ -45,8 +45,8 @@ namespace Runers.Objects.Spells
             // is later.
             Vector2 orig_pos = new Vector2(owner.body.Position.X, owner.body.Position.Y);
             // Both charge marks last 4s, covering the 2s wind-up and the 2s storm.
-            TimedEmitter.Emit(screen_source, particle_placer_puddle, 4f, Framework.ConvertUnits.ToDisplayUnits(orig_pos), 1f);
-            TimedEmitter.Emit(screen_source, particle_placer_puddle, 4f, Framework.ConvertUnits.ToDisplayUnits(pos), 1f);
+            TimedEmitter.Emit(screen_source, particle_placer_puddle, 4f, FarseerPhysics.SamplesFramework.ConvertUnits.ToDisplayUnits(orig_pos), 1f);
+            TimedEmitter.Emit(screen_source, particle_placer_puddle, 4f, FarseerPhysics.SamplesFramework.ConvertUnits.ToDisplayUnits(pos), 1f);
             Script particle_script = new Script();
 
             // The storm starts at 2s, together with the first teleport, so both phases run over

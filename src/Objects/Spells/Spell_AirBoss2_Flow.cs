@@ -88,7 +88,7 @@ namespace Runers.Objects.Spells
                 Vector2 start_pos = screen_source.current_room.RandomPointInRoom();
                 // The spawn point is moved 10 units upwind so particles drift across the room,
                 // then converted from meters to display units.
-                start_pos = Runers.Framework.ConvertUnits.ToDisplayUnits(start_pos - current_direction * 10.0f);
+                start_pos = FarseerPhysics.SamplesFramework.ConvertUnits.ToDisplayUnits(start_pos - current_direction * 10.0f);
                 ((List<Emitter>)screen_source.GetPEMEmitter(particle_trail2))[0].ReleaseImpulse.X = current_direction.X * 500.0f;
                 ((List<Emitter>)screen_source.GetPEMEmitter(particle_trail2))[0].ReleaseImpulse.Y = current_direction.Y * 500.0f;
 

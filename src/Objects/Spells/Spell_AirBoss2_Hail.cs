@@ -42,7 +42,7 @@ namespace Runers.Objects.Spells
 
             // Fired along the owner's body rotation, not toward a target, so aim depends on the
             // boss facing the player.
-            Spell_AirBoss2_Hail_Bullet hail = new Spell_AirBoss2_Hail_Bullet(this, owner.body.Rotation, -1);
+            Spell_AirBoss2_Hail_Bullet hail = new Spell_AirBoss2_Hail_Bullet(this, owner.body.Rotation, -1, null);
             hail.FinalizeSetup();
 
             bullets.Add(hail);

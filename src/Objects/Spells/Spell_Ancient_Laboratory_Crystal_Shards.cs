@@ -50,38 +50,38 @@ namespace Runers.Objects.Spells
 
             // Each shard is aimed at the facing plus a random offset within ±π/8 (22.5°), so the
             // spread covers 45°.
-            bullet1 = new Spell_Ancient_Laboratory_Crystal_Shards_Bullet(this, owner.body.Rotation + Globals.RandomFloatBetween(-MathHelper.PiOver4 / 2, MathHelper.PiOver4 / 2), orb_texture1, -1);
+            bullet1 = new Spell_Ancient_Laboratory_Crystal_Shards_Bullet(this, owner.body.Rotation + Globals.RandomFloatBetween(-MathHelper.PiOver4 / 2, MathHelper.PiOver4 / 2), orb_texture1, -1, null);
             bullet1.FinalizeSetup();
             bullets.Add(bullet1);
 
-            bullet1 = new Spell_Ancient_Laboratory_Crystal_Shards_Bullet(this, owner.body.Rotation + Globals.RandomFloatBetween(-MathHelper.PiOver4 / 2, MathHelper.PiOver4 / 2), orb_texture2, -1);
+            bullet1 = new Spell_Ancient_Laboratory_Crystal_Shards_Bullet(this, owner.body.Rotation + Globals.RandomFloatBetween(-MathHelper.PiOver4 / 2, MathHelper.PiOver4 / 2), orb_texture2, -1, null);
             bullet1.FinalizeSetup();
             bullets.Add(bullet1);
 
-            bullet1 = new Spell_Ancient_Laboratory_Crystal_Shards_Bullet(this, owner.body.Rotation + Globals.RandomFloatBetween(-MathHelper.PiOver4 / 2, MathHelper.PiOver4 / 2), orb_texture3, -1);
+            bullet1 = new Spell_Ancient_Laboratory_Crystal_Shards_Bullet(this, owner.body.Rotation + Globals.RandomFloatBetween(-MathHelper.PiOver4 / 2, MathHelper.PiOver4 / 2), orb_texture3, -1, null);
             bullet1.FinalizeSetup();
             bullets.Add(bullet1);
 
-            bullet1 = new Spell_Ancient_Laboratory_Crystal_Shards_Bullet(this, owner.body.Rotation + Globals.RandomFloatBetween(-MathHelper.PiOver4 / 2, MathHelper.PiOver4 / 2), orb_texture4, -1);
+            bullet1 = new Spell_Ancient_Laboratory_Crystal_Shards_Bullet(this, owner.body.Rotation + Globals.RandomFloatBetween(-MathHelper.PiOver4 / 2, MathHelper.PiOver4 / 2), orb_texture4, -1, null);
             bullet1.FinalizeSetup();
             bullets.Add(bullet1);
 
 
 
             // The last four shards reuse orb_texture4, so half of the volley looks the same.
-            bullet1 = new Spell_Ancient_Laboratory_Crystal_Shards_Bullet(this, owner.body.Rotation + Globals.RandomFloatBetween(-MathHelper.PiOver4 / 2, MathHelper.PiOver4 / 2), orb_texture4, -1);
+            bullet1 = new Spell_Ancient_Laboratory_Crystal_Shards_Bullet(this, owner.body.Rotation + Globals.RandomFloatBetween(-MathHelper.PiOver4 / 2, MathHelper.PiOver4 / 2), orb_texture4, -1, null);
             bullet1.FinalizeSetup();
             bullets.Add(bullet1);
 
-            bullet1 = new Spell_Ancient_Laboratory_Crystal_Shards_Bullet(this, owner.body.Rotation + Globals.RandomFloatBetween(-MathHelper.PiOver4 / 2, MathHelper.PiOver4 / 2), orb_texture4, -1);
+            bullet1 = new Spell_Ancient_Laboratory_Crystal_Shards_Bullet(this, owner.body.Rotation + Globals.RandomFloatBetween(-MathHelper.PiOver4 / 2, MathHelper.PiOver4 / 2), orb_texture4, -1, null);
             bullet1.FinalizeSetup();
             bullets.Add(bullet1);
 
-            bullet1 = new Spell_Ancient_Laboratory_Crystal_Shards_Bullet(this, owner.body.Rotation + Globals.RandomFloatBetween(-MathHelper.PiOver4 / 2, MathHelper.PiOver4 / 2), orb_texture4, -1);
+            bullet1 = new Spell_Ancient_Laboratory_Crystal_Shards_Bullet(this, owner.body.Rotation + Globals.RandomFloatBetween(-MathHelper.PiOver4 / 2, MathHelper.PiOver4 / 2), orb_texture4, -1, null);
             bullet1.FinalizeSetup();
             bullets.Add(bullet1);
 
-            bullet1 = new Spell_Ancient_Laboratory_Crystal_Shards_Bullet(this, owner.body.Rotation + Globals.RandomFloatBetween(-MathHelper.PiOver4 / 2, MathHelper.PiOver4 / 2), orb_texture4, -1);
+            bullet1 = new Spell_Ancient_Laboratory_Crystal_Shards_Bullet(this, owner.body.Rotation + Globals.RandomFloatBetween(-MathHelper.PiOver4 / 2, MathHelper.PiOver4 / 2), orb_texture4, -1, null);
             bullet1.FinalizeSetup();
             bullets.Add(bullet1);
 

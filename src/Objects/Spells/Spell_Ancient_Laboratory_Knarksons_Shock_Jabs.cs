@@ -34,7 +34,7 @@ namespace Runers.Objects.Spells
                 return 0;
 
             // Unlike the other spells, this one plays no fire sound here.
-            Spell_Ancient_Laboratory_Knarksons_Shock_Jabs_Bullet bullet = new Spell_Ancient_Laboratory_Knarksons_Shock_Jabs_Bullet(this, owner.body.Rotation, -1);
+            Spell_Ancient_Laboratory_Knarksons_Shock_Jabs_Bullet bullet = new Spell_Ancient_Laboratory_Knarksons_Shock_Jabs_Bullet(this, owner.body.Rotation, -1, null);
             bullet.FinalizeSetup();
             this.bullets.Add(bullet);
             return GetCurrentGlobalCooldown();

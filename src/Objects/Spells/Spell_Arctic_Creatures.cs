@@ -47,15 +47,15 @@ namespace Runers.Objects.Spells
 
             // Every bullet keeps the caster's rotation, so all five travel parallel rather than
             // fanning out.
-            Spell_Arcane_Creatures_Bullet bullet_front = new Spell_Arcane_Creatures_Bullet(this, owner.body.Rotation, owner.body.Position, -1);
+            Spell_Arcane_Creatures_Bullet bullet_front = new Spell_Arcane_Creatures_Bullet(this, owner.body.Rotation, owner.body.Position, -1, null);
             bullet_front.FinalizeSetup();
-            Spell_Arcane_Creatures_Bullet bullet_left = new Spell_Arcane_Creatures_Bullet(this, owner.body.Rotation, burst_left, -1);
+            Spell_Arcane_Creatures_Bullet bullet_left = new Spell_Arcane_Creatures_Bullet(this, owner.body.Rotation, burst_left, -1, null);
             bullet_left.FinalizeSetup();
-            Spell_Arcane_Creatures_Bullet bullet_left_2 = new Spell_Arcane_Creatures_Bullet(this, owner.body.Rotation, burst_left_2, -1);
+            Spell_Arcane_Creatures_Bullet bullet_left_2 = new Spell_Arcane_Creatures_Bullet(this, owner.body.Rotation, burst_left_2, -1, null);
             bullet_left_2.FinalizeSetup();
-            Spell_Arcane_Creatures_Bullet bullet_right = new Spell_Arcane_Creatures_Bullet(this, owner.body.Rotation, burst_right, -1);
+            Spell_Arcane_Creatures_Bullet bullet_right = new Spell_Arcane_Creatures_Bullet(this, owner.body.Rotation, burst_right, -1, null);
             bullet_right.FinalizeSetup();
-            Spell_Arcane_Creatures_Bullet bullet_right_2 = new Spell_Arcane_Creatures_Bullet(this, owner.body.Rotation, burst_right_2, -1);
+            Spell_Arcane_Creatures_Bullet bullet_right_2 = new Spell_Arcane_Creatures_Bullet(this, owner.body.Rotation, burst_right_2, -1, null);
             bullet_right_2.FinalizeSetup();
 
             // Bullets go into the spell's list only after FinalizeSetup has run on each.

@@ -43,7 +43,7 @@ namespace Runers.Objects.Spells
             if (!CheckReadyAndApplybuffs())
                 return 0f;
 
-            Spell_Bard_Buff_Placer new_placer = new Spell_Bard_Buff_Placer(this, owner.body.Rotation);
+            Spell_Bard_Buff_Placer new_placer = new Spell_Bard_Buff_Placer(this, owner.body.Rotation, -1, null);
             // The placer is set up before it joins objects, so its first update finds it complete.
             new_placer.FinalizeSetup();
             screen_source.objects.Add(new_placer);

@@ -9,6 +9,7 @@ using System.Linq;
 using UberLibrary;
 using Runers.ScreenSystem;
 using Runers.Framework;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects.Spells
 {

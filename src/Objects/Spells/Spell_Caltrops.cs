@@ -99,7 +99,7 @@ namespace Runers.Objects.Spells
 
             Vector2 position = uber_Misc.RandomPointInCircle(d.position, range);
 
-            screen_source.TriggerPEMParticle(particle_trail, Framework.ConvertUnits.ToDisplayUnits(position));
+            screen_source.TriggerPEMParticle(particle_trail, FarseerPhysics.SamplesFramework.ConvertUnits.ToDisplayUnits(position));
 
             Spell_Caltrops_Bullet b = new Spell_Caltrops_Bullet(this, position, -1, d.cast_data);
             // The bullet is finalized before it is tracked, so it takes part in physics right

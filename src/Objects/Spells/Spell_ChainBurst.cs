@@ -9,7 +9,7 @@ namespace Runers.Objects.Spells
     class Spell_ChainBurst : Spell
     {
         public Spell_ChainBurst(Updatable owner, bool setup, int unique_id_override)
-            : base(ObjectType.Spell_ChainBurst, owner, setup, unique_id_override) { }
+            : base((int)Utilities.Enums.MasterSpellList.ChainBurst, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

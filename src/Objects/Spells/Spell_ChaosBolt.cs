@@ -32,7 +32,7 @@ namespace Runers.Objects.Spells
             if (!CheckReadyAndApplybuffs())
                 return 0;
 
-            Spell_ChaosBolt_Bullet bullet = new Spell_ChaosBolt_Bullet(this, owner.body.Rotation, -1);
+            Spell_ChaosBolt_Bullet bullet = new Spell_ChaosBolt_Bullet(this, owner.body.Rotation, -1, null);
             bullet.FinalizeSetup();
             bullets.Add(bullet);
 

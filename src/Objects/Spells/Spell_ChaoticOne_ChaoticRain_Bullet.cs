@@ -22,7 +22,7 @@ namespace Runers.Objects.Spells
         private Color color = Color.White;
 
         public Spell_ChaoticOne_ChaoticRain_Bullet(Spell source, Vector2 position, int unique_id_override, SpellCastData cast_data)
-            : base(Enums.MasterSpellEnum.Spell_ChaoticOne_ChaoticRain_Bullet, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.ChaoticOneChaoticRainBullet, unique_id_override, source, cast_data)
         {
             body = BodyFactory.CreateCircle(screen_source.World, GetCurrentBulletSize(), GetCurrentBulletDensity());
             body.IsStatic = false;

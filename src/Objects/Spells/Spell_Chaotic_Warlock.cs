@@ -35,7 +35,7 @@ namespace Runers.Objects.Spells
                 return 0;
 
             // The bullet gets only the direction, so it places itself.
-            Spell_Chaotic_Warlock_Bullet b = new Spell_Chaotic_Warlock_Bullet(this, owner.body.Rotation, -1);
+            Spell_Chaotic_Warlock_Bullet b = new Spell_Chaotic_Warlock_Bullet(this, owner.body.Rotation, -1, null);
             b.FinalizeSetup();
             bullets.Add(b);
 

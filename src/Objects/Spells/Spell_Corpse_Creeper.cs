@@ -25,8 +25,8 @@ namespace Runers.Objects.Spells
                 return 0;
 
             // The owner is cast to Player without a check, so this spell assumes a player caster.
-            Summon_Zombie summon = new Summon_Zombie(screen_source, owner as Player);
-            Summon_Zombie summon2 = new Summon_Zombie(screen_source, owner as Player);
+            Summon_Zombie summon = new Summon_Zombie(screen_source, owner as Player, -1);
+            Summon_Zombie summon2 = new Summon_Zombie(screen_source, owner as Player, -1);
 
             summon.LoadContent();
             summon2.LoadContent();

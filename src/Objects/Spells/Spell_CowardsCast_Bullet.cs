@@ -43,7 +43,7 @@ namespace Runers.Objects.Spells
             {
                 // Only objects within 5 are checked, so the push stops once the shot gets farther
                 // away.
-                Updatable target = screen_source.current_room.FindNearestUpdatable(body.Position, 5f, (shooter_category == Category.Cat2 ? UpdatableType.Enemy : UpdatableType.Entity), UpdatableType.Destructible);
+                Updatable target = screen_source.current_room.FindNearestUpdatable(body.Position, 5f, (shooter_category == Category.Cat2 ? UpdatableType.Enemy : UpdatableType.Player), UpdatableType.Destructible);
                 if (target != null && target.body != null)
                 {
                     // The force is negated, so the shot is pushed away from the target; for

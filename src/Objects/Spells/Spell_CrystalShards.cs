@@ -14,7 +14,7 @@ namespace Runers.Objects.Spells
         public Texture2D orb_texture4;
 
         public Spell_CrystalShards(Updatable owner, bool setup, int unique_id_override)
-            : base(ObjectType.Spell_CrystalShards, owner, setup, unique_id_override) { }
+            : base((int)Utilities.Enums.MasterSpellList.CrystalShards, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

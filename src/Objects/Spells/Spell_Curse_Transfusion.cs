@@ -9,7 +9,7 @@ namespace Runers.Objects.Spells
     class Spell_Curse_Transfusion : Spell
     {
         public Spell_Curse_Transfusion(Updatable owner, bool setup, int unique_id_override)
-            : base(ObjectType.Spell_Curse_Transfusion, owner, setup, unique_id_override) { }
+            : base((int)Utilities.Enums.MasterSpellList.CurseTransfusion, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

@@ -9,7 +9,7 @@ namespace Runers.Objects.Spells
     class Spell_DangerZone : Spell
     {
         public Spell_DangerZone(Updatable owner, bool setup, int unique_id_override)
-            : base(ObjectType.Spell_DangerZone, owner, setup, unique_id_override) { }
+            : base((int)Utilities.Enums.MasterSpellList.DangerZone, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

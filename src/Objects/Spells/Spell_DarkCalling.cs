@@ -10,7 +10,7 @@ namespace Runers.Objects.Spells
     class Spell_DarkCalling : Spell
     {
         public Spell_DarkCalling(Updatable owner, bool setup, int unique_id_override)
-            : base(ObjectType.Spell_DarkCalling, owner, setup, unique_id_override) { }
+            : base((int)Utilities.Enums.MasterSpellList.DarkCalling, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

@@ -51,7 +51,7 @@ namespace Runers.Objects.Spells
             // buff step.
             if(!CheckReadyAndApplybuffs(false)) return 0;
             Room room = owner.screen_source.current_room;
-            foreach (Updatable u in room.GetAllObjects(UpdatableType.Entity, UpdatableType.Enemy))
+            foreach (Updatable u in room.GetAllObjects(UpdatableType.Player, UpdatableType.Enemy))
             {
                 // The caster is skipped here and gets only the caster buff.
                 if (u != owner)

@@ -55,7 +55,7 @@ namespace Runers.Objects.Spells
             {
                 // The bullet is finished before it is added, so its list only holds bullets that
                 // are fully set up.
-                Spell_Demonic_Warlock_Bullet new_bullet = new Spell_Demonic_Warlock_Bullet(this, this.owner.body.Rotation);
+                Spell_Demonic_Warlock_Bullet new_bullet = new Spell_Demonic_Warlock_Bullet(this, this.owner.body.Rotation, -1, null);
                 new_bullet.FinalizeSetup();
                 this.bullets.Add(new_bullet);
 

@@ -8,6 +8,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Runers.Objects.Buffs;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
+using UberLibrary;
 
 namespace Runers.Objects.Spells
 {

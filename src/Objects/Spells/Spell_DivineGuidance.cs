@@ -51,7 +51,7 @@ namespace Runers.Objects.Spells
             if (!ready) return 0;
             float accuracy = GetComponent(this, 0);
             // A caster in Cat2 targets enemies; any other caster targets entities.
-            UpdatableType type_to_look = (shooter_category == Category.Cat2 ? UpdatableType.Enemy : UpdatableType.Entity);
+            UpdatableType type_to_look = (shooter_category == Category.Cat2 ? UpdatableType.Enemy : UpdatableType.Player);
             var updatables = screen_source.current_room.GetAllObjects(new UpdatableType[] { type_to_look });
             
             // With no candidates, or if the cast fizzles, the cast is cancelled and 0 is returned.

@@ -10,7 +10,7 @@ namespace Runers.Objects.Spells
     class Spell_EagerAssault : Spell
     {
         public Spell_EagerAssault(Updatable owner, bool setup, int unique_id_override)
-            : base(ObjectType.Spell_EagerAssault, owner, setup, unique_id_override) { }
+            : base((int)Utilities.Enums.MasterSpellList.EagerAssault, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

@@ -6,6 +6,7 @@ using Runers.Objects.Buffs;
 using Runers.Utilities;
 using System;
 using UberLibrary;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects.Spells
 {

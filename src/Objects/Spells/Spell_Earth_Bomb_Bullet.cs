@@ -12,6 +12,7 @@ using Runers.Framework;
 using Runers.Utilities;
 using System.Linq;
 using ProjectMercury.Renderers;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects.Spells
 {

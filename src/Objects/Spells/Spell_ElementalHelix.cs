@@ -55,10 +55,10 @@ namespace Runers.Objects.Spells
 
             // Each bullet must run FinalizeSetup before it joins the bullets list, so it is fully
             // set up once it is being tracked.
-            Bullet b = new Spell_ElementalHelix_BulletWater(this, owner.body.Rotation);
+            Bullet b = new Spell_ElementalHelix_BulletWater(this, owner.body.Rotation, -1, null);
             b.FinalizeSetup();
             bullets.Add(b);
-            Bullet b2 = new Spell_ElementalHelix_BulletFire(this, owner.body.Rotation);
+            Bullet b2 = new Spell_ElementalHelix_BulletFire(this, owner.body.Rotation, -1, null);
             b2.FinalizeSetup();
             bullets.Add(b2);
 

@@ -14,7 +14,7 @@ namespace Runers.Objects.Spells
     class Spell_ElementalHelix_BulletWater : Bullet
     {     
         public Spell_ElementalHelix_BulletWater(Objects.Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base(Enums.BulletType.ElementalHelix_Water, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.ElementalHelixBulletWater, unique_id_override, source, cast_data)
         {
             CreateStandardBody(FarseerPhysics.Dynamics.Category.Cat3);
             SetDirectionRotationStandard(direction_radians);

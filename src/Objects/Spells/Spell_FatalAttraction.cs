@@ -24,7 +24,7 @@ namespace Runers.Objects.Spells
         bool currently_active = false;
 
         public Spell_FatalAttraction(Updatable owner, bool setup, int unique_id_override)
-            : base(ObjectType.Spell_FatalAttraction, owner, setup, unique_id_override) { }
+            : base((int)Utilities.Enums.MasterSpellList.FatalAttraction, owner, setup, unique_id_override) { }
 
         public override void Setup()
         {

@@ -17,6 +17,7 @@ using Runers.ScreenSystem;
 using ProjectMercury;
 using ProjectMercury.Emitters;
 using ProjectMercury.Renderers;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects.Spells
 {

@@ -9,6 +9,7 @@ using Runers.ScreenSystem;
 using Runers.Framework;
 using UberLibrary;
 using ProjectMercury.Emitters;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects.Spells
 {

@@ -36,7 +36,7 @@ namespace Runers.Objects.Spells
 
             // Only the direction is passed in here, so the bullet works out its own start
             // position.
-            Spell_Firebrand_Bullet b = new Spell_Firebrand_Bullet(this, owner.body.Rotation, -1);
+            Spell_Firebrand_Bullet b = new Spell_Firebrand_Bullet(this, owner.body.Rotation, -1, null);
             b.FinalizeSetup();
 
             bullets.Add(b);

@@ -28,6 +28,7 @@ using Runers.ScreenSystem;
 using Runers.Framework;
 using Runers.Utilities;
 using Runers.Objects.Buffs;
+using FarseerPhysics.SamplesFramework;
 #endregion
 
 namespace Runers.Objects.Spells

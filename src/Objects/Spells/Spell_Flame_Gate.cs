@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework;
 using Runers.Framework;
 using Runers.ScreenSystem;
 using Runers.Utilities;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects.Spells
 {

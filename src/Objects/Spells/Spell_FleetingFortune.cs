@@ -39,7 +39,7 @@ namespace Runers.Objects.Spells
                 return 0.0f;
 
             // The bullet takes no direction or position; it places itself.
-            Spell_FleetingFortune_Bullet b = new Spell_FleetingFortune_Bullet(this, -1);
+            Spell_FleetingFortune_Bullet b = new Spell_FleetingFortune_Bullet(this, -1, null);
             b.FinalizeSetup();
             // Added to the screen objects rather than the spell's bullets list, so a later cast
             // does not track or remove it.

@@ -96,7 +96,7 @@ namespace Runers.Objects.Spells
 			if (StandardBulletCollisionVictimCheck(b) && b.Body.UserData is Hittable)
 			{
                 Updatable c = b.Body.UserData as Updatable;
-                if (c != null && c.active == ActiveState.Active && c.updatable_type == UpdatableType.Entity)
+                if (c != null && c.active == ActiveState.Active && c.updatable_type == UpdatableType.Player)
                 {
                     if (b.Body.UserData is Destructible && (b.Body.UserData as Destructible).recently_hit_by.Count > 0 && (b.Body.UserData as Destructible).recently_hit_by.FindIndex(id => id == unique_instance_id) >= 0) return false;
                     if (b.Body.UserData is Entity && (((b.Body.CollisionCategories == Category.Cat2 && shooter_category != Category.Cat2) ||

@@ -15,7 +15,7 @@ namespace Runers.Objects.Spells
         /// <summary>
         /// Instant bullet spell; the bullet receives the cast position and rotation directly.
         /// </summary>
-        public Spell_ForkedLightning(Updatable owner, bool setup, int unique_id_override) : base(ObjectType.Spell_ForkedLightning, owner, setup, unique_id_override){}
+        public Spell_ForkedLightning(Updatable owner, bool setup, int unique_id_override) : base((int)Utilities.Enums.MasterSpellList.ForkedLightning, owner, setup, unique_id_override){}
 
 		public override void Setup()
 		{

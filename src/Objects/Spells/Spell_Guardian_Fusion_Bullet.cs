@@ -23,7 +23,7 @@ namespace Runers.Objects.Spells
         Vector2 origin_position = Vector2.Zero;
 
         public Spell_Guardian_Fusion_Bullet(Spell spell_source, Vector2 origin, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)Spell.SpellUniqueBulletID.Spell_Guardian_Fusion_Bullet, unique_id_override, spell_source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.GuardianFusionBullet, unique_id_override, spell_source, cast_data)
         {
             CreateStandardBody(FarseerPhysics.Dynamics.Category.Cat3);
             body.Position = origin;
@@ -68,7 +68,7 @@ namespace Runers.Objects.Spells
                 // The other bullet must be an unfused bullet of this same kind with the same
                 // owner. Because the moving bullet takes both types and the parked one dies
                 // without effects, one pair makes exactly one fused shot.
-                if (other_bullet != null && !other_bullet.fused && other_bullet.unique_object_id == (int)Spell.SpellUniqueBulletID.Spell_Guardian_Fusion_Bullet && other_bullet.spell_source.owner == spell_source.owner)
+                if (other_bullet != null && !other_bullet.fused && other_bullet.unique_object_id == (int)Utilities.Enums.MasterSpellList.GuardianFusion && other_bullet.spell_source.owner == spell_source.owner)
                 {
                     Fuse(type, other_bullet.type);
                     // Passing true skips the explosion effects and sound, so the absorbed bullet

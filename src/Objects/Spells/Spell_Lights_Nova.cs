@@ -38,7 +38,7 @@ namespace Runers.Objects.Spells
 			// Bolts are spaced 360/16 = 22.5 degrees apart, starting at the owner's rotation.
 			for (int i = 0; i < 16; i++)
 			{
-				Spell_Lights_Nova_Bullet_Token bolt = new Spell_Lights_Nova_Bullet_Token(this, owner.body.Rotation + MathHelper.ToRadians(1 * i * 360 / 16f));
+				Spell_Lights_Nova_Bullet_Token bolt = new Spell_Lights_Nova_Bullet_Token(this, owner.body.Rotation + MathHelper.ToRadians(1 * i * 360 / 16f), -1, null);
 				bolt.FinalizeSetup();
 				bullets.Add(bolt);
 			}

@@ -39,7 +39,7 @@ namespace Runers.Objects.Spells
                 return 0.0f;
 
             // Direction comes from owner.body.Rotation, so the owner must have a body.
-            Spell_Lightwave_Bullet bd = new Spell_Lightwave_Bullet(this, owner.body.Rotation, -1);
+            Spell_Lightwave_Bullet bd = new Spell_Lightwave_Bullet(this, owner.body.Rotation, -1, null);
             bd.FinalizeSetup();
             bullets.Add(bd);
             // Returns the global cooldown after a cast; a failed ready check returns 0.

@@ -31,7 +31,7 @@ namespace Runers.Objects.Spells
             if (CheckReadyAndApplybuffs(true) == false)
                 return 0f;
 
-            Spell_Maniacal_Jester_Mirroring_Bullet_Bullet bullet = new Spell_Maniacal_Jester_Mirroring_Bullet_Bullet(this, owner.body.Rotation, -1);
+            Spell_Maniacal_Jester_Mirroring_Bullet_Bullet bullet = new Spell_Maniacal_Jester_Mirroring_Bullet_Bullet(this, owner.body.Rotation, -1, null);
             bullet.FinalizeSetup();
             bullets.Add(bullet);
             // The global cooldown is returned to the caller only after a shot has actually been

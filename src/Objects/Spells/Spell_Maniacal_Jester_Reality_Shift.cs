@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Runers.Utilities;
 
 namespace Runers.Objects.Spells
 {

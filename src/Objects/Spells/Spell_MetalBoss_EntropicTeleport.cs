@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Objects.Spells;
 using Runers.Utilities;
+using FarseerPhysics.SamplesFramework;
 
 
 namespace Runers.Objects.Spells

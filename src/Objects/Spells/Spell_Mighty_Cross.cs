@@ -5,6 +5,7 @@ using Runers.ScreenSystem;
 using ProjectMercury.Emitters;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Objects.Buffs;
+using UberLibrary;
 
 namespace Runers.Objects.Spells
 {

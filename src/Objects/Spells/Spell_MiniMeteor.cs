@@ -39,7 +39,7 @@ namespace Runers.Objects.Spells
             // Vector2.Zero means no valid cast position, so nothing is spawned and 0 is returned.
             if (position == Vector2.Zero) { return 0; }
 
-            Spell_MiniMeteor_Bullet b = new Spell_MiniMeteor_Bullet(this, position);
+            Spell_MiniMeteor_Bullet b = new Spell_MiniMeteor_Bullet(this, position, -1, null);
             // FinalizeSetup runs before the bullet goes into the list, so it is complete when
             // first updated.
             b.FinalizeSetup();

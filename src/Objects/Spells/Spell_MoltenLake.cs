@@ -36,7 +36,7 @@ namespace Runers.Objects.Spells
             // The target point is limited by spell_data.cast_range, unlike the cursor-targeted
             // vortex.
             Vector2 target = GetInstantCastPosition(spell_data.cast_range);
-            Spell_MoltenLake_Buff_Placer lake = new Spell_MoltenLake_Buff_Placer(this, target);
+            Spell_MoltenLake_Buff_Placer lake = new Spell_MoltenLake_Buff_Placer(this, target, -1, null);
             lake.FinalizeSetup();
             screen_source.objects.Add(lake);
 

@@ -13,7 +13,7 @@ namespace Runers.Objects.Spells
     class Spell_MudSlide_Bullet : Bullet
     {     
         public Spell_MudSlide_Bullet(Objects.Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data) 
-            : base(Enums.BulletType.MudBall, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.MudSlideBullet, unique_id_override, source, cast_data)
         {
             CreateStandardBody(FarseerPhysics.Dynamics.Category.Cat3);
             // The body is positioned before rotation and before the fire sound, which plays at

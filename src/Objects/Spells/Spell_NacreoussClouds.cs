@@ -45,7 +45,7 @@ namespace Runers.Objects.Spells
             //create bullet
             for(int i = uber_Misc.Round(GetComponent(this, 2)); i-- > 0;)
             {
-                Spell_NacreoussClouds_Buff_Placer b = new Spell_NacreoussClouds_Buff_Placer(this, screen_source.current_room.RandomPointInRoom(), -1);
+                Spell_NacreoussClouds_Buff_Placer b = new Spell_NacreoussClouds_Buff_Placer(this, screen_source.current_room.RandomPointInRoom(), -1, null);
                 b.FinalizeSetup();
                 screen_source.objects.Add(b);
             }

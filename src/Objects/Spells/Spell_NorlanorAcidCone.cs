@@ -36,7 +36,7 @@ namespace Runers.Objects.Spells
 		{
 			if (!CheckReadyAndApplybuffs())
 				return 0f;
-			Spell_NorlanorAcidCone_Bullet bolt = new Spell_NorlanorAcidCone_Bullet(this,owner.body.Rotation);
+			Spell_NorlanorAcidCone_Bullet bolt = new Spell_NorlanorAcidCone_Bullet(this,owner.body.Rotation, -1, null);
 			bolt.FinalizeSetup();
 			bullets.Add(bolt);
 			return GetCurrentGlobalCooldown();

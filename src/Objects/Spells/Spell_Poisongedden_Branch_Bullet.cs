@@ -7,6 +7,7 @@ using Krypton.Lights;
 using Runers.ScreenSystem;
 using Runers.Framework;
 using Runers.Objects.Buffs;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects.Spells
 {

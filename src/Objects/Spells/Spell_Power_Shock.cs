@@ -41,7 +41,7 @@ namespace Runers.Objects.Spells
 
             // Direction comes from owner.body.Rotation, so an owner without a body cannot cast
             // this.
-            Spell_Power_Shock_Bullet bd = new Spell_Power_Shock_Bullet(this, owner.body.Rotation, -1);
+            Spell_Power_Shock_Bullet bd = new Spell_Power_Shock_Bullet(this, owner.body.Rotation, -1, null);
             bd.FinalizeSetup();
             bullets.Add(bd);
             // Returns the global cooldown after a cast; a failed ready check returns 0.

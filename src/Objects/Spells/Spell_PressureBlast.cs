@@ -52,7 +52,7 @@ namespace Runers.Objects.Spells
             }
 
             //create bullet
-            Spell_PressureBlast_Bullet bd = new Spell_PressureBlast_Bullet(this, owner.body.Rotation, -1);
+            Spell_PressureBlast_Bullet bd = new Spell_PressureBlast_Bullet(this, owner.body.Rotation, -1, null);
             bd.FinalizeSetup();
             bullets.Add(bd);
             return GetCurrentGlobalCooldown();

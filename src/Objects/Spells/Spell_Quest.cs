@@ -31,7 +31,7 @@ namespace Runers.Objects.Spells
             Vector2 point = screen_source.current_room.RandomPointInRoom();
 
             // Component 0 is passed to the pickup.
-            Pickup_Quest quest = new Pickup_Quest(this, GetComponent(this, 0));
+            Pickup_Quest quest = new Pickup_Quest(this, GetComponent(this, 0), -1);
             quest.CreatePhysicalObject(point);
             screen_source.objects.Add(quest);
 

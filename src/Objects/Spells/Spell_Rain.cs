@@ -1,6 +1,7 @@
 using Microsoft.Xna.Framework;
 using Runers.Utilities;
 using Runers.ScreenSystem;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects.Spells
 {

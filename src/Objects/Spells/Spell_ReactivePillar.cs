@@ -51,7 +51,7 @@ namespace Runers.Objects.Spells
             Vector2 mouse_meters = GetMousePositionMeters();
 
             //create bullet
-            Spell_ReactivePillar_Buff_Placer b = new Spell_ReactivePillar_Buff_Placer(this, mouse_meters, -1);
+            Spell_ReactivePillar_Buff_Placer b = new Spell_ReactivePillar_Buff_Placer(this, mouse_meters, -1, null);
             b.FinalizeSetup();
             screen_source.objects.Add(b);
             // Plays s_fire2 at s_fire_volume with no cooldown, so rapid casts each play the sound.

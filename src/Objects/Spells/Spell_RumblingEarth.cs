@@ -55,7 +55,7 @@ namespace Runers.Objects.Spells
                 return 0;
             }
             //Cast spell
-            int chance = 50 - Globals.RandomInt(uber_Misc.Round(GetComponent(this, ComponentTypes.Flat))); //50 -> 25 chance for second type, based on flat chance robustly afterwards
+            int chance = 50 - Globals.RandomInt(uber_Misc.Round(GetComponent(this, 0))); //50 -> 25 chance for second type, based on flat chance robustly afterwards
             // One cast data is shared by every bullet of this cast.
             SpellCastData cast_data = CreateSpellCastData();
             ScriptFunction sf_new = delegate(RunersTime time, object data)

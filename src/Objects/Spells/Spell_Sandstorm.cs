@@ -31,7 +31,7 @@ namespace Runers.Objects.Spells
                 return 0;
             // The placer takes the owner's current facing, and setup is finalized before it joins
             // the screen's objects.
-            Spell_Sandstorm_Buff_Placer bp = new Spell_Sandstorm_Buff_Placer(this, owner.body.Rotation);
+            Spell_Sandstorm_Buff_Placer bp = new Spell_Sandstorm_Buff_Placer(this, owner.body.Rotation, -1, null);
             bp.FinalizeSetup();
             screen_source.objects.Add(bp);
             return GetCurrentGlobalCooldown();

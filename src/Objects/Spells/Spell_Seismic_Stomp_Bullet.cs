@@ -6,6 +6,7 @@ using Runers.Utilities;
 using Runers.Framework;
 using Runers.Objects.Buffs;
 using UberLibrary;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects.Spells
 {

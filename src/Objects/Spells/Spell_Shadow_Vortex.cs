@@ -41,7 +41,7 @@ namespace Runers.Objects.Spells
             Vector2 target = GetMousePositionMeters();
             // The placer goes into the screen's object list, not this spell's bullets, so it is
             // updated with the other screen objects.
-            Spell_Shadow_Vortex_Buff_Placer shadow_vortex = new Spell_Shadow_Vortex_Buff_Placer(this, target);
+            Spell_Shadow_Vortex_Buff_Placer shadow_vortex = new Spell_Shadow_Vortex_Buff_Placer(this, target, -1, null);
             shadow_vortex.FinalizeSetup();
             screen_source.objects.Add(shadow_vortex);
 

@@ -17,7 +17,7 @@ namespace Runers.Objects.Spells
     class Spell_Shadow_Wraith_ChaosSlumber : Spell
     {
         public Spell_Shadow_Wraith_ChaosSlumber(Updatable owner, bool setup, int unique_id_override)
-            : base((int)Spell.SpellUniqueID.Spell_Shadow_Wraith_ChaosSlumber, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.ShadowWraithChaosSlumber, owner, setup, unique_id_override)
         {
 
         }

@@ -12,7 +12,7 @@ namespace Runers.Objects.Spells
     class Spell_Shadow_Wraith_DarkScythe : Spell
     {
         public Spell_Shadow_Wraith_DarkScythe(Updatable owner, bool setup, int unique_id_override)
-            : base((int)Spell.SpellUniqueID.Spell_Shadow_Wraith_DarkScythe, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.ShadowWraithDarkScythe, owner, setup, unique_id_override)
         {
 
         }

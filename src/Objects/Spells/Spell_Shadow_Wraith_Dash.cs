@@ -10,7 +10,7 @@ namespace Runers.Objects.Spells
     class Spell_Shadow_Wraith_Dash : Spell
     {
         public Spell_Shadow_Wraith_Dash(Updatable owner, bool setup, int unique_id_override)
-            : base(Enums.MasterSpellEnum.Spell_Shadow_Wraith_Dash, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.ShadowWraithDash, owner, setup, unique_id_override)
         {
         }
 

@@ -47,7 +47,7 @@ namespace Runers.Objects.Spells
             Vector2 position = GetMousePositionMeters();
 
             Spell_Shadow_Wraith_WanderingSpirit_Bullet bullet;
-            bullet = new Spell_Shadow_Wraith_WanderingSpirit_Bullet(this, position, -1);
+            bullet = new Spell_Shadow_Wraith_WanderingSpirit_Bullet(this, position, -1, null);
             bullet.FinalizeSetup();
             bullets.Add(bullet);
 

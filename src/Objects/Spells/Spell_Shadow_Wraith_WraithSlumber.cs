@@ -14,7 +14,7 @@ namespace Runers.Objects.Spells
     class Spell_Shadow_Wraith_WraithSlumber : Spell
     {
         public Spell_Shadow_Wraith_WraithSlumber(Updatable owner, bool setup, int unique_id_override)
-            : base((int)Spell.SpellUniqueID.Spell_Shadow_Wraith_WraithSlumber, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.ShadowWraithWraithSlumber, owner, setup, unique_id_override)
         {
 
         }

@@ -57,7 +57,7 @@ namespace Runers.Objects.Spells
             SetSpellShotTimings();
 
             uber_Misc.ApplyBuffs(o,this,Runers.Utilities.Enums.BuffSourceList.AppliesOnHit);
-            Spell_Singularity_Bullet b = new Spell_Singularity_Bullet(this, o, -1);
+            Spell_Singularity_Bullet b = new Spell_Singularity_Bullet(this, o, -1, null);
             b.FinalizeSetup();
             bullets.Add(b);
             screen_source.TriggerPEMParticle(particle_trail, o.MyPositionInPixels);

@@ -65,16 +65,16 @@ namespace Runers.Objects.Spells
             if (owner != null && owner.body != null)
             {
                 // The four beams face the current rotation, +90°, +180° and −90°.
-                Spell_SolarCharge_Bullet solar_charge = new Spell_SolarCharge_Bullet(this, owner.body.Rotation, -1);
+                Spell_SolarCharge_Bullet solar_charge = new Spell_SolarCharge_Bullet(this, owner.body.Rotation, -1, null);
                 solar_charge.FinalizeSetup();
                 bullets.Add(solar_charge);
-                solar_charge = new Spell_SolarCharge_Bullet(this, owner.body.Rotation + (float)Math.PI / 2, -1);
+                solar_charge = new Spell_SolarCharge_Bullet(this, owner.body.Rotation + (float)Math.PI / 2, -1, null);
                 solar_charge.FinalizeSetup();
                 bullets.Add(solar_charge);
-                solar_charge = new Spell_SolarCharge_Bullet(this, owner.body.Rotation + (float)Math.PI, -1);
+                solar_charge = new Spell_SolarCharge_Bullet(this, owner.body.Rotation + (float)Math.PI, -1, null);
                 solar_charge.FinalizeSetup();
                 bullets.Add(solar_charge);
-                solar_charge = new Spell_SolarCharge_Bullet(this, owner.body.Rotation - (float)Math.PI / 2, -1);
+                solar_charge = new Spell_SolarCharge_Bullet(this, owner.body.Rotation - (float)Math.PI / 2, -1, null);
                 solar_charge.FinalizeSetup();
                 bullets.Add(solar_charge);
                 screen_source.PlaySEMSoundEffect(owner.body.Position, s_explode, s_explode_volume, s_explode_cooldown);

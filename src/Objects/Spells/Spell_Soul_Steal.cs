@@ -46,7 +46,7 @@ namespace Runers.Objects.Spells
             if (!CheckReadyAndApplybuffs(false))
                 return 0;
 
-            Spell_Soul_Steal_Bullet b = new Spell_Soul_Steal_Bullet(this, owner.body.Rotation, -1);
+            Spell_Soul_Steal_Bullet b = new Spell_Soul_Steal_Bullet(this, owner.body.Rotation, -1, null);
             b.FinalizeSetup();
             bullets.Add(b);
             return GetCurrentGlobalCooldown();

@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework;
 using Runers.Utilities;
 using Microsoft.Xna.Framework.Input;
 using Runers.ScreenSystem;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects.Spells
 {

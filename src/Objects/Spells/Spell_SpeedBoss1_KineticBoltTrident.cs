@@ -41,7 +41,7 @@ namespace Runers.Objects.Spells
                 return 0;
 
             Spell_SpeedBoss1_KineticBoltTrident_Bullet bullet1 =
-                new Spell_SpeedBoss1_KineticBoltTrident_Bullet(this, this.owner.body.Rotation, -1);
+                new Spell_SpeedBoss1_KineticBoltTrident_Bullet(this, this.owner.body.Rotation, -1, null);
             bullet1.FinalizeSetup();
             this.bullets.Add(bullet1);
             

@@ -31,15 +31,15 @@ namespace Runers.Objects.Spells
             if (!CheckReadyAndApplybuffs())
                 return 0;
             screen_source.PlaySEMSoundEffect(owner.body.Position, s_fire, s_fire_volume, s_fire_cooldown);
-            Spell_SpeedBoss1_Icebolt_Bullet bullet = new Spell_SpeedBoss1_Icebolt_Bullet(this, owner.body.Rotation, -1);
+            Spell_SpeedBoss1_Icebolt_Bullet bullet = new Spell_SpeedBoss1_Icebolt_Bullet(this, owner.body.Rotation, -1, null);
             bullet.FinalizeSetup();
             this.bullets.Add(bullet);
             // The offsets are added in radians. For a facing of 0 the three bolts leave at 0, +30
             // and -30 degrees, which is about 0, 0.524 and -0.524 rad.
-            Spell_SpeedBoss1_Icebolt_Bullet bullet2 = new Spell_SpeedBoss1_Icebolt_Bullet(this, owner.body.Rotation + MathHelper.ToRadians(30), -1);
+            Spell_SpeedBoss1_Icebolt_Bullet bullet2 = new Spell_SpeedBoss1_Icebolt_Bullet(this, owner.body.Rotation + MathHelper.ToRadians(30), -1, null);
             bullet2.FinalizeSetup();
             this.bullets.Add(bullet2);
-            Spell_SpeedBoss1_Icebolt_Bullet bullet3 = new Spell_SpeedBoss1_Icebolt_Bullet(this, owner.body.Rotation - MathHelper.ToRadians(30), -1);
+            Spell_SpeedBoss1_Icebolt_Bullet bullet3 = new Spell_SpeedBoss1_Icebolt_Bullet(this, owner.body.Rotation - MathHelper.ToRadians(30), -1, null);
             bullet3.FinalizeSetup();
             this.bullets.Add(bullet3);
             // The caller uses the returned global cooldown to space out the next cast.

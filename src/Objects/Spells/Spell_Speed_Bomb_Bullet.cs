@@ -1,3 +1,4 @@
+using FarseerPhysics.SamplesFramework;
 namespace Runers.Objects.Spells
 {
     using FarseerPhysics.Factories;

@@ -32,7 +32,7 @@ namespace Runers.Objects.Spells
             if (!CheckReadyAndApplybuffs())
                 return 0;
 
-            Spell_StaticLink_Bullet b = new Spell_StaticLink_Bullet(this, owner.body.Rotation, -1);
+            Spell_StaticLink_Bullet b = new Spell_StaticLink_Bullet(this, owner.body.Rotation, -1, null);
             b.FinalizeSetup();
             bullets.Add(b);
 

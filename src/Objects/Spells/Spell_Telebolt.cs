@@ -72,7 +72,7 @@ namespace Runers.Objects.Spells
                 if (this.owner.body.Position == target_point)
                     return 0.0f;
 
-                Spell_Telebolt_Bullet new_bullet = new Spell_Telebolt_Bullet(this, target_point);
+                Spell_Telebolt_Bullet new_bullet = new Spell_Telebolt_Bullet(this, target_point, -1, null);
                 new_bullet.FinalizeSetup();
                 this.bullets.Add(new_bullet);
                 // Timings are set only after the bullet exists, so failed casts cost nothing.

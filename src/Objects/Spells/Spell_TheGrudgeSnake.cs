@@ -42,7 +42,7 @@ namespace Runers.Objects.Spells
                 return 0f;
 
             // The placer is built from the caster's position, not its rotation.
-            Spell_TheGrudgeSnake_Buff_Placer new_placer = new Spell_TheGrudgeSnake_Buff_Placer(this, owner.body.Position);
+            Spell_TheGrudgeSnake_Buff_Placer new_placer = new Spell_TheGrudgeSnake_Buff_Placer(this, owner.body.Position, -1, null);
             new_placer.FinalizeSetup();
             screen_source.objects.Add(new_placer);
 

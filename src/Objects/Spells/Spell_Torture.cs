@@ -44,7 +44,7 @@ namespace Runers.Objects.Spells
             if (!CheckReadyAndApplybuffs(true))
                 return 0f;
 
-            Spell_Torture_Buff_Placer new_placer = new Spell_Torture_Buff_Placer(this, owner.body.Rotation);
+            Spell_Torture_Buff_Placer new_placer = new Spell_Torture_Buff_Placer(this, owner.body.Rotation, -1, null);
             new_placer.FinalizeSetup();
             screen_source.objects.Add(new_placer);
 

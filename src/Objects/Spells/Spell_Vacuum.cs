@@ -53,7 +53,7 @@ namespace Runers.Objects.Spells
 
             Vector2 mouse_p = GetMousePositionMeters();
             // The mouse position is in meters, so the placer goes straight into the physics world.
-            Spell_Vacuum_Buff_Placer p = new Spell_Vacuum_Buff_Placer(this, mouse_p);
+            Spell_Vacuum_Buff_Placer p = new Spell_Vacuum_Buff_Placer(this, mouse_p, -1, null);
             p.FinalizeSetup();
             // The placer goes into the screen's object list, not this spell's bullets, so it is
             // updated as a standalone object.

@@ -35,7 +35,7 @@ namespace Runers.Objects.Spells
 
             Vector2 mouse_pos = GetMousePositionMeters();
 
-            Spell_WanderingSpirit_Bullet b = new Spell_WanderingSpirit_Bullet(this, mouse_pos, -1);
+            Spell_WanderingSpirit_Bullet b = new Spell_WanderingSpirit_Bullet(this, mouse_pos, -1, null);
             b.FinalizeSetup();
             bullets.Add(b);
             // Every live bullet, old ones included, gets the new mouse point added to its path, so

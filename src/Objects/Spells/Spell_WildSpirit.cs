@@ -36,7 +36,7 @@ namespace Runers.Objects.Spells
             if (!CheckReadyAndApplybuffs(true))
                 return 0;
 
-            Spell_WildSpirit_Bullet b = new Spell_WildSpirit_Bullet(this, owner.body.Position, owner.body.Rotation, -1);
+            Spell_WildSpirit_Bullet b = new Spell_WildSpirit_Bullet(this, owner.body.Position, owner.body.Rotation, -1, null);
             // FinalizeSetup runs before the bullet joins the list, so it is already set up by the
             // time the list is updated.
             b.FinalizeSetup();

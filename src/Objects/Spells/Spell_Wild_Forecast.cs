@@ -184,7 +184,7 @@ namespace Runers.Objects.Spells
                 }
                 else if (earthTime)
                 {
-                    Spell_Wild_Forecast_Earth_Bullet bullet = new Spell_Wild_Forecast_Earth_Bullet(this, owner.body.Rotation, -1);
+                    Spell_Wild_Forecast_Earth_Bullet bullet = new Spell_Wild_Forecast_Earth_Bullet(this, owner.body.Rotation, -1, null);
                     bullet.FinalizeSetup(); 
                     bullets.Add(bullet);
                     screen_source.PlaySEMSoundEffect(bullet.body.Position, s_fire_earth, .1f, 1);
@@ -193,11 +193,11 @@ namespace Runers.Objects.Spells
                 {
                     // Ice fires three bullets at 0 and plus or minus 20 degrees; the side bullets
                     // take the centre bullet's id as their unique id override.
-                    Spell_Wild_Forecast_Ice_Bullet bullet = new Spell_Wild_Forecast_Ice_Bullet(this, owner.body.Rotation, -1);
+                    Spell_Wild_Forecast_Ice_Bullet bullet = new Spell_Wild_Forecast_Ice_Bullet(this, owner.body.Rotation, -1, null);
                     bullet.FinalizeSetup();
-                    Spell_Wild_Forecast_Ice_Bullet bullet2 = new Spell_Wild_Forecast_Ice_Bullet(this, owner.body.Rotation + MathHelper.ToRadians(20), bullet.unique_instance_id);
+                    Spell_Wild_Forecast_Ice_Bullet bullet2 = new Spell_Wild_Forecast_Ice_Bullet(this, owner.body.Rotation + MathHelper.ToRadians(20), bullet.unique_instance_id, null);
                     bullet2.FinalizeSetup();
-                    Spell_Wild_Forecast_Ice_Bullet bullet3 = new Spell_Wild_Forecast_Ice_Bullet(this, owner.body.Rotation - MathHelper.ToRadians(20), bullet.unique_instance_id);
+                    Spell_Wild_Forecast_Ice_Bullet bullet3 = new Spell_Wild_Forecast_Ice_Bullet(this, owner.body.Rotation - MathHelper.ToRadians(20), bullet.unique_instance_id, null);
                     bullet3.FinalizeSetup();
                     bullets.Add(bullet);
                     bullets.Add(bullet2);

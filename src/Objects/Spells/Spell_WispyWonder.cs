@@ -56,7 +56,7 @@ namespace Runers.Objects.Spells
             // cooldown for a failed cast.
             if (this.CheckReadyAndApplybuffs())
             {
-                Spell_WispyWonder_Bullet new_bullet = new Spell_WispyWonder_Bullet(this, this.owner.body.Rotation);
+                Spell_WispyWonder_Bullet new_bullet = new Spell_WispyWonder_Bullet(this, this.owner.body.Rotation, -1, null);
                 // FinalizeSetup runs before the bullet joins the list, so the list only ever holds
                 // fully set-up bullets.
                 new_bullet.FinalizeSetup();

@@ -26,7 +26,7 @@ namespace Runers.Objects.Spells
         TimeSpan force_direction_timer = TimeSpan.Zero;
 
         public Spell_WispyWonder_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)ObjectType.WispyWonderBullet, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.WispyWonderBullet, unique_id_override, source, cast_data)
         {
             CreateStandardBody();
             SetBodyPosition();

@@ -8,6 +8,7 @@ using Runers.Framework;
 using Runers.Objects.Buffs;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Collision.Shapes;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects.Spells
 {

@@ -5,6 +5,7 @@ using Runers.Utilities;
 using FarseerPhysics;
 using UberLibrary;
 using Runers.Framework;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects.Spells
 {

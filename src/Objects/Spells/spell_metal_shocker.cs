@@ -66,7 +66,7 @@ namespace Runers.Objects.Spells
         {
             // The push acts at right angles to the launch direction, while the launch direction
             // itself is turned 45 degrees back.
-            force_direction = uber_Misc.GetDirectionVectorFromRadians(direction_radians + (float)RunersMath.PI / 2f);
+            force_direction = uber_Misc.GetDirectionVectorFromRadians(direction_radians + (float)MathHelper.Pi / 2f);
 
             direction_radians -= MathHelper.ToRadians(45f);
             CreateStandardBody(FarseerPhysics.Dynamics.Category.Cat3);

@@ -5,6 +5,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Runers.Objects.Spells;
 using Runers.Utilities;
 using UberLibrary;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects.Spells
 {
@@ -93,7 +94,7 @@ namespace Runers.Objects.Spells
                 // Spreads 160 bullets evenly over 4 seconds while the angle turns through 4π, so
                 // it makes two full turns starting behind the owner; for example, bullet 80 fires
                 // at 2 s at orig_r + 3π.
-                sc.AddFunction(func, 4f * ((float)i / (float)ammount), orig_r + (float)RunersMath.PI + (float)(RunersMath.PI * 4) * ((float)i / (float)ammount));
+                sc.AddFunction(func, 4f * ((float)i / (float)ammount), orig_r + (float)MathHelper.Pi + (float)(MathHelper.Pi * 4) * ((float)i / (float)ammount));
             }
 
         }
@@ -124,13 +125,13 @@ namespace Runers.Objects.Spells
             {
                 // The angle sweeps from 90 degrees off the facing toward it, by at most 1.38 rad,
                 // over 1 second.
-                sc.AddFunction(func, time + 1f * ((float)i / (float)ammount), orig_r + (((float)RunersMath.PI / 2f) - MathHelper.Lerp(0, 1.38f, (float)i / (float)ammount)) * side);
-                sc.AddFunction(func, time + 1f * ((float)i / (float)ammount), orig_r + (((float)RunersMath.PI / 2f) - MathHelper.Lerp(0, 1.38f, (float)i / (float)ammount)) * -1);
+                sc.AddFunction(func, time + 1f * ((float)i / (float)ammount), orig_r + (((float)MathHelper.Pi / 2f) - MathHelper.Lerp(0, 1.38f, (float)i / (float)ammount)) * side);
+                sc.AddFunction(func, time + 1f * ((float)i / (float)ammount), orig_r + (((float)MathHelper.Pi / 2f) - MathHelper.Lerp(0, 1.38f, (float)i / (float)ammount)) * -1);
             }
 
             // GetLatestTime is read while entries are still in insertion order, so each later
             // phase starts after the one before plus a pause.
-            time = sc.GetLatestTime() + 0.6f;
+            time = sc.EndTime + 0.6f;
 
             ammount = 38;
 
@@ -142,13 +143,13 @@ namespace Runers.Objects.Spells
                 sc.AddFunction(func, time + 2f * ((float)i / (float)ammount), orig_r + MathHelper.Lerp(0, 1.1f, (float)i / (float)ammount) * -1);
             }
 
-            time = sc.GetLatestTime() + 0.3f;
+            time = sc.EndTime + 0.3f;
 
             ammount = 26;
             for (int i = 0; i < ammount; i++)
             {
-                sc.AddFunction(func, time + 1.7f * ((float)i / (float)ammount), orig_r + (((float)RunersMath.PI / 2f) - MathHelper.Lerp(0, 1.38f, (float)i / (float)ammount)) * side);
-                sc.AddFunction(func, time + 1.7f * ((float)i / (float)ammount), orig_r + (((float)RunersMath.PI / 2f) - MathHelper.Lerp(0, 1.38f, (float)i / (float)ammount)) * -1);
+                sc.AddFunction(func, time + 1.7f * ((float)i / (float)ammount), orig_r + (((float)MathHelper.Pi / 2f) - MathHelper.Lerp(0, 1.38f, (float)i / (float)ammount)) * side);
+                sc.AddFunction(func, time + 1.7f * ((float)i / (float)ammount), orig_r + (((float)MathHelper.Pi / 2f) - MathHelper.Lerp(0, 1.38f, (float)i / (float)ammount)) * -1);
             }
 
             // This phase uses times starting at 0, so it overlaps the others and fires steady
@@ -156,8 +157,8 @@ namespace Runers.Objects.Spells
             ammount = 50;
             for (int i = 0; i < ammount; i++)
             {
-                sc.AddFunction(func, 4f * (float)((float)i / (float)ammount), orig_r + (((float)RunersMath.PI / 2f)) * side);
-                sc.AddFunction(func, 4f * (float)((float)i / (float)ammount), orig_r + (((float)RunersMath.PI / -2f)));
+                sc.AddFunction(func, 4f * (float)((float)i / (float)ammount), orig_r + (((float)MathHelper.Pi / 2f)) * side);
+                sc.AddFunction(func, 4f * (float)((float)i / (float)ammount), orig_r + (((float)MathHelper.Pi / -2f)));
             }
 
             // The sort is needed because the last phase was added with earlier times than the
@@ -197,7 +198,7 @@ namespace Runers.Objects.Spells
             {
                 // 200 bullets over 5 seconds, each at a random angle within 90 degrees of the
                 // facing, so only the front half is covered.
-                sc.AddFunction(func, 5f * ((float)i / (float)ammount), orig_r + Globals.RandomFloatBetween(-(float)RunersMath.PI / 2f, (float)RunersMath.PI / 2f));
+                sc.AddFunction(func, 5f * ((float)i / (float)ammount), orig_r + Globals.RandomFloatBetween(-(float)MathHelper.Pi / 2f, (float)MathHelper.Pi / 2f));
             }
 
             current_cooldown = 7f;
@@ -242,7 +243,7 @@ namespace Runers.Objects.Spells
                     Vector2 offset_vector = new Vector2(Globals.RandomFloatBetween(-offset, offset), 0f);
                     // RotateAboutOrigin takes its angle in degrees here, which is why the radians
                     // are converted.
-                    offset_vector = uber_Misc.RotateAboutOrigin(pPoint: origin + offset_vector, pOrigin: origin, pAngle: MathHelper.ToDegrees(radians: orig_rot + (float)RunersMath.PI / 2f));
+                    offset_vector = uber_Misc.RotateAboutOrigin(pPoint: origin + offset_vector, pOrigin: origin, pAngle: MathHelper.ToDegrees(radians: orig_rot + (float)MathHelper.Pi / 2f));
                     sc.AddFunction(func_warning, time, offset_vector);
                     sc.AddFunction(func_shoot, time + 0.8f, offset_vector);
                 }

@@ -54,11 +54,11 @@ namespace Runers.Objects.Spells
             float direction = 0f;
 
             if (side == 1)
-                direction = (float)RunersMath.PI / 2f;
+                direction = (float)MathHelper.Pi / 2f;
             if (side == 2)
-                direction = (float)RunersMath.PI;
+                direction = (float)MathHelper.Pi;
             if (side == 3)
-                direction = (float)RunersMath.PI * 3 / 2f;
+                direction = (float)MathHelper.Pi * 3 / 2f;
             if (side == 4)
                 direction = 0f;
 

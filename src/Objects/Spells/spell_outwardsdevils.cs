@@ -48,7 +48,7 @@ namespace Runers.Objects.Spells
                 // Integer division gives 360 / 4 = 90, so the angles are 0, 90, 180 and 270
                 // degrees. A count that doesn't divide 360 evenly loses the remainder and leaves a
                 // gap.
-                Spell_OutwardsDevils_Bullet bullet = new Spell_OutwardsDevils_Bullet(this, MathHelper.ToRadians((360 / number_of_bullets) * i));
+                Spell_OutwardsDevils_Bullet bullet = new Spell_OutwardsDevils_Bullet(this, MathHelper.ToRadians((360 / number_of_bullets) * i), -1, null);
                 bullet.FinalizeSetup();
                 bullets.Add(bullet);
             }

@@ -39,7 +39,7 @@ namespace Runers.Objects.Spells
 
             // The angle is drawn from RandomFloat over a full turn, so repeated casts scatter
             // around the owner rather than following its rotation.
-            Spell_IceStorm_Bullet bullet = new Spell_IceStorm_Bullet(this, Globals.RandomFloat(MathHelper.TwoPi));
+            Spell_IceStorm_Bullet bullet = new Spell_IceStorm_Bullet(this, Globals.RandomFloat(MathHelper.TwoPi), -1, null);
             bullet.FinalizeSetup();
             bullets.Add(bullet);
             return GetCurrentGlobalCooldown();

@@ -137,7 +137,7 @@ namespace Runers.Objects.Spells
             if (CheckReadyAndApplybuffs(false) == false) return 0; //this shot doesnt do damage
             screen_source.PlaySEMSoundEffect(owner.body.Position, s_fire, s_fire_volume, s_fire_cooldown);
 
-            Spell_Poisongedden_Bullet bullet = new Spell_Poisongedden_Bullet(this, GetMousePositionMeters());
+            Spell_Poisongedden_Bullet bullet = new Spell_Poisongedden_Bullet(this, GetMousePositionMeters(), -1, null);
             bullet.FinalizeSetup();
             bullets.Add(bullet);
             return GetCurrentGlobalCooldown();
@@ -238,7 +238,7 @@ namespace Runers.Objects.Spells
         {
             if (CheckReadyAndApplybuffs() == false) return 0;
 
-            Spell_PoisonCataclysm_Bullet bullet = new Spell_PoisonCataclysm_Bullet(this, owner.body.Position);
+            Spell_PoisonCataclysm_Bullet bullet = new Spell_PoisonCataclysm_Bullet(this, owner.body.Position, -1, null);
             bullet.FinalizeSetup();
             bullets.Add(bullet);
             return GetCurrentGlobalCooldown();
@@ -289,7 +289,7 @@ namespace Runers.Objects.Spells
 
             // Timings are set only after a target is found, so a failed attempt costs nothing.
             SetSpellShotTimings();
-            Spell_DivineHealing_Bullet bullet = new Spell_DivineHealing_Bullet(this, target);
+            Spell_DivineHealing_Bullet bullet = new Spell_DivineHealing_Bullet(this, target, -1, null);
             bullet.FinalizeSetup();
             bullets.Add(bullet);
             return GetCurrentGlobalCooldown();
@@ -370,7 +370,7 @@ namespace Runers.Objects.Spells
             if (ready == false) return 0;
 
             SetSpellShotTimings();
-            Spell_BoneSpikeCircle_Bullet_Token bullet = new Spell_BoneSpikeCircle_Bullet_Token(this, owner.body.Rotation);
+            Spell_BoneSpikeCircle_Bullet_Token bullet = new Spell_BoneSpikeCircle_Bullet_Token(this, owner.body.Rotation, -1, null);
             bullet.FinalizeSetup();
             // The trail flag is set after FinalizeSetup, so it doesn't pass through setup.
             bullet.use_particle_trail = true;
@@ -407,7 +407,7 @@ namespace Runers.Objects.Spells
             if (ready == false) return 0;
 
             SetSpellShotTimings();
-            Spell_BoneSpikeSnake_Bullet_Token bullet = new Spell_BoneSpikeSnake_Bullet_Token(this, owner.body.Rotation);
+            Spell_BoneSpikeSnake_Bullet_Token bullet = new Spell_BoneSpikeSnake_Bullet_Token(this, owner.body.Rotation, -1, null);
             bullet.FinalizeSetup();
             bullet.use_particle_trail = true;
             bullets.Add(bullet);
@@ -439,7 +439,7 @@ namespace Runers.Objects.Spells
         {
             if (CheckReadyAndApplybuffs() == false) return 0;
 
-            Spell_Bone_Sword_Bullet bullet = new Spell_Bone_Sword_Bullet(this, owner.body.Rotation);
+            Spell_Bone_Sword_Bullet bullet = new Spell_Bone_Sword_Bullet(this, owner.body.Rotation, -1, null);
             bullet.FinalizeSetup();
             bullets.Add(bullet);
             return GetCurrentGlobalCooldown();
@@ -493,7 +493,7 @@ namespace Runers.Objects.Spells
             {
                 // The trap point is chosen at least a distance of 3 from the player's position
                 // when it spawns, not when the spell was cast.
-                Spell_Bonetrops_Bullet trop = new Spell_Bonetrops_Bullet(this, screen_source.current_room.RandomPointInRoomAwayFrom(0, RoomController.MyPlayer().body.Position, 3));
+                Spell_Bonetrops_Bullet trop = new Spell_Bonetrops_Bullet(this, screen_source.current_room.RandomPointInRoomAwayFrom(0, RoomController.MyPlayer().body.Position, 3), -1, null);
                 trop.FinalizeSetup();
                 bullets.Add(trop);
             }
@@ -522,7 +522,7 @@ namespace Runers.Objects.Spells
         {
             if (CheckReadyAndApplybuffs() == false) return 0;
 
-            Spell_FlamingBoneToss_Bullet bullet = new Spell_FlamingBoneToss_Bullet(this, owner.body.Rotation);
+            Spell_FlamingBoneToss_Bullet bullet = new Spell_FlamingBoneToss_Bullet(this, owner.body.Rotation, -1, null);
             bullet.FinalizeSetup();
             bullets.Add(bullet);
             return GetCurrentGlobalCooldown();
@@ -556,7 +556,7 @@ namespace Runers.Objects.Spells
         {
             if (CheckReadyAndApplybuffs() == false) return 0;
 
-            Spell_Hatchet_Bullet bullet = new Spell_Hatchet_Bullet(this, owner.body.Rotation);
+            Spell_Hatchet_Bullet bullet = new Spell_Hatchet_Bullet(this, owner.body.Rotation, -1, null);
             bullet.FinalizeSetup();
             bullets.Add(bullet);
             return GetCurrentGlobalCooldown();
@@ -610,7 +610,7 @@ namespace Runers.Objects.Spells
             {
                 // The rotation is read at each throw, so the volley follows the owner as it turns.
                 // Each hatchet strays by up to 0.4 radians either way.
-                Spell_Hatchet_Bullet bullet = new Spell_Hatchet_Bullet(this, owner.body.Rotation + Globals.RandomFloatBetween(-0.4f, 0.4f));
+                Spell_Hatchet_Bullet bullet = new Spell_Hatchet_Bullet(this, owner.body.Rotation + Globals.RandomFloatBetween(-0.4f, 0.4f), -1, null);
                 bullet.FinalizeSetup();
                 bullets.Add(bullet);
             }
@@ -644,7 +644,7 @@ namespace Runers.Objects.Spells
         {
             if (CheckReadyAndApplybuffs() == false) return 0;
 
-            Spell_Arrow_Bullet bullet = new Spell_Arrow_Bullet(this, owner.body.Rotation);
+            Spell_Arrow_Bullet bullet = new Spell_Arrow_Bullet(this, owner.body.Rotation, -1, null);
             bullet.FinalizeSetup();
             bullets.Add(bullet);
             return GetCurrentGlobalCooldown();
@@ -676,7 +676,7 @@ namespace Runers.Objects.Spells
         {
             if (CheckReadyAndApplybuffs() == false) return 0;
 
-            Spell_Throwing_Star_Bullet bullet = new Spell_Throwing_Star_Bullet(this, owner.body.Rotation);
+            Spell_Throwing_Star_Bullet bullet = new Spell_Throwing_Star_Bullet(this, owner.body.Rotation, -1, null);
             bullet.FinalizeSetup();
             bullets.Add(bullet);
             return GetCurrentGlobalCooldown();
@@ -704,7 +704,7 @@ namespace Runers.Objects.Spells
         {
             if (CheckReadyAndApplybuffs() == false) return 0;
 
-            Spell_Rumble_Bullet bullet = new Spell_Rumble_Bullet(this, owner.body.Position);
+            Spell_Rumble_Bullet bullet = new Spell_Rumble_Bullet(this, owner.body.Position, -1, null);
             bullet.FinalizeSetup();
             bullets.Add(bullet);
             return GetCurrentGlobalCooldown();
@@ -736,7 +736,7 @@ namespace Runers.Objects.Spells
         {
             if (CheckReadyAndApplybuffs() == false) return 0;
 
-            Spell_Lava_Goo_Bullet bullet = new Spell_Lava_Goo_Bullet(this, owner.body.Rotation);
+            Spell_Lava_Goo_Bullet bullet = new Spell_Lava_Goo_Bullet(this, owner.body.Rotation, -1, null);
             bullet.FinalizeSetup();
             bullets.Add(bullet);
             return GetCurrentGlobalCooldown();
@@ -773,7 +773,7 @@ namespace Runers.Objects.Spells
 
             //gonna cast under the player
             Vector2 target_pos = GetInstantCastPosition(GetCurrentRange());
-            Spell_Magma_Bomb_Bullet bullet = new Spell_Magma_Bomb_Bullet(this, target_pos);
+            Spell_Magma_Bomb_Bullet bullet = new Spell_Magma_Bomb_Bullet(this, target_pos, -1, null);
             bullet.FinalizeSetup();
             bullets.Add(bullet);
             return GetCurrentGlobalCooldown();

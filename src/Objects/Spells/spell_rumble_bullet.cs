@@ -12,6 +12,7 @@ using ProjectMercury.Renderers;
 using Krypton;
 using Krypton.Lights;
 using Runers.Utilities;
+using FarseerPhysics.SamplesFramework;
 
 namespace Runers.Objects.Spells
 {

@@ -156,7 +156,7 @@ namespace Runers.Objects.Spells
         {
             if (this.CheckReadyAndApplybuffs())
             {
-                Spell_WhiskingWinds_Bullet new_bullet = new Spell_WhiskingWinds_Bullet(this, this.owner.body.Rotation);
+                Spell_WhiskingWinds_Bullet new_bullet = new Spell_WhiskingWinds_Bullet(this, this.owner.body.Rotation, -1, null);
                 new_bullet.FinalizeSetup();
                 this.bullets.Add(new_bullet);
 

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using Microsoft.Xna.Framework.Graphics;
-using Runers.Utilities;
+using Runers.Objects;
 
-namespace Runers.Objects
+namespace Runers.Utilities
 {
     /// <summary>
     /// The template of a buff: the base values a Buff copies in TotalRecalculate, its icons and

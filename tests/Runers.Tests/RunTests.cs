@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using FarseerPhysics;
+using FarseerPhysics.Dynamics;
+using FarseerPhysics.Factories;
+using Microsoft.Xna.Framework;
+using Runers.Objects;
+using Runers.ScreenSystem;
+using Runers.Utilities;
+using Xunit;
+
+namespace Runers.Tests
+{
+    /// <summary>The run: the floor a run is played on, its rooms and their doors.</summary>
+    public class RunTests
+    {
+        static RunTests()
+        {
+            ConvertUnits.SetDisplayUnitToSimUnitRatio(24f);
+            SpellBulletLibrary.InitializeSpellBulletLibrary();
+            RoomLayoutLibrary.InitRoomLayoutLibrary();
+            TerrainPackLibrary.InitTerrainPackLibrary();
+            TilesetLibrary.InitTilesetLibrary();
+        }
+
+        [Fact]
+        public void FloorsAreConnectedWithMatchingExitsAStartRoomAndOneWayOut()
+        {
+            for (int level = 1; level <= 10; level++)
+            {
+                for (int n = 0; n < 20; n++)
+                {
+                    List<Room> rooms = FloorGenerator.GenerateFloor(level, new PhysicsGameScreen());
+                    Room start = rooms.Single(r => r.current_room);
+                    bool boss_floor = level % 3 == 0 || level >= 10;
+
+                    for (int i = 0; i < rooms.Count; i++)
+                    {
+                        Room r = rooms[i];
+                        Assert.Equal(i, r.getID());
+                        for (int side = 1; side <= 4; side++)
+                        {
+                            int id = r.GetExit(side);
+                            Assert.Equal(FloorGenerator.hasExit(r.getExits(), side), id >= 0);
+                            if (id < 0)
+                                continue;
+                            // The room behind a door is the map neighbour, and its door leads back.
+                            Room other = rooms[id];
+                            int opposite = side > 2 ? side - 2 : side + 2;
+                            Assert.Equal(r.id, other.GetExit(opposite));
+                            Assert.Equal(r.getMapX() + (side == 2 ? 1 : side == 4 ? -1 : 0), other.getMapX());
+                            Assert.Equal(r.getMapY() + (side == 3 ? 1 : side == 1 ? -1 : 0), other.getMapY());
+                        }
+                    }
+
+                    // Every room can be reached from the start room.
+                    HashSet<int> seen = new HashSet<int> { start.id };
+                    Queue<Room> queue = new Queue<Room>(new[] { start });
+                    while (queue.Count > 0)
+                    {
+                        Room r = queue.Dequeue();
+                        for (int side = 1; side <= 4; side++)
+                        {
+                            if (r.GetExit(side) >= 0 && seen.Add(r.GetExit(side)))
+                                queue.Enqueue(rooms[r.GetExit(side)]);
+                        }
+                    }
+                    Assert.Equal(rooms.Count, seen.Count);
+
+                    // One room holds the stairs: the boss room on a boss floor, else an ordinary one.
+                    Room stairs = rooms.Single(r => r.stairs);
+                    Assert.Equal(boss_floor, stairs.boss_room);
+                    Assert.False(stairs.current_room);
+                    Assert.Equal(boss_floor ? 1 : 0, rooms.Count(r => r.boss_room));
+                    Assert.False(start.boss_room);
+                    for (int side = 1; side <= 4; side++)
+                        Assert.True(start.GetExit(side) < 0 || !rooms[start.GetExit(side)].boss_room);
+                }
+            }
+        }
+
+        [Fact]
+        public void DoorsPassOnlyWhereThereAreExitsAndOnlyWhileUnlocked()
+        {
+            PhysicsGameScreen screen = new PhysicsGameScreen();
+            screen.World = new World(Vector2.Zero);
+            Room room = new Room(0, screen);
+            room.setMapX(4);
+            room.setMapY(2);
+            room.setExits(1);
+            room.FinalizeSetup();
+
+            // A body running north through the doorway leaves the room; one running east is
+            // stopped by the wall; while the room is locked the doorway is closed too.
+            Assert.True(Run(screen.World, room.RoomCenter + new Vector2(0, 3), new Vector2(0, -12)).Y < room.RoomWallTop);
+            Assert.True(Run(screen.World, room.RoomCenter, new Vector2(12, 0)).X < room.RoomWallRight);
+            room.Lock();
+            Assert.True(Run(screen.World, room.RoomCenter + new Vector2(0, 3), new Vector2(0, -12)).Y > room.RoomWallTop);
+            room.Unlock(true);
+            // Past the doorway the room's area ends.
+            Vector2 end = Run(screen.World, room.RoomCenter + new Vector2(0, 3), new Vector2(0, -12));
+            Assert.True(end.Y < room.RoomWallTop && room.InsideRoomBoundingBox(end));
+        }
+
+        static Vector2 Run(World world, Vector2 from, Vector2 velocity)
+        {
+            Body body = BodyFactory.CreateCircle(world, 0.5f, 1f);
+            body.IsStatic = false;
+            body.Position = from;
+            for (int i = 0; i < 180; i++)
+            {
+                body.LinearVelocity = velocity;
+                world.Step(1 / 60f);
+            }
+            Vector2 end = body.Position;
+            body.Dispose();
+            return end;
+        }
+    }
+}
