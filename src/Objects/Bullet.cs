@@ -286,7 +286,7 @@ namespace Runers.Objects
             return working_rune_level;
         }
 
-        public float GetExplosionScale(float current_radiuss, int component)
+        public float GetExplosionScale(float current_radiuss, int component = -1)
         {
             if (component >= 0)
             {
@@ -927,6 +927,17 @@ namespace Runers.Objects
             {
                 buffered = false;
             }
+        }
+
+        /// <summary>
+        /// Knocks target back with an impulse of density x 5, away from the bullet when
+        /// away_from_bullet is set, else along the bullet's flight.
+        /// </summary>
+        public void ApplyForceToTarget(Updatable target, bool away_from_bullet = false)
+        {
+            if (target == null || target.body == null) return;
+            Vector2 push = (away_from_bullet && body != null) ? uber_Misc.GetVectorToVector(body.Position, target.body.Position) : direction;
+            target.body.ApplyLinearImpulse(Vector2.Multiply(push, this.current_density * 5f), target.body.Position);
         }
 
         public void StandardAOEHit(Updatable source, Updatable target)

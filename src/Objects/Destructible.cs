@@ -185,13 +185,19 @@ namespace Runers.Objects
                 return false;
             }
 
+            // Hits and kills by the player's spells count in the statistics.
+            Player player = obj is Bullet ? (obj as Bullet).spell_source.player_owner : null;
             if (amount > 0)
             {
                 RemoveHealth(amount, type);
+                if (player != null)
+                    player.statistics.DestructibleHit(unique_object_id, amount, (obj as Bullet).spell_source.unique_object_id);
                 if (show_combat_text)
                     EmitCombatText(amount, obj);
                 if (current_hp <= 0)
                 {
+                    if (player != null)
+                        player.statistics.DestructibleKill(unique_object_id);
                     PreDeath(obj);
                     Die();
                     return true;

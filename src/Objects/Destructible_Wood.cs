@@ -53,8 +53,8 @@ namespace Runers.Objects
             // The table is cleared first so calling this again does not add the entries twice.
             ClearDropTable();
 
-            drop_table.AddEntry(1f, DropTable.DropRune, new RuneDropperData(to_add: 1));
-            drop_table.AddEntry(1f, DropTable.DropRune, new RuneDropperData(to_add: 0));
+            drop_table.AddEntry(1f, DropTable.DropRune, new RuneDropperData(1));
+            drop_table.AddEntry(1f, DropTable.DropRune, new RuneDropperData(0));
             // The weights are 1, 1 and 2, so a health pack has half the total weight and each rune
             // entry a quarter.
             drop_table.AddEntry(2f, DropTable.DropHealthpack);

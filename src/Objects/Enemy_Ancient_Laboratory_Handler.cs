@@ -325,7 +325,7 @@ namespace Runers.Objects
             {
                 screen_source.PlaySEMSoundEffect(Vector2.Zero, s_alarm, 0.07f);
             }
-            screen_source.TriggerScreenFade(GameScreen.FadeModes.out_then_in, 10, DataLoader.UI_white_pixel, Color.Red.ApplyAlpha(70));
+            screen_source.TriggerScreenFade(GameScreen.FadeModes.out_then_in, 10, DataLoader.UI_white_pixel, Color.Red.ApplyAlpha(70), 0);
         }
 
         private void TriggerPhase3()

@@ -67,47 +67,47 @@ namespace Runers.Objects
             // Walk animations get a speed and move with the body through the movement multiplier;
             // Reverse looping plays the three frames back and forth rather than wrapping.
             utm.SetSpeed(texture_left, 0.35f);
-            utm.animations[texture_left].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_left].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_left].use_movement_multiplier = true;
 
             texture_up = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/imp/imp_water", 32, 0, 32, 0, 4, 16, new Vector2(16, 16),
                 new Point[] { new Point(0, 3), new Point(1, 3), new Point(2, 3) });
             utm.SetSpeed(texture_up, 0.35f);
-            utm.animations[texture_up].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_up].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_up].use_movement_multiplier = true;
 
             texture_down = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/imp/imp_water", 32, 0, 32, 0, 4, 16, new Vector2(16, 16),
                 new Point[] { new Point(0, 0), new Point(1, 0), new Point(2, 0) });
             utm.SetSpeed(texture_down, 0.35f);
-            utm.animations[texture_down].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_down].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_down].use_movement_multiplier = true;
 
             texture_right = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/imp/imp_water", 32, 0, 32, 0, 4, 16, new Vector2(16, 16),
                 new Point[] { new Point(0, 2), new Point(1, 2), new Point(2, 2) });
             utm.SetSpeed(texture_right, 0.35f);
-            utm.animations[texture_right].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_right].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_right].use_movement_multiplier = true;
 
             // Cast animations get no SetSpeed call, so they keep the default speed, because
             // SpellCastTextureFunction4DTimed drives how long they are shown.
             texture_cast_up = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/imp/imp_water", 32, 0, 32, 0, 4, 16, new Vector2(16, 16),
                 new Point[] { new Point(0, 8), new Point(1, 8), new Point(2, 8) });
-            utm.animations[texture_cast_up].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_cast_up].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_cast_up].use_movement_multiplier = true;
 
             texture_cast_right = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/imp/imp_water", 32, 0, 32, 0, 4, 16, new Vector2(16, 16),
                 new Point[] { new Point(0, 7), new Point(1, 7), new Point(2, 7) });
-            utm.animations[texture_cast_right].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_cast_right].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_cast_right].use_movement_multiplier = true;
 
             texture_cast_down = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/imp/imp_water", 32, 0, 32, 0, 4, 16, new Vector2(16, 16),
                 new Point[] { new Point(0, 5), new Point(1, 5), new Point(2, 5) });
-            utm.animations[texture_cast_down].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_cast_down].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_cast_down].use_movement_multiplier = true;
 
             texture_cast_left = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/imp/imp_water", 32, 0, 32, 0, 4, 16, new Vector2(16, 16),
                 new Point[] { new Point(0, 6), new Point(1, 6), new Point(2, 6) });
-            utm.animations[texture_cast_left].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_cast_left].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_cast_left].use_movement_multiplier = true;
 
             // Hurt poses are a single frame from row 10, held with a pause of 10 instead of being

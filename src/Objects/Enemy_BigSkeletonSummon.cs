@@ -73,50 +73,50 @@ namespace Runers.Objects
             texture_left = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/skeleton/skeleton", 28, 0, 54, 0, 4, 5, new Vector2(14, 28),
                 new Point(0, 2), new Point(1, 2), new Point(2, 2));
             utm.SetSpeed(texture_left, 0.35f);
-            utm.animations[texture_left].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_left].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_left].use_movement_multiplier = true;
 
 
             texture_up = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/skeleton/skeleton", 28, 0, 54, 0, 4, 5, new Vector2(14, 28),
                 new Point(0, 4), new Point(1, 4), new Point(2, 4));
             utm.SetSpeed(texture_up, 0.35f);
-            utm.animations[texture_up].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_up].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_up].use_movement_multiplier = true;
 
             texture_down = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/skeleton/skeleton", 28, 0, 54, 0, 4, 5, new Vector2(14, 28),
                 new Point(0, 1), new Point(1, 1), new Point(2, 1));
             utm.SetSpeed(texture_down, 0.35f);
-            utm.animations[texture_down].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_down].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_down].use_movement_multiplier = true;
 
             texture_right = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/skeleton/skeleton", 28, 0, 54, 0, 4, 5, new Vector2(14, 28),
                 new Point(0, 3), new Point(1, 3), new Point(2, 3));
             utm.SetSpeed(texture_right, 0.35f);
-            utm.animations[texture_right].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_right].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_right].use_movement_multiplier = true;
 
             texture_cast_up = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/skeleton/skeleton", 28, 0, 54, 0, 4, 5, new Vector2(14, 28),
                 new Point(0, 8), new Point(1, 8), new Point(2, 8));
             utm.SetSpeed(texture_cast_up, 0.35f);
-            utm.animations[texture_cast_up].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_cast_up].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_cast_up].use_movement_multiplier = true;
 
             texture_cast_right = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/skeleton/skeleton", 28, 0, 54, 0, 4, 5, new Vector2(14, 28),
                 new Point(0, 7), new Point(1, 7), new Point(2, 7));
             utm.SetSpeed(texture_cast_right, 0.35f);
-            utm.animations[texture_cast_right].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_cast_right].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_cast_right].use_movement_multiplier = true;
 
             texture_cast_down = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/skeleton/skeleton", 28, 0, 54, 0, 4, 5, new Vector2(14, 28),
                 new Point(0, 5), new Point(1, 5), new Point(2, 5));
             utm.SetSpeed(texture_cast_down, 0.35f);
-            utm.animations[texture_cast_down].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_cast_down].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_cast_down].use_movement_multiplier = true;
 
             texture_cast_left = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/skeleton/skeleton", 28, 0, 54, 0, 4, 5, new Vector2(14, 28),
                 new Point(0, 6), new Point(1, 6), new Point(2, 6));
             utm.SetSpeed(texture_cast_left, 0.35f);
-            utm.animations[texture_cast_left].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_cast_left].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_cast_left].use_movement_multiplier = true;
 
 

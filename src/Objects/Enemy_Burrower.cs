@@ -70,7 +70,7 @@ namespace Runers.Objects
             utm.SetSpeed(texture_down, 0.2f);
             // Index 0 is texture_down, the first animation registered here; the calls after it
             // rely on that order.
-            utm.animations[0].animation_loop_behavior = uber_Texture.LoopBahvior.Restart;
+            utm.animations[0].animation_loop_behavior = LoopBahvior.Restart;
 
             // Burrow and unburrow play the same row 1 frames in opposite order.
             texture_burrow = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/burrower/burrower", 32, 32, 4, 4,

@@ -313,7 +313,7 @@ namespace Runers.Objects
 
                     // The fade plays only when a light actually went out, not on every two-second
                     // tick.
-                    screen_source.TriggerScreenFade(GameScreen.FadeModes.fade_in, 60, DataLoader.UI_white_pixel, Color.Black);
+                    screen_source.TriggerScreenFade(GameScreen.FadeModes.fade_in, 60, DataLoader.UI_white_pixel, Color.Black, 0);
                 }
             }
         }

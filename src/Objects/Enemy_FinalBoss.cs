@@ -158,7 +158,7 @@ namespace Runers.Objects
                     new Point(0, 5), new Point(1, 5), new Point(2, 5) });
             utm.SetSpeed(texture_left, .55f);
             // Reverse looping plays 0,1,2,1,0 instead of jumping from frame 2 back to frame 0.
-            utm.animations[texture_left].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_left].animation_loop_behavior = LoopBahvior.Reverse;
             // Animation speed scales with movement, so the walk slows down when the boss moves
             // slowly.
             utm.animations[texture_left].use_movement_multiplier = true;
@@ -167,21 +167,21 @@ namespace Runers.Objects
                 128, 0, 5, 4, new Vector2(32, 80), new Point[] {
                     new Point(0, 7), new Point(1, 7), new Point(2, 7) });
             utm.SetSpeed(texture_up, .55f);
-            utm.animations[texture_up].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_up].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_up].use_movement_multiplier = true;
 
             texture_down = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/finalboss/finalboss", 64, 0,
                 128, 0, 5, 4, new Vector2(32, 80), new Point[] {
                     new Point(0, 4), new Point(1, 4), new Point(2, 4) });
             utm.SetSpeed(texture_down, .55f);
-            utm.animations[texture_down].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_down].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_down].use_movement_multiplier = true;
 
             texture_right = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/finalboss/finalboss", 64, 0,
                 128, 0, 5, 4, new Vector2(32, 80), new Point[] {
                     new Point(0, 6), new Point(1, 6), new Point(2, 6) });
             utm.SetSpeed(texture_right, .55f);
-            utm.animations[texture_right].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_right].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_right].use_movement_multiplier = true;
 
             // Hurt poses are single frames in row 8, and each direction uses its own column. The

@@ -188,7 +188,7 @@ namespace Runers.Objects
 
             // At level 0 the Lightning, Air and Light components give 1.5, 0.3 and 1. At level 10
             // they give 3.5/2.5, 0.8/0.5 and 2/1.8.
-            spell.component_data.Add(new SpellData.ComponentData(Runes.Lightning, rl => 1.5f + 0.2f * rl, rl => 1.5f + 0.1f * rl));
+            spell.component_data.Add(new SpellData.ComponentData(Runes.Shock, rl => 1.5f + 0.2f * rl, rl => 1.5f + 0.1f * rl));
             spell.component_data.Add(new SpellData.ComponentData(Runes.Air, rl => 0.3f + 0.05f * rl, rl => 0.3f + 0.02f * rl));
             spell.component_data.Add(new SpellData.ComponentData(Runes.Light, rl => 1f + 0.1f * rl, rl => 1f + 0.08f * rl));
             MasterSpellObject.master_spell_list[466] = spell;
@@ -214,7 +214,7 @@ namespace Runers.Objects
             MasterSpellObject.master_bullet_list[371] = bullet;
 
             spell.component_data.Add(new SpellData.ComponentData(Runes.Light, rl => 15f + 0.75f * rl, rl => 15f + 0.75f * rl));
-            spell.component_data.Add(new SpellData.ComponentData(Runes.Lightning, rl => 5f + 1f * rl, rl => 5f + 1f * rl));
+            spell.component_data.Add(new SpellData.ComponentData(Runes.Shock, rl => 5f + 1f * rl, rl => 5f + 1f * rl));
             MasterSpellObject.master_spell_list[467] = spell;
 
             // Forked Lightning
@@ -235,10 +235,10 @@ namespace Runers.Objects
             // effect because the index is fixed.
             bullet.range = 4f;
 
-            spell.component_data.Add(new SpellData.ComponentData(Runes.Lightning, rl => 2f + 0.1f * rl, rl => 2f + 0.1f * rl));
+            spell.component_data.Add(new SpellData.ComponentData(Runes.Shock, rl => 2f + 0.1f * rl, rl => 2f + 0.1f * rl));
             // The second Lightning component falls as the rune level rises. At level 10 the two
             // values are 0.04 and 0.01, and at level 12 the second one is -0.004.
-            spell.component_data.Add(new SpellData.ComponentData(Runes.Lightning, rl => 0.08f - 0.004f * rl, rl => 0.08f - 0.007f * rl));
+            spell.component_data.Add(new SpellData.ComponentData(Runes.Shock, rl => 0.08f - 0.004f * rl, rl => 0.08f - 0.007f * rl));
             // This component also falls with rune level: 50 at level 0, 30 at level 10, and 0 at
             // level 25.
             spell.component_data.Add(new SpellData.ComponentData(Runes.Fire, rl => 50f - 2f * rl, rl => 50f - 2f * rl));
@@ -279,9 +279,9 @@ namespace Runers.Objects
             bullet.duration = 5f;
             MasterSpellObject.master_bullet_list[373] = bullet;
 
-            spell.component_data.Add(new SpellData.ComponentData(Runes.Lightning, rl => 5f + 0.7f * rl, rl => 5f + 0.3f * rl));
+            spell.component_data.Add(new SpellData.ComponentData(Runes.Shock, rl => 5f + 0.7f * rl, rl => 5f + 0.3f * rl));
             // The second Lightning component grows slowly: 0.3 at level 0 and 0.5/0.4 at level 10.
-            spell.component_data.Add(new SpellData.ComponentData(Runes.Lightning, rl => 0.3f + 0.02f * rl, rl => 0.3f + 0.01f * rl));
+            spell.component_data.Add(new SpellData.ComponentData(Runes.Shock, rl => 0.3f + 0.02f * rl, rl => 0.3f + 0.01f * rl));
             MasterSpellObject.master_spell_list[469] = spell;
 
             // Wispy Splash

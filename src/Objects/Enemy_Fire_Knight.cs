@@ -61,23 +61,23 @@ namespace Runers.Objects {
 			this.utm.SetSpeed(this.texture_left, 0.55f);
 			// Reverse looping plays the three walk frames back and forth, and
 			// use_movement_multiplier scales playback by movement speed.
-			this.utm.animations[this.texture_left].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+			this.utm.animations[this.texture_left].animation_loop_behavior = LoopBahvior.Reverse;
 			this.utm.animations[this.texture_left].use_movement_multiplier = true;
 
 			this.texture_up = this.utm.RegisterAnimation(this.screen_source.ScreenManager, "enemies/knight/knight_fire", 32, 0, 48, 0, 4, 13, new Vector2(16.0f, 28.0f), new Point[] { new Point(0, 3), new Point(1, 3), new Point(2, 3) });
 			this.utm.SetSpeed(this.texture_up, 0.55f);
-			this.utm.animations[this.texture_up].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+			this.utm.animations[this.texture_up].animation_loop_behavior = LoopBahvior.Reverse;
 			this.utm.animations[this.texture_up].use_movement_multiplier = true;
 
 			this.texture_down = this.utm.RegisterAnimation(this.screen_source.ScreenManager, "enemies/knight/knight_fire", 32, 0, 48, 0, 4, 13, new Vector2(16.0f, 28.0f), new Point[] { new Point(0, 0), new Point(1, 0), new Point(2, 0) });
 			this.utm.SetSpeed(this.texture_down, 0.55f);
-			this.utm.animations[this.texture_down].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+			this.utm.animations[this.texture_down].animation_loop_behavior = LoopBahvior.Reverse;
 			this.utm.animations[this.texture_down].use_movement_multiplier = true;
 			
 			
 			this.texture_right = this.utm.RegisterAnimation(this.screen_source.ScreenManager, "enemies/knight/knight_fire", 32, 0, 48, 0, 4, 13, new Vector2(16.0f, 28.0f), new Point[] { new Point(0, 2), new Point(1, 2), new Point(2, 2) });
 			this.utm.SetSpeed(this.texture_right, 0.55f);
-			this.utm.animations[this.texture_right].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+			this.utm.animations[this.texture_right].animation_loop_behavior = LoopBahvior.Reverse;
 			this.utm.animations[this.texture_right].use_movement_multiplier = true;
 
 			// The hurt frames are held for 10 and the cast frames for 20, using single-frame

@@ -143,7 +143,7 @@ namespace Runers.Objects
             
             if (is_champion)
             {
-                drop_table.AddEntry(50.0f, DropTable.DropCombiner, (int)CombinerType.DamageCenterPushable);
+                drop_table.AddEntry(50.0f, DropTable.DropCombiner, 2);
                 drop_table.AddEntry(10.0f, DropTable.DropRune, new RuneDropperData( 0 )); // 10% to drop a random beneficial
                 drop_table.AddEntry(5.0f, DropTable.DropRune, new RuneDropperData(2)); // 5% to drop a random prismatic
                 drop_table.AddEntry(5.0f, DropTable.DropHealthpack); // 5% to drop a healthpack
@@ -167,7 +167,7 @@ namespace Runers.Objects
 
         void MakeSpawn()
         {
-            Enemy e = EnemyPackLibrary.SpawnSpecificEnemy(enemy_to_spawn, screen_source);
+            Enemy e = EnemyPackLibrary.SpawnSpecificEnemy(enemy_to_spawn, screen_source, -1);
            
             // Placed one unit below the portal rather than on it, so the new body does not start
             // inside the portal's body.

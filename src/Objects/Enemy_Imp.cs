@@ -47,24 +47,24 @@ namespace Runers.Objects
             // movement settings, so keep them in step when changing one.
             texture_left = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/imp/imp_fire", 32, 0, 32, 0, 4, 16, new Vector2(16, 16), new Point[] { new Point(0, 1), new Point(1, 1), new Point(2, 1) });
             utm.SetSpeed(texture_left, 0.55f);
-            utm.animations[texture_left].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_left].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_left].use_movement_multiplier = true;
 
             texture_up = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/imp/imp_fire", 32, 0, 32, 0, 4, 16, new Vector2(16, 16), new Point[] { new Point(0, 3), new Point(1, 3), new Point(2, 3) });
             utm.SetSpeed(texture_up, 0.55f);
-            utm.animations[texture_up].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_up].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_up].use_movement_multiplier = true;
 
 
             texture_down = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/imp/imp_fire", 32, 0, 32, 0, 4, 16, new Vector2(16, 16), new Point[] { new Point(0, 0), new Point(1, 0), new Point(2, 0) });
             utm.SetSpeed(texture_down, 0.55f);
-            utm.animations[texture_down].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_down].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_down].use_movement_multiplier = true;
 
 
             texture_right = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/imp/imp_fire", 32, 0, 32, 0, 4, 16, new Vector2(16, 16), new Point[] { new Point(0, 2), new Point(1, 2), new Point(2, 2) });
             utm.SetSpeed(texture_right, 0.55f);
-            utm.animations[texture_right].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_right].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_right].use_movement_multiplier = true;
             
 

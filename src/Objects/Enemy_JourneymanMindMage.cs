@@ -58,22 +58,22 @@ namespace Runers.Objects {
 			this.utm.SetSpeed(this.texture_left, 0.55f);
 			// Reverse looping plays the three walk frames as 0-1-2-1-0, and
 			// use_movement_multiplier ties the playback speed to how fast the mage moves.
-			this.utm.animations[this.texture_left].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+			this.utm.animations[this.texture_left].animation_loop_behavior = LoopBahvior.Reverse;
 			this.utm.animations[this.texture_left].use_movement_multiplier = true;
 
 			this.texture_up = this.utm.RegisterAnimation(this.screen_source.ScreenManager, "enemies/novice_mind_mage/novice_mind_mage_sprite_sheet", 28, 0, 48, 0, 5, 4, new Vector2(14.0f, 32.0f), new Point[] { new Point(0, 7), new Point(1, 7), new Point(2, 7) });
 			this.utm.SetSpeed(this.texture_up, 0.55f);
-			this.utm.animations[this.texture_up].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+			this.utm.animations[this.texture_up].animation_loop_behavior = LoopBahvior.Reverse;
 			this.utm.animations[this.texture_up].use_movement_multiplier = true;
 
 			this.texture_down = this.utm.RegisterAnimation(this.screen_source.ScreenManager, "enemies/novice_mind_mage/novice_mind_mage_sprite_sheet", 28, 0, 48, 0, 5, 4, new Vector2(14.0f, 32.0f), new Point[] { new Point(0, 4), new Point(1, 4), new Point(2, 4) });
 			this.utm.SetSpeed(this.texture_down, 0.55f);
-			this.utm.animations[this.texture_down].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+			this.utm.animations[this.texture_down].animation_loop_behavior = LoopBahvior.Reverse;
 			this.utm.animations[this.texture_down].use_movement_multiplier = true;
 			
 			this.texture_right = this.utm.RegisterAnimation(this.screen_source.ScreenManager, "enemies/novice_mind_mage/novice_mind_mage_sprite_sheet", 28, 0, 48, 0, 5, 4, new Vector2(14.0f, 32.0f), new Point[] { new Point(0, 6), new Point(1, 6), new Point(2, 6) });
 			this.utm.SetSpeed(this.texture_right, 0.55f);
-			this.utm.animations[this.texture_right].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+			this.utm.animations[this.texture_right].animation_loop_behavior = LoopBahvior.Reverse;
 			this.utm.animations[this.texture_right].use_movement_multiplier = true;
 
 			// Hurt and cast animations are a single frame held by SetPause. Hurt frames are held

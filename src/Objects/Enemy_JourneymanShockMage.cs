@@ -195,10 +195,10 @@ namespace Runers.Objects
             ClearDropTable();
 
             drop_table.AddEntry(5f, DropTable.DropRune,
-                new RuneDropperData((int)Enums.Rune.Fire));
+                new RuneDropperData(Utilities.Enums.Runes.Fire));
 
             drop_table.AddEntry(5f, DropTable.DropRune,
-                new RuneDropperData((int)Enums.Rune.Frost));
+                new RuneDropperData(Utilities.Enums.Runes.Water));
 
             drop_table.AddEntry(10f, DropTable.DropHealthpack);
 
@@ -209,10 +209,10 @@ namespace Runers.Objects
                 drop_table.AddEntry(50f, DropTable.DropCombiner, 2);
 
                 drop_table.AddEntry(10f, DropTable.DropRune,
-                    new RuneDropperData((int)Enums.Rune.Frost));
+                    new RuneDropperData(Utilities.Enums.Runes.Water));
 
                 drop_table.AddEntry(5f, DropTable.DropRune,
-                    new RuneDropperData((int)Enums.Rune.Shock));
+                    new RuneDropperData(Utilities.Enums.Runes.Shock));
 
                 drop_table.AddEntry(5f, DropTable.DropHealthpack);
             }

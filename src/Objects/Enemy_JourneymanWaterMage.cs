@@ -170,16 +170,16 @@ namespace Runers.Objects
         {
             ClearDropTable();
 
-            drop_table.AddEntry(5, Utilities.DropTable.DropRune, new RuneDropperData(MasterSpellObject.SpellTypeID.Earth));
-            drop_table.AddEntry(5, Utilities.DropTable.DropRune, new RuneDropperData(MasterSpellObject.SpellTypeID.Energy));
+            drop_table.AddEntry(5, Utilities.DropTable.DropRune, new RuneDropperData(Utilities.Enums.Runes.Earth));
+            drop_table.AddEntry(5, Utilities.DropTable.DropRune, new RuneDropperData(Utilities.Enums.Runes.Shock));
             drop_table.AddEntry(10, Utilities.DropTable.DropHealthpack);
 
             if (is_champion)
             {
                 // Champions add a combiner drop with value 2, while the voidling's uses 3.
                 drop_table.AddEntry(50, Utilities.DropTable.DropCombiner, 2);
-                drop_table.AddEntry(10, Utilities.DropTable.DropRune, new RuneDropperData(MasterSpellObject.SpellTypeID.Energy));
-                drop_table.AddEntry(5, Utilities.DropTable.DropRune, new RuneDropperData(MasterSpellObject.SpellTypeID.Void));
+                drop_table.AddEntry(10, Utilities.DropTable.DropRune, new RuneDropperData(Utilities.Enums.Runes.Shock));
+                drop_table.AddEntry(5, Utilities.DropTable.DropRune, new RuneDropperData(Utilities.Enums.Runes.Dark));
                 drop_table.AddEntry(5, Utilities.DropTable.DropHealthpack);
             }
         }

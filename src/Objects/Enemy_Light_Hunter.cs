@@ -60,46 +60,46 @@ namespace Runers.Objects
             utm.SetSpeed(texture_left, .35f);
             // Reverse looping with a movement multiplier makes the walk cycle play back and forth
             // and scale with movement speed.
-            utm.animations[texture_left].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_left].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_left].use_movement_multiplier = true;
 
             texture_up = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/hunter/hunter_light", 32, 0, 48, 0, 4, 11, new Vector2(16f, 26f),
                                new Point(0, 4), new Point(1, 4), new Point(2, 4));
             utm.SetSpeed(texture_up, .35f);
-            utm.animations[texture_up].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_up].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_up].use_movement_multiplier = true;
 
             texture_down = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/hunter/hunter_light", 32, 0, 48, 0, 4, 11, new Vector2(16f, 26f),
                                new Point(0, 1), new Point(1, 1), new Point(2, 1));
             utm.SetSpeed(texture_down, .35f);
-            utm.animations[texture_down].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_down].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_down].use_movement_multiplier = true;
 
             texture_right = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/hunter/hunter_light", 32, 0, 48, 0, 4, 11, new Vector2(16f, 26f),
                                new Point(0, 3), new Point(1, 3), new Point(2, 3));
             utm.SetSpeed(texture_right, .35f);
-            utm.animations[texture_right].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_right].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_right].use_movement_multiplier = true;
 
             //spells
             texture_cast_up = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/hunter/hunter_light", 32, 0, 48, 0, 4, 11, new Vector2(16f, 26f),
                                new Point(0, 8), new Point(1, 8), new Point(2, 8));
-            utm.animations[texture_cast_up].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_cast_up].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_cast_up].use_movement_multiplier = true;
 
             texture_cast_right = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/hunter/hunter_light", 32, 0, 48, 0, 4, 11, new Vector2(16f, 26f),
                                new Point(0, 7), new Point(1, 7), new Point(2, 7));
-            utm.animations[texture_cast_right].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_cast_right].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_cast_right].use_movement_multiplier = true;
 
             texture_cast_down = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/hunter/hunter_light", 32, 0, 48, 0, 4, 11, new Vector2(16f, 26f),
                                new Point(0, 5), new Point(1, 5), new Point(2, 5));
-            utm.animations[texture_cast_down].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_cast_down].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_cast_down].use_movement_multiplier = true;
 
             texture_cast_left = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/hunter/hunter_light", 32, 0, 48, 0, 4, 11, new Vector2(16f, 26f),
                                new Point(0, 6), new Point(1, 6), new Point(2, 6));
-            utm.animations[texture_cast_left].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_cast_left].animation_loop_behavior = LoopBahvior.Reverse;
             utm.animations[texture_cast_left].use_movement_multiplier = true;
 
             //hurt

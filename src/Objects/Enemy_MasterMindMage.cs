@@ -156,8 +156,8 @@ namespace Runers.Objects
             // Clearing first means calling this again rebuilds the table instead of adding
             // duplicate entries.
             ClearDropTable();
-            drop_table.AddEntry(5f, DropTable.DropRune, new RuneDropperData((int)RuneDropperData.Type.Halite));
-            drop_table.AddEntry(5f, DropTable.DropRune, new RuneDropperData((int)RuneDropperData.Type.Sulfur));
+            drop_table.AddEntry(5f, DropTable.DropRune, new RuneDropperData(Utilities.Enums.Runes.Mind));
+            drop_table.AddEntry(5f, DropTable.DropRune, new RuneDropperData(Utilities.Enums.Runes.Mind));
 
             drop_table.AddEntry(10f, DropTable.DropHealthpack);
             // Champions keep the base entries and add their own, so they have two separate chances
@@ -166,8 +166,8 @@ namespace Runers.Objects
             {
                 drop_table.AddEntry(25f, DropTable.DropCombiner, (int)SpellCastData.CastModifierType.Pierce);
                 drop_table.AddEntry(25f, DropTable.DropCombiner, (int)SpellCastData.CastModifierType.Range);
-                drop_table.AddEntry(10f, DropTable.DropRune, new RuneDropperData((int)RuneDropperData.Type.Sulfur));
-                drop_table.AddEntry(5f, DropTable.DropRune, new RuneDropperData((int)RuneDropperData.Type.Halite));
+                drop_table.AddEntry(10f, DropTable.DropRune, new RuneDropperData(Utilities.Enums.Runes.Mind));
+                drop_table.AddEntry(5f, DropTable.DropRune, new RuneDropperData(Utilities.Enums.Runes.Mind));
                 drop_table.AddEntry(5f, DropTable.DropHealthpack);
             }
         }

@@ -349,16 +349,16 @@ namespace Runers.Objects
             // Clearing first keeps repeated calls from stacking entries.
             ClearDropTable();
             // Base entries' first numbers sum to 20 (5 + 5 + 10).
-            drop_table.AddEntry(5, DropTable.DropRune, new RuneDropperData(RuneType.Wind));
-            drop_table.AddEntry(5, DropTable.DropRune, new RuneDropperData(RuneType.Conjuration));
+            drop_table.AddEntry(5, DropTable.DropRune, new RuneDropperData(Utilities.Enums.Runes.Air));
+            drop_table.AddEntry(5, DropTable.DropRune, new RuneDropperData());
             drop_table.AddEntry(10, DropTable.DropHealthpack);
             if (is_champion)
             {
                 // A champion adds 70 more, for 90 in all, and has Wind listed twice (5 + 10).
                 drop_table.AddEntry(10, DropTable.DropCombiner, 3);
                 drop_table.AddEntry(40, DropTable.DropCombiner, 2);
-                drop_table.AddEntry(10, DropTable.DropRune, new RuneDropperData(RuneType.Wind));
-                drop_table.AddEntry(5, DropTable.DropRune, new RuneDropperData(RuneType.Earth));
+                drop_table.AddEntry(10, DropTable.DropRune, new RuneDropperData(Utilities.Enums.Runes.Air));
+                drop_table.AddEntry(5, DropTable.DropRune, new RuneDropperData(Utilities.Enums.Runes.Earth));
                 drop_table.AddEntry(5, DropTable.DropHealthpack);
 
             }

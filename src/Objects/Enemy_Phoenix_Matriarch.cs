@@ -6,6 +6,7 @@ using Microsoft.Xna.Framework.Audio;
 
 using Runers.ScreenSystem;
 using Runers.Utilities;
+using Runers.Objects.Spells;
 
 using FarseerPhysics;
 using FarseerPhysics.Dynamics;

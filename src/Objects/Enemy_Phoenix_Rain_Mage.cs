@@ -74,7 +74,7 @@ namespace Runers.Objects
             utm.SetSpeed(texture_left, 0.55f);
             // Reverse looping plays the three walk frames back and forth instead of snapping from
             // the last frame to the first.
-            utm.animations[texture_left].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_left].animation_loop_behavior = LoopBahvior.Reverse;
 
             // Walk animation speed follows the movement multiplier, so a slowed mage also animates
             // slower.
@@ -89,7 +89,7 @@ namespace Runers.Objects
                 });
 
             utm.SetSpeed(texture_up, 0.55f);
-            utm.animations[texture_up].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_up].animation_loop_behavior = LoopBahvior.Reverse;
 
             utm.animations[texture_up].use_movement_multiplier = true;
 
@@ -102,7 +102,7 @@ namespace Runers.Objects
                 });
 
             utm.SetSpeed(texture_down, 0.55f);
-            utm.animations[texture_down].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_down].animation_loop_behavior = LoopBahvior.Reverse;
 
             utm.animations[texture_down].use_movement_multiplier = true;
 
@@ -115,7 +115,7 @@ namespace Runers.Objects
                 });
 
             utm.SetSpeed(texture_right, 0.55f);
-            utm.animations[texture_right].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
+            utm.animations[texture_right].animation_loop_behavior = LoopBahvior.Reverse;
 
             utm.animations[texture_right].use_movement_multiplier = true;
 

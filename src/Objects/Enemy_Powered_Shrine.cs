@@ -156,7 +156,7 @@ namespace Runers.Objects
 
             if(is_champion)
             {
-                drop_table.AddEntry(50.0f, DropTable.DropCombiner, (int)CombinerType.DamageCenterPushable);
+                drop_table.AddEntry(50.0f, DropTable.DropCombiner, 2);
                 drop_table.AddEntry(10.0f, DropTable.DropRune, new RuneDropperData( 0 )); // 10% to drop a random beneficial
                 drop_table.AddEntry(5.0f, DropTable.DropRune, new RuneDropperData(2)); // 5% to drop a random prismatic
                 drop_table.AddEntry(5.0f, DropTable.DropHealthpack); // 5% to drop a healthpack

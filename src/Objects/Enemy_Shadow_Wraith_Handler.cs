@@ -118,7 +118,7 @@ namespace Runers.Objects
 
         void PrisonFound()
         {
-            screen_source.TriggerScreenFade(GameScreen.FadeModes.fade_in, 5, DataLoader.UI_white_pixel, Color.Black);
+            screen_source.TriggerScreenFade(GameScreen.FadeModes.fade_in, 5, DataLoader.UI_white_pixel, Color.Black, 0);
 
             //fully heal the player again, giving battle chance
             player_original_life = RoomController.MyPlayer().current_hp;

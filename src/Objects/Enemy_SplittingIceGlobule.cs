@@ -85,7 +85,7 @@ namespace Runers.Objects
             utm.SetSpeed(texture, 0.2f);
             // Index 0 is assumed to be this texture's animation, so it must be the first one
             // registered on utm.
-            utm.animations[0].animation_loop_behavior = uber_Texture.LoopBahvior.Restart;
+            utm.animations[0].animation_loop_behavior = LoopBahvior.Restart;
             utm.SetScale(texture, 2);
 
             utm.SetStandardAnimation(0);

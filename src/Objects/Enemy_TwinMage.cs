@@ -179,8 +179,8 @@ namespace Runers.Objects
             ClearDropTable();
             
             //2 runes
-            drop_table.AddEntry(5f, new DropTable.DropFunction(DropTable.DropRune), new RuneDropperData(RuneCategory.Warrior));
-            drop_table.AddEntry(5f, new DropTable.DropFunction(DropTable.DropRune), new RuneDropperData(RuneCategory.Mage));
+            drop_table.AddEntry(5f, new DropTable.DropFunction(DropTable.DropRune), new RuneDropperData());
+            drop_table.AddEntry(5f, new DropTable.DropFunction(DropTable.DropRune), new RuneDropperData());
 
             drop_table.AddEntry(10f, new DropTable.DropFunction(DropTable.DropHealthpack));
 
@@ -188,8 +188,8 @@ namespace Runers.Objects
             if (is_champion)
             {
                 drop_table.AddEntry(50f, new DropTable.DropFunction(DropTable.DropCombiner), 2);
-                drop_table.AddEntry(10f, new DropTable.DropFunction(DropTable.DropRune), new RuneDropperData(RuneCategory.Mage));
-                drop_table.AddEntry(5f, new DropTable.DropFunction(DropTable.DropRune), new RuneDropperData(RuneCategory.Rogue));
+                drop_table.AddEntry(10f, new DropTable.DropFunction(DropTable.DropRune), new RuneDropperData());
+                drop_table.AddEntry(5f, new DropTable.DropFunction(DropTable.DropRune), new RuneDropperData());
                 drop_table.AddEntry(5f, new DropTable.DropFunction(DropTable.DropHealthpack));
             }
         }

@@ -148,15 +148,15 @@ namespace Runers.Objects
 
             // The numbers are weights or chances passed to DropTable; champion entries below add
             // to the base entries.
-            drop_table.AddEntry(2, Utilities.DropTable.DropRune, new RuneDropperData(MasterSpellObject.SpellTypeID.Earth));
-            drop_table.AddEntry(3, Utilities.DropTable.DropRune, new RuneDropperData(MasterSpellObject.SpellTypeID.Energy));
+            drop_table.AddEntry(2, Utilities.DropTable.DropRune, new RuneDropperData(Utilities.Enums.Runes.Earth));
+            drop_table.AddEntry(3, Utilities.DropTable.DropRune, new RuneDropperData(Utilities.Enums.Runes.Shock));
             drop_table.AddEntry(7, Utilities.DropTable.DropHealthpack);
 
             if (is_champion)
             {
                 drop_table.AddEntry(50, Utilities.DropTable.DropCombiner, 3);
-                drop_table.AddEntry(10, Utilities.DropTable.DropRune, new RuneDropperData(MasterSpellObject.SpellTypeID.Energy));
-                drop_table.AddEntry(5, Utilities.DropTable.DropRune, new RuneDropperData(MasterSpellObject.SpellTypeID.Void));
+                drop_table.AddEntry(10, Utilities.DropTable.DropRune, new RuneDropperData(Utilities.Enums.Runes.Shock));
+                drop_table.AddEntry(5, Utilities.DropTable.DropRune, new RuneDropperData(Utilities.Enums.Runes.Dark));
                 drop_table.AddEntry(5, Utilities.DropTable.DropHealthpack);
             }
         }

@@ -119,7 +119,7 @@ namespace Runers.Objects
                 screen_source.PlaySEMSoundEffect(Vector2.Zero, spell_source.s_explode, spell_source.s_explode_volume, spell_source.s_explode_cooldown);
                 // The white fade marks the room-wide hit, which has no single position, hence the
                 // sound at Vector2.Zero.
-                screen_source.TriggerScreenFade(GameScreen.FadeModes.fade_in, 10, DataLoader.UI_white_pixel, Color.White);
+                screen_source.TriggerScreenFade(GameScreen.FadeModes.fade_in, 10, DataLoader.UI_white_pixel, Color.White, 0);
                 Die();
             }
         }

@@ -75,7 +75,7 @@ namespace Runers.Objects
 
             ScriptFunction flash = new ScriptFunction((RunersTime time, object data) =>
             {
-                screen_source.TriggerScreenFade(GameScreen.FadeModes.fade_in, 30, DataLoader.UI_white_pixel, ((Color)data).ApplyAlpha(20));
+                screen_source.TriggerScreenFade(GameScreen.FadeModes.fade_in, 30, DataLoader.UI_white_pixel, ((Color)data).ApplyAlpha(20), 0);
             });
 
             Script flash_script = new Script();

@@ -148,7 +148,7 @@ namespace Runers.Objects
                         enemyA = enemyPack.enemies[index];
                         // A real enemy is spawned here only so its base_hp and is_miniboss can be
                         // read for choosing the interval.
-                        Enemy e = EnemyPackLibrary.SpawnSpecificEnemy(enemyA, screen_source);
+                        Enemy e = EnemyPackLibrary.SpawnSpecificEnemy(enemyA, screen_source, -1);
                         if (!e.is_miniboss)
                         {
                             float hp = e.base_hp;
@@ -177,7 +177,7 @@ namespace Runers.Objects
                     {
                         int index = Globals.RandomInt(count);
                         enemyB = enemyPack.enemies[index];
-                        Enemy e = EnemyPackLibrary.SpawnSpecificEnemy(enemyB, screen_source);
+                        Enemy e = EnemyPackLibrary.SpawnSpecificEnemy(enemyB, screen_source, -1);
                         if (!e.is_miniboss)
                         {
                             float hp = e.base_hp;
@@ -205,7 +205,7 @@ namespace Runers.Objects
                     {
                         int index = Globals.RandomInt(count);
                         enemyC = enemyPack.enemies[index];
-                        Enemy e = EnemyPackLibrary.SpawnSpecificEnemy(enemyC, screen_source);
+                        Enemy e = EnemyPackLibrary.SpawnSpecificEnemy(enemyC, screen_source, -1);
                         if (!e.is_miniboss)
                         {
                             float hp = e.base_hp;
@@ -233,7 +233,7 @@ namespace Runers.Objects
                     {
                         int index = Globals.RandomInt(count);
                         enemyD = enemyPack.enemies[index];
-                        Enemy e = EnemyPackLibrary.SpawnSpecificEnemy(enemyD, screen_source);
+                        Enemy e = EnemyPackLibrary.SpawnSpecificEnemy(enemyD, screen_source, -1);
                         // Pits D and E have no miniboss check, so a miniboss still gets an
                         // hp-based interval.
                         float hp = e.base_hp;
@@ -259,7 +259,7 @@ namespace Runers.Objects
                     {
                         int index = Globals.RandomInt(count);
                         enemyE = enemyPack.enemies[index];
-                        Enemy e = EnemyPackLibrary.SpawnSpecificEnemy(enemyE, screen_source);
+                        Enemy e = EnemyPackLibrary.SpawnSpecificEnemy(enemyE, screen_source, -1);
                         float hp = e.base_hp;
                         // Pit E uses wider bands: ≤10 gives 7s, ≤30 gives 10s, ≤40 gives 12s, and
                         // above that 13s.

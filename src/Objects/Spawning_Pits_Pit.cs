@@ -106,7 +106,7 @@ namespace Runers.Objects
             if (lastSpawnTime == TimeSpan.Zero || time.gameTime.Subtract(lastSpawnTime).TotalSeconds >= timeToSpawn.TotalSeconds)
             {
                 lastSpawnTime = time.gameTime;
-                Enemy spawned = EnemyPackLibrary.SpawnSpecificEnemy(enemyToSpawn, screen_source);
+                Enemy spawned = EnemyPackLibrary.SpawnSpecificEnemy(enemyToSpawn, screen_source, -1);
                 spawned.ReadyGo(body.Position);
                 // Spawned enemies drop nothing, so the pits cannot be farmed for loot.
                 spawned.RemoveDrops();

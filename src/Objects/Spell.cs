@@ -55,7 +55,7 @@ namespace Runers.Objects
 
         protected float base_damage = 1;
 
-        protected bool remove_if_no_bullets_or_owner = true;
+        public bool remove_if_no_bullets_or_owner = true;
         public bool ready = true;
 
         public List<Buff> applies_on_caster;
@@ -215,7 +215,20 @@ namespace Runers.Objects
             return true;
         }
 
-        protected void SetSpellShotTimings()
+        /// <summary>
+        /// Puts the spell on a cooldown of seconds from now, unless a longer one is running.
+        /// </summary>
+        public void SetCooldownIfLess(float seconds)
+        {
+            if (ready || current_cooldown < seconds)
+            {
+                ready = false;
+                fire_time = screen_source.time.gameTime;
+                current_cooldown = seconds;
+            }
+        }
+
+        public void SetSpellShotTimings()
         {
             fire_time = screen_source.time.gameTime;
             current_cooldown = GetCurrentCooldown();

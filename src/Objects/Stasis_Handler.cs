@@ -73,7 +73,7 @@ namespace Runers.Objects
 
             var flash = new ScriptFunction(delegate(RunersTime time, object data) 
                 {
-                    screen_source.TriggerScreenFade(GameScreen.FadeModes.fade_in, 30, DataLoader.UI_white_pixel, ((Color)data).ApplyAlpha(20));
+                    screen_source.TriggerScreenFade(GameScreen.FadeModes.fade_in, 30, DataLoader.UI_white_pixel, ((Color)data).ApplyAlpha(20), 0);
                 }
             );
 

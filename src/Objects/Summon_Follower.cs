@@ -90,7 +90,7 @@ namespace Runers.Objects
             // also quickens the animation.
             utm.SetSpeed(texture_left, 0.55f);
             utm.animations[texture_left].use_movement_multiplier = true;
-            utm.SetLoopBehavior(texture_left, uber_Texture.LoopBahvior.Reverse);
+            utm.SetLoopBehavior(texture_left, LoopBahvior.Reverse);
             texture_up = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/rat/rat_brown",
                 32, 32, 4, 4, new Point[]{
                      new Point(0, 1),
@@ -100,7 +100,7 @@ namespace Runers.Objects
                  });
             utm.SetSpeed(texture_up, 0.55f);
             utm.animations[texture_up].use_movement_multiplier = true;
-            utm.SetLoopBehavior(texture_up, uber_Texture.LoopBahvior.Reverse);
+            utm.SetLoopBehavior(texture_up, LoopBahvior.Reverse);
             texture_down = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/rat/rat_brown",
                 32, 32, 4, 4, new Point[]{
                      new Point(0, 0),
@@ -110,7 +110,7 @@ namespace Runers.Objects
                  });
             utm.SetSpeed(texture_down, 0.55f);
             utm.animations[texture_down].use_movement_multiplier = true;
-            utm.SetLoopBehavior(texture_down, uber_Texture.LoopBahvior.Reverse);
+            utm.SetLoopBehavior(texture_down, LoopBahvior.Reverse);
             texture_right = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/rat/rat_brown",
                 32, 32, 4, 4, new Point[]{
                      new Point(0, 2),
@@ -120,7 +120,7 @@ namespace Runers.Objects
                  });
             utm.SetSpeed(texture_right, 0.55f);
             utm.animations[texture_right].use_movement_multiplier = true;
-            utm.SetLoopBehavior(texture_right, uber_Texture.LoopBahvior.Reverse);
+            utm.SetLoopBehavior(texture_right, LoopBahvior.Reverse);
 
             utm.SetStandardAnimation(texture_down);
             utm.SetScaleAll(0.75f);
@@ -146,7 +146,7 @@ namespace Runers.Objects
 
             // Uses index 0 because texture_down is the only animation registered, so it is the
             // first one.
-            utm.animations[0].animation_loop_behavior = uber_Texture.LoopBahvior.Restart;
+            utm.animations[0].animation_loop_behavior = LoopBahvior.Restart;
 
             utm.SetStandardAnimation(0);
             utm.SetScaleAll(0.75f);

@@ -116,7 +116,7 @@ namespace Runers.Objects
                     last_sparkle_time = time.gameTime;
                 }
             }
-            utm.Update(time);
+            utm.Update();
             base.Update(time);
         }
 

@@ -1207,6 +1207,17 @@ namespace Runers.Objects
 		/// <summary>
 		/// Function removes a buff that applies.
 		/// </summary>
+		/// <summary>
+		/// Removes every buff, each through RemoveBuff so its removal callback runs.
+		/// </summary>
+		public void ClearBuffs()
+		{
+			while (this.buffs.Count > 0)
+			{
+				this.RemoveBuff(0);
+			}
+		}
+
 		public virtual void RemoveBuff(int index)
 		{
 			// The removal callback runs before the buff leaves the list, so it can still see the

@@ -192,15 +192,15 @@ namespace Runers.Objects
             // The table is cleared first so a re-init does not stack entries.
             ClearDropTable();
             drop_table.AddEntry(2.0f, DropTable.DropRune, new RuneDropperData(1));
-            drop_table.AddEntry(3.0f, DropTable.DropRune, new RuneDropperData(rarity_num: 0));
+            drop_table.AddEntry(3.0f, DropTable.DropRune, new RuneDropperData(0));
             drop_table.AddEntry(7.0f, DropTable.DropHealthpack);
 
             // Champion entries are added on top of the base ones, not in place of them.
             if (is_champion)
             {
                 drop_table.AddEntry(50.0f, DropTable.DropCombiner, 2);
-                drop_table.AddEntry(10.0f, DropTable.DropRune, new RuneDropperData(rarity_num: 0));
-                drop_table.AddEntry(5.0f, DropTable.DropRune, new RuneDropperData(rarity_num:2));
+                drop_table.AddEntry(10.0f, DropTable.DropRune, new RuneDropperData(0));
+                drop_table.AddEntry(5.0f, DropTable.DropRune, new RuneDropperData(2));
                 drop_table.AddEntry(5.0f, DropTable.DropHealthpack);
             }
         }

@@ -70,7 +70,7 @@ namespace Runers.ScreenSystem
             Fonts = new SpriteFonts(Content);
             LineBatch = new LineBatch(GraphicsDevice);
             Assets = new AssetCreator(GraphicsDevice);
-            _basicEffect = Content.Load<Effect>("Effects/basicEffect");
+            _basicEffect = BasicEffectBuilder.Build(GraphicsDevice);
             _input.LoadContent();
 
             foreach (GameScreen screen in _screens)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Runers.Objects;
+using static Runers.Utilities.Enums;
 
 namespace Runers.Utilities
 {

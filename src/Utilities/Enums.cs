@@ -216,6 +216,7 @@ namespace Runers.Utilities
             Elemental,
             Earthen,
             Demon,
+            Undead,
         }
 
         /// <summary>

@@ -233,7 +233,7 @@ namespace Runers.Utilities
         /// Shifts the whole beam sideways by half the width, perpendicular to from→to. The shift is
         /// converted to simulation units when points are stored in them.
         /// </summary>
-        public void AddBeamCentered(Vector2 from, Vector2 to, float step_to_finish, float step_to_side, int width, Microsoft.Xna.Framework.Color color, byte initial_alpha, byte alpha_step_down)
+        public void AddBeamCentered(Vector2 from, Vector2 to, float step_to_finish, float step_to_side, int width, Microsoft.Xna.Framework.Color color, byte initial_alpha, byte alpha_step_down = 20)
         {
             Vector2 sourceVector = uber_Misc.GetVectorToVector(from, to);
             uber_Misc.RotateDirectionVector(ref sourceVector, -1.5707964f);
@@ -248,7 +248,7 @@ namespace Runers.Utilities
             this.AddBeam(from + sourceVector, to + sourceVector, step_to_finish, step_to_side, width, color, initial_alpha, alpha_step_down);
         }
 
-        public void AddBeam(Vector2 from, Vector2 to, float step_to_finish, float step_to_side, int width, Microsoft.Xna.Framework.Color color, byte initial_alpha, byte alpha_step_down)
+        public void AddBeam(Vector2 from, Vector2 to, float step_to_finish, float step_to_side, int width, Microsoft.Xna.Framework.Color color, byte initial_alpha, byte alpha_step_down = 20)
         {
             List<Vector2> item = BuildJaggedEdge(from, to, step_to_finish, step_to_side);
             this.beams.Add(item);

@@ -1,5 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
+using Runers.Utilities;
 
 namespace Runers.Objects.Buffs
 {

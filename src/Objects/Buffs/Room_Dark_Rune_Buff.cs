@@ -1,3 +1,4 @@
+using Runers.Utilities;
 
 namespace Runers.Objects.Buffs
 {

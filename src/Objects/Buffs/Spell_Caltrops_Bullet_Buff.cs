@@ -14,8 +14,8 @@ namespace Runers.Objects.Buffs
         public override void TotalRecalculateCustom()
         {
             // Duration and slow are re-read from components 0 and 1 on every full recalculation.
-            this.buff_duration = this.GetComponent(0, null);
-            this.move_speed = this.GetComponent(1, null);
+            this.buff_duration = this.GetComponent(0);
+            this.move_speed = this.GetComponent(1);
         }
     }
 }

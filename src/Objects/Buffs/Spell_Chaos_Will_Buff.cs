@@ -58,9 +58,9 @@ namespace Runers.Objects.Buffs
                         {
                             if (s != null)
                             {
-                                if (s.spell_data.rune1 == selected_rune ||
-                                    s.spell_data.rune2 == selected_rune ||
-                                    s.spell_data.rune3 == selected_rune)
+                                if ((int)s.spell_data.rune1 == selected_rune ||
+                                    (int)s.spell_data.rune2 == selected_rune ||
+                                    (int)s.spell_data.rune3 == selected_rune)
                                 {
                                     (this.source as Spell).owner.CreateStatusText("Lucky!", Color.LawnGreen);
                                     rune_found = true;
@@ -85,9 +85,9 @@ namespace Runers.Objects.Buffs
                         {
                             if (s != null)
                             {
-                                if (s.spell_data.rune1 == selected_rune ||
-                                    s.spell_data.rune2 == selected_rune ||
-                                    s.spell_data.rune3 == selected_rune)
+                                if ((int)s.spell_data.rune1 == selected_rune ||
+                                    (int)s.spell_data.rune2 == selected_rune ||
+                                    (int)s.spell_data.rune3 == selected_rune)
                                 {
                                     search_again = true;
                                     break;

@@ -10,7 +10,7 @@ namespace Runers.Objects.Buffs
         /// </summary>
         public Spell_Cultist_Lokneish_Buff(Spell source)
         {
-            buff_data = Objects.Data.MasterSpellObject.master_buff_list[9];
+            buff_data = MasterSpellObject.master_buff_list[9];
             this.source = source;
         }
     }

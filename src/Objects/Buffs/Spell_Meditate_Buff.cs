@@ -8,7 +8,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Meditate_Buff(Spell source)
         {
-            buff_data = Objects.Data.MasterSpellObject.master_buff_list[177];
+            buff_data = MasterSpellObject.master_buff_list[177];
             this.source_type = UpdatableType.Spell;
             this.source = source;
         }

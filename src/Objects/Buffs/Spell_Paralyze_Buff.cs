@@ -7,7 +7,7 @@ namespace Runers.Objects.Buffs
     {
         public Spell_Paralyze_Buff(Spell source)
         {
-            buff_data = Objects.Data.MasterSpellObject.master_buff_list[110];
+            buff_data = MasterSpellObject.master_buff_list[110];
             this.source_type = UpdatableType.Spell;
             this.source = source;
         }

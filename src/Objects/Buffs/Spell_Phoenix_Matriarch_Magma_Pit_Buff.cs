@@ -11,7 +11,7 @@ namespace Runers.Objects.Buffs
         {
             // The buff's data comes from the shared master list, indexed by its library ID cast to
             // int.
-            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.PhoenixMatriarchMagmaPitBuff.Spell_Phoenix_Matriarch_Magma_Pit_Buff];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.PhoenixMatriarchMagmaPitBuff];
             source_type = UpdatableType.Buffplacer;
             this.source = source;
         }

@@ -41,7 +41,7 @@ namespace Runers.Objects.Buffs
         {
             // Recomputed on every full recalculation, so dot_damage follows the current value of
             // component 0.
-            dot_damage = GetComponent(0,null);
+            dot_damage = GetComponent(0);
         }
     }
 }

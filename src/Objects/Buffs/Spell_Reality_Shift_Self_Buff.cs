@@ -19,7 +19,7 @@ namespace Runers.Objects.Buffs
         }
         public override void TotalRecalculateCustom()
         {
-            buff_duration = GetComponent(0, null);
+            buff_duration = GetComponent(0);
         }
     }
 }

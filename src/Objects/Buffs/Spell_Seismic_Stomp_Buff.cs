@@ -14,7 +14,7 @@ namespace Runers.Objects.Buffs
         public override void TotalRecalculateCustom()
         {
             // The slow amount is re-read from component 1 on every full recalculation.
-            this.move_speed = this.GetComponent(1, null);
+            this.move_speed = this.GetComponent(1);
         }
     }
 }

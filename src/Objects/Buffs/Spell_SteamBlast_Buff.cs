@@ -8,7 +8,7 @@ namespace Runers.Objects.Buffs
         public Spell_SteamBlast_Buff(Updatable source)
         {
             // Entry 109 of the master buff list, placed by a buff placer.
-            buff_data = Objects.Data.MasterSpellObject.master_buff_list[109];
+            buff_data = MasterSpellObject.master_buff_list[109];
             this.source_type = UpdatableType.Buffplacer;
             this.source = source;
         }

@@ -8,7 +8,7 @@ namespace Runers.Objects.Buffs
         public Spell_Taze_StunBuff(Updatable source)
         {
             // Uses entry 210 of the master buff list and is tagged as coming from a bullet.
-            buff_data = Objects.Data.MasterSpellObject.master_buff_list[210];
+            buff_data = MasterSpellObject.master_buff_list[210];
             this.source_type = UpdatableType.Bullet;
             this.source = source;
         }

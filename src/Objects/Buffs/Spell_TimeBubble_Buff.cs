@@ -9,7 +9,7 @@ namespace Runers.Objects.Buffs
         public Spell_TimeBubble_Buff(Updatable source)
         {
             // Entry 111 of the master buff list supplies the component values read below.
-            buff_data = Objects.Data.MasterSpellObject.master_buff_list[111];
+            buff_data = MasterSpellObject.master_buff_list[111];
             this.source_type = UpdatableType.Buffplacer;
             this.source = source;
         }

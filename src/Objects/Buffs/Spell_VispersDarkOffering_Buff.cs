@@ -16,7 +16,7 @@ namespace Runers.Objects.Buffs
 
         public override void TotalRecalculateCustom()
         {
-            buff_duration = GetComponent(1, null);
+            buff_duration = GetComponent(1);
         }
     }
 }

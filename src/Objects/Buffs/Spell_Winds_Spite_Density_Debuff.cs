@@ -36,7 +36,7 @@ namespace Runers.Objects.Buffs
         /// </summary>
         public override void TotalRecalculateCustom()
         {
-            buff_duration = GetComponent(0, null);
+            buff_duration = GetComponent(0);
         }
     }
 }

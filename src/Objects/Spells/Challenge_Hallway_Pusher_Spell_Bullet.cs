@@ -40,7 +40,7 @@ namespace Runers.Objects.Spells
                 {
                     // Force scales knockback by 375 (25 × 15), applied only when the hit is
                     // accepted by OnHit.
-                    b.Body.ApplyForce(Vector2.Multiply(direction, knockback * 25 * 15));
+                    b.Body.ApplyForce(Vector2.Multiply(direction, GetCurrentKnockback() * 25 * 15));
                 }
                 // Returning false lets the bullet pass through victims without a physical contact.
                 return false;

@@ -37,7 +37,7 @@ namespace Runers.Objects.Spells
                     // Knockback is pushed along the bullet's flight direction and only when OnHit
                     // accepts the hit, scaled by 250 to turn the knockback stat into a physics
                     // force.
-                    b.Body.ApplyForce(Vector2.Multiply(this.direction, knockback * 250f));
+                    b.Body.ApplyForce(Vector2.Multiply(this.direction, GetCurrentKnockback() * 250f));
                 }
                 return false;
             }

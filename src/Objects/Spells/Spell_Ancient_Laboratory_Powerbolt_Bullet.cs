@@ -39,7 +39,7 @@ namespace Runers.Objects.Spells
             // again at distance zero. A hit in Cat1, Cat7 or All stops the chain.
             do
             {
-                uber_Misc.RayCast(rayOrigin, rayDestination, RayCollisionCheck, out target_fixture, out target_point, screen_source.World);
+                uber_Misc.RayCast(rayOrigin, rayDestination, RayCollisionCheck, ref target_fixture, ref target_point, screen_source.World);
 
                 if (target_fixture != null)
                 {

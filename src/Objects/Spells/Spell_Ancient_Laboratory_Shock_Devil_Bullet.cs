@@ -64,7 +64,7 @@ namespace Runers.Objects.Spells
                     
                     // The ray runs along the path covered since the last zap, so a target crossed
                     // between ticks still gets hit.
-                    uber_Misc.RayCast(last_trigger_position, body.Position, RayCollisionCheck, out target_fixture, out target_point, screen_source.World);
+                    uber_Misc.RayCast(last_trigger_position, body.Position, RayCollisionCheck, ref target_fixture, ref target_point, screen_source.World);
                     LightningDrawer lightning = new LightningDrawer(this.screen_source);
                     // Three stacked beams in different colours draw one bolt. The last beam uses
                     // 10 where the others use 20.

@@ -169,7 +169,7 @@ namespace Runers.Objects.Spells
 
             if (ts.TotalSeconds>rumble_delay_time)
             {
-                utm.Update(time);
+                utm.Update();
             }
 
             if (!positionSet)

@@ -88,7 +88,7 @@ namespace Runers.Objects.Spells
             if (remove_me) { return; }
 
             screen_source.TriggerPEMParticle(spell_source.particle_explosion,
-                    MyPositionInPixels, GetExplosionScaleUsingComponent(base_radius, 1));
+                    MyPositionInPixels, GetExplosionScale(base_radius, 1));
             screen_source.PlaySEMSoundEffect(body.Position, spell_source.s_explode,
                 spell_source.s_explode_volume, 0);
             

@@ -88,7 +88,7 @@ namespace Runers.Objects.Spells
             }
 
             SetSpellShotTimings();
-            Enemy new_summon = EnemyPackLibrary.SpawnSpecificEnemy(target.unique_object_id, screen_source);
+            Enemy new_summon = EnemyPackLibrary.SpawnSpecificEnemy(target.unique_object_id, screen_source, -1);
             new_summon.LoadContent();
             // Spawns at the midpoint of caster and target, e.g. caster (0,0) and target (4,2) give
             // (2,1).

@@ -117,7 +117,7 @@ namespace Runers.Objects.Spells
 
             // The animation advances here, while the facing and speed multiplier are changed in
             // Draw.
-            utm.Update(time);
+            utm.Update();
         }
 
         public override void Draw(Runers.Utilities.RunersTime time)

@@ -45,7 +45,7 @@ namespace Runers.Objects.Spells
                 // range.
                 rayDestination = rayOrigin + Vector2.Multiply(direction, range);
 
-                uber_Misc.RayCast(rayOrigin, rayDestination, RayCollisionCheck, out target_fixture, out target_point, screen_source.World);
+                uber_Misc.RayCast(rayOrigin, rayDestination, RayCollisionCheck, ref target_fixture, ref target_point, screen_source.World);
 
                 if (target_fixture != null)
                 {

@@ -35,7 +35,7 @@ namespace Runers.Objects.Spells
             {
                 ((Updatable)b.Body.UserData).OnHit(this);
                 if (((Updatable)b.Body.UserData).body != null)
-                    ((Updatable)b.Body.UserData).ApplyForce(UberLibrary.uber_Misc.GetVectorToVector(this.spell_source.owner.body.Position, ((Updatable)b.Body.UserData).body.Position), knockback * 350);
+                    ((Updatable)b.Body.UserData).ApplyForce(UberLibrary.uber_Misc.GetVectorToVector(this.spell_source.owner.body.Position, ((Updatable)b.Body.UserData).body.Position), GetCurrentKnockback() * 350);
                 this.Die(false);
                 return true;
             }

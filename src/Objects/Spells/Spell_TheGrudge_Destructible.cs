@@ -203,7 +203,7 @@ namespace Runers.Objects.Spells
                 texture_down = utm.RegisterAnimation(this.screen_source.ScreenManager, "enemies/grudge/temp_turtle",
                    32, 32, 3, 8, new Point[] { new Point(0, 0), new Point(1, 0), new Point(2, 0) });
                 utm.SetSpeed(texture_down, 0.85f);
-                utm.SetLoopBehavior(texture_down, UberLibrary.uber_Texture.LoopBahvior.Reverse);
+                utm.SetLoopBehavior(texture_down, uber_Texture.LoopBahvior.Reverse);
                 utm.animations[texture_down].use_movement_multiplier = true;
 
                 texture_downleft = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/grudge/temp_turtle",
@@ -215,7 +215,7 @@ namespace Runers.Objects.Spells
                 texture_left = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/grudge/temp_turtle",
                     32, 32, 2, 8, new Point[] { new Point(0, 6), new Point(1, 6), new Point(2, 6) });
                 utm.SetSpeed(texture_left, 0.85f);
-                utm.SetLoopBehavior(texture_left, UberLibrary.uber_Texture.LoopBahvior.Reverse);
+                utm.SetLoopBehavior(texture_left, uber_Texture.LoopBahvior.Reverse);
                 utm.animations[texture_left].use_movement_multiplier = true;
 
                 texture_upleft = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/grudge/temp_turtle",
@@ -227,7 +227,7 @@ namespace Runers.Objects.Spells
                 texture_up = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/grudge/temp_turtle",
                     32, 32, 2, 8, new Point[] { new Point(0, 4), new Point(1, 4), new Point(2, 4) });
                 utm.SetSpeed(texture_up, 0.85f);
-                utm.SetLoopBehavior(texture_up, UberLibrary.uber_Texture.LoopBahvior.Reverse);
+                utm.SetLoopBehavior(texture_up, uber_Texture.LoopBahvior.Reverse);
                 utm.animations[texture_up].use_movement_multiplier = true;
 
                 texture_upright = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/grudge/temp_turtle",
@@ -239,7 +239,7 @@ namespace Runers.Objects.Spells
                 texture_right = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/grudge/temp_turtle",
                    32, 32, 2, 8, new Point[] { new Point(0, 2), new Point(1, 2), new Point(2, 2) });
                 utm.SetSpeed(texture_right, 0.85f);
-                utm.SetLoopBehavior(texture_right, UberLibrary.uber_Texture.LoopBahvior.Reverse);
+                utm.SetLoopBehavior(texture_right, uber_Texture.LoopBahvior.Reverse);
                 utm.animations[texture_right].use_movement_multiplier = true;
 
                 texture_downright = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/grudge/temp_turtle",

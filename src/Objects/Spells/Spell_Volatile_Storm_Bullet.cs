@@ -29,7 +29,7 @@ namespace Runers.Objects.Spells
         public override void FinalizeSetup()
         {
             rayDestination = rayOrigin + Vector2.Multiply(direction, GetComponent(spell_source, 0));
-            uber_Misc.RayCast(rayOrigin, rayDestination, RayCollisionCheck, out target_fixture, out target_point, screen_source.World);
+            uber_Misc.RayCast(rayOrigin, rayDestination, RayCollisionCheck, ref target_fixture, ref target_point, screen_source.World);
             if (target_fixture != null)
             {
                 RayCollisionEvent(target_fixture, target_point);

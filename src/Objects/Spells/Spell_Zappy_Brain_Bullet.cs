@@ -37,7 +37,7 @@ namespace Runers.Objects.Spells
         {
             // Component 0 is the beam length along the firing direction.
             rayDestination = rayOrigin + Vector2.Multiply(direction, GetComponent(spell_source, 0));
-            uber_Misc.RayCast(rayOrigin, rayDestination, RayCollisionCheck, out target_fixture, out target_point,screen_source.World);
+            uber_Misc.RayCast(rayOrigin, rayDestination, RayCollisionCheck, ref target_fixture, ref target_point,screen_source.World);
             // When the ray hits nothing, target_point keeps whatever value RayCast gave it, and
             // the beam is drawn to that point.
             if (target_fixture != null)
