@@ -11,6 +11,7 @@ using Microsoft.Xna.Framework.Input;
 using FarseerPhysics.Dynamics;
 using UberLibrary;
 using Krypton;
+using Runers.Objects.Spells;
 
 namespace Runers.Objects
 {
@@ -122,7 +123,7 @@ namespace Runers.Objects
 
             // The spell index is not stored. Since spells_defined_per_behavior is not set here,
             // Chase is assumed to draw from all added spells.
-            bm.AddSpell(new Spell_TranquilTwig_Single(this), 1f, 0, -1, -1, 0, 1);
+            bm.AddSpell(new Spell_TranquilTwig_Single(this, false, -1), 1f, 0, -1, -1, 0, 1);
 
             bm.behaviors[behavior_0_Chase].new_target_closest_hostile = true;
             bm.behaviors[behavior_0_Chase].look_at_target = false;

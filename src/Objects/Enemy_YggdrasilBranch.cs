@@ -8,6 +8,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using FarseerPhysics.Dynamics;
 using UberLibrary;
+using Runers.Objects.Spells;
 
 namespace Runers.Objects
 {
@@ -135,10 +136,10 @@ namespace Runers.Objects
             spell_1_Spell_Dummy_BushCircle = bm.AddSpell(new Spell_Dummy(this), 1f, 1f, -1, -1, 0, 1, BushCircle);
             // Spells 2, 3 and 5 are never added to Chase, so Chase never picks them on its own.
             // Spells 2 and 3 are fired only through ShootSpellOverride.
-            spell_2_Spell_BushCircle = bm.AddSpell(new Spell_ThornBush_Circle(this), 1f, 1f, -1, -1, 0, 1);
-            spell_3_Spell_Poisongedden = bm.AddSpell(new Spell_Poisongedden_Branch(this), 1f, 1f, -1, -1, 0, 1);
-            spell_4_Spell_VineGrab = bm.AddSpell(new Spell_VineGrab(this), 1f, 1f, -1, -1, 0, 1);
-            spell_5_Spell_FlowerDevil = bm.AddSpell(new Spell_Stone_Devil_Flower(this), 1f, 1f, -1, -1, 0, 1);
+            spell_2_Spell_BushCircle = bm.AddSpell(new Spell_ThornBush_Circle(this, false, -1), 1f, 1f, -1, -1, 0, 1);
+            spell_3_Spell_Poisongedden = bm.AddSpell(new Spell_Poisongedden_Branch(this, false, -1), 1f, 1f, -1, -1, 0, 1);
+            spell_4_Spell_VineGrab = bm.AddSpell(new Spell_VineGrab(this, false, -1), 1f, 1f, -1, -1, 0, 1);
+            spell_5_Spell_FlowerDevil = bm.AddSpell(new Spell_Stone_Devil_Flower(this, false, -1), 1f, 1f, -1, -1, 0, 1);
 
             // With this set, Chase may only pick the spells in its can_shoot_spells list.
             bm.spells_defined_per_behavior = true;

@@ -11,6 +11,7 @@ namespace Runers.Utilities
     using System;
     using System.Collections.Generic;
     using UberLibrary;
+using Runers.Objects.Enemies;
 
     public class BossHandler
     {

@@ -4,6 +4,7 @@ using System.Linq;
 using Runers.Objects;
 using Runers.ScreenSystem;
 using Microsoft.Xna.Framework;
+using Runers.Objects.Enemies;
 
 namespace Runers.Utilities
 {

@@ -4,6 +4,7 @@ using Runers.Utilities;
 using UberLibrary;
 using Microsoft.Xna.Framework;
 using FarseerPhysics.Dynamics;
+using Runers.Objects.Buffs;
 
 namespace Runers.Objects.Spells
 {

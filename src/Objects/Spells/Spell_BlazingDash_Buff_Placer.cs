@@ -1,4 +1,5 @@
 using Microsoft.Xna.Framework;
+using Runers.Utilities;
 
 namespace Runers.Objects.Spells
 {

@@ -1,6 +1,7 @@
 using Microsoft.Xna.Framework;
 using Runers.Objects.Buffs;
 using UberLibrary;
+using Runers.Utilities;
 
 namespace Runers.Objects.Spells
 {

@@ -8,6 +8,7 @@ using Runers.ScreenSystem;
 using Runers.Utilities;
 using UberLibrary;
 using Krypton.Lights;
+using Runers.Objects.Buffs;
 
 namespace Runers.Objects.Spells
 {

@@ -10,6 +10,7 @@ using Microsoft.Xna.Framework.Graphics;
 using ProjectMercury;
 using ProjectMercury.Emitters;
 using Microsoft.Xna.Framework.Audio;
+using Runers.ScreenSystem;
 
 namespace Runers.Objects.Spells
 {

@@ -9,6 +9,7 @@ using FarseerPhysics.Factories;
 using ProjectMercury.Emitters;
 using Microsoft.Xna.Framework.Audio;
 using FarseerPhysics.Common;
+using Runers.ScreenSystem;
 
 namespace Runers.Objects.Spells
 {
