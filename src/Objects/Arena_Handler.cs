@@ -74,7 +74,7 @@ namespace Runers.Objects
 
             particle_enemy_place = screen_source.RegisterPEMParticle("particles/xml/stone_place");
 
-            enemies = new List<Enemy>();
+            this.enemies = new List<Enemy>();
         }
 
         public override void EnterRoom()
@@ -260,7 +260,7 @@ namespace Runers.Objects
         {
             if (active)
             {
-                uber_Misc.DrawTextFast(screen_source.ScreenManager.SpriteBatch, screen_source.ScreenManager.Fonts.StringText, enemies_killed.ToString() + "/" + 5, new Vector2(680, 120), HAlign.Left);
+                uber_Misc.DrawTextFast(screen_source.ScreenManager.SpriteBatch, screen_source.ScreenManager.Fonts.StringText, enemies_killed.ToString() + "/" + 5, new Vector2(680, 120), HAlign.Left, Color.White);
             }
         }
     }

@@ -56,6 +56,11 @@ namespace Runers.Objects
         public int[] rune_levels = new int[10];
         public bool[] debuff_immune = new bool[10];
         public Vector2 fire_position = Vector2.Zero;
+        /// <summary>
+        /// Where the bullet is, or where it was last seen once its body is gone.
+        /// </summary>
+        public Vector2 LastPosition { get { return body != null ? body.Position : last_position; } }
+        Vector2 last_position = Vector2.Zero;
         public Vector2 stored_direction = Vector2.Zero;
 
         public bool handles_room_bounds = true;
@@ -649,6 +654,10 @@ namespace Runers.Objects
                 Die(true);
                 return;
             }
+            if (body != null)
+            {
+                last_position = body.Position;
+            }
             if (body != null && use_particle_trail)
             {
                 screen_source.TriggerPEMParticle(spell_source.particle_trail, this.MyPositionInPixels, (this.visual_scale));
@@ -677,6 +686,15 @@ namespace Runers.Objects
                 return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// The mirror of the victim check: a fixture in the shooter's own hittable category.
+        /// </summary>
+        public bool StandardBulletCollisionAllyCheck(Fixture b)
+        {
+            Category c = b.Body.CollisionCategories;
+            return c == this.shooter_category && (c == Category.Cat2 || c == Category.Cat4 || c == Category.Cat9);
         }
 
         public bool StandardBulletCollisionVictimCheckNonDestructible(Fixture b)

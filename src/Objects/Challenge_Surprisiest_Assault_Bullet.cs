@@ -12,7 +12,7 @@ namespace Runers.Objects
     class Challenge_Surprisiest_Assault_Bullet : Bullet
     {
         public Challenge_Surprisiest_Assault_Bullet(Spell source, float direction_radians, Vector2 shotPosition, int unique_id_override, SpellCastData cast_data) :
-            base((int)ContentManager.GameContent.SPELL_BULLET_CHALLENGE_SURPRISIEST_ASSAULT, unique_id_override, source, cast_data)
+            base(375, unique_id_override, source, cast_data)
         {
             CreateStandardBody(FarseerPhysics.Dynamics.Category.Cat3);
             this.body.Position = shotPosition;

@@ -13,7 +13,7 @@ namespace Runers.Objects
         {
             // The type id and screen are assigned first, because the asset registration below goes
             // through screen_source.
-            unique_object_id = DestructibleList.Wood;
+            unique_object_id = (int)Enums.MasterDestructibleList.Wood;
             screen_source = screen;
 
             texture_idle = utm.RegisterAnimation(screen_source.ScreenManager, new string[] { "UI/Destructibles/destructible_wood" });

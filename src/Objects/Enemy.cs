@@ -49,6 +49,18 @@ namespace Runers.Objects
         public Effect draw_effect = null;
         public float xp = 0;
         public bool awarded_xp = false;
+        /// <summary>
+        /// Whether killing this enemy counts toward the Soul Absorption trait.
+        /// </summary>
+        public bool soul_absorption_enabled = true;
+        /// <summary>
+        /// The arena sets this to the champion's place in its queue, 1 to 5; -1 when unset.
+        /// </summary>
+        public int num_mods_override = -1;
+        /// <summary>
+        /// Seconds a cast holds this enemy's attention, for enemies with a longer cast pose.
+        /// </summary>
+        protected float casting_attention_duration;
         //Reactions
         protected float s_hit_volume = 0.1f;
         protected float s_attack_volume = 0.1f;
@@ -137,9 +149,9 @@ namespace Runers.Objects
         Point stat_range_big = new Point(0, 0);
         public void ApplyRegularBonusStats()
         {
-            // The random bonuses apply only on Pvp screens. On any other screen the enemy keeps
-            // its stats unchanged.
-            if (screen_source.screen_type != ScreenTypes.Pvp)
+            // The random bonuses apply only on adventure screens. On any other screen the enemy
+            // keeps its stats unchanged.
+            if (screen_source.screen_type != PhysicsGameScreen.PhysicsScreenType.Adventure)
             {
                 return;
             }
@@ -338,8 +350,8 @@ namespace Runers.Objects
         //Applies stats from being a boss
         public void ApplyBossBonusStats()
         {
-            // Like the regular bonuses, this applies only on Pvp screens.
-            if (screen_source.screen_type != ScreenTypes.Pvp)
+            // Like the regular bonuses, this applies only on adventure screens.
+            if (screen_source.screen_type != PhysicsGameScreen.PhysicsScreenType.Adventure)
             {
                 return;
             }
@@ -471,7 +483,7 @@ namespace Runers.Objects
                 {
                     body.CollisionCategories = Category.Cat10;
                 }
-                else if (updatable_type == UpdatableType.Friendly)
+                else if (updatable_type == UpdatableType.Player)
                 {
                     body.CollisionCategories = Category.Cat2;
                 }
@@ -515,6 +527,25 @@ namespace Runers.Objects
             }
         }
         #endregion
+        /// <summary>
+        /// Whether this enemy can be made a champion: a living normal enemy that is not one yet.
+        /// </summary>
+        public bool IsValidChampion()
+        {
+            return !is_boss && !is_champion && !dead;
+        }
+
+        /// <summary>
+        /// Whether this enemy is idle: its current behavior can neither move nor shoot.
+        /// </summary>
+        public bool IsNotAttacking()
+        {
+            if (bm == null || bm.behaviors.Count == 0)
+                return true;
+            Behavior b = bm.GetCurrentBehavior();
+            return !b.can_move && !b.can_shoot;
+        }
+
         //Apply champion stats
         public void ApplyChampionStats()
         {
@@ -1435,6 +1466,12 @@ namespace Runers.Objects
                     screen_source.sh.add(our_string);
                 }
                 RoomController.MyPlayer().AwardXP(xp);
+            }
+            if (awarded_xp == false && soul_absorption_enabled && updatable_type == UpdatableType.Enemy && RoomController.MyPlayer() != null)
+            {
+                Trait_Soul_Absorption soul = RoomController.MyPlayer().traits.Find(t => t is Trait_Soul_Absorption) as Trait_Soul_Absorption;
+                if (soul != null)
+                    soul.IncrementEnemiesKilled();
             }
         }
 

@@ -262,7 +262,7 @@ namespace Runers.Objects
             {
                 ScriptFunction doit = new ScriptFunction((t, datas) =>
                 {
-                    LightningDrawer.DrawLightning(screen_source.current_room.RandomSpotOnWall(), (Vector2)datas, 8f, 3f, screen_source);
+                    LightningDrawer.DrawLightning(screen_source.current_room.RandomSpotOnWall(), (Vector2)datas, 8f, 3f, screen_source, Color.White);
                 });
                 Script script = new Script();
                 // Lightning is redrawn every 0.008 s for one second, which is about 125 strikes
@@ -654,18 +654,18 @@ namespace Runers.Objects
             {
                 act.Die();
             }));
-            if (screen_source.screen_type == PlayScreenType.player1)
+            if (screen_source.screen_type == PhysicsGameScreen.PhysicsScreenType.Adventure)
             {
-                // The challenge is unlocked only for the first local player screen, and only if it
-                // is still Unknown.
-                if (ChallengeLibrary.challenges[7].progress == Progress.Unknown)
+                // The challenge is unlocked only on the adventure screen, and only if it is still
+                // Locked.
+                if (ChallengeLibrary.challenges[7].progress == Progress.Locked)
                 {
                     ChallengeLibrary.challenges[7].progress = Progress.Unlocked;
                 }
             }
             // There is a 1 in 100 chance per kill of revealing the secret unlockable, and only
-            // while it is still Unknown.
-            if (BossUnlockableLibrary.boss_unlockables[24].progress == Progress.Unknown && Globals.RandomInt(100) == 0)
+            // while it is still Locked.
+            if (BossUnlockableLibrary.boss_unlockables[24].progress == Progress.Locked && Globals.RandomInt(100) == 0)
             {
                 secret_unlocked = true;
                 BossUnlockableLibrary.boss_unlockables[24].progress = Progress.Unlocked;

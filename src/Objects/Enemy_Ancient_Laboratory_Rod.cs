@@ -65,7 +65,7 @@ namespace Runers.Objects
         {
             // Damage is scaled by 20 before it sets the hit volume, and the pitch is randomised
             // between -0.5 and 0.5 so repeated hits vary.
-            screen_source.PlaySEMSoundEffect(body.Position, s_hit1, s_hit_volume * GetHitVolumeFromDamageTaken(damage_taken * 20), Globals.RandomFloatBetween(-.5f, .5f));
+            screen_source.PlaySEMSoundEffect(body.Position, s_hit1, s_hit_volume * GetHitVolumeFromDamageTaken(damage_taken * 20), Globals.RandomFloatBetween(-.5f, .5f), 1);
         }
 
         public override void LoadBehaviors()

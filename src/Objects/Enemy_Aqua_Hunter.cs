@@ -159,9 +159,9 @@ namespace Runers.Objects
                 if (!dead)
                 {
                     Hittable h=b.Body.UserData as Hittable;
-                    // Being added to the touching list is what drives the contact damage; the
-                    // return value of false means no physical push happens.
-                    if (h != null) { h.AddToTouchingList(this); }
+                    // The collision attack does the contact damage; the return value of false means
+                    // no physical push happens.
+                    if (h != null) { collision_attack_funtion(b); }
                     return false;
                 }
             }

@@ -235,7 +235,7 @@ namespace Runers.Objects
 					// never chases.
 					if (po is Healthpack || po is Rune || po is CombinerPickup || po is Trait_Soul_Rip_Pickup)
 					{
-						CreateStatusText(GameText.StatusStolen, Color.Yellow, Color.Lime, 1.6f, true);
+						CreateStatusText(GameText.StatusStolen, Color.Yellow, Color.Lime);
 						po.GrabSoundAndText(this);
 						// The pickup is stored before Die so the same object can be revived in
 						// Die. Die takes it out of the room in the meantime.

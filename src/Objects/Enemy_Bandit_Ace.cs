@@ -180,7 +180,7 @@ namespace Runers.Objects
                         // to the base collision handling.
                         if ((p is Healthpack) || (p is Rune) || (p is CombinerPickup) || (p is Trait_Soul_Rip_Pickup))
                         {
-                            CreateStatusText(GameText.StatusStolen, Color.Yellow, Color.Lime, 1.6f, true);
+                            CreateStatusText(GameText.StatusStolen, Color.Yellow, Color.Lime);
                             p.GrabSoundAndText(this);
                             // The pickup is stored before p.Die() so that Die on this enemy can
                             // later bring it back.

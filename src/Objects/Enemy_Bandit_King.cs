@@ -135,7 +135,7 @@ namespace Runers.Objects
             update_direction_texture_function = UpdateDirectionTextureFunction4D;
 
             CreateStandardBody();
-            LoadLight(screen_source, screen_source.mLightTexture, 50f);
+            LoadLight(screen_source, screen_source.mLightTexture, 50f, Color.White);
 
            
         }
@@ -156,7 +156,7 @@ namespace Runers.Objects
                     // pickups it cannot take, or takes ones it never chases.
                     if (pickup is Healthpack || pickup is Rune || pickup is CombinerPickup || pickup is Trait_Soul_Rip_Pickup)
                     {
-                        CreateStatusText(GameText.StatusStolen, Color.Yellow, Color.Lime, 1.6f);
+                        CreateStatusText(GameText.StatusStolen, Color.Yellow, Color.Lime);
                         pickup.GrabSoundAndText(this);
                         pickups.Add(pickup);
                         // Die only marks the pickup for removal. Die below clears remove_me again

@@ -15,6 +15,7 @@ using Runers.Objects.Buffs;
 using Krypton;
 using Krypton.Lights;
 using static UberLibrary.uber_Texture;
+using static UberLibrary.uber_Misc;
 
 namespace Runers.Objects
 {
@@ -209,7 +210,7 @@ namespace Runers.Objects
             bm.behaviors[behavior_1_CircleCharge].can_shoot = false;
             bm.behaviors[behavior_1_CircleCharge].can_move = false;
 
-            ((bm.spells[spell_3_dummy_for_circle].spell as Spell_Dummy).SetCooldown(bm.spells[spell_2_Bone_Spike_Circle].spell.spell_data.base_cooldown));
+            (bm.spells[spell_3_dummy_for_circle].spell as Spell_Dummy).SetCooldown(bm.spells[spell_2_Bone_Spike_Circle].spell.spell_data.base_cooldown);
 
             bm.spells[spell_0_Bone_Sword].spell.bullet_size = 2;
         }

@@ -207,7 +207,7 @@ namespace Runers.Objects
         public override void Update(RunersTime time)
         {
             base.Update(time);
-            if (dead && die_time != TimeSpan.Zero && has_time_expired(revive_time, die_time, time))
+            if (dead && die_time != TimeSpan.Zero && UberLibrary.uber_Misc.has_time_expired(revive_time, die_time, time))
             {
                 // Cleared at once so the revive animation is queued a single time while it plays.
                 die_time = TimeSpan.Zero;

@@ -25,7 +25,7 @@ namespace Runers.Objects
         private int particleUnburrow;
 
         private int behavior_Chase;
-        private int behavior_Burrow;
+        public int behavior_Burrow;
         private Vector2 direction = Vector2.One;
         
         
@@ -173,7 +173,7 @@ namespace Runers.Objects
         /// Runs when the burrow animation ends. The sprite is hidden (utm disabled), there is no
         /// melee, it moves at 60 instead of 25, it collides as Cat12 and cannot be targeted.
         /// </summary>
-        private void BurrowTextureCallback()
+        public void BurrowTextureCallback()
         {
             int random_time = Globals.RandomIntBetween(4, 12);
             this.bm.behaviors[this.behavior_Burrow].ends_at_time = random_time;

@@ -228,7 +228,7 @@ namespace Runers.Objects
         {
             // Pushes sideways at a right angle to the body's facing, left or right at random; the
             // force scales with current density so heavier states move the same distance.
-            ApplyForce(uber_Misc.GetDirectionVectorFromRadians(body.Rotation + (float)Globals.HALF_PI * (Globals.RandomInt(2) == 0 ? 1 : -1)), 500 * GetCurrentDensity());
+            ApplyForce(uber_Misc.GetDirectionVectorFromRadians(body.Rotation + MathHelper.PiOver2 * (Globals.RandomInt(2) == 0 ? 1 : -1)), 500 * GetCurrentDensity());
         }
 
         public override void InitDropTable()

@@ -201,7 +201,7 @@ namespace Runers.Objects
                 #endregion
                 #region Spells
 
-                ((bm.spells[spell_2_Spell_Dummy].spell as Spells.Spell_Dummy).SetCooldown( 6));
+                (bm.spells[spell_2_Spell_Dummy].spell as Spells.Spell_Dummy).SetCooldown( 6);
                 #endregion
             }
             else if (phase == 2)
@@ -232,7 +232,7 @@ namespace Runers.Objects
                 #endregion
                 #region Spells
 
-                ((bm.spells[spell_2_Spell_Dummy].spell as Spells.Spell_Dummy).SetCooldown(5));
+                (bm.spells[spell_2_Spell_Dummy].spell as Spells.Spell_Dummy).SetCooldown(5);
                 #endregion
             }
             else if (phase == 3)
@@ -261,7 +261,7 @@ namespace Runers.Objects
                 #endregion
                 #region Spells
 
-                ((bm.spells[spell_2_Spell_Dummy].spell as Spells.Spell_Dummy).SetCooldown( 4));
+                (bm.spells[spell_2_Spell_Dummy].spell as Spells.Spell_Dummy).SetCooldown( 4);
                 #endregion
             }
         }

@@ -253,8 +253,8 @@ namespace Runers.Objects
         {
             ClearDropTable();
 
-            drop_table.AddEntry( 2f, new DropTable.DropFunction( DropTable.DropRune ), new RuneDropperData( (int)Runes.Rock ) );
-            drop_table.AddEntry( 3f, new DropTable.DropFunction( DropTable.DropRune ), new RuneDropperData( (int)Runes.Earth ) );
+            drop_table.AddEntry( 2f, new DropTable.DropFunction( DropTable.DropRune ), new RuneDropperData( 1 ) );
+            drop_table.AddEntry( 3f, new DropTable.DropFunction( DropTable.DropRune ), new RuneDropperData( 0 ) );
 
             drop_table.AddEntry( 7f, new DropTable.DropFunction( DropTable.DropHealthpack ) );
 
@@ -263,8 +263,8 @@ namespace Runers.Objects
                 // Champions keep the normal entries and add these on top, so their loot is a
                 // superset of the normal drops.
                 drop_table.AddEntry( 50f, new DropTable.DropFunction( DropTable.DropCombiner ), 2 );
-                drop_table.AddEntry( 10f, new DropTable.DropFunction( DropTable.DropRune ), new RuneDropperData( (int)Runes.Earth ) );
-                drop_table.AddEntry( 5f, new DropTable.DropFunction( DropTable.DropRune ), new RuneDropperData( (int)Runes.Depth ) );
+                drop_table.AddEntry( 10f, new DropTable.DropFunction( DropTable.DropRune ), new RuneDropperData( 0 ) );
+                drop_table.AddEntry( 5f, new DropTable.DropFunction( DropTable.DropRune ), new RuneDropperData( 2 ) );
                 drop_table.AddEntry( 5f, new DropTable.DropFunction( DropTable.DropHealthpack ) );
             }
         }

@@ -180,14 +180,14 @@ namespace Runers.Objects
             screen_source.ScreenManager.Krypton.AmbientColor = ambient_original_color;
             // The player's light returns to a cycling 190–210 range, not to the saved original
             // range.
-            RoomController.MyPlayer().light.SetRange(190f, 210f, 1, LightingHelper.BossShmupCycleTime, false);
+            RoomController.MyPlayer().light.SetRange(190f, 210f, 1, Krypton.Lights.LightAutomationMode.ConstantLoop, false);
             AchievementLibrary.AchieveAchievement(MasterAchievementList.BringTheLight);
 
-            if (BossUnlockableLibrary.boss_unlockables[17].progress == Progress.Ignorant)
+            if (BossUnlockableLibrary.boss_unlockables[17].progress == Progress.Locked)
             {
                 // Higher luck shrinks the range passed to RandomInt, which raises the odds of the
                 // roll returning zero. The roll only happens while unlockable 17 is still
-                // Ignorant.
+                // Locked.
                 int luck = 42 - RoomController.MyPlayer().GetLuck();
                 if (Globals.RandomInt(luck) == 0)
                 {

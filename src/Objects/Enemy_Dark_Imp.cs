@@ -187,11 +187,11 @@ namespace Runers.Objects
 			drop_table.AddEntry(5.0f, DropTable.DropRune, new RuneDropperData(0));
 			drop_table.AddEntry(10.0f, DropTable.DropHealthpack);
 
-			// Champions add these entries on top of the base ones, including a 40 weight for the
-			// ImpDefenseCombiner.
+			// Champions add these entries on top of the base ones, including a 40 weight for a
+			// combiner.
 			if (is_champion)
 			{
-				drop_table.AddEntry(40.0f, DropTable.DropCombiner, ObjectCombiner.CombinerIndex.ImpDefenseCombiner);
+				drop_table.AddEntry(40.0f, DropTable.DropCombiner, 2);
 				drop_table.AddEntry(10.0f, DropTable.DropRune, new RuneDropperData(0));
 				drop_table.AddEntry(5.0f, DropTable.DropRune, new RuneDropperData(2));
 				drop_table.AddEntry(5.0f, DropTable.DropHealthpack);

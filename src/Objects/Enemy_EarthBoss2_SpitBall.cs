@@ -63,14 +63,14 @@ namespace Runers.Objects
             body.OnSeparation += SeparationEvent;
             // Clearing the internal spell cooldown lets the attached spell be ready as soon as the
             // enemy loads.
-            bm.ClearInternalSpellCD();
+            bm.SetInternalSpellCD(0, screen_source.time.gameTime);
         }
 
         public override void LoadBehaviors()
         {
             bm = new BehaviorManager();
             behavior_Straight = bm.AddBehavior();
-            // bm must already exist here, since LoadContent calls bm.ClearInternalSpellCD.
+            // bm must already exist here, since LoadContent calls bm.SetInternalSpellCD.
             spell_0_Spell_Shifting_Sands = bm.AddSpell(new Spell_Shifting_Sands(this, 
                 false, -1), 1f, 0f, -1f, -1f, 0f, 1f, null);
             

@@ -245,7 +245,7 @@ namespace Runers.Objects
             b.can_move = false;
             // A global cooldown of 2 seconds keeps the creature from casting the instant it
             // surfaces.
-            bm.DisableShootingViaGCD(2.0f);
+            bm.SetInternalSpellCD(2.0f, screen_source.time.gameTime);
         }
 
         /// <summary>

@@ -320,11 +320,11 @@ namespace Runers.Objects
                 act.Die(true);
             });
 
-            if (screen_source.screen_type == GameScreen.ScreenType.Arena
-                && ChallengeLibrary.challenges[7].progress == Progress.Hidden)
+            if (screen_source.screen_type == PhysicsGameScreen.PhysicsScreenType.Adventure
+                && ChallengeLibrary.challenges[7].progress == Progress.Locked)
                 ChallengeLibrary.challenges[7].progress = Progress.Unlocked;
 
-            if (BossUnlockableLibrary.boss_unlockables[18].progress == Progress.Hidden)
+            if (BossUnlockableLibrary.boss_unlockables[18].progress == Progress.Locked)
             {
                 // A 1 in 100 roll for the hidden unlock.
                 if (Globals.RandomInt(100) == 0)

@@ -144,7 +144,7 @@ namespace Runers.Objects
             if (frozen)
             {
                 float tempdmg = 0;
-                OnHitBuffReaction(ref obj, ref tempdmg);
+                OnHitBuffReaction(ref obj);
 
                 return false;
             }
@@ -183,7 +183,7 @@ namespace Runers.Objects
                         if (b.spell_cast_data.is_crit)
                             dmgrecieved *= GetCurrentCritDamageInput();
 
-                        OnHitBuffReaction(ref obj, ref dmgrecieved);
+                        OnHitBuffReaction(ref obj);
 
                         RemoveHealth(dmgrecieved, RemoveHealthType.Bullet);
 
@@ -193,7 +193,7 @@ namespace Runers.Objects
                         if (dmgrecieved > 0)
                             red_flash = 10;
 
-                        EmitCombatText(dmgrecieved, b, b.spell_cast_data.is_crit);
+                        EmitCombatText(dmgrecieved, b);
 
                         b.hit_something = true;
                         b.spell_cast_data.hit_something = true;

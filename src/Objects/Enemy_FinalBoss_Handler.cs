@@ -108,7 +108,7 @@ namespace Runers.Objects
             Enemy_FinalBoss_SpellData.LoadSpellData();
 
             rune_affiliation = Runes.Light;
-            this.tier = GameLibrary.BossTier.Final;
+            this.tier = 4;
             boss_max_health = Enemy.ApplyLifeScaling(2000f);
             boss_health = boss_max_health;
 
@@ -371,9 +371,8 @@ namespace Runers.Objects
 
             // Achievement system
             AchievementLibrary.AchieveAchievement(MasterAchievementList.ElementalMan);
-            // Index 30 is this boss's unlockable; the roll happens only while it is still not
-            // started.
-            if (BossUnlockableLibrary.boss_unlockables[30].progress == Progress.Not_Started)
+            // Index 30 is this boss's unlockable; the roll happens only while it is still locked.
+            if (BossUnlockableLibrary.boss_unlockables[30].progress == Progress.Locked)
             {
                 // Luck narrows the odds: with luck 2 the roll is 1 in 40. Luck of 42 or more makes
                 // the argument zero or negative.
@@ -387,7 +386,7 @@ namespace Runers.Objects
             }
 
             // This handles the win unlocks for story mode.
-            Globals.GameWinUnlocks();
+            Globals.UnlockDifficulties(Globals.difficulty_level);
 
             // On lower difficulties the handler does not call base.Destroy here. A weakened dummy
             // and the Master rune appear at the last boss position, and killing the dummy calls

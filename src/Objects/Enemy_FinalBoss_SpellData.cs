@@ -164,9 +164,9 @@ namespace Runers.Objects
             spell.base_cooldown = 0f;
             spell.CreateInstance = (owner, setup, unique_id_override) => new Spell_FinalBoss_DarkScythe(owner, setup, unique_id_override);
             spell.component_data.Add(new SpellData.ComponentData(Runes.Earth, rl => 2f + 0.3f * rl, rl => 2f + 0.3f * rl));
-            // At level 10 the Dark component gives 14/11 and the Death component gives 16/11.
+            // At level 10 the first Dark component gives 14/11 and the second gives 16/11.
             spell.component_data.Add(new SpellData.ComponentData(Runes.Dark, rl => 8f + 0.6f * rl, rl => 8f + 0.3f * rl));
-            spell.component_data.Add(new SpellData.ComponentData(Runes.Death, rl => 8f + 0.8f * rl, rl => 8f + 0.3f * rl));
+            spell.component_data.Add(new SpellData.ComponentData(Runes.Dark, rl => 8f + 0.8f * rl, rl => 8f + 0.3f * rl));
             MasterSpellObject.master_spell_list[465] = spell;
 
             // Light's Nova

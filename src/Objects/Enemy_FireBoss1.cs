@@ -1006,7 +1006,7 @@ namespace Runers.Objects
             // to 0.85, so the whole maze is visible while it is drawn. StartMazeExplode turns
             // tracking back on, and EndMazeDraw restores the zoom.
             screen_source.camera_tracking = false;
-            screen_source.Camera.SetPosition(FarseerPhysics.SamplesFramework.ConvertUnits.ToDisplayUnits(screen_source.current_room.RoomCenter));
+            screen_source.Camera.SetPosition(FarseerPhysics.SamplesFramework.ConvertUnits.ToDisplayUnits(screen_source.current_room.RoomCenter), false);
             screen_source.Camera.SetAnchor(FarseerPhysics.SamplesFramework.ConvertUnits.ToDisplayUnits(screen_source.current_room.RoomCenter));
             screen_source.Camera.SetZoom(.85f, 1);
         }
@@ -1019,7 +1019,7 @@ namespace Runers.Objects
 
             // The camera jumps back to the player before the explode path starts, since the player
             // is unlocked there.
-            screen_source.Camera.SetPosition(RoomController.MyPlayer().MyPositionInPixels);
+            screen_source.Camera.SetPosition(RoomController.MyPlayer().MyPositionInPixels, false);
             screen_source.Camera.SetZoom(original_camera_zoom, 1);
         }
 

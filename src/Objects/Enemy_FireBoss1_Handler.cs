@@ -22,7 +22,7 @@ namespace Runers.Objects
             Enemy_FireBoss1_SpellData.LoadSpellData();
 
             this.rune_affiliation = Runes.Fire;
-            this.tier = BossTier.Normal;
+            this.tier = 1;
             this.boss_max_health = Enemy.ApplyLifeScaling(500f);
             this.boss_health = boss_max_health;
 
@@ -83,7 +83,7 @@ namespace Runers.Objects
             AchievementLibrary.AchieveAchievement(MasterAchievementList.MazeMaster);
             // Index 1 is this boss's unlockable. Same luck roll as the final boss: 1 in (42 −
             // luck).
-            if (BossUnlockableLibrary.boss_unlockables[1].progress == Progress.Not_Started)
+            if (BossUnlockableLibrary.boss_unlockables[1].progress == Progress.Locked)
             {
                 Int32 odds = 42 - RoomController.MyPlayer().GetLuck();
                 if (Globals.RandomInt(odds) == 0)

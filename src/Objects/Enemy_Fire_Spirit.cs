@@ -127,16 +127,16 @@ namespace Runers.Objects
             // Clearing first keeps the entries from stacking up if InitDropTable runs more than
             // once.
             ClearDropTable();
-            drop_table.AddEntry(2, DropTable.DropRune, new RuneDropperData((int)Enums.Runes.Earth));
-            drop_table.AddEntry(3, DropTable.DropRune, new RuneDropperData((int)Enums.Runes.Fire));
+            drop_table.AddEntry(2, DropTable.DropRune, new RuneDropperData(1));
+            drop_table.AddEntry(3, DropTable.DropRune, new RuneDropperData(0));
             drop_table.AddEntry(7, DropTable.DropHealthpack);
             // Champion entries are added on top of the normal ones, so a champion keeps the base
             // drops as well.
             if (is_champion)
             {
-                drop_table.AddEntry(50, DropTable.DropCombiner, (int)Enums.Runes.Water);
-                drop_table.AddEntry(10, DropTable.DropRune, new RuneDropperData((int)Enums.Runes.Fire));
-                drop_table.AddEntry(5, DropTable.DropRune, new RuneDropperData((int)Enums.Runes.Water));
+                drop_table.AddEntry(50, DropTable.DropCombiner, 2);
+                drop_table.AddEntry(10, DropTable.DropRune, new RuneDropperData(0));
+                drop_table.AddEntry(5, DropTable.DropRune, new RuneDropperData(2));
                 drop_table.AddEntry(5, DropTable.DropHealthpack);
             }
         }

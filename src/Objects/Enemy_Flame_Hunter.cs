@@ -45,8 +45,8 @@ namespace Runers.Objects
 
             entity_type = EntityType.Beast;
 
-            // Hit bounds of the enemy while it is casting.
-            component_bounds[(int)HittableComponentState.Casting] = new Point(-10, 100);
+            // Widened bound for the fire rune component, as the wind hunter does for its own.
+            component_bounds[(int)Runes.Fire] = new Point(-10, 100);
         }
 
         public override void LoadContent()

@@ -255,14 +255,14 @@ namespace Runers.Objects
                 e.remove_me = true;
             }
 
-            if( screen_source.screen_type == Gamestate.Solo &&
-                ChallengeLibrary.challenges[ (int)Challenges.Kill300Bosses ].progress == Progress.Shadow )
+            if( screen_source.screen_type == PhysicsGameScreen.PhysicsScreenType.Adventure &&
+                ChallengeLibrary.challenges[ (int)MasterChallengeList.Boss1 ].progress == Progress.Locked )
             {
-                ChallengeLibrary.challenges[ (int)Challenges.Kill300Bosses ].progress = Progress.Unlocked;
+                ChallengeLibrary.challenges[ (int)MasterChallengeList.Boss1 ].progress = Progress.Unlocked;
             }
 
             // unlockables
-            if( BossUnlockableLibrary.boss_unlockables[ 0 ].progress == Progress.Shadow &&
+            if( BossUnlockableLibrary.boss_unlockables[ 0 ].progress == Progress.Locked &&
                 Globals.RandomInt( 100 ) == 0 )
             {
                 secret_unlocked = true;

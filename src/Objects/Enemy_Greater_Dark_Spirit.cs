@@ -30,7 +30,7 @@ namespace Runers.Objects
             // Level is the current level minus 6, clamped to 0..2, so levels 6 and below give 0
             // and 8 and above give 2.
             level = Globals.current_level - 6;
-            level = level.ClampInt(0, 2);
+            level = uber_Misc.ClampInt(level, 0, 2);
             name = GameText.BeastiaryLibraryGreaterDarkSpiritName;
             unique_object_id = 140;
             base_move_speed = 16;

@@ -1042,7 +1042,7 @@ namespace Runers.Objects {
         /// this call.
         /// </summary>
         private void CBMazeCreator() {
-            bm.GetNextBehavior(screen_source.time);            
+            bm.GetNextBehavior(screen_source.time, -1);            
         }
 
         Script maze_spawn_script;

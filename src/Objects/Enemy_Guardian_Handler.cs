@@ -206,17 +206,17 @@ namespace Runers.Objects
 
             screen_source.StopCameraShake();
 
-            // The challenge unlocks only from the normal game screen and only while it is still
-            // unavailable.
-            if (screen_source.screen_type == ScreenSystem.ScreenType.Game
-                && ChallengeLibrary.challenges[7].progress == Progress.Unavailable)
+            // The challenge unlocks only from the adventure screen and only while it is still
+            // locked.
+            if (screen_source.screen_type == ScreenSystem.PhysicsGameScreen.PhysicsScreenType.Adventure
+                && ChallengeLibrary.challenges[7].progress == Progress.Locked)
             {
                 ChallengeLibrary.challenges[7].progress = Progress.Unlocked;
             }
 
-            // A 1-in-100 roll. It runs only while the unlockable is still unavailable, and a
+            // A 1-in-100 roll. It runs only while the unlockable is still locked, and a
             // success is passed to the base as secret_unlocked.
-            if (BossUnlockableLibrary.boss_unlockables[23].progress == Progress.Unavailable
+            if (BossUnlockableLibrary.boss_unlockables[23].progress == Progress.Locked
                 && Globals.RandomInt(100) == 0)
             {
                 secret_unlocked = true;

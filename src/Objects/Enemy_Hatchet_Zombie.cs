@@ -176,7 +176,7 @@ namespace Runers.Objects
             // Champions roll these extra entries on top of the normal table.
             if (is_champion)
             {
-                drop_table.AddEntry(50, DropTable.DropCombiner, (int)Combiner.Action.Area);
+                drop_table.AddEntry(50, DropTable.DropCombiner, 2);
                 drop_table.AddEntry(10, DropTable.DropRune, new RuneDropperData(0));
                 drop_table.AddEntry(5, DropTable.DropRune, new RuneDropperData(2));
                 drop_table.AddEntry(5, DropTable.DropHealthpack);

@@ -117,9 +117,9 @@ namespace Runers.Objects
                 // Other spirits are skipped so that spirits cannot upgrade one another.
                 if (b2 != null && b2.IsValidChampion() && !(b2 is Enemy_Haunting_Spirit))
                 {
-                    // The mod is applied before the flag is set; InitDropTable checks is_champion,
-                    // so champion drops depend on it being set.
-                    b2.ApplyChampionMod(b2.GetRandomChampionMod());
+                    // The champion stats are applied before the flag is set; InitDropTable checks
+                    // is_champion, so champion drops depend on it being set.
+                    b2.ApplyChampionStats();
                     b2.is_champion = true;
                     awarded_xp = true; // this is so the level up effect doesn't spawn
                     // Passing no killer means no one gets credit; the spirit is consumed by the

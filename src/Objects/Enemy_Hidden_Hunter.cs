@@ -245,8 +245,8 @@ namespace Runers.Objects
                 position -= new Vector2(10, 18);
                 // The bar alpha follows percent, so the health bar fades together with the sprite.
                 Globals.DrawBar((int)position.X, (int)position.Y, 26, 1, current_hp / max_hp, 0,
-                    null, DataLoader.UI_white_pixel, Color.Lime,
-                    (byte)(percent * 255), true, screen_source.ScreenManager.SpriteBatch);
+                    null, DataLoader.UI_white_pixel, Color.Lime.ApplyAlpha((byte)(percent * 255)),
+                    true, screen_source.ScreenManager.SpriteBatch);
 
                 screen_source.ScreenManager.SpriteBatch.End();
             }

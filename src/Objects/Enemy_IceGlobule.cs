@@ -120,7 +120,7 @@ namespace Runers.Objects
             spell_0_Spell_GlobuleBoss_Hail = bm.AddSpell( new Spell_GlobuleBoss_Hail( this, false ), 1f, 1f );
             // The dummy spell has no effect of its own. Its cast callback summons a bullet globule
             // instead.
-            spell_1_Spell_Dummy = bm.AddSpell( new Spell_Dummy( this, false , -1), 1f, 1f, -1f, -1f, 0f, 1f, new SpellCastCallback( SummonWaterBullet ) );
+            spell_1_Spell_Dummy = bm.AddSpell( new Spell_Dummy( this, false , -1), 1f, 1f, -1f, -1f, 0f, 1f, new BehaviorSpellOptions.SpellCastCallback( SummonWaterBullet ) );
             spell_2_Spell_GlobuleBoss_Icetrail = bm.AddSpell( new Spell_GlobuleBoss_IceTrail( this, false , -1), 1f, 0.5f );
 
             // add behaviors

@@ -170,18 +170,18 @@ namespace Runers.Objects
 
             behavior_Wander = bm.AddBehavior();
 
-            // Power Shock has a negative range weight and a positive time weight. Bolterang
-            // reverses both and has half the cast weight.
+            // Power Shock fires only within 1 unit of its target; Bolterang fires only beyond 1
+            // unit, on half the cooldown.
             spell_0_Spell_Power_Shock = bm.AddSpell(new Spell_Power_Shock(this, false, -1),
-                    universal_weight: 1, healthy_cast_weight: 1,
-                    healthy_range_weight: -1, healthy_time_weight: 1, healthy_survival_weight: 0,
-                    unhealthy_survival_weight: 1,
-                    force_conditions: null);
+                    weight: 1, cooldown: 1,
+                    min_distance: -1, max_distance: 1, random_target_radius: 0,
+                    cooldown_multiplier: 1,
+                    cast_callback: null);
             spell_1_Spell_Bolterang = bm.AddSpell(new Spell_Bolterang(this, false, -1),
-                    universal_weight: 1, healthy_cast_weight: .5f,
-                    healthy_range_weight: 1, healthy_time_weight: -1, healthy_survival_weight: 0,
-                    unhealthy_survival_weight: 1,
-                    force_conditions: null);
+                    weight: 1, cooldown: .5f,
+                    min_distance: 1, max_distance: -1, random_target_radius: 0,
+                    cooldown_multiplier: 1,
+                    cast_callback: null);
 
             bm.behaviors[behavior_Wander].title = "Wander";
             // The mage keeps roughly 6 units from the nearest hostile while wandering.

@@ -142,12 +142,12 @@ namespace Runers.Objects
             jester.bm.spells[jester.spell_1_Spell_Maniacal_Jester_Arcane_Watchers].spell.bullets.ForEach(bullet => { bullet.Die(); });
             screen_source.current_room.enemies.ForEach(e => { e.Die(); });
 
-            if (screen_source.screen_type == GameScreen.ScreenType.Game && ChallengeLibrary.challenges[7].progress == Progress.Blocked)
+            if (screen_source.screen_type == PhysicsGameScreen.PhysicsScreenType.Adventure && ChallengeLibrary.challenges[7].progress == Progress.Locked)
                 ChallengeLibrary.challenges[7].progress = Progress.Unlocked;
 
             // There is a 1 in 100 chance per kill to unlock a still-blocked unlockable. The result
             // is passed to base.Destroy.
-            if (BossUnlockableLibrary.boss_unlockables[15].progress == Progress.Blocked && Globals.RandomInt(100) == 0)
+            if (BossUnlockableLibrary.boss_unlockables[15].progress == Progress.Locked && Globals.RandomInt(100) == 0)
             {
                 secret_unlocked = true;
                 BossUnlockableLibrary.boss_unlockables[15].progress = Progress.Unlocked;

@@ -35,7 +35,7 @@ namespace Runers.Objects
             base_density = 1f;
             body_size = 0.5f;
             xp = 8;
-            entity_type = EntityType.RunicMage;
+            entity_type = Utilities.Enums.EntityType.RunicMage;
         }
 
         public override void LoadContent()

@@ -108,7 +108,7 @@ namespace Runers.Objects
 
             // The shocker has no owner and is fired by this handler, so Destroy must clear its
             // bullets and remove it.
-            shocker_spell = Spell.CreateOwnerlessSpell(Spell.SpellType.Metal_Shocker, UpdatableType.Enemy,
+            shocker_spell = Spell.CreateOwnerlessSpell(497, UpdatableType.Enemy,
                 screen_source, -1) as Spell_Metal_Shocker;
 
             phase_change_texture = screen_source.ScreenManager.Content.Load<Texture2D>("enemies/metalboss/cog");
@@ -177,7 +177,7 @@ namespace Runers.Objects
 
             screen_source.current_tech = original_tech;
 
-            shocker_spell.DestroyAllBullets(false);
+            shocker_spell.Dispose();
             shocker_spell.remove_me = true;
 
             AchievementLibrary.AchieveAchievement(MasterAchievementList.TrueRuner);

@@ -74,12 +74,12 @@ namespace Runers.Objects
 
             // Each component has two delegates of rune level rl, both given here; at rl 10 damage
             // is 3 + 1.7 = 4.7.
-            spell.component_data.Add(new SpellData.ComponentData(Runes.Damage, delegate(int rl) { return 3f + 0.17f * rl; }, delegate(int rl) { return 3f + 0.17f * rl; }));
+            spell.component_data.Add(new SpellData.ComponentData(Runes.Earth, delegate(int rl) { return 3f + 0.17f * rl; }, delegate(int rl) { return 3f + 0.17f * rl; }));
             // At rl 3 the first delegate gives 0.3 - 0.3 = 0, and negative values above that; the
             // second gives 0.24.
-            spell.component_data.Add(new SpellData.ComponentData(Runes.Burst_Cooldown, delegate(int rl) { return 0.3f - 0.1f * rl; }, delegate(int rl) { return 0.3f - 0.02f * rl; }));
+            spell.component_data.Add(new SpellData.ComponentData(Runes.Earth, delegate(int rl) { return 0.3f - 0.1f * rl; }, delegate(int rl) { return 0.3f - 0.02f * rl; }));
             // Rounded to whole degrees, for example rl 5 gives 6 + 2.5 = 8.5 before rounding.
-            spell.component_data.Add(new SpellData.ComponentData(Runes.Degrees, delegate(int rl) { return uber_Misc.Round(6f + 0.5f * rl); }, delegate(int rl) { return uber_Misc.Round(6f + 0.2f * rl); }));
+            spell.component_data.Add(new SpellData.ComponentData(Runes.Earth, delegate(int rl) { return uber_Misc.Round(6f + 0.5f * rl); }, delegate(int rl) { return uber_Misc.Round(6f + 0.2f * rl); }));
             MasterSpellObject.master_spell_list[492] = spell;
             #endregion
 
@@ -176,10 +176,10 @@ namespace Runers.Objects
 
             // The arrow bullet reads component 0, so this entry must stay first; at rl 10 this
             // gives 4 + 3 = 7 or 4 + 1.5 = 5.5.
-            spell.component_data.Add(new SpellData.ComponentData(Runes.Damage, delegate(int rl) { return 4f + 0.30f * rl; }, delegate(int rl) { return 4f + 0.15f * rl; }));
-            spell.component_data.Add(new SpellData.ComponentData(Runes.Cast_Delay, delegate(int rl) { return 1f - 0.03f * rl; }, delegate(int rl) { return 1f - 0.03f * rl; }));
+            spell.component_data.Add(new SpellData.ComponentData(Runes.Shock, delegate(int rl) { return 4f + 0.30f * rl; }, delegate(int rl) { return 4f + 0.15f * rl; }));
+            spell.component_data.Add(new SpellData.ComponentData(Runes.Shock, delegate(int rl) { return 1f - 0.03f * rl; }, delegate(int rl) { return 1f - 0.03f * rl; }));
             // Grows with level, from 1.1 at rl 0 to 1.2 at rl 10.
-            spell.component_data.Add(new SpellData.ComponentData(Runes.Burst_Cooldown, delegate(int rl) { return 1.1f + 0.01f * rl; }, delegate(int rl) { return 1.1f + 0.01f * rl; }));
+            spell.component_data.Add(new SpellData.ComponentData(Runes.Shock, delegate(int rl) { return 1.1f + 0.01f * rl; }, delegate(int rl) { return 1.1f + 0.01f * rl; }));
             MasterSpellObject.master_spell_list[494] = spell;
             #endregion
 

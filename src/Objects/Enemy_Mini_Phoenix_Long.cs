@@ -156,7 +156,7 @@ namespace Runers.Objects
                     // random tries per drop, so close spots are preferred.
                     for (float distance = 4; distance < 50; distance += 0.5f)
                     {
-                        test_pos = body.Position.RandomPointInCircleNotInInnerCircle(2, distance);
+                        test_pos = uber_Misc.RandomPointInCircleNotInInnerCircle(body.Position, 2, distance);
 
                         // A point is accepted only if it is inside the room, has no enemy or
                         // destructible within 3 units, and is clear of walls.

@@ -178,7 +178,7 @@ namespace Runers.Objects
                         if (screen_source.current_room.InsideRoomBounds(target))
                         {
                             // Check for object collisions!
-                            if (uber_Misc.CollisionCircle(screen_source, target, 3, UpdatableType.Default, UpdatableType.Destructible).Count == 0
+                            if (uber_Misc.CollisionCircle(screen_source, target, 3, UpdatableType.Player, UpdatableType.Destructible).Count == 0
                                 && uber_Misc.CollisionCircleWalls(screen_source.current_room, target, 3) == false)
                             {
                                 success = true;

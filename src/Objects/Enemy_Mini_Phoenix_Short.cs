@@ -144,7 +144,7 @@ namespace Runers.Objects
                         r.bullet_size = 0.3f;
                         d.death_function = Hittable.DeathFunction.CastOnSelfPosition;
 
-                        Buffs.Buff h = new Buffs.Buff();
+                        Buff h = new Buff();
                         h.buff_data = new BuffData();
                         h.SetParticle(hellfire);
                         // The duration is huge so the glow lasts as long as the hazard does.

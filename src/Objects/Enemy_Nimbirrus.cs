@@ -42,7 +42,7 @@ namespace Runers.Objects
             : base(source, unique_id_override)
         {
             name = GameText.BeastiaryLibraryAirBoss1Name;
-            unique_object_id = (int)Enums.BossID.Boss_AirBoss1;
+            unique_object_id = 148;
             base_move_speed = 10f;
             base_hp = 500f;
             base_density = 100f;

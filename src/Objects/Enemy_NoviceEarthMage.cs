@@ -70,14 +70,14 @@ namespace Runers.Objects
             texture_left = utm.RegisterAnimation(
                     screen_source.ScreenManager,
                     "enemies/novice_earth_mage/novice_earth_mage_sprite_sheet",
-                    tileWidth: 28,
-                    tileXOffset: 0,
-                    tileHeight: 48,
-                    tileYOffset: 0,
-                    animationSpeed: 5,
-                    animationFrames: 4,
-                    origin: new Vector2(14, 32),
-                    anim_frames: new Point[] { new Point(0, 5), new Point(1, 5), new Point(2, 5) }
+                    frame_width: 28,
+                    width_border: 0,
+                    frame_height: 48,
+                    height_border: 0,
+                    num_frames_wide: 5,
+                    num_frames_high: 4,
+                    overridden_origin: new Vector2(14, 32),
+                    points: new Point[] { new Point(0, 5), new Point(1, 5), new Point(2, 5) }
             );
             // Walk animations all play at speed 0.55 with reverse looping. Left uses sheet row 5,
             // columns 0 to 2.
@@ -91,14 +91,14 @@ namespace Runers.Objects
             texture_up = utm.RegisterAnimation(
                     screen_source.ScreenManager,
                     "enemies/novice_earth_mage/novice_earth_mage_sprite_sheet",
-                    tileWidth: 28,
-                    tileXOffset: 0,
-                    tileHeight: 48,
-                    tileYOffset: 0,
-                    animationSpeed: 5,
-                    animationFrames: 4,
-                    origin: new Vector2(14, 32),
-                    anim_frames: new Point[] { new Point(0, 7), new Point(1, 7), new Point(2, 7) }
+                    frame_width: 28,
+                    width_border: 0,
+                    frame_height: 48,
+                    height_border: 0,
+                    num_frames_wide: 5,
+                    num_frames_high: 4,
+                    overridden_origin: new Vector2(14, 32),
+                    points: new Point[] { new Point(0, 7), new Point(1, 7), new Point(2, 7) }
             );
             utm.SetSpeed(texture_up, 0.55f);
             utm.animations[texture_up].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
@@ -109,14 +109,14 @@ namespace Runers.Objects
             texture_down = utm.RegisterAnimation(
                     screen_source.ScreenManager,
                     "enemies/novice_earth_mage/novice_earth_mage_sprite_sheet",
-                    tileWidth: 28,
-                    tileXOffset: 0,
-                    tileHeight: 48,
-                    tileYOffset: 0,
-                    animationSpeed: 5,
-                    animationFrames: 4,
-                    origin: new Vector2(14, 32),
-                    anim_frames: new Point[] { new Point(0, 4), new Point(1, 4), new Point(2, 4) }
+                    frame_width: 28,
+                    width_border: 0,
+                    frame_height: 48,
+                    height_border: 0,
+                    num_frames_wide: 5,
+                    num_frames_high: 4,
+                    overridden_origin: new Vector2(14, 32),
+                    points: new Point[] { new Point(0, 4), new Point(1, 4), new Point(2, 4) }
             );
             utm.SetSpeed(texture_down, 0.55f);
             utm.animations[texture_down].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
@@ -127,14 +127,14 @@ namespace Runers.Objects
             texture_right = utm.RegisterAnimation(
                     screen_source.ScreenManager,
                     "enemies/novice_earth_mage/novice_earth_mage_sprite_sheet",
-                    tileWidth: 28,
-                    tileXOffset: 0,
-                    tileHeight: 48,
-                    tileYOffset: 0,
-                    animationSpeed: 5,
-                    animationFrames: 4,
-                    origin: new Vector2(14, 32),
-                    anim_frames: new Point[] { new Point(0, 6), new Point(1, 6), new Point(2, 6) }
+                    frame_width: 28,
+                    width_border: 0,
+                    frame_height: 48,
+                    height_border: 0,
+                    num_frames_wide: 5,
+                    num_frames_high: 4,
+                    overridden_origin: new Vector2(14, 32),
+                    points: new Point[] { new Point(0, 6), new Point(1, 6), new Point(2, 6) }
             );
             utm.SetSpeed(texture_right, 0.55f);
             utm.animations[texture_right].animation_loop_behavior = uber_Texture.LoopBahvior.Reverse;
@@ -145,14 +145,14 @@ namespace Runers.Objects
             texture_hurt_left = utm.RegisterAnimation(
                     screen_source.ScreenManager,
                     "enemies/novice_earth_mage/novice_earth_mage_sprite_sheet",
-                    tileWidth: 28,
-                    tileXOffset: 0,
-                    tileHeight: 48,
-                    tileYOffset: 0,
-                    animationSpeed: 5,
-                    animationFrames: 4,
-                    origin: new Vector2(14, 32),
-                    anim_frames: new Point[] { new Point(1, 8) }
+                    frame_width: 28,
+                    width_border: 0,
+                    frame_height: 48,
+                    height_border: 0,
+                    num_frames_wide: 5,
+                    num_frames_high: 4,
+                    overridden_origin: new Vector2(14, 32),
+                    points: new Point[] { new Point(1, 8) }
             );
             // Hurt poses are single tiles from row 8: down 0, left 1, right 2, up 3. Each holds
             // for 10.
@@ -161,42 +161,42 @@ namespace Runers.Objects
             texture_hurt_up = utm.RegisterAnimation(
                     screen_source.ScreenManager,
                     "enemies/novice_earth_mage/novice_earth_mage_sprite_sheet",
-                    tileWidth: 28,
-                    tileXOffset: 0,
-                    tileHeight: 48,
-                    tileYOffset: 0,
-                    animationSpeed: 5,
-                    animationFrames: 4,
-                    origin: new Vector2(14, 32),
-                    anim_frames: new Point[] { new Point(3, 8) }
+                    frame_width: 28,
+                    width_border: 0,
+                    frame_height: 48,
+                    height_border: 0,
+                    num_frames_wide: 5,
+                    num_frames_high: 4,
+                    overridden_origin: new Vector2(14, 32),
+                    points: new Point[] { new Point(3, 8) }
             );
             utm.SetPause(texture_hurt_up, 10);
 
             texture_hurt_down = utm.RegisterAnimation(
                     screen_source.ScreenManager,
                     "enemies/novice_earth_mage/novice_earth_mage_sprite_sheet",
-                    tileWidth: 28,
-                    tileXOffset: 0,
-                    tileHeight: 48,
-                    tileYOffset: 0,
-                    animationSpeed: 5,
-                    animationFrames: 4,
-                    origin: new Vector2(14, 32),
-                    anim_frames: new Point[] { new Point(0, 8) }
+                    frame_width: 28,
+                    width_border: 0,
+                    frame_height: 48,
+                    height_border: 0,
+                    num_frames_wide: 5,
+                    num_frames_high: 4,
+                    overridden_origin: new Vector2(14, 32),
+                    points: new Point[] { new Point(0, 8) }
             );
             utm.SetPause(texture_hurt_down, 10);
 
             texture_hurt_right = utm.RegisterAnimation(
                     screen_source.ScreenManager,
                     "enemies/novice_earth_mage/novice_earth_mage_sprite_sheet",
-                    tileWidth: 28,
-                    tileXOffset: 0,
-                    tileHeight: 48,
-                    tileYOffset: 0,
-                    animationSpeed: 5,
-                    animationFrames: 4,
-                    origin: new Vector2(14, 32),
-                    anim_frames: new Point[] { new Point(2, 8) }
+                    frame_width: 28,
+                    width_border: 0,
+                    frame_height: 48,
+                    height_border: 0,
+                    num_frames_wide: 5,
+                    num_frames_high: 4,
+                    overridden_origin: new Vector2(14, 32),
+                    points: new Point[] { new Point(2, 8) }
             );
             utm.SetPause(texture_hurt_right, 10);
 
@@ -204,14 +204,14 @@ namespace Runers.Objects
             texture_cast_up = utm.RegisterAnimation(
                     screen_source.ScreenManager,
                     "enemies/novice_earth_mage/novice_earth_mage_sprite_sheet",
-                    tileWidth: 28,
-                    tileXOffset: 0,
-                    tileHeight: 48,
-                    tileYOffset: 0,
-                    animationSpeed: 5,
-                    animationFrames: 4,
-                    origin: new Vector2(14, 32),
-                    anim_frames: new Point[] { new Point(3, 9) }
+                    frame_width: 28,
+                    width_border: 0,
+                    frame_height: 48,
+                    height_border: 0,
+                    num_frames_wide: 5,
+                    num_frames_high: 4,
+                    overridden_origin: new Vector2(14, 32),
+                    points: new Point[] { new Point(3, 9) }
             );
             // Cast poses are single tiles from row 9, in the same column order as the hurt poses.
             // Each holds for 20, twice the hurt pause.
@@ -220,42 +220,42 @@ namespace Runers.Objects
             texture_cast_right = utm.RegisterAnimation(
                     screen_source.ScreenManager,
                     "enemies/novice_earth_mage/novice_earth_mage_sprite_sheet",
-                    tileWidth: 28,
-                    tileXOffset: 0,
-                    tileHeight: 48,
-                    tileYOffset: 0,
-                    animationSpeed: 5,
-                    animationFrames: 4,
-                    origin: new Vector2(14, 32),
-                    anim_frames: new Point[] { new Point(2, 9) }
+                    frame_width: 28,
+                    width_border: 0,
+                    frame_height: 48,
+                    height_border: 0,
+                    num_frames_wide: 5,
+                    num_frames_high: 4,
+                    overridden_origin: new Vector2(14, 32),
+                    points: new Point[] { new Point(2, 9) }
             );
             utm.SetPause(texture_cast_right, 20);
 
             texture_cast_down = utm.RegisterAnimation(
                     screen_source.ScreenManager,
                     "enemies/novice_earth_mage/novice_earth_mage_sprite_sheet",
-                    tileWidth: 28,
-                    tileXOffset: 0,
-                    tileHeight: 48,
-                    tileYOffset: 0,
-                    animationSpeed: 5,
-                    animationFrames: 4,
-                    origin: new Vector2(14, 32),
-                    anim_frames: new Point[] { new Point(0, 9) }
+                    frame_width: 28,
+                    width_border: 0,
+                    frame_height: 48,
+                    height_border: 0,
+                    num_frames_wide: 5,
+                    num_frames_high: 4,
+                    overridden_origin: new Vector2(14, 32),
+                    points: new Point[] { new Point(0, 9) }
             );
             utm.SetPause(texture_cast_down, 20);
 
             texture_cast_left = utm.RegisterAnimation(
                     screen_source.ScreenManager,
                     "enemies/novice_earth_mage/novice_earth_mage_sprite_sheet",
-                    tileWidth: 28,
-                    tileXOffset: 0,
-                    tileHeight: 48,
-                    tileYOffset: 0,
-                    animationSpeed: 5,
-                    animationFrames: 4,
-                    origin: new Vector2(14, 32),
-                    anim_frames: new Point[] { new Point(1, 9) }
+                    frame_width: 28,
+                    width_border: 0,
+                    frame_height: 48,
+                    height_border: 0,
+                    num_frames_wide: 5,
+                    num_frames_high: 4,
+                    overridden_origin: new Vector2(14, 32),
+                    points: new Point[] { new Point(1, 9) }
             );
             utm.SetPause(texture_cast_left, 20);
 
@@ -293,10 +293,10 @@ namespace Runers.Objects
             //step 1: add spells
             bm.AddSpell(
                 new Spell_EarthSpike(this, false, -1),
-                strike_range_max: 1.0f, strike_range_min: 1.5f,
-                cast_range_max: -1.0f, cast_range_min: -1.0f,
-                keep_distance_max: 0.0f, keep_distance_min: 1.0f,
-                start_check: null);
+                weight: 1.0f, cooldown: 1.5f,
+                min_distance: -1.0f, max_distance: -1.0f,
+                random_target_radius: 0.0f, cooldown_multiplier: 1.0f,
+                cast_callback: null);
 
             //step 2: add behaviors
 

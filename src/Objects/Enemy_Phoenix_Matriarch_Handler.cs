@@ -458,8 +458,8 @@ namespace Runers.Objects
         public override void Destroy(bool secret_unlocked = false)
         {
             screen_source.objects.FindAll(u => u is Spell_Phoenix_Matriarch_Blazing_Dash_Buff_Placer).ForEach(act => act.Die());
-            if (screen_source.screen_type == Utilities.Enums.ScreenTypes.Full_PhysicsGameScreen && ChallengeLibrary.challenges[(int)Challenge.Boss3_PhoenixBoss].progress == Progress.Unseen) { ChallengeLibrary.challenges[(int)Challenge.Boss3_PhoenixBoss].progress = Progress.Unlocked; } //Debug purposes
-            if (BossUnlockableLibrary.boss_unlockables[(int)BossUnlockables.Phoenix_Red_Promise].progress == Progress.Unseen && Globals.RandomInt(100) == 0) { secret_unlocked = true; BossUnlockableLibrary.boss_unlockables[(int)BossUnlockables.Phoenix_Red_Promise].progress = Progress.Unlocked; }
+            if (screen_source.screen_type == PhysicsGameScreen.PhysicsScreenType.Adventure && ChallengeLibrary.challenges[(int)MasterChallengeList.Boss1].progress == Progress.Locked) { ChallengeLibrary.challenges[(int)MasterChallengeList.Boss1].progress = Progress.Unlocked; } //Debug purposes
+            if (BossUnlockableLibrary.boss_unlockables[(int)MasterBossUnlockableList.AlternateBossMusic2].progress == Progress.Locked && Globals.RandomInt(100) == 0) { secret_unlocked = true; BossUnlockableLibrary.boss_unlockables[(int)MasterBossUnlockableList.AlternateBossMusic2].progress = Progress.Unlocked; }
             base.Destroy(secret_unlocked);
         }
 

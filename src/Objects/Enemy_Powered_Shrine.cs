@@ -117,7 +117,7 @@ namespace Runers.Objects
 
                 // Bullet size is in physics units; it is converted to pixels so the green circle
                 // matches the real aura radius on screen.
-                LightningDrawer.DrawIndicatorCircleBatch(screen_source, MyPositionInPixels, ConvertUnits.ToDisplayUnits(aura.GetCurrentBulletSize()), Color.Green);
+                LightningDrawer.DrawIndicatorCircleBatch(screen_source, MyPositionInPixels, ConvertUnits.ToDisplayUnits(aura.GetCurrentBulletSize()), Color.Green, false);
 
                 screen_source.ScreenManager.SpriteBatch.End();
             }

@@ -244,8 +244,8 @@ namespace Runers.Objects
             // Champion entries are added on top of the base ones.
             if (is_champion)
             {
-                drop_table.AddEntry(20, DropTable.DropCombiner, (int)Combiner.Action.Ring);
-                drop_table.AddEntry(30, DropTable.DropCombiner, (int)Combiner.Action.Area);
+                drop_table.AddEntry(20, DropTable.DropCombiner, 3);
+                drop_table.AddEntry(30, DropTable.DropCombiner, 2);
 
                 drop_table.AddEntry(10, DropTable.DropRune, new RuneDropperData(1));
                 drop_table.AddEntry(5, DropTable.DropRune, new RuneDropperData(2));

@@ -303,16 +303,16 @@ namespace Runers.Objects
             // This restores the health the player had before the fight's full heal.
             RoomController.MyPlayer().current_hp = player_original_life;
 
-            if (screen_source.screen_type == GameScreen.ScreenType.Quest)
+            if (screen_source.screen_type == PhysicsGameScreen.PhysicsScreenType.Adventure)
             {
-                if (ChallengeLibrary.challenges[(int)ChallengeLibrary.ChallengeID.Defeat_Dark_Boss_3_Under_ten_seconds].progress == Progress.Locked) { ChallengeLibrary.challenges[(int)ChallengeLibrary.ChallengeID.Defeat_Dark_Boss_3_Under_ten_seconds].progress = Progress.Unlocked; }
+                if (ChallengeLibrary.challenges[(int)MasterChallengeList.Boss1].progress == Progress.Locked) { ChallengeLibrary.challenges[(int)MasterChallengeList.Boss1].progress = Progress.Unlocked; }
             }
 
             // 1 in 100 chance, tried only while the unlockable is still locked.
-            if (BossUnlockableLibrary.boss_unlockables[(int)BossUnlockableLibrary.BossUnlockableID.Herbert_Head].progress == Progress.Locked && Globals.RandomInt(100) == 0)
+            if (BossUnlockableLibrary.boss_unlockables[(int)MasterBossUnlockableList.Dark3].progress == Progress.Locked && Globals.RandomInt(100) == 0)
             {
                 secret_unlocked = true;
-                BossUnlockableLibrary.boss_unlockables[(int)BossUnlockableLibrary.BossUnlockableID.Herbert_Head].progress = Progress.Unlocked;
+                BossUnlockableLibrary.boss_unlockables[(int)MasterBossUnlockableList.Dark3].progress = Progress.Unlocked;
             }
 
             base.Destroy(secret_unlocked);

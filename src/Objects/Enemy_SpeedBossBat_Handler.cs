@@ -168,7 +168,7 @@ namespace Runers.Objects
             screen_source.current_room.enemies.ForEach(e => e.Die());
 
             // Challenge 7 unlocks only on normal screens and only if it is still locked.
-            if (screen_source.screen_type == ScreenType.Normal && ChallengeLibrary.challenges[7].progress == Progress.Locked)
+            if (screen_source.screen_type == PhysicsGameScreen.PhysicsScreenType.Adventure && ChallengeLibrary.challenges[7].progress == Progress.Locked)
             {
                 ChallengeLibrary.challenges[7].progress = Progress.Unlocked;
             }

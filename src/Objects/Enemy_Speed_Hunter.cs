@@ -313,9 +313,10 @@ namespace Runers.Objects
         /// Wraps the standard collision attack and, only when it lands on an Entity, lowers that
         /// entity's speed by 1.
         /// </summary>
-        bool MyAttackFunction(Updatable u)
+        bool MyAttackFunction(Fixture b)
         {
-            bool r = CollisionAttackFunctionStandard(u);
+            Updatable u = b.Body.UserData as Updatable;
+            bool r = CollisionAttackFunctionStandard(b);
             //Check for sapping logic
             if (r && u is Entity)
             {

@@ -149,8 +149,8 @@ namespace Runers.Objects {
         /// Destructible objects, and the swarmer flees after every bite so it hits and pulls back
         /// instead of sticking to the target.
         /// </summary>
-        bool CollisionAttackFunctionStandardBat(Updatable u) {
-            Hittable h = u as Hittable;
+        bool CollisionAttackFunctionStandardBat(Fixture b) {
+            Hittable h = b.Body.UserData as Hittable;
             if (h != null) {
                 if (collision_attack_sound_function != null) {
                     collision_attack_sound_function();

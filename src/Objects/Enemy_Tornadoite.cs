@@ -37,7 +37,7 @@ namespace Runers.Objects
             : base(source, unique_id_override)
         {
             name = GameText.BeastiaryLibraryTornadoiteName;
-            unique_object_id = (int)Enums.MonsterID.airboss_tornadoite;
+            unique_object_id = 147;
             base_move_speed = 10f;
             base_hp = 16f;
             base_density = 100f;
@@ -127,9 +127,9 @@ namespace Runers.Objects
                     last_list_update = time.gameTime;
 
                     contacts.Clear();
-                    // Only player_meleeable objects with a body within radius 6 are gathered.
+                    // Only players with a body within radius 6 are gathered.
                     contacts.AddRange(screen_source.current_room.GetAllObjects(
-                        new UpdatableType[] { UpdatableType.player_meleeable }).FindAll(
+                        new UpdatableType[] { UpdatableType.Player }).FindAll(
                         (Updatable u) =>
                         {
                             return u.body != null && Vector2.Distance(u.body.Position, body.Position) < radius;

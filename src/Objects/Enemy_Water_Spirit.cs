@@ -170,15 +170,15 @@ namespace Runers.Objects
         {
             ClearDropTable();
 
-            drop_table.AddEntry(5f, Runers.Utilities.DropTable.DropRune, new Runers.Utilities.RuneDropperData(Runers.Utilities.RuneDropperData.Type.Naive));
-            drop_table.AddEntry(5f, Runers.Utilities.DropTable.DropRune, new Runers.Utilities.RuneDropperData(Runers.Utilities.RuneDropperData.Type.Unique));
+            drop_table.AddEntry(5f, Runers.Utilities.DropTable.DropRune, new Runers.Utilities.RuneDropperData(1));
+            drop_table.AddEntry(5f, Runers.Utilities.DropTable.DropRune, new Runers.Utilities.RuneDropperData(0));
             drop_table.AddEntry(10f, Runers.Utilities.DropTable.DropHealthpack);
 
             if (is_champion)
             {
                 drop_table.AddEntry(50f, Runers.Utilities.DropTable.DropCombiner, 2);
-                drop_table.AddEntry(10f, Runers.Utilities.DropTable.DropRune, new Runers.Utilities.RuneDropperData(Runers.Utilities.RuneDropperData.Type.Unique));
-                drop_table.AddEntry(5f, Runers.Utilities.DropTable.DropRune, new Runers.Utilities.RuneDropperData(Runers.Utilities.RuneDropperData.Type.Rare));
+                drop_table.AddEntry(10f, Runers.Utilities.DropTable.DropRune, new Runers.Utilities.RuneDropperData(0));
+                drop_table.AddEntry(5f, Runers.Utilities.DropTable.DropRune, new Runers.Utilities.RuneDropperData(2));
                 drop_table.AddEntry(5f, Runers.Utilities.DropTable.DropHealthpack);
             }
         }

@@ -138,12 +138,12 @@ namespace Runers.Objects
             on_hit_sound_function = OnHitSoundFunction3;
             on_hit_texture_function = OnHitTextureFunction4D;
             spell_cast_texture_function = SpellCastTextureFunction4DTimed;
-            update_direction_texture_function = Hittable.UpdateDirectionTextureFunction4D;
+            update_direction_texture_function = UpdateDirectionTextureFunction4D;
             die_sound_function = DieSoundFunction3;
 
             //attacking funcs
-            collision_attack_funtion = Hittable.CollisionAttackFunctionStandard;
-            collision_attack_sound_function = Hittable.CollisionAttackSoundFunction1;
+            collision_attack_funtion = CollisionAttackFunctionStandard;
+            collision_attack_sound_function = CollisionAttackSoundFunction1;
 
             // The body must exist before the melee collision handler is attached to it.
             CreateStandardBody();

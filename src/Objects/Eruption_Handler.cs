@@ -301,7 +301,7 @@ namespace Runers.Objects
         {
             if (active)
             {
-                uber_Misc.DrawTextFast(screen_source.ScreenManager.SpriteBatch, screen_source.ScreenManager.Fonts.StringText, flamesTouched.ToString() + "/" + 3, new Vector2(680, 120), HAlign.Left);
+                uber_Misc.DrawTextFast(screen_source.ScreenManager.SpriteBatch, screen_source.ScreenManager.Fonts.StringText, flamesTouched.ToString() + "/" + 3, new Vector2(680, 120), HAlign.Left, Color.White);
             }
         }
 

@@ -11,7 +11,7 @@ namespace Runers.Objects
         {
             // All stat data comes from the shared master buff entry. This class only sets the
             // source and source type.
-            buff_data = MasterSpellObject.master_buff_list[BuffType.Hazard_Mud_Golem];
+            buff_data = MasterSpellObject.master_buff_list[(int)Enums.MasterBuffList.MudSlideBuff];
             source_type = UpdatableType.Buffplacer;
             this.source = source;
         }

@@ -114,7 +114,7 @@ namespace Runers.Objects
                 // Draws the copied sprite in grayscale at half alpha.
                 screen_source.ScreenManager._basicEffect.CurrentTechnique = screen_source.ScreenManager._basicEffect.Techniques["GrayscaleTransparent"];
                 screen_source.ScreenManager._basicEffect.Parameters["xAlpha"].SetValue(0.5f);
-                utm.Draw(screen_source.ScreenManager.SpriteBatch, MyPositionInPixels, null, Color.White, utm.GetCurrentAnimation().use_body_rotation ? body.Rotation : 0f);
+                utm.Draw(screen_source.ScreenManager.SpriteBatch, MyPositionInPixels, null, Color.White, utm.GetCurrentAnimation().use_body_rotation ? body.Rotation : 0f, SpriteEffects.None, 0f);
                 screen_source.ScreenManager.SpriteBatch.End();
             }
         }

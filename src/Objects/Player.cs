@@ -19,7 +19,7 @@ namespace Runers.Objects
 {
     public class Player : Entity
     {
-        UberLibrary.uber_TextureManager utm;
+        public UberLibrary.uber_TextureManager utm;
         public PlayerStats statistics;
 
         private bool locked;
@@ -242,6 +242,30 @@ namespace Runers.Objects
                 }
             }
         }
+        /// <summary>
+        /// Resizes the body's circle to body_size after it changed, keeping the body's place and
+        /// motion; the mass follows the area, and RecalculateStats applies it.
+        /// </summary>
+        public void PlayerResetBody()
+        {
+            if (body == null)
+                return;
+            FarseerPhysics.Collision.Shapes.CircleShape circle = (FarseerPhysics.Collision.Shapes.CircleShape)body.FixtureList[0].Shape;
+            base_mass *= (body_size * body_size) / (circle.Radius * circle.Radius);
+            circle.Radius = body_size;
+        }
+
+        /// <summary>
+        /// Runs the achievement checks after one of the player's stats, such as max health, grew.
+        /// </summary>
+        public void StatAchievementCheck()
+        {
+            if (Globals.conditional_handler == null)
+                return;
+            for (int i = 0; i < Globals.conditional_handler.managers.Count; i++)
+                AchievementLibrary.CheckAndAwardAchievements(i);
+        }
+
         public List<Updatable> summons = new List<Updatable>();
         public void DestroyAllSummons()
         {
@@ -331,7 +355,7 @@ namespace Runers.Objects
                             Infusion.buff_data.bullet_speed = 1.0f - (runeInfusion.level * 0.1f);
                         else if (rune.rune == Runers.Utilities.Enums.Runes.Speed)
                             Infusion.buff_data.move_speed = 1.0f + (runeInfusion.level * 0.1f);
-                        else if (rune.rune == Runers.Utilities.Enums.Runes.Ultimate)
+                        else if (rune.rune == Runers.Utilities.Enums.Runes.Water)
                             Infusion.buff_data.bullet_size = 1.0f + (runeInfusion.level * 0.1f);
                         // The buff is applied only when the trait exists. Without the trait, the
                         // rune is still stored with no bonus.
@@ -365,7 +389,7 @@ namespace Runers.Objects
         public void HandleInput(FarseerPhysics.SamplesFramework.InputHelper input, RunersTime time)
         {
             // Input is ignored entirely while paused, dead, inactive, locked or running as a demo.
-            if(Globals.paused != Pause.No || dead || active == ActiveState.Inactive || locked || demo)
+            if(Globals.paused != PauseState.Unpaused || dead || active == ActiveState.Inactive || locked || demo)
                 return;
 
             
@@ -547,7 +571,7 @@ namespace Runers.Objects
         {
             base.Update(time);
 
-            if (Globals.paused != Pause.No)
+            if (Globals.paused != PauseState.Unpaused)
                 return;
 
             HandleStatusQueue(time);
@@ -1340,7 +1364,7 @@ namespace Runers.Objects
         /// <summary>
         /// Levels up the player
         /// </summary>
-        private void LevelUp()
+        public void LevelUp()
         {
             level++;
             PopupLevelUpPanel popup = new PopupLevelUpPanel(screen_source);
@@ -1357,6 +1381,40 @@ namespace Runers.Objects
             // EXPERIENCE_LEVELS must have an entry for every level reached.
             return (xp / Constants.EXPERIENCE_LEVELS[level - 1]);
         }
+        /// <summary>
+        /// Empties every rune slot.
+        /// </summary>
+        public void ClearRunes()
+        {
+            for (int i = 0; i < runes.Count; i++)
+            {
+                runes[i] = null;
+            }
+        }
+
+        /// <summary>
+        /// Empties every spell slot, after removing the bullets those spells have out.
+        /// </summary>
+        public void ClearSpells()
+        {
+            DestroyAllBullets();
+            for (int i = 0; i < spells.Count; i++)
+            {
+                spells[i] = null;
+            }
+        }
+
+        /// <summary>
+        /// Holds off casting for the given seconds by starting a global cooldown of that length
+        /// now; Update makes the player ready again when it runs out.
+        /// </summary>
+        public void DisableShootingViaGCD(float seconds)
+        {
+            gcd = seconds;
+            ready = false;
+            fire_time = screen_source.time.gameTime;
+        }
+
         public void UnapplyAllTraits()
         {
             for (int i = 0; i < traits.Count; i++)

@@ -32,7 +32,7 @@ namespace Runers.Objects
             : base(source, unique_id_override)
         {
             name = "Portal Destroyer";
-            unique_object_id = (Int32)DataLoader.UniqueID.UNIQ0073;
+            unique_object_id = (Int32)Enums.MasterEnemyList.PortalDestroyer;
             damage = 1f;
             // The HP range grows with level; at level 2 HP is from 7 to 17.
             Int32 lv_max = 11 + (Globals.current_level * 3);

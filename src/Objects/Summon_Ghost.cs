@@ -24,7 +24,7 @@ namespace Runers.Objects
             owner = caster;
 
             name = "Ghost";
-            unique_object_id = (int)ItemType.ENEMY_GHOST;
+            unique_object_id = (int)Enums.MasterEnemyList.SummonGhost;
 
             base_move_speed = 20f;
             base_hp = 10f;

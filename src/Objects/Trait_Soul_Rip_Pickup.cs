@@ -63,7 +63,7 @@ namespace Runers.Objects
         }
         public override bool CollisionEvent(Fixture a, Fixture b, FarseerPhysics.Dynamics.Contacts.Contact c)
         {
-            if (b.Body.CollisionCategories == CategoryPlayer.PlayerBody)
+            if (b.Body.CollisionCategories == Category.Cat2)
             {
                 Player p = b.Body.UserData as Player;
 
@@ -87,12 +87,12 @@ namespace Runers.Objects
                 }
             }
 
-            // These categories return true so the pickup physically collides with walls, shields,
-            // entities and dark circles; everything else passes through.
-            if (b.Body.CollisionCategories == CategoryUnpassables.Unpassables
-                || b.Body.CollisionCategories == CategoryPlayer.PlayerShield
-                || b.Body.CollisionCategories == CategoryUnpassables.Entity
-                || b.Body.CollisionCategories == CategorySpells.DarkCircle)
+            // These categories return true so the pickup physically collides with walls, other
+            // pickups and Cat7 bodies, as the health pack does; everything else passes through.
+            if (b.Body.CollisionCategories == Category.All
+                || b.Body.CollisionCategories == Category.Cat7
+                || b.Body.CollisionCategories == Category.Cat1
+                || b.Body.CollisionCategories == Category.Cat5)
             {
                 return true;
             }
@@ -101,7 +101,7 @@ namespace Runers.Objects
 
         public override void GrabSoundAndText(Updatable picker)
         {
-            picker.CreateStatusText(GameText.StringHealth + " +", Color.GreenYellow, Color.LawnGreen, 1.0f, false);
+            picker.CreateStatusText(GameText.StringHealth + " +", Color.GreenYellow, Color.LawnGreen);
             screen_source.PlaySEMSoundEffect(body.Position, s_pickup, 0.05f, 0);
         }
 

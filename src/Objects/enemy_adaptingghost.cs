@@ -132,7 +132,7 @@ namespace Runers.Objects {
         public override void FinalizeSetup() {
             base.FinalizeSetup();
             // Shooting is blocked for 2 seconds after spawning, so Adapt cannot fire right away.
-            this.DisableShootingViaGCD(2f);
+            this.bm.SetInternalSpellCD(2f, this.screen_source.time.gameTime);
         }
 
         public override bool CollisionEvent(Fixture a, Fixture b, Contact c) {

@@ -32,6 +32,7 @@ namespace Runers.ScreenSystem
             // Challenges always start at difficulty level 1, whatever the global setting was
             // before.
             Globals.difficulty_level = 1;
+            screen_type = PhysicsScreenType.Challenge;
         }
 
         public override void LoadContent()
@@ -39,10 +40,52 @@ namespace Runers.ScreenSystem
             // The light texture must exist before LoadSubContent and before the player's light is
             // attached, because both may use it.
             mLightTexture = LightTextureBuilder.CreatePointLight(ScreenManager.GraphicsDevice, 512);
+            // The world, the arena and the player (with its light) come from PhysicsGameScreen.
+            NewPlayer();
+            base.LoadContent();
             LoadSubContent();
-            RoomController.MyPlayer().LoadLight(this, mLightTexture, 200.0f, Color.White, 2.0f, 1.0f, ShadowType.Illuminated, true);
 
             (ScreenManager.Game as FarseerPhysics.SamplesFramework.FarseerPhysicsGame).krypton.Lights.ForEach(delegate(ILight2D x) { x.IsOn = true; });
+            StartCountdown();
+        }
+
+        /// <summary>
+        /// The arena is a single empty room.
+        /// </summary>
+        protected override void BuildFloor(int level)
+        {
+            int[,] ids = new int[10, 10];
+            for (int x = 0; x < 10; x++)
+                for (int y = 0; y < 10; y++)
+                    ids[x, y] = -1;
+            ids[0, 0] = 0;
+            rooms = FloorGenerator.BuildFloor(this, ids, new int[10, 10]);
+            current_room = rooms[0];
+            foreach (Room r in rooms)
+            {
+                r.GenerateRoomLayout();
+                r.FinalizeSetup();
+            }
+        }
+
+        /// <summary>
+        /// Puts a fresh player of the first race and class in RoomController, holding the spells
+        /// of custom_loadout (master spell ids) from slot 1 on.
+        /// </summary>
+        private void NewPlayer()
+        {
+            RoomController.InitGame();
+            Player player = new Player(-1);
+            player.player_race = RaceLibrary.SelectRace(0);
+            player.player_class = ClassLibrary.SelectClass(0);
+            if (custom_loadout != null)
+            {
+                for (int i = 0; i < custom_loadout.Count && i + 1 < player.spells.Count; i++)
+                {
+                    player.spells[i + 1] = MasterSpellObject.master_spell_list[custom_loadout[i]].CreateInstance(player, false, -1);
+                }
+            }
+            RoomController.players.Add(player);
         }
 
         public virtual void LoadSubContent()
@@ -125,6 +168,77 @@ namespace Runers.ScreenSystem
             }
             rooms[0].explored = true;
             rooms[0].Lock();
+
+            // A new attempt: a fresh player in the middle of the arena, the challenge's foes and
+            // the countdown.
+            NewPlayer();
+            Player player = RoomController.MyPlayer();
+            player.PlayerSetup(this);
+            player.body.Position = current_room.RoomCenter;
+            player.LoadLight(this, mLightTexture, 200.0f, Color.White, 2.0f, 1.0f, ShadowType.Illuminated, true);
+            objects.Add(player);
+            LoadSubContent();
+            StartCountdown();
+        }
+
+        /// <summary>
+        /// Seconds since Go; zero before it.
+        /// </summary>
+        protected float Elapsed
+        {
+            get { return challenge_begin_time == TimeSpan.Zero ? 0f : (float)(time.gameTime - challenge_begin_time).TotalSeconds; }
+        }
+
+        /// <summary>
+        /// The foes of the arena still alive.
+        /// </summary>
+        protected int EnemiesLeft
+        {
+            get { return rooms[0].enemies.Count(e => !e.remove_me && !e.dead); }
+        }
+
+        protected bool PlayerHurt
+        {
+            get { return RoomController.MyPlayer().statistics.total_health_lost > 0; }
+        }
+
+        /// <summary>
+        /// Spawns count foes at free spots of the arena, away from the player.
+        /// </summary>
+        protected void SpawnEnemies(Func<Enemy> make, int count)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                Vector2 at = rooms[0].RandomPointInRoomAwayFrom(1f, RoomController.MyPlayer().body.Position, 4f);
+                SpawnEnemy(make(), Camera.ConvertWorldToScreen(at), 0);
+            }
+        }
+
+        /// <summary>
+        /// Judges the attempt while it runs: from Go until a result, a dead player fails it, and
+        /// once MidJudge says it is over, FinalJudge decides success or failure.
+        /// </summary>
+        public override void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)
+        {
+            base.Update(gameTime, otherScreenHasFocus, coveredByOtherScreen);
+            if (World == null || result_triggered || coveredByOtherScreen || Globals.paused != Enums.PauseState.Unpaused)
+                return;
+
+            if (challenge_begin_time == TimeSpan.Zero)
+                challenge_begin_time = time.gameTime;
+
+            Player player = RoomController.MyPlayer();
+            if (player == null || player.dead)
+            {
+                TriggerFailure();
+            }
+            else if (MidJudge())
+            {
+                if (FinalJudge())
+                    TriggerSuccess();
+                else
+                    TriggerFailure();
+            }
         }
 
         /// <summary>
@@ -238,7 +352,8 @@ namespace Runers.ScreenSystem
                 // Elapsed time is measured from challenge_begin_time, which was reset to zero in
                 // Initialize.
                 elapsed = (float)(time.gameTime.TotalSeconds - challenge_begin_time.TotalSeconds);
-                challenge.record = Math.Min(challenge.record, elapsed);
+                // A record of zero means none yet.
+                challenge.record = challenge.record == 0 ? elapsed : Math.Min(challenge.record, elapsed);
             }
 
             result_triggered = true;

@@ -2254,6 +2254,10 @@ namespace Runers.ScreenSystem
             {
                 return Runers.Utilities.DataLoader.rune_mind;
             }
+            if (rune == Runers.Utilities.Enums.Runes.Master)
+            {
+                return Runers.Utilities.DataLoader.spell_icon_master;
+            }
             return null;
         }
 

@@ -44,7 +44,7 @@ namespace Runers.ScreenSystem
         public bool spells_grabbable = false;
         public bool runes_grabbable = false;
         public bool combine_clickable = false;
-        protected PhysicsGameScreen screen_source;
+        public PhysicsGameScreen screen_source;
 
         /// <summary>
         /// When true, ThrottleControls replaces the frame's input with an empty InputHelper, so the

@@ -160,7 +160,7 @@ namespace UberLibrary
         /// to 12.1. It fires again only if another step falls inside that window. A negative time
         /// is logged and reported as never happening. Zero reports true on every step.
         /// </summary>
-        public static bool has_time_happened(float time, TimeSpan span, RunersTime end)
+        public static bool has_time_happened(this float time, TimeSpan span, RunersTime end)
         {
             if (time < 0)
             {
@@ -300,7 +300,7 @@ namespace UberLibrary
         /// this call, because it now lives in the target's list. Buffs with no duration that are
         /// not permanent are dropped after they are set up.
         /// </summary>
-        public static void ApplyBuffSimple(Updatable target, Buff b)
+        public static void ApplyBuffSimple(this Updatable target, Buff b)
         {
             List<Buff> buff_list = target.buffs;
             // The source string is read before any removal happens. This is the value that is
@@ -2109,7 +2109,7 @@ namespace UberLibrary
         /// The distance is uniform within the radius, so points gather toward the centre and are
         /// not spread evenly over the area.
         /// </summary>
-        public static Vector2 RandomPointInCircle(Vector2 origin, float radius)
+        public static Vector2 RandomPointInCircle(this Vector2 origin, float radius)
         {
             if (radius == 0)
                 return origin;

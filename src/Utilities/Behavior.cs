@@ -17,6 +17,11 @@ namespace Runers.Utilities {
 		public float chance_weight = -1; //How likely to choose this behavior
 		public float random_targeting_radius; //Can it point randomly w/in a certain radius
 		public float cooldown_multiplier = 1; //Reduce/Increase timer
+		/// <summary>
+		/// When set, the manager waits on the spell's own cooldown after a cast instead of the
+		/// cooldown given to AddSpell.
+		/// </summary>
+		public bool bm_cooldown_is_spells_cooldown = false;
 
 		/// <summary>
 		/// Both limits default to -1.

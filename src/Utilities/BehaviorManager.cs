@@ -108,6 +108,16 @@ namespace Runers.Utilities
             return spells.Count - 1;
         }
 
+        /// <summary>
+        /// Holds back the next spell for the given seconds, counted from now; 0 lets it fire at
+        /// once.
+        /// </summary>
+        public void SetInternalSpellCD(float seconds, TimeSpan now)
+        {
+            next_fire_time = seconds;
+            last_fire_time = now;
+        }
+
         public List<Spell> GetSpellsAsList()
         {
             List<Spell> list = new List<Spell>();
@@ -1240,7 +1250,10 @@ namespace Runers.Utilities
             // The next fire gap is the cooldown plus a random extra up to the same cooldown,
             // scaled by the host; e.g. cooldown 2 gives 2 to 4 seconds, times the host's cooldown
             // factor.
-            next_fire_time = (spells[index].cooldown + Globals.RandomFloat(spells[index].cooldown)) * b.host.GetCurrentCooldown();
+            if (spells[index].bm_cooldown_is_spells_cooldown)
+                next_fire_time = spells[index].spell.current_cooldown;
+            else
+                next_fire_time = (spells[index].cooldown + Globals.RandomFloat(spells[index].cooldown)) * b.host.GetCurrentCooldown();
             retcode |= Enums.BehaviorRetCode.ShootASpell;
 
             if (b.ends_on_spell_shoot || b.ends_on_specific_spell_shoot == index)

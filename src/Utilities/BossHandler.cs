@@ -414,6 +414,27 @@ using Runers.Objects.Enemies;
         }
 
         /// <summary>
+        /// Called after a boss secret was unlocked: the first secret found earns Secret Hunter, and
+        /// unlocking every boss secret earns Secret Hoarder.
+        /// </summary>
+        protected void CheckSecretAchievements()
+        {
+            int found = 0, total = 0;
+            foreach (BossUnlockable unlockable in BossUnlockableLibrary.boss_unlockables)
+            {
+                if (unlockable == null)
+                    continue;
+                total++;
+                if (unlockable.progress != Progress.Locked)
+                    found++;
+            }
+            if (found > 0)
+                AchievementLibrary.AchieveAchievement(Enums.MasterAchievementList.SecretHunter);
+            if (found == total)
+                AchievementLibrary.AchieveAchievement(Enums.MasterAchievementList.SecretHoarder);
+        }
+
+        /// <summary>
         /// Opens and closes its own SpriteBatch, so it must not be called while another Begin is
         /// active. condition_progress needs at least as many entries as conditions.
         /// </summary>
@@ -426,7 +447,7 @@ using Runers.Objects.Enemies;
                 for (int i = 0; i < this.conditions.Count; i++)
                 {
                     Color color_state = Color.Yellow;
-                    if (this.condition_progress[i] == Progress.NotReady)
+                    if (this.condition_progress[i] == Progress.Locked)
                     {
                         color_state = Color.Crimson;
                     }

@@ -35,6 +35,16 @@ namespace Runers.Utilities
         }
 
         /// <summary>
+        /// Unlocks a challenge that is still locked; an id with no challenge defined is skipped.
+        /// </summary>
+        public static void UnlockChallenge(Enums.MasterChallengeList id)
+        {
+            Challenge c = challenges[(int)id];
+            if (c != null && c.progress == Progress.Locked)
+                c.progress = Progress.Unlocked;
+        }
+
+        /// <summary>
         /// Pass -1 to count every category, or the int value of a ChallengeType to count just that
         /// one. Null slots are skipped, so only the defined challenges count.
         /// </summary>

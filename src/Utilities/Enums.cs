@@ -293,6 +293,16 @@ namespace Runers.Utilities
             MusicBox,
             ItsSimple,
             Playground,
+            CloudWatcher,
+            StormChaser,
+            BringTheLight,
+            Voidlingphobia,
+            ElementalMan,
+            MazeMaster,
+            TrueRuner,
+            SteelMind,
+            SecretHunter,
+            SecretHoarder,
         }
 
         /// <summary>
@@ -1065,6 +1075,7 @@ namespace Runers.Utilities
             Spell10,
             Accuracy1,
             Boss1,
+            SurprisierAssault,
         }
 
         /// <summary>
@@ -1749,6 +1760,15 @@ namespace Runers.Utilities
             WildBurst,
             Exterminator,
             RuneInfusion,
+            ArcaneGuardian,
+            BeastTamer,
+            Earthborn,
+            Farsight,
+            QuickLearner,
+            Scavenger,
+            SoulAbsorption,
+            Tinkerer,
+            Trapper,
         }
 
         /// <summary>
@@ -1836,7 +1856,11 @@ namespace Runers.Utilities
             /// </summary>
             none = 100,
             random = 101,
-            wild = 102
+            wild = 102,
+            /// <summary>
+            /// The master rune the last bosses drop; no element of its own.
+            /// </summary>
+            Master = 103
         }
 
         /// <summary>

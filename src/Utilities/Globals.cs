@@ -20,6 +20,11 @@ namespace Runers.Utilities
 {
     public class Globals
     {
+        /// <summary>
+        /// A quarter turn halved: pi / 4 radians.
+        /// </summary>
+        public const float QuartPI = MathHelper.PiOver4;
+
         public static int current_level = -1;
 
         public static int difficulty_level = 1;
@@ -799,6 +804,20 @@ namespace Runers.Utilities
                 anyChanges = true;
             }
             return anyChanges;
+        }
+
+        /// <summary>
+        /// Ends a won run: its statistics join the totals and records, the finished run can no
+        /// longer be continued, and the statistics are sent if the player agreed.
+        /// </summary>
+        public static void GameWinStatsScores(Player player)
+        {
+            player.statistics.difficulty = difficulty_level;
+            player.statistics.WriteToFile();
+            RunersFile.DestroyGameSave();
+            game_loadable = false;
+            RunersFile.SaveFile();
+            ThreadPool.QueueUserWorkItem(delegate(object arg) { SendAnonymousStatsToDB(); });
         }
 
         #endregion

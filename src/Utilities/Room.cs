@@ -283,13 +283,13 @@ namespace Runers.Utilities
                     o.SetPosition(x, 0, def.Width, def.Height, RoomGridObject.TileType.WallDoodad);
                     if (!o.Overlaps(RoomGridObject.TileType.Door, RoomGridObject.TileType.WallDoodad) && o.RegisterSingle(def))
                     {
-                        o.depth = 2;
+                        o.depth = 3;
                         grid_objects.Add(o);
                     }
                 }
             }
 
-            grid_objects.Sort((a, b) => a.depth.CompareTo(b.depth));
+            grid_objects = grid_objects.OrderBy(o => o.depth).ToList();
             if (screen_source.ScreenManager != null)
             {
                 foreach (RoomGridObject o in grid_objects)

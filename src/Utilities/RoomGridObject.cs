@@ -43,7 +43,7 @@ namespace Runers.Utilities
         private Vector2 _center = Vector2.Zero;
         public TileType type;
         public DoodadsEnum lighting_enum;
-        private Light2D light;
+        public Light2D light;
         private bool flickerUp = true;
 
         public Point Coords

@@ -74,6 +74,14 @@ namespace Runers.Utilities
             functions.FindAll(funcs => funcs.time >= time_arg).ForEach(f => f.time += offset_seconds);
         }
 
+        /// <summary>
+        /// Puts the queued functions in time order, for entries added out of order.
+        /// </summary>
+        public void Sort()
+        {
+            functions.Sort(ScriptSortFunction);
+        }
+
         private static int ScriptSortFunction(ScriptStructure x, ScriptStructure y)
         {
 

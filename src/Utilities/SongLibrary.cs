@@ -187,7 +187,7 @@ namespace Runers.Utilities
         {
             // Boss tiers map to ids: the first tier to 11, the second to 12 or 16, the third to
             // 17.
-            if (boss == Enums.MasterBossList.Earth1 || boss == Enums.MasterBossList.Water1 || boss == Enums.MasterBossList.Entropy1)
+            if (boss == Enums.MasterBossList.Speed1 || boss == Enums.MasterBossList.Water1 || boss == Enums.MasterBossList.Entropy1)
             {
                 return 11;
             }

@@ -13,6 +13,10 @@ namespace Runers.Utilities
         Pickup,
         Room,
         Image,
-        Wall
+        Wall,
+        /// <summary>
+        /// The type of an object that sets none: the default value, which Player shares.
+        /// </summary>
+        Blank = Player
     }
 }

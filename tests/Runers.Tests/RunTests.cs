@@ -24,6 +24,66 @@ namespace Runers.Tests
             TilesetLibrary.InitTilesetLibrary();
         }
 
+        /// <summary>
+        /// From the program's start a run opens a floor; the player walks through a door into the
+        /// next room, its fight locks and unlocks the doors, and death ends the run.
+        /// </summary>
+        [Fact]
+        public void AdventureFloorRoomsFightAndDeath()
+        {
+            using (FarseerPhysics.SamplesFramework.FarseerPhysicsGame game = new FarseerPhysics.SamplesFramework.FarseerPhysicsGame())
+            {
+                ScreenManager sm = game.ScreenManager;
+                RunUntil(game, () => sm.GetScreens().Any(s => s is MainMenuScreen), 3000);
+
+                // The player as the character selection leaves it.
+                Globals.difficulty_level = 1;
+                RoomController.InitGame();
+                Player player = new Player(-1);
+                RoomController.players.Add(player);
+                player.player_race = RaceLibrary.SelectRace(0);
+                player.player_class = ClassLibrary.SelectClass(0);
+                player.spells[0] = ClassLibrary.GetClassSpell(player.player_class.type, player, false, -1);
+                LoadingScreen.Load(sm, true, new BackgroundScreen(), new PhysicsGameScreen());
+                RunUntil(game, () => sm.Game_Screen != null && sm.Loading_Screen == null, 600);
+
+                PhysicsGameScreen screen = sm.Game_Screen;
+                Room start = screen.current_room;
+                Assert.True(screen.rooms.Count >= 9 && start.current_room && !start.locked);
+                Assert.Contains(player, screen.objects);
+
+                // Through the first door of the start room.
+                int side = Enumerable.Range(1, 4).First(s => start.GetExit(s) >= 0);
+                Vector2 outward = new Vector2(side == 2 ? 1 : side == 4 ? -1 : 0, side == 3 ? 1 : side == 1 ? -1 : 0);
+                player.body.Position = PhysicsGameScreen.DoorPosition(start, side) - outward;
+                RunUntil(game, () => { if (player.body.BodyType == BodyType.Dynamic) player.body.LinearVelocity = outward * 8; return screen.current_room != start && !player.locked; }, 600);
+                Room room = screen.current_room;
+                Assert.Equal(start.GetExit(side), room.id);
+                Assert.True(room.explored && room.InsideRoomBounds(player.body.Position));
+                if (room.event_handler == null)
+                    Assert.Equal(room.enemies.Exists(e => !e.remove_me), room.locked);
+
+                // The fight is won when its enemies are gone (here without loot or experience).
+                foreach (Enemy e in room.enemies.ToList())
+                {
+                    e.RemoveDrops();
+                    e.Die();
+                }
+                RunUntil(game, () => !room.locked, 120);
+
+                player.RemoveHealth(player.max_hp * 10, Hittable.RemoveHealthType.Self);
+                RunUntil(game, () => sm.GetScreens().Any(s => s is PopUpDialogScreen), 600);
+                Assert.True(player.dead);
+            }
+        }
+
+        static void RunUntil(Game game, Func<bool> done, int frames)
+        {
+            for (int i = 0; i < frames && !done(); i++)
+                game.RunOneFrame();
+            Assert.True(done(), "not reached within " + frames + " frames");
+        }
+
         [Fact]
         public void FloorsAreConnectedWithMatchingExitsAStartRoomAndOneWayOut()
         {

@@ -13,7 +13,7 @@ namespace Runers.Objects.Buffs
         public Enemy_Powered_Shrine_Buff(Updatable source, int type)
             : base()
         {
-            buff_data = MasterSpellObject.master_buff_list[BuffType.Enemy_Buff_Powered_Shrine];
+            buff_data = MasterSpellObject.master_buff_list[298];
             source_type = UpdatableType.Enemy;
             this.source = source;
             this.type = type;

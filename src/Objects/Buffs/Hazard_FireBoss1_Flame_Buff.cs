@@ -7,7 +7,7 @@ namespace Runers.Objects.Buffs
     {
         public Hazard_FireBoss1_Flame_Buff(Updatable source)
         {
-            buff_data = MasterSpellObject.master_buff_list[(int)GameEnums.BuffType.SPELL_HAZARD_FIRE_BOSS1_FLAME_01];
+            buff_data = MasterSpellObject.master_buff_list[357];
             // The source is recorded as a buff placer, not a bullet.
             source_type = Utilities.UpdatableType.Buffplacer;
             this.source = source;

@@ -8,7 +8,7 @@ namespace Runers.Objects.Buffs
         {
             // The data is indexed by the on-contact list and the buff is marked as coming from a
             // bullet.
-            buff_data = MasterSpellObject.master_buff_list[(int)AppliesOnContactList.Corruption];
+            buff_data = MasterSpellObject.master_buff_list[(int)Enums.MasterBuffList.CorruptionBuff];
             source_type = UpdatableType.Bullet;
             this.source = source;
         }

@@ -7,7 +7,7 @@ namespace Runers.Objects.Buffs
         {
             // The data comes from the shared master list, indexed by the DeificAssassin on-hit
             // entry.
-            buff_data = MasterSpellObject.master_buff_list[(int)AppliesOnHitList.DeificAssassin];
+            buff_data = MasterSpellObject.master_buff_list[(int)Utilities.Enums.MasterBuffList.ClassDeificAssassinBuff];
             this.source = source;
         }
     }

@@ -83,7 +83,7 @@ namespace Runers.Objects.Buffs
         /// </summary>
         public static void CBRemoved(Buff b)
         {
-            (b as Spell_Demonic_Warlock_Buff).afflicted_updatable.EmitCombatText((b as Spell_Demonic_Warlock_Buff).total_damage, b.afflicted_updatable.body.Rotation + (float)Math.PI, false);
+            (b as Spell_Demonic_Warlock_Buff).afflicted_updatable.EmitCombatText((b as Spell_Demonic_Warlock_Buff).total_damage, b.afflicted_updatable.body.Rotation + (float)Math.PI);
         }
     }
 }

@@ -23,6 +23,9 @@ namespace Runers.Objects.Buffs
         private float check_radius = 4f;
         private float deflect_chance_percent = 20;
 
+        // The spell data's components in order: duration, check period, deflect chance.
+        private const int CUSTOM1 = 0, CUSTOM2 = 1, CUSTOM3 = 2;
+
         private int deflect_sound = -1;
         private int deflect_particle = -1;
 

@@ -153,7 +153,7 @@ namespace Runers.Objects.Enemies
             // Kills every grudge still present, not only the one held in the grudge field.
             screen_source.objects.FindAll(o => o is Spell_ChaoticOne_TheGrudge_Destructible).ForEach(e => e.Die());
             
-            if (screen_source.screen_type == GameScreenType.Normal)
+            if (screen_source.screen_type == PhysicsGameScreen.PhysicsScreenType.Adventure)
             {
                 // The challenge unlock only counts on Normal screens.
                 if (ChallengeLibrary.challenges[7].progress == Progress.Locked)

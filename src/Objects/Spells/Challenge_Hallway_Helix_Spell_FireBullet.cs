@@ -14,7 +14,7 @@ namespace Runers.Objects.Spells
     {
 
         public Challenge_Hallway_Helix_Spell_FireBullet(Spell source, float direction_radians, Vector2 startPosition, int unique_id_override, SpellCastData cast_data) :
-            base((int)ContentManager.GameContent.SPELL_BULLET_CHALLENGE_HALLWAY_HELIX, unique_id_override, source, cast_data)
+            base(390, unique_id_override, source, cast_data)
         {
             CreateStandardBody(FarseerPhysics.Dynamics.Category.Cat3);
             SetDirectionRotationStandard(direction_radians);

@@ -63,6 +63,8 @@ namespace Runers.Objects.Spells
             }
 		}
 
+		const float StandardKnockbackForce = 1500f;
+
 		public override bool CollisionEvent(Fixture a, Fixture b, FarseerPhysics.Dynamics.Contacts.Contact c)
         {
             // An enemy bullet hitting a player, or a player bullet hitting an enemy, gets

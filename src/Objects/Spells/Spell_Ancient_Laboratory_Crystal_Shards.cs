@@ -16,7 +16,7 @@ namespace Runers.Objects.Spells
         public Texture2D orb_texture3;
         public Texture2D orb_texture4;
         public Spell_Ancient_Laboratory_Crystal_Shards(Updatable owner, bool setup, int unique_id_override)
-            : base((int)uber_id.Spell_Ancient_Laboratory_Spell_Crystal_Shards, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.AncientLaboratoryCrystalShards, owner, setup, unique_id_override)
         {
 
         }

@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using FarseerPhysics.Dynamics;
 using Runers.Utilities;
+using static Runers.Utilities.Enums;
 using UberLibrary;
 
 namespace Runers.Objects.Spells
@@ -21,7 +22,7 @@ namespace Runers.Objects.Spells
         Vector2 rayDestination = Vector2.Zero;
 
         public Spell_Ancient_Laboratory_Powerbolt_Bullet(Spell source, Vector2 origin, Vector2 destination, int unique_id_override, SpellCastData cast_data)
-            : base((int)uber_id.Spell_Ancient_Laboratory_Spell_Powerbolt, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.AncientLaboratoryPowerboltBullet, unique_id_override, source, cast_data)
         {
             // The beam is drawn from real_origin, while rayOrigin moves forward with each hit.
             real_origin = origin;

@@ -28,7 +28,7 @@ namespace Runers.Objects.Spells
         Vector2 last_trigger_position = Vector2.Zero;
 
         public Spell_Ancient_Laboratory_Shock_Devil_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)uber_id.Spell_Ancient_Laboratory_Shock_Devil, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.AncientLaboratoryShockDevilBullet, unique_id_override, source, cast_data)
         {
             CreateStandardBody(Category.Cat11);
             body.Position = source.owner.body.Position; //Start it off at the owner! We need this otherwise we'll have a weird pause as it flys over.

@@ -12,7 +12,7 @@ namespace Runers.Objects.Spells
     class Spell_Arrow_Shot_Bullet : Bullet
     {
         public Spell_Arrow_Shot_Bullet(Spell spell_source, float direction_radians, int unique_id_override, SpellCastData cast_data) :
-            base((int)ContentManager.GameContent.SPELL_ARROW_SHOT_BULLET, unique_id_override, spell_source, cast_data)
+            base(327, unique_id_override, spell_source, cast_data)
         {
             CreateStandardBody(FarseerPhysics.Dynamics.Category.Cat3);
             // Position comes from SetBodyPosition rather than a passed point, so this must run

@@ -9,7 +9,7 @@ namespace Runers.Objects.Spells
     class Spell_BlazingDash_Buff_Placer : BuffPlacer
     {
         public Spell_BlazingDash_Buff_Placer(Spell spell_source,Vector2 position, int unique_id_override, SpellCastData cast_data)
-            : base((int)BuffPlacerData.BlazingDash,spell_source,spell_source.screen_source, unique_id_override, cast_data)
+            : base((int)Enums.MasterBuffPlacerList.BlazingDashBuffPlacer,spell_source,spell_source.screen_source, unique_id_override, cast_data)
         {
             applies_on_contact.Add(new Buffs.Spell_BlazingDash_DoT(this));
             body.Position = position;

@@ -19,7 +19,9 @@ namespace Runers.Objects.Spells
     /// </summary>
     class Spell_Caltrops : Spell
     {
-        public FarseerPhysics.SamplesFramework.Sprite sprite = null;
+        private const int CUSTOM2 = 1;
+
+        public FarseerPhysics.SamplesFramework.Sprite sprite;
 
         public Spell_Caltrops(Updatable owner, bool setup, int unique_id_override)
             : base(185, owner, setup, unique_id_override)

@@ -85,7 +85,7 @@ namespace Runers.Objects.Spells
             {
                 this.rayDestination = this.rayOrigin + Vector2.Multiply(this.direction, this.bullet_data.range);
 
-                uber_Misc.RayCast(this.rayOrigin, this.rayDestination, new uber_Misc.RayCompareCallback(RayCollisionCheck), out this.target_fixture, out this.target_point, this.screen_source.World);
+                uber_Misc.RayCast(this.rayOrigin, this.rayDestination, new uber_Misc.RayCompareCallback(RayCollisionCheck), ref this.target_fixture, ref this.target_point, this.screen_source.World);
                 if (this.target_fixture != null)
                     this.RayCollisionEvent(this.target_fixture, this.target_point);
 

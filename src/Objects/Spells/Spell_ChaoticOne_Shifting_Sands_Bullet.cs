@@ -12,7 +12,7 @@ namespace Runers.Objects.Spells
         /// body.
         /// </summary>
         public Spell_ChaoticOne_Shifting_Sands_Bullet(Spell source, int unique_id_override, SpellCastData cast_data)
-            : base((int)Enums.Sprites.EnemiesDemonboss_ChaoticOneShifting_Sands_Bullet, unique_id_override, source, cast_data)
+            : base((int)Enums.MasterBulletList.ChaoticOneShiftingSandsBullet, unique_id_override, source, cast_data)
         {
             // Play the AOE sound
             screen_source.PlaySEMSoundEffect(spell_source.owner.body.Position, spell_source.s_fire,

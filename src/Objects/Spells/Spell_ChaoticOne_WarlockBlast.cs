@@ -35,8 +35,9 @@ namespace Runers.Objects.Spells
             if (!ready || owner.body == null)
                 return 0;
 
-            // Shooters in Cat2 target heroes. Every other category targets enemies.
-            UpdatableType ut = shooter_category == FarseerPhysics.Dynamics.Category.Cat2 ? UpdatableType.Hero : UpdatableType.Enemy;
+            // Shooters in Cat2 (the player's side) target enemies. Every other category targets
+            // the player.
+            UpdatableType ut = shooter_category == FarseerPhysics.Dynamics.Category.Cat2 ? UpdatableType.Enemy : UpdatableType.Player;
             List<Updatable> options = screen_source.current_room.GetAllObjects(ut);
             // An empty room means no cast and no cooldown.
             if (options.Count == 0)

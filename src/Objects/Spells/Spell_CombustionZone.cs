@@ -48,7 +48,7 @@ namespace Runers.Objects.Spells
             // puddle pair every 0.125 seconds.
             float half_time = total_time / 16.0f;
             // Non-player casters get an extra 0.66 second before the blast.
-            float delay = owner.updatable_type == UpdatableType.HeroicPlayer ? 0.0f : 0.66f;
+            float delay = owner.updatable_type == UpdatableType.Player ? 0.0f : 0.66f;
 
             // One cast data object is captured by both delegates, so every puddle and the blast
             // share the same cast snapshot.

@@ -28,10 +28,10 @@ namespace Runers.Objects.Spells
         #region Construction
 
         public Spell_DarkBoss2_KineticBolt_Bullet(Spell spell_source, Vector2 origin, float direction_radians,
-            int unique_id_override, SpellCastData cast_data) : base((int)ObjectList.DarkBoss2_KineticBolt, unique_id_override, spell_source, cast_data)
+            int unique_id_override, SpellCastData cast_data) : base(362, unique_id_override, spell_source, cast_data)
         {
             // The body must exist before the position and direction are set on it.
-            CreateStandardBody(CategoryList.Bullet);
+            CreateStandardBody(Category.Cat3);
             body.Position = origin;
             SetDirectionRotationStandard(direction_radians);
 

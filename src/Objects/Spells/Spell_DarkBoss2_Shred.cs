@@ -35,7 +35,7 @@ namespace Runers.Objects.Spells
         {
             // The spell's own value is scaled by the owner's current cooldown. With no owner, the
             // factor is 1 and the spell's value applies unchanged.
-            return GetComponent(this, SC.cooldown) * (this.owner == null ? 1 : this.owner.GetCurrentCooldown());
+            return GetComponent(this, 1) * (this.owner == null ? 1 : this.owner.GetCurrentCooldown());
         }
 
         public override float Shoot()

@@ -48,7 +48,7 @@ namespace Runers.Objects.Spells
 
         public override float GetCurrentBulletDamage()
         {
-            return (GetComponent(spell_source, (int)Globals.BUFF_COMPONENT_TYPE.DAMAGEMODIFIER_BULLETMIN) * spell_cast_data.base_damage_modifier);
+            return (GetComponent(spell_source, 0) * spell_cast_data.base_damage_modifier);
         }
 
         public override void PostPhysicsUpdate(RunersTime time)

@@ -40,7 +40,7 @@ namespace Runers.Objects.Spells
             // The search looks within 3 of the mouse point for the opposing side: characters for
             // an enemy caster, enemies otherwise.
             Updatable u = 
-                screen_source.current_room.TargetUpdatable(mouse_position, 3, null, false, this.owner.updatable_type == UpdatableType.Enemy ? UpdatableType.Character : UpdatableType.Enemy);
+                screen_source.current_room.TargetUpdatable(mouse_position, 3, null, false, this.owner.updatable_type == UpdatableType.Enemy ? UpdatableType.Player : UpdatableType.Enemy);
 
             // With no target, or when the cast fizzles, shot timings are never set, so no cooldown
             // is spent.

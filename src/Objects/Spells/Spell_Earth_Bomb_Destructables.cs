@@ -65,7 +65,7 @@ namespace Runers.Objects.Spells
 
             // Sprite scale is relative to the size at level 0, so a stone at twice the base size
             // draws at 2x.
-            visual_scale = scale / spell_source.spell_data.component_data[CD_TYPES.SIZE].calculation_function(0);
+            visual_scale = scale / spell_source.spell_data.component_data[0].calculation_function(0);
 
             // The body outline is built from the same sprite that was picked above, so the shape
             // matches what is drawn.

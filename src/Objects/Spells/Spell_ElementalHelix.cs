@@ -26,7 +26,7 @@ namespace Runers.Objects.Spells
     class Spell_ElementalHelix : Spell
     {
         public Spell_ElementalHelix(Updatable owner, bool setup, int unique_id_override)
-            : base(RuneFunctionLibrary.RuneFunctionIDType.ElementalHelix, owner, setup, unique_id_override)
+            : base((int)Enums.MasterSpellList.ElementalHelix, owner, setup, unique_id_override)
         {
         }
 

@@ -19,7 +19,7 @@ namespace Runers.Objects.Spells
             CreateStandardBody(FarseerPhysics.Dynamics.Category.Cat3);
             SetDirectionRotationStandard(direction_radians);
 
-            float range = GetComponent(spell_source, (int)SpellComponent.ripple_range);
+            float range = GetComponent(spell_source, 1);
             // Places the bullet range units along the aim, then turns that point 90 degrees about
             // the caster so the cosine path starts from the side.
             body.Position = uber_Misc.RotateAboutOrigin(source.owner.body.Position + range * direction, source.owner.body.Position, -90f);
@@ -38,7 +38,7 @@ namespace Runers.Objects.Spells
 
         public override float GetCurrentBulletDamage()
         {
-            return GetComponent(spell_source, (int)SpellComponent.damage) * spell_cast_data.base_damage_modifier;
+            return GetComponent(spell_source, 0) * spell_cast_data.base_damage_modifier;
         }
 
     }

@@ -59,7 +59,7 @@ namespace Runers.Objects.Spells
             }
             
             // The mine bullet's own range limits the placement distance.
-            Vector2 instantCast = GetInstantCastPosition(MasterSpellObject.master_bullet_list[(int)ObjectSpecificBullets.ElementalMine].range);
+            Vector2 instantCast = GetInstantCastPosition(MasterSpellObject.master_bullet_list[(int)Enums.MasterBulletList.ElementalMineBullet].range);
 
             // Vector2.Zero is treated as no valid position, so nothing is laid and no cooldown is
             // started.

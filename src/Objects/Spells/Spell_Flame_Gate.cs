@@ -43,7 +43,7 @@ namespace Runers.Objects.Spells
             float increment = time / 16f;
             // A non-player caster bursts 0.66 seconds after the last puddle, at 3.16 s. A player
             // caster bursts with the last puddle, at 2.5 s.
-            float addition = (owner.updatable_type == Updatable.UpdatableType.Player ? 0 : .66f);
+            float addition = (owner.updatable_type == UpdatableType.Player ? 0 : .66f);
 
             // One cast data object is shared by every placer and by the burst.
             SpellCastData cast_data = CreateSpellCastData();

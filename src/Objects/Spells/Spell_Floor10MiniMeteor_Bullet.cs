@@ -89,7 +89,7 @@ namespace Runers.Objects.Spells
                 return;
             });
             Script s = new Script();
-            s.AddFunction(loadlight);
+            s.AddFunction(loadlight, 0f);
             s.AddFunction(removelightbit, 0.1f);
             s.AddFunction(removelightbit, 0.2f);
             s.AddFunction(removelightbit, 0.3f);

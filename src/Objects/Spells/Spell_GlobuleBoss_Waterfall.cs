@@ -45,7 +45,7 @@ namespace Runers.Objects.Spells
                 return 0;
             }
 
-            screen_source.PlaySEMSoundEffect(owner.body.Position, s_fire, s_fire_volume,-.5f);
+            screen_source.PlaySEMSoundEffect(owner.body.Position, s_fire, s_fire_volume,-.5f, 0);
 
             //create the main bullet
             Vector2 dir = uber_Misc.GetDirectionVectorFromRadians(owner.body.Rotation);

@@ -53,7 +53,7 @@ namespace Runers.Objects.Spells
             {
                 if (spell_source.owner != null && body != null)
                 {
-                    LightningDrawer ld = new LightningDrawer(screen_source, true);
+                    LightningDrawer ld = new LightningDrawer(screen_source, true, true);
                     // Drawn from the owner along the beam's rotation, with a new random green tint
                     // every update.
                     ld.AddBeamCentered(spell_source.owner.body.Position, spell_source.owner.body.Position + (uber_Misc.GetDirectionVectorFromRadians(body.Rotation) * current_bullet_size), 10, 0, 6, new Color(Globals.RandomFloatBetween(0.2f, 0.5f), Globals.RandomFloatBetween(0.8f, 1f), Globals.RandomFloatBetween(0.2f, 0.5f)), 180, 50);

@@ -97,7 +97,7 @@ namespace Runers.Objects.Spells
             {
                 if (positions.Count > i * 2 + 1)
                 {
-                    LightningDrawer ld = new LightningDrawer(screen_source, true);
+                    LightningDrawer ld = new LightningDrawer(screen_source, true, true);
                     ld.AddBeam(positions[i * 2], owner.body.Position, 4f, 0f, 2, Color.MediumPurple, 255, 160);
                     ld.AddBeam(positions[i * 2 + 1], owner.body.Position, 4f, 0f, 2, Color.MediumPurple, 255, 160);
                     screen_source.objects.Add(ld);

@@ -20,7 +20,7 @@ namespace Runers.Objects.Spells
         {
             // Spawns at the caster's body position as a sensor, so it overlaps rather than
             // collides.
-            CreateStandardBodyExt(CategorySpells.Sensor, spell_source.owner.body.Position);
+            CreateStandardBodyExt(Category.Cat11, spell_source.owner.body.Position);
             SetDirectionRotationStandard(direction_radians);
             LoadLight(screen_source, screen_source.mLightTexture, 15, Color.White, 5f, 1, Krypton.Lights.ShadowType.Illuminated, true, true);
             screen_source.PlaySEMSoundEffect(body.Position, spell_source.s_fire, spell_source.s_fire_volume, spell_source.s_fire_cooldown);

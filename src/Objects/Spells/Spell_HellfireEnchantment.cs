@@ -68,7 +68,7 @@ namespace Runers.Objects.Spells
 
             enemy.on_death_spells.Add(victim_death_spell);
 
-            if(enemy.death_function == Hittable.DeathFunction.Normal)
+            if(enemy.death_function == Hittable.DeathFunction.DoNothing)
             {
                 enemy.death_function = Hittable.DeathFunction.CastOnSelfPosition;
             }

@@ -15,7 +15,7 @@ namespace Runers.Objects.Spells
         TimeSpan last_lay_time = TimeSpan.Zero;
 
         public Spell_Ice_Bomb_Bullet_Explosion_Bullet(Spell source, Vector2 origin, float direction_radians,  int unique_id_override, SpellCastData cast_data) :
-            base((int)ContentManager.GameContent.SPELL_ICE_BOMB_BULLET, unique_id_override, source, cast_data)
+            base(334, unique_id_override, source, cast_data)
         {
             this.CreateStandardBody(FarseerPhysics.Dynamics.Category.Cat11);
             this.body.Position = origin;

@@ -13,7 +13,7 @@ namespace Runers.Objects.Spells
     class Spell_Icebolt : Spell
     {
         public Spell_Icebolt(Updatable owner, bool setup, int unique_id_override)
-            : base((int)Runers.Id.Spells_Icebolt, owner, setup, unique_id_override) //setup = false if spell is used only to preview its stats and particles/sound
+            : base((int)Utilities.Enums.MasterSpellList.Icebolt, owner, setup, unique_id_override) //setup = false if spell is used only to preview its stats and particles/sound
         {
         }
 

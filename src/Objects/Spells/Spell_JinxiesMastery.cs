@@ -22,7 +22,7 @@ namespace Runers.Objects.Spells
     {
         List<Spell> spell_list;
         public Spell_JinxiesMastery(Updatable owner, bool setup, int unique_id_override)
-            : base((int)SpellType.Jinxies_Mastery, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.JinxiesMastery, owner, setup, unique_id_override)
         {
             
         }

@@ -10,7 +10,7 @@ namespace Runers.Objects.Spells
     class Spell_Kindle_Bullet : Bullet
     {
         public Spell_Kindle_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)Runers.Id.Spells_Kindle__Bullet, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.KindleBullet, unique_id_override, source, cast_data)
         {
             // Every hit applies a Kindle buff tied to this bullet.
             applies_on_hit.Add(new Buffs.Spell_Kindle_Buff(this));

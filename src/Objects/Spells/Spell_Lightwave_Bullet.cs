@@ -26,11 +26,11 @@ namespace Runers.Objects.Spells {
             apply_force_when_finalized = true;
             // The first 10 points curve sideways along a half cosine from 0 to about 2.
             for (int i = 0; i < 10; i++)
-                AddPathPoint((float)(Math.Cos(((float)i / 10) * Math.PI) * -1) + 1, -((float)i / 7) * 2);
+                AddPathPoint((float)(Math.Cos(((float)i / 10) * Math.PI) * -1) + 1, -((float)i / 7) * 2, 1);
             // The remaining points swing side to side by ±2 along a sine while moving steadily
             // forward.
             for (int i = 10; i < 100; i++)
-                AddPathPoint((float)(Math.Sin(((float)i / 10) * Math.PI - Math.PI / 2)) * 2, -((float)i / 7) * 2);
+                AddPathPoint((float)(Math.Sin(((float)i / 10) * Math.PI - Math.PI / 2)) * 2, -((float)i / 7) * 2, 1);
         }
     }
 }

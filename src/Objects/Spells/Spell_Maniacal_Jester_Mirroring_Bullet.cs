@@ -9,7 +9,7 @@ namespace Runers.Objects.Spells
     class Spell_Maniacal_Jester_Mirroring_Bullet : Spell
     {
         public Spell_Maniacal_Jester_Mirroring_Bullet(Updatable owner, bool setup, int unique_id_override)
-            : base((int)uber_id.Spell_Maniacal_Jester_Spell_MirroringBullet, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.ManiacalJesterMirroringBullet, owner, setup, unique_id_override)
         {
         }
 

@@ -21,7 +21,7 @@ namespace Runers.Objects.Spells
       public Spell_Maniacal_Jester_Mirroring_Bullet_Bullet(Spell spell_source, float direction_radians, int unique_id_override, SpellCastData cast_data)
          : base(244, unique_id_override, spell_source, cast_data)
       {
-         CreateStandardBody((Category)(Enums.RuneryCategories.Rune));
+         CreateStandardBody(Category.Cat3);
 
          SetBodyPosition();
 

@@ -29,7 +29,7 @@ namespace Runers.Objects.Spells
          // On a hit this applies the same silence as the yellow ball.
          applies_on_hit.Add(new Spell_Maniacal_Jester_Silence_Buff(this));
 
-         CreateStandardBody((Category)(Enums.RuneryCategories.Rune));
+         CreateStandardBody(Category.Cat3);
 
          body.Restitution = 0.5f;
 
@@ -44,7 +44,7 @@ namespace Runers.Objects.Spells
 
       public override bool CollisionEvent(Fixture A, Fixture B, FarseerPhysics.Dynamics.Contacts.Contact contact)
       {
-         if (StandardBulletCollisionVictimCheck(B) && B.CollisionCategories != (Category)(Enums.RuneryCategories.Champion))
+         if (StandardBulletCollisionVictimCheck(B) && B.CollisionCategories != Category.Cat4)
          {
             // Hits are allowed at most once a second; the cooldown belongs to this ball alone.
             if (uber_Misc.has_time_expired(1.0f, last_hit_time, screen_source.time))

@@ -24,7 +24,7 @@ namespace Runers.Objects.Spells
       {
          applies_on_hit.Add(new Buffs.Spell_Maniacal_Jester_Silence_Buff(this));
 
-         CreateStandardBody((Category)(Enums.RuneryCategories.Rune));
+         CreateStandardBody(Category.Cat3);
 
          body.Restitution = 0.5f;
 
@@ -44,7 +44,7 @@ namespace Runers.Objects.Spells
       /// </summary>
       public override bool CollisionEvent(Fixture A, Fixture B, FarseerPhysics.Dynamics.Contacts.Contact contact)
       {
-         if (StandardBulletCollisionVictimCheck(B) && B.CollisionCategories != (Category)(Enums.RuneryCategories.Champion))
+         if (StandardBulletCollisionVictimCheck(B) && B.CollisionCategories != Category.Cat4)
          {
             // Hits are allowed at most once a second; contacts inside that window pass through.
             if (uber_Misc.has_time_expired(1.0f, last_hit_time, screen_source.time))

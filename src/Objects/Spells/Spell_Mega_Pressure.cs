@@ -19,7 +19,7 @@ namespace Runers.Objects.Spells
     class Spell_Mega_Pressure : Spell
     {
         public Spell_Mega_Pressure(Updatable owner, bool setup, int unique_id_override)
-            : base((int)SpellType.Mega_Pressure, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.MegaPressure, owner, setup, unique_id_override)
         {
 
         }

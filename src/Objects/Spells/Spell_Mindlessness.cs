@@ -19,7 +19,7 @@ namespace Runers.Objects.Spells
     class Spell_Mindlessness : Spell
     {
         public Spell_Mindlessness(Updatable owner, bool setup, int unique_id_override)
-            : base((int)SpellType.Mindlessness, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.Mindlessness, owner, setup, unique_id_override)
         {
             
         }

@@ -28,13 +28,13 @@ namespace Runers.Objects.Spells
 
         public override float GetCurrentBulletSpeed()
         {
-            return GetComponent(spell_source, (int)Enums.SpellComponent.speed) * spell_cast_data.bullet_speed;
+            return GetComponent(spell_source, 1) * spell_cast_data.bullet_speed;
         }
 
         public override float GetCurrentBulletDuration()
         {
             // Range scales the spell's own duration, so a bigger range means a longer flight.
-            return GetComponent(spell_source, (int)Enums.SpellComponent.range) * spell_source.GetCurrentBulletDuration();
+            return GetComponent(spell_source, 0) * spell_source.GetCurrentBulletDuration();
         }
 
         /// <summary>

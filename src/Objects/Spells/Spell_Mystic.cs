@@ -11,7 +11,7 @@ namespace Runers.Objects.Spells
     class Spell_Mystic : Spell
     {
         public Spell_Mystic(Updatable owner, bool setup, int unique_id_override)
-            : base(Enums.Spells.Mystic, owner, setup, unique_id_override)
+            : base((int)Enums.MasterSpellList.ClassMysticMountains, owner, setup, unique_id_override)
         {
         }
 

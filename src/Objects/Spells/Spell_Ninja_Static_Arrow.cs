@@ -135,6 +135,11 @@ namespace Runers.Objects.Spells
         /// </summary>
         Vector2 last_position = Vector2.Zero;
         TimeSpan last_position_check = TimeSpan.Zero;
+        /// <summary>
+        /// Lights of earlier trail segments to expire; none are kept, since LoadLight already
+        /// replaces the bullet's one light.
+        /// </summary>
+        List<Light2D> listOfLights;
 
         public Spell_Ninja_Static_Arrow_Bullet(Spell source, Vector2 origin, float direction_radians, int unique_id_override, SpellCastData cast_data)
             : base(398, unique_id_override, source, cast_data)

@@ -20,7 +20,7 @@ namespace Runers.Objects.Spells
     class Spell_Pacifism_Buff_Placer : BuffPlacer
     {
         public Spell_Pacifism_Buff_Placer(Spell spell_source, Vector2 position, int unique_id_override, SpellCastData cast_data)
-            : base((int)SpellType.Pacifism, spell_source, spell_source.screen_source, unique_id_override, cast_data)
+            : base((int)Utilities.Enums.MasterBuffPlacerList.PacifismBuffPlacer, spell_source, spell_source.screen_source, unique_id_override, cast_data)
         {
             applies_on_contact.Add(new Spell_Pacifism_Buff(this));
             body.Position = position;

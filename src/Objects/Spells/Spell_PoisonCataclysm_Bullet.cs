@@ -12,7 +12,7 @@ namespace Runers.Objects.Spells
     class Spell_PoisonCataclysm_Bullet : Bullet
     {
         public Spell_PoisonCataclysm_Bullet(Spell spell_source, Vector2 origin, int unique_id_override, SpellCastData cast_data) :
-            base((int)ContentManager.GameContent.SPELL_POISON_CATACLYSM_BULLET, unique_id_override, spell_source, cast_data)
+            base(402, unique_id_override, spell_source, cast_data)
         {
             this.CreateStandardBody(FarseerPhysics.Dynamics.Category.Cat11);
             this.body.Position = origin;

@@ -19,6 +19,14 @@ namespace Runers.Objects.Spells
 {
     class Spell_Poisongedden : Spell
     {
+        /// <summary>
+        /// The component the bullets of this spell and of its branch read for their size.
+        /// </summary>
+        public enum Spell_Poisongedden_AIFormulae
+        {
+            BULLET_SIZE = 1,
+        }
+
         int numberOfExplosions = 10;
 
 

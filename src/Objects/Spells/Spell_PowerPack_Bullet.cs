@@ -20,7 +20,7 @@ namespace Runers.Objects.Spells
     class Spell_PowerPack_Bullet : Bullet
     {
         public Spell_PowerPack_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)SpellType.Power_Pack, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.PowerPackBullet, unique_id_override, source, cast_data)
         {
             CreateStandardBody(Category.Cat3);
             SetBodyPosition();

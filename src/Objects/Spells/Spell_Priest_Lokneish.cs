@@ -62,7 +62,7 @@ namespace Runers.Objects.Spells
                 foreach (Buff b in target1.buffs)
                 {
                     // Buffs from placers and permanent buffs are never removed.
-                    if (b.buff_data.buffType == Enums.BuffType.Positive && !b.buff_data.from_placer && !b.buff_data.permanent)
+                    if (b.buff_data.buffType == Enums.BuffType.Buff && !b.buff_data.from_placer && !b.buff_data.permanent)
                     {
                         remove_from.Add(b);
                     }

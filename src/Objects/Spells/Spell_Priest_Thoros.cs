@@ -25,7 +25,7 @@ namespace Runers.Objects.Spells
         /// </summary>
         private static Predicate<Buff> sc = (b) => { return (b.buff_data.buffType == Utilities.Enums.BuffType.Debuff) && (!b.buff_data.from_placer); };
         public Spell_Priest_Thoros(Updatable owner, bool setup, int unique_id_override)
-            : base((int)SpellType.Priest_Thoros, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.ClassPriestThoros, owner, setup, unique_id_override)
         {
 
         }

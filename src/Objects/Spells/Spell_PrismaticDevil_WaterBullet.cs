@@ -30,7 +30,7 @@ namespace Runers.Objects.Spells
         float explosion_scale = 1f;
         bool clockwise = true;
         public Spell_PrismaticDevil_WaterBullet(Spell source, int unique_id_override, SpellCastData cast_data)
-            : base((int)SpellType.Prismatic_Devil_Water, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.PrismaticDevilBullet, unique_id_override, source, cast_data)
         {
             CreateStandardBody(Category.Cat3);
             body.Position = source.owner.body.Position;

@@ -20,7 +20,7 @@ namespace Runers.Objects.Spells
     class Spell_Quake : Spell
     {
         public Spell_Quake(Updatable owner, bool setup, int unique_id_override)
-            : base((int)SpellType.Quake, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.Quake, owner, setup, unique_id_override)
         {
 
         }

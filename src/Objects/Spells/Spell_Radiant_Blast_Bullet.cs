@@ -43,12 +43,28 @@ namespace Runers.Objects.Spells
         {
             // Damage and speed come from spell data scaled by this cast, not from the bullet
             // defaults.
-            return GetComponent(spell_source, Utilities.Enums.SpellAttribute.DAMAGE) * spell_cast_data.base_damage_modifier;
+            return GetComponent(spell_source, 0) * spell_cast_data.base_damage_modifier;
         }
 
         public override float GetCurrentBulletSpeed()
         {
-            return GetComponent(spell_source, Utilities.Enums.SpellAttribute.SPEED) * spell_cast_data.bullet_speed;
+            return GetComponent(spell_source, 1) * spell_cast_data.bullet_speed;
+        }
+
+        /// <summary>
+        /// Knockback points from the blast to the victim.
+        /// </summary>
+        private Vector2 CalculateCollisionDirection(Updatable target)
+        {
+            return uber_Misc.GetVectorToVector(body.Position, target.body.Position);
+        }
+
+        /// <summary>
+        /// Knockback grows with the blast's density, as the other bullets' impulses do.
+        /// </summary>
+        private float CalculateCollisionForce(Updatable target)
+        {
+            return current_density * 500f;
         }
 
         public override bool CollisionEvent(Fixture a, Fixture b, Contact c)

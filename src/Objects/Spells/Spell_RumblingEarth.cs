@@ -81,7 +81,7 @@ namespace Runers.Objects.Spells
         }
         public override float GetCurrentCooldown()
         {
-            return GetComponent(this, ComponentTypes.GlobalCooldown) * (owner == null ? 1 : owner.GetCurrentCooldown());
+            return GetComponent(this, 1) * (owner == null ? 1 : owner.GetCurrentCooldown());
         }
     }
 }

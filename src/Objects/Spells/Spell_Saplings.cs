@@ -19,7 +19,7 @@ namespace Runers.Objects.Spells
     class Spell_Saplings : Spell
     {
         public Spell_Saplings(Updatable owner, bool setup, int unique_id_override)
-            : base((int)SpellType.Saplings, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.Saplings, owner, setup, unique_id_override)
         {
             
         }

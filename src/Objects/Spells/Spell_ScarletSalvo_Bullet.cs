@@ -81,11 +81,11 @@ namespace Runers.Objects.Spells
         {
             // Speed is the spell's Speed component scaled by the cast-time bullet speed in
             // spell_cast_data.
-            return GetComponent(spell_source, ComponentTypes.Speed) * spell_cast_data.bullet_speed;
+            return GetComponent(spell_source, 0) * spell_cast_data.bullet_speed;
         }
         public override float GetCurrentBulletDamage()
         {
-            return GetComponent(spell_source, ComponentTypes.Damage) * spell_cast_data.base_damage_modifier;
+            return GetComponent(spell_source, 1) * spell_cast_data.base_damage_modifier;
         }
     }
 }

@@ -13,7 +13,7 @@ namespace Runers.Objects.Spells
     class Spell_Shadow_Wraith_Agony_Bullet : Bullet
     {
         public Spell_Shadow_Wraith_Agony_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)Enums.Sprites.EnemiesDemonbossShadow_Wraith_Agony_Bullet, unique_id_override, source, cast_data)
+            : base((int)Enums.MasterBulletList.ShadowWraithAgonyBullet, unique_id_override, source, cast_data)
         {
             #region Bullet Buffs
 

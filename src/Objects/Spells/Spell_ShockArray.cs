@@ -62,7 +62,7 @@ namespace Runers.Objects.Spells
             screen_source.PlaySEMSoundEffect(owner.body.Position, s_fire, s_fire_volume, 0);
             // The count is the rounded InstantCount component. If it rounds to 0 or below, no
             // bullets are fired.
-            for(int x = uber_Misc.Round(GetComponent(this, ComponentTypes.InstantCount)), i = 0; i < x; i++) {
+            for(int x = uber_Misc.Round(GetComponent(this, 1)), i = 0; i < x; i++) {
                 // The angle is in degrees. With x = 4 the bullets go out at 0, 90, 180 and 270.
                 Spell_ShockArray_Bullet a = new Spell_ShockArray_Bullet(this, owner.body.Position, (360.0f / (float)x) * i, -1, null);
                 // Each bullet is finalized before it is tracked, so it launches at once.

@@ -37,7 +37,7 @@ namespace Runers.Objects.Spells
             // units wide in sim units, so thin targets beside the line still count.
             rayDestination = rayOrigin + (Vector2.Multiply(direction,bullet_data.range));
 
-            uber_Misc.RayCastRectangle(rayOrigin, rayDestination, new uber_Misc.RayCompareCallback(RayCollisionCheck), ref target_fixture, ref target_point, 15.ToSimUnits(), screen_source.World);
+            uber_Misc.RayCastRectangle(rayOrigin, rayDestination, new uber_Misc.RayCompareCallback(RayCollisionCheck), ref target_fixture, ref target_point, FarseerPhysics.SamplesFramework.ConvertUnits.ToSimUnits(15), screen_source.World);
 
             LightningDrawer drawer = new LightningDrawer(screen_source, true,true);
             drawer.AddBeam(rayOrigin, target_point, 10, 2, 10, Color.White, 255, 20);
@@ -73,7 +73,7 @@ namespace Runers.Objects.Spells
             
             // A link that starts outside the room ends the chain; otherwise jumps could keep going
             // off screen.
-            if(OutsideRoomBounds(rayOrigin))
+            if(!screen_source.current_room.InsideRoomBounds(rayOrigin))
             {
                 Die(true);
                 return;

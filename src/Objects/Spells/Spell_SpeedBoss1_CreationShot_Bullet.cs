@@ -15,7 +15,7 @@ namespace Runers.Objects.Spells
         {
             CreateStandardBody(Category.Cat3);
 
-            float range = GetComponent(spell_source, (int)componentid.Comp_Number2); //Get what point the bullets spawn within
+            float range = GetComponent(spell_source, 1); //Get what point the bullets spawn within
             // With Comp_Number2 at 2, the bullet spawns anywhere within 2 units of the caster's
             // centre.
             body.Position = uber_Misc.RandomPointInCircle(spell_source.owner.body.Position, range); //Set our position randomly nearby the caster according to our good friend the comp_number2
@@ -43,7 +43,7 @@ namespace Runers.Objects.Spells
         {
             // The damage is read fresh on every call, so a change to the spell's component value
             // affects bullets already in flight.
-            return (GetComponent(spell_source, (int)componentid.Comp_Number1)* spell_cast_data.base_damage_modifier);
+            return (GetComponent(spell_source, 0)* spell_cast_data.base_damage_modifier);
         }
     }
 }

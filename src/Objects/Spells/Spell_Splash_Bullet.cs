@@ -11,7 +11,7 @@ namespace Runers.Objects.Spells
     class Spell_Splash_Bullet : Bullet
     {
         public Spell_Splash_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)Runers.Id.Spells_Splash__Bullet, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.SplashBullet, unique_id_override, source, cast_data)
         {
             CreateStandardBody(FarseerPhysics.Dynamics.Category.Cat3);
             SetBodyPosition();

@@ -13,7 +13,7 @@ namespace Runers.Objects.Spells
     /// </summary>
     class Spell_Sprint : Spell
     {
-        public Spell_Sprint(Updatable owner, bool setup, int unique_id_override) : base(SpellType.Sprint, owner, setup, unique_id_override)
+        public Spell_Sprint(Updatable owner, bool setup, int unique_id_override) : base((int)Utilities.Enums.MasterSpellList.Sprint, owner, setup, unique_id_override)
         {
         }
 

@@ -21,7 +21,7 @@ namespace Runers.Objects.Spells
     class Spell_Striker_SmallBullet : Bullet
     {
         public Spell_Striker_SmallBullet(Spell spell_source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)SpellType.Striker, unique_id_override, spell_source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.StrikerBullet, unique_id_override, spell_source, cast_data)
         {
             CreateStandardBody(Category.Cat3);
             SetBodyPosition();

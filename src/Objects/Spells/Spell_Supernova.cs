@@ -68,7 +68,7 @@ namespace Runers.Objects.Spells
 			float near_range = GetComponent(this, 1);
 
 			// get all objects of applicable type, based on shooter category
-			UpdatableType set_type = shooter_category == Category.Cat2 ? UpdatableType.Destructible : UpdatableType.MovableEntity;
+			UpdatableType set_type = shooter_category == Category.Cat2 ? UpdatableType.Destructible : UpdatableType.Player;
 			// Players' spells hit destructibles while others hit movable entities, so the blast
 			// only damages the opposing side.
 			List<Updatable> all_objects = screen_source.current_room.GetAllObjects(new UpdatableType[1] { set_type });

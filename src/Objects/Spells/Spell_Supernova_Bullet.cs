@@ -37,7 +37,7 @@ namespace Runers.Objects.Spells
         public override float GetCurrentBulletDamage()
         {
             // Damage is the spell's Damage component scaled by the cast-time damage modifier.
-            return GetComponent(spell_source, ComponentTypes.Damage) * spell_cast_data.base_damage_modifier;
+            return GetComponent(spell_source, 2) * spell_cast_data.base_damage_modifier;
         }
     }
 }

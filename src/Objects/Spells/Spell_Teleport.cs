@@ -28,7 +28,7 @@ namespace Runers.Objects.Spells
         Vector2 exit_location;
 
         public Spell_Teleport(Updatable owner, bool setup, int unique_id_override)
-            : base(RuneFunctionLibrary.RuneFunctionIDType.Teleport, owner, setup, unique_id_override)
+            : base((int)Enums.MasterSpellList.Teleport, owner, setup, unique_id_override)
         {
         }
 

@@ -20,7 +20,7 @@ namespace Runers.Objects.Spells
     class Spell_TheGrudgeSnake_Buff_Placer : BuffPlacer
     {
         public Spell_TheGrudgeSnake_Buff_Placer(Spell spell_source, Vector2 position, int unique_id_override, SpellCastData cast_data)
-            : base((int)SpellType.The_Grudge_Snake, spell_source, spell_source.screen_source, unique_id_override, cast_data)
+            : base((int)Utilities.Enums.MasterBuffPlacerList.TheGrudgeSnakeBuffPlacer, spell_source, spell_source.screen_source, unique_id_override, cast_data)
         {
             applies_on_contact.Add(new Spell_TheGrudgeSnake_Buff(this));
             // The position is set before the sound so the sound plays at the zone, not at the

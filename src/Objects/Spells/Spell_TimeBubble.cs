@@ -19,7 +19,7 @@ namespace Runers.Objects.Spells
     class Spell_TimeBubble : Spell
     {
         public Spell_TimeBubble(Updatable owner, bool setup, int unique_id_override)
-            : base((int)SpellType.Time_Bubble, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.TimeBubble, owner, setup, unique_id_override)
         {
 
         }

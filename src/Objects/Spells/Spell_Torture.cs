@@ -1,5 +1,6 @@
 using Runers;
 using Runers.Utilities;
+using static Runers.Utilities.Enums;
 using FarseerPhysics;
 using FarseerPhysics.Common;
 using FarseerPhysics.Dynamics;

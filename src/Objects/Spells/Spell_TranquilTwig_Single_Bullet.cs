@@ -25,7 +25,7 @@ namespace Runers.Objects.Spells
         float current_radius = 2f;
         Spell_TranquilTwig_Single_GuideBullet host = null;
 
-        FarseerPhysics.SamplesFramework.Sprite sprite = null;
+        FarseerPhysics.SamplesFramework.Sprite sprite;
         float rotation = 0f;
 
         bool first = true;

@@ -70,7 +70,7 @@ namespace Runers.Objects.Spells
         {
             // The spell's GlobalCooldown is multiplied by the owner's cooldown factor. Without an
             // owner the factor is 1.
-            return GetComponent(this, ComponentTypes.GlobalCooldown) * (owner == null ? 1 : owner.GetCurrentCooldown());
+            return GetComponent(this, 1) * (owner == null ? 1 : owner.GetCurrentCooldown());
         }
     }
 }

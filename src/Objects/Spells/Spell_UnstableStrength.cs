@@ -18,7 +18,7 @@ namespace Runers.Objects.Spells
     class Spell_UnstableStrength : Spell
     {
         public Spell_UnstableStrength(Updatable owner, bool setup, int unique_id_override)
-            : base((int)SpellType.Unstable_Strength, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.UnstableStrength, owner, setup, unique_id_override)
         {
 
         }

@@ -27,7 +27,7 @@ namespace Runers.Objects.Spells
     class Spell_Vacuum : Spell
     {
         public Spell_Vacuum(Updatable owner, bool setup, int unique_id_override)
-            : base(RuneFunctionLibrary.RuneFunctionIDType.Vacuum, owner, setup, unique_id_override)
+            : base((int)Enums.MasterSpellList.Vacuum, owner, setup, unique_id_override)
         {
         }
 

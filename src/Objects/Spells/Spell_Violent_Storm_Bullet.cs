@@ -26,7 +26,7 @@ namespace Runers.Objects.Spells
         public int forks_remaining = 2;
 
         public Spell_Violent_Storm_Bullet(Spell source, Vector2 origin, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)ItemType.SPELL_VIOLENT_STORM_BULLET, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.ViolentStormBullet, unique_id_override, source, cast_data)
         {
             SetDirectionRotationStandard(direction_radians);
             rayOrigin = origin;

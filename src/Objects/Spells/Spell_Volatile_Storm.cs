@@ -25,7 +25,7 @@ namespace Runers.Objects.Spells
         /// </summary>
         private int volatile_storm = -1;
         public Spell_Volatile_Storm(Updatable owner, bool setup, int unique_id_override)
-            : base((int)SpellType.Volatile_Storm, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.VolatileStorm, owner, setup, unique_id_override)
         {
 
         }

@@ -19,7 +19,7 @@ namespace Runers.Objects.Spells
         /// Fires a single projectile along the owner's facing.
         /// </summary>
         public Spell_Warlock_Trials(Updatable owner, bool setup, int unique_id_override)
-            : base((int)SpellType.Warlock_Trials, owner, setup, unique_id_override)
+            : base((int)Utilities.Enums.MasterSpellList.ClassWarlockTrials, owner, setup, unique_id_override)
         {
             
         }

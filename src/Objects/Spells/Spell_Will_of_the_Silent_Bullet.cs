@@ -27,7 +27,7 @@ namespace Runers.Objects.Spells
         }
         public override Single GetCurrentBulletDamage()
         {
-            return GetComponent(spell_source, SpellComponents.Damage) * spell_cast_data.base_damage_modifier;
+            return GetComponent(spell_source, 0) * spell_cast_data.base_damage_modifier;
         }
         public override void Update(RunersTime time)
         {

@@ -28,7 +28,7 @@ namespace Runers.Objects.Spells
         public override float GetCurrentCooldown()
         {
             // Without an owner the spell's own cooldown component applies unscaled.
-            return GetComponent(this, SpellComponents.Cooldown) * (owner != null ? owner.GetCurrentCooldown() : 1.0f);
+            return GetComponent(this, 1) * (owner != null ? owner.GetCurrentCooldown() : 1.0f);
         }
         public override float Shoot() {
             if (!ready) return 0;

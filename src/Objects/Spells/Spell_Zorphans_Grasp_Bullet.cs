@@ -17,7 +17,7 @@ namespace Runers.Objects.Spells
         const float FORCE_PUSH_MULTIPLIER = 750f;
 
         public Spell_Zorphans_Grasp_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)ItemType.SPELL_ZORPHANS_GRASP_BULLET, unique_id_override, source, cast_data)
+            : base((int)Utilities.Enums.MasterBulletList.ZorphansGraspBullet, unique_id_override, source, cast_data)
         {
             applies_on_hit.Add(new Spell_Zorphans_Grasp_Bullet_Buff(this));
             CreateStandardBody(FarseerPhysics.Dynamics.Category.Cat11);

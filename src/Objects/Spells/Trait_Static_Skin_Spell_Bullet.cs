@@ -19,7 +19,7 @@ namespace Runers.Objects.Spells
         Vector2 rayDestination = Vector2.Zero;
 
         public Trait_Static_Skin_Spell_Bullet(Spell source, Vector2 position, float direction_radians, int unique_id_override, SpellCastData cast_data)
-            : base((int)ContentManager.GameContent.SPELL_BULLET_STATIC_SKIN_SPELL_ATTACK, unique_id_override, source, cast_data)
+            : base(344, unique_id_override, source, cast_data)
         {
             SetDirectionRotationStandard(direction_radians);
             this.destPos = position;

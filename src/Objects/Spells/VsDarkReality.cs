@@ -56,7 +56,7 @@ namespace Runers.Objects.Spells
         public override float GetCurrentRange()
         {
             // The range is read from the intensity component.
-            return GetComponent(this, (int)SpellComponent.Index.intensity);
+            return GetComponent(this, 0);
         }
         public override float Shoot()
         {
@@ -163,9 +163,9 @@ namespace Runers.Objects.Spells
             spell_buff.time_applied = screen_source.time.gameTime;
             spell_buffs.Add(spell_buff);
 
-            float percent = GetComponent(this, (int)SpellComponent.Index.intensity);
+            float percent = GetComponent(this, 0);
             // Added right after spell_buffs so both lists keep the same index.
-            grab_times.Add(GetComponent(this, (int)SpellComponent.Index.duration));
+            grab_times.Add(GetComponent(this, 1));
             for (int i = 0; i < 20; i++)
             {
                 Pickup_VisperDarkOffering pickup = new Pickup_VisperDarkOffering(screen_source, spell_buff, -1);

@@ -243,7 +243,7 @@ namespace Runers.Objects.Spells
                     Vector2 offset_vector = new Vector2(Globals.RandomFloatBetween(-offset, offset), 0f);
                     // RotateAboutOrigin takes its angle in degrees here, which is why the radians
                     // are converted.
-                    offset_vector = uber_Misc.RotateAboutOrigin(pPoint: origin + offset_vector, pOrigin: origin, pAngle: MathHelper.ToDegrees(radians: orig_rot + (float)MathHelper.Pi / 2f));
+                    offset_vector = uber_Misc.RotateAboutOrigin(origin + offset_vector, origin, MathHelper.ToDegrees(radians: orig_rot + (float)MathHelper.Pi / 2f));
                     sc.AddFunction(func_warning, time, offset_vector);
                     sc.AddFunction(func_shoot, time + 0.8f, offset_vector);
                 }

@@ -272,7 +272,7 @@ namespace Runers.Objects.Spells
 
             // The target type is the opposite of the shooter category. An enemy caster picks
             // players, and any other caster picks enemies.
-            UpdatableType target_type = shooter_category == Categories.Enemy ? UpdatableType.TYPE_PLAYER : UpdatableType.TYPE_ENEMY;
+            UpdatableType target_type = shooter_category == FarseerPhysics.Dynamics.Category.Cat4 ? UpdatableType.Player : UpdatableType.Enemy;
 
             //using time to fire check here, since we dont want these shots to hit friendles, and the shot CheckReadyAndApplybuffs() should apply globals, we get two full shots when we attack
             List<Updatable> damaged_objects = screen_source.current_room.GetAllObjects(target_type); //might not have who to heal

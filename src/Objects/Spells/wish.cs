@@ -52,7 +52,7 @@ namespace Runers.Objects.Spells
 
             // Only the fixture chosen by RayCollisionCheck is reported; target_point stays at its
             // default when nothing is hit.
-            uber_Misc.RayCast(this.rayOrigin, this.rayDestination, new uber_Misc.RayCompareCallback(RayCollisionCheck), out this.target_fixture, out this.target_point, this.screen_source.World);
+            uber_Misc.RayCast(this.rayOrigin, this.rayDestination, new uber_Misc.RayCompareCallback(RayCollisionCheck), ref this.target_fixture, ref this.target_point, this.screen_source.World);
 
             if (this.target_fixture != null)
                 this.RayCollisionEvent(this.target_fixture, this.target_point);
