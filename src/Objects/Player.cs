@@ -962,6 +962,12 @@ namespace Runers.Objects
                 if (vampire_buff != null && screen_source.current_room != null)
                     vampire_buff.NewRoom(screen_source.current_room.id);
             }
+            if (buffs.Count > 0 && player_race.type == Utilities.PlayerRace.Gnome)
+            {
+                Race_Gnome_Buff gnome_buff = buffs.Find(b => b.unique_object_id == 223) as Race_Gnome_Buff;
+                if (gnome_buff != null && screen_source.current_room != null)
+                    gnome_buff.NewRoom(screen_source.current_room.id);
+            }
         }
 
         /// <summary>

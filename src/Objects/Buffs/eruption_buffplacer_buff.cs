@@ -13,7 +13,7 @@ namespace Runers.Objects.Buffs {
     /// Buff applied by the eruption buff placer, whose data comes from the shared buff table.
     /// </summary>
     class Eruption_BuffPlacer_Buff : Buff {
-        public Eruption_BuffPlacer_Buff(Spell source) {
+        public Eruption_BuffPlacer_Buff(Updatable source) {
             this.buff_data = MasterSpellObject.master_buff_list [348];
             this.source_type = UpdatableType.Buffplacer;
             this.source = source;

@@ -10,6 +10,15 @@ using UberLibrary;
 namespace Runers.Objects.Spells
 {
     /// <summary>
+    /// Buff ids that single spells look for. No buff data or class carries BrainInAJar, so its
+    /// id is one no buff has and the check for it never succeeds.
+    /// </summary>
+    enum ObjectSpecificBuffs
+    {
+        BrainInAJar = -2,
+    }
+
+    /// <summary>
     /// Dashes the owner forward by force and creates a burst bullet at the start point.
     /// </summary>
     class Spell_BurstDash : Spell

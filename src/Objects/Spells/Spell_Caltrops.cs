@@ -19,7 +19,10 @@ namespace Runers.Objects.Spells
     /// </summary>
     class Spell_Caltrops : Spell
     {
-        private const int CUSTOM2 = 1;
+        /// <summary>
+        /// The cooldown component; 0 and 1 are the slow's duration and strength.
+        /// </summary>
+        private const int CUSTOM2 = 2;
 
         public FarseerPhysics.SamplesFramework.Sprite sprite;
 
