@@ -60,10 +60,12 @@ namespace Runers.Utilities
             // spawn matter; the previous enemy is simply dropped when the next one is spawned.
             Objects.Enemy temp_enemy;
             // The spawn is used only to read stats and the id; the enemy object is not kept by
-            // this class. A null screen is passed, so SpawnSpecificEnemy has to be able to build
-            // the enemy without one. The same -2 is passed for every monster in this method.
+            // this class. The enemies' constructors read their screen, so a bare screen that is
+            // never shown is passed. The same -2 is passed for every monster in this method.
+            PhysicsGameScreen spawn_screen = new PhysicsGameScreen();
+            spawn_screen.ScreenManager = sm;
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Bat,
-                (PhysicsGameScreen) null, -2);
+                spawn_screen, -2);
             // Name, health and experience are copied once, at build time. A later change to an
             // enemy's base_hp or xp does not reach its entry until the table is rebuilt.
             be.name = temp_enemy.name;
@@ -93,7 +95,7 @@ namespace Runers.Utilities
             // whichever monster was written last.
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.IcePhoenix,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -112,7 +114,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Speedster,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -127,7 +129,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Swarmer,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -143,7 +145,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Rat,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -159,7 +161,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.TimeWraith,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -175,7 +177,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.GiantRat,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -193,7 +195,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NoviceWaterMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -209,7 +211,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NoviceFireMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -223,7 +225,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NoviceAirMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -237,7 +239,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NoviceEarthMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -252,7 +254,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NoviceShockMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -266,7 +268,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NoviceMindMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -280,7 +282,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NoviceSpeedMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -295,7 +297,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NoviceDarkMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -310,7 +312,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NoviceLightMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -324,7 +326,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NoviceEntropyMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -338,7 +340,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Bombadier,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -354,7 +356,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.HellBat,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -369,7 +371,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.BigSkeleton,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -387,7 +389,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.FirebornVoidling,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -403,7 +405,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Imp,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -418,7 +420,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ImpPrime,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -434,7 +436,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.AquaImp,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -448,7 +450,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ArcaneImp,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -462,7 +464,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.DarkImp,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -476,7 +478,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.GasCloud,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -491,7 +493,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.TwinMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -507,7 +509,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Hunter,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -521,7 +523,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Summoner,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -535,7 +537,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ShadowAssassin,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -549,7 +551,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Slime,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -565,7 +567,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.AcridOoze,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -579,7 +581,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ConsumingSlime,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -598,7 +600,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.FloatingBrain,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -612,7 +614,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.RatNest,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -627,7 +629,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.CrawlerMama,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -645,7 +647,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Crawler,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -660,7 +662,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MagnetCrawler,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -674,7 +676,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.HellfireCrawler,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -688,7 +690,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ShockCrawler,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -702,7 +704,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.DarkCrawler,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -716,7 +718,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.FireKnight,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -731,7 +733,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ShockKnight,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -745,7 +747,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.WhiteKnight,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -759,7 +761,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.DarkKnight,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -773,7 +775,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.IceKnight,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -787,7 +789,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ChaosKnight,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -801,7 +803,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.LightElemental,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -816,7 +818,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.EarthElemental,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -830,7 +832,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.HauntingSpirit,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -844,7 +846,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.EntropyElemental,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -858,7 +860,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.EtherElemental,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -872,7 +874,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.EssenceOfAir,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -886,7 +888,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.SparkElemental,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -900,7 +902,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.FireSpirit,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -914,7 +916,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.DarkSpirit,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -928,7 +930,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.GreaterDarkSpirit,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -944,7 +946,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.FocusedWitch,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -959,7 +961,7 @@ namespace Runers.Utilities
             
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.BatWitch,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -973,7 +975,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.SpitefulWitch,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -987,7 +989,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ShroudedNinja,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1002,7 +1004,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.WindHunter,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1018,7 +1020,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.FlameHunter,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1032,7 +1034,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ShockHunter,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1046,7 +1048,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.LightHunter,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1060,7 +1062,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.DarkHunter,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1074,7 +1076,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.HiddenHunter,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1088,7 +1090,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.AquaHunter,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1102,7 +1104,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ChaosHunter,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1116,7 +1118,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.EarthHunter,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1130,7 +1132,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.SpeedHunter,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1144,7 +1146,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MasterWaterMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1160,7 +1162,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MasterFireMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1174,7 +1176,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MasterAirMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1188,7 +1190,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MasterEarthMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1202,7 +1204,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MasterShockMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1216,7 +1218,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MasterMindMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1230,7 +1232,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MasterSpeedMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1244,7 +1246,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MasterDarkMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1258,7 +1260,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MasterLightMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1272,7 +1274,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MasterEntropyMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1286,7 +1288,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.CursedBeing,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1301,7 +1303,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.JourneymanWaterMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1315,7 +1317,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.JourneymanFireMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1329,7 +1331,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.JourneymanAirMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1343,7 +1345,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.JourneymanEarthMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1357,7 +1359,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.JourneymanShockMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1371,7 +1373,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.JourneymanMindMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1385,7 +1387,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.JourneymanSpeedMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1399,7 +1401,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.JourneymanDarkMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1413,7 +1415,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.JourneymanLightMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1427,7 +1429,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.JourneymanEntropyMage,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1441,7 +1443,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Treant,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1456,7 +1458,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.YggdrasilBranch,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1471,7 +1473,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.WildTreant,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1485,7 +1487,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.IceVoidling,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1500,7 +1502,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.FlameVoidling,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1514,7 +1516,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.UnstableVoidling,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1528,7 +1530,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ShiftingVoidling,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1542,7 +1544,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.RockGolem,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1558,7 +1560,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Burrower,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1572,7 +1574,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Rumbler,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1588,7 +1590,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.BurrowerKing,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1603,7 +1605,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.BurrowerScout,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1617,7 +1619,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Stonides,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1631,7 +1633,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Hermit,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1647,7 +1649,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Zombie,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1661,7 +1663,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.HatchetZombie,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1676,7 +1678,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ZombieUnderlord,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1691,7 +1693,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MudGolem,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1707,7 +1709,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Skeleton,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1721,7 +1723,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.RedBones,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1735,7 +1737,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NecroSkeleton,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1751,7 +1753,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Necromancer,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1765,7 +1767,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Bandit,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1779,7 +1781,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.BanditAce,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1796,7 +1798,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.BanditKing,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1811,7 +1813,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MysticStatue,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1827,7 +1829,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.PoweredShrine,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1841,7 +1843,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ShrineOfDestiny,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1858,7 +1860,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.HellPortal,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1874,7 +1876,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NetherGateway,
-                (PhysicsGameScreen)null, -2);
+                spawn_screen, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;

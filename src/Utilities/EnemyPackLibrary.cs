@@ -1607,6 +1607,8 @@ namespace Runers.Utilities
           return new Enemy_Arcane_Imp(source, unique_id_override);
         case Enums.MasterEnemyList.ShiftingVoidling:
           return new Enemy_Shifting_Voidling(source, unique_id_override);
+        case Enums.MasterEnemyList.FirebornVoidling:
+          return new Enemy_Fireborn_Voidling(source, unique_id_override);
         case Enums.MasterEnemyList.EssenceOfAir:
           return new Enemy_Essence_of_Air(source, unique_id_override);
         case Enums.MasterEnemyList.ShroudedNinja:

@@ -22,10 +22,11 @@ namespace Runers.Utilities {
 			List<BulletData> custom_bullet_list = MasterSpellObject.master_bullet_list;
 			List<BuffData> custom_buff_list = MasterSpellObject.master_buff_list;
 			List<BuffPlacerData> custom_buff_placer_list = MasterSpellObject.master_buff_placer_list;
-			// Pads all four master lists to 500 null slots so defaults can assign by index with
-			// list[i] = ... instead of Add. Calling this twice appends another 500 slots to each
+			// Pads all four master lists to 520 null slots (the spell classes use ids up to 512) so
+			// defaults can assign by index with
+			// list[i] = ... instead of Add. Calling this twice appends another 520 slots to each
 			// list.
-			for(int i = 0; i < 500; i++) {
+			for(int i = 0; i < 520; i++) {
 				custom_spell_list.Add(null);
 				custom_bullet_list.Add(null);
 				custom_buff_list.Add(null);

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FarseerPhysics;
+using FarseerPhysics.SamplesFramework;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
 using Microsoft.Xna.Framework;
@@ -31,57 +31,113 @@ namespace Runers.Tests
         [Fact]
         public void AdventureFloorRoomsFightAndDeath()
         {
-            using (FarseerPhysics.SamplesFramework.FarseerPhysicsGame game = new FarseerPhysics.SamplesFramework.FarseerPhysicsGame())
+            using (FarseerPhysicsGame game = new FarseerPhysicsGame())
             {
                 ScreenManager sm = game.ScreenManager;
-                RunUntil(game, () => sm.GetScreens().Any(s => s is MainMenuScreen), 3000);
+                PhysicsGameScreen screen = null;
+                Player player = null;
+                Room start = null, room = null;
+                Vector2 outward = Vector2.Zero;
 
-                // The player as the character selection leaves it.
-                Globals.difficulty_level = 1;
-                RoomController.InitGame();
-                Player player = new Player(-1);
-                RoomController.players.Add(player);
-                player.player_race = RaceLibrary.SelectRace(0);
-                player.player_class = ClassLibrary.SelectClass(0);
-                player.spells[0] = ClassLibrary.GetClassSpell(player.player_class.type, player, false, -1);
-                LoadingScreen.Load(sm, true, new BackgroundScreen(), new PhysicsGameScreen());
-                RunUntil(game, () => sm.Game_Screen != null && sm.Loading_Screen == null, 600);
+                Steps steps = new Steps(game,
+                    () => sm.GetScreens().Any(s => s is MainMenuScreen),
+                    () =>
+                    {
+                        // The player as the character selection leaves it.
+                        Globals.difficulty_level = 1;
+                        RoomController.InitGame();
+                        player = new Player(-1);
+                        RoomController.players.Add(player);
+                        player.player_race = RaceLibrary.SelectRace(0);
+                        player.player_class = ClassLibrary.SelectClass(0);
+                        player.spells[0] = ClassLibrary.GetClassSpell(player.player_class.type, player, false, -1);
+                        LoadingScreen.Load(sm, true, new BackgroundScreen(), new PhysicsGameScreen());
+                        return true;
+                    },
+                    () => sm.Game_Screen != null && sm.Loading_Screen == null,
+                    () =>
+                    {
+                        screen = sm.Game_Screen;
+                        start = screen.current_room;
+                        Assert.True(screen.rooms.Count >= 9 && start.current_room && !start.locked);
+                        Assert.Contains(player, screen.objects);
+                        // Through the first door of the start room.
+                        int side = Enumerable.Range(1, 4).First(s => start.GetExit(s) >= 0);
+                        outward = new Vector2(side == 2 ? 1 : side == 4 ? -1 : 0, side == 3 ? 1 : side == 1 ? -1 : 0);
+                        player.body.Position = PhysicsGameScreen.DoorPosition(start, side) - outward;
+                        return true;
+                    },
+                    () =>
+                    {
+                        if (player.body.BodyType == BodyType.Dynamic)
+                            player.body.LinearVelocity = outward * 8;
+                        return screen.current_room != start && player.body.BodyType == BodyType.Dynamic;
+                    },
+                    () =>
+                    {
+                        room = screen.current_room;
+                        Assert.Equal(start.GetExit(Enumerable.Range(1, 4).First(s => start.GetExit(s) >= 0)), room.id);
+                        Assert.True(room.explored && room.InsideRoomBounds(player.body.Position));
+                        if (room.event_handler == null)
+                            Assert.Equal(room.enemies.Exists(e => !e.remove_me), room.locked);
+                        // The fight is won when its enemies are gone (here without loot or
+                        // experience).
+                        foreach (Enemy e in room.enemies.ToList())
+                        {
+                            e.RemoveDrops();
+                            e.Die();
+                        }
+                        return true;
+                    },
+                    () => !room.locked,
+                    () =>
+                    {
+                        player.RemoveHealth(player.max_hp * 10, Hittable.RemoveHealthType.Self);
+                        return true;
+                    },
+                    () => player.dead && sm.GetScreens().Any(s => s is PopUpDialogScreen));
 
-                PhysicsGameScreen screen = sm.Game_Screen;
-                Room start = screen.current_room;
-                Assert.True(screen.rooms.Count >= 9 && start.current_room && !start.locked);
-                Assert.Contains(player, screen.objects);
-
-                // Through the first door of the start room.
-                int side = Enumerable.Range(1, 4).First(s => start.GetExit(s) >= 0);
-                Vector2 outward = new Vector2(side == 2 ? 1 : side == 4 ? -1 : 0, side == 3 ? 1 : side == 1 ? -1 : 0);
-                player.body.Position = PhysicsGameScreen.DoorPosition(start, side) - outward;
-                RunUntil(game, () => { if (player.body.BodyType == BodyType.Dynamic) player.body.LinearVelocity = outward * 8; return screen.current_room != start && !player.locked; }, 600);
-                Room room = screen.current_room;
-                Assert.Equal(start.GetExit(side), room.id);
-                Assert.True(room.explored && room.InsideRoomBounds(player.body.Position));
-                if (room.event_handler == null)
-                    Assert.Equal(room.enemies.Exists(e => !e.remove_me), room.locked);
-
-                // The fight is won when its enemies are gone (here without loot or experience).
-                foreach (Enemy e in room.enemies.ToList())
-                {
-                    e.RemoveDrops();
-                    e.Die();
-                }
-                RunUntil(game, () => !room.locked, 120);
-
-                player.RemoveHealth(player.max_hp * 10, Hittable.RemoveHealthType.Self);
-                RunUntil(game, () => sm.GetScreens().Any(s => s is PopUpDialogScreen), 600);
-                Assert.True(player.dead);
+                game.Components.Add(steps);
+                game.Run();
+                Assert.True(steps.failure == null, steps.failure);
             }
         }
 
-        static void RunUntil(Game game, Func<bool> done, int frames)
+        /// <summary>
+        /// Runs the steps one a frame, each until it returns true (for at most a minute), then
+        /// ends the game.
+        /// </summary>
+        class Steps : GameComponent
         {
-            for (int i = 0; i < frames && !done(); i++)
-                game.RunOneFrame();
-            Assert.True(done(), "not reached within " + frames + " frames");
+            readonly Func<bool>[] steps;
+            int step, frames;
+            public string failure;
+
+            public Steps(Game game, params Func<bool>[] steps) : base(game)
+            {
+                this.steps = steps;
+                UpdateOrder = int.MaxValue;
+            }
+
+            public override void Update(GameTime gameTime)
+            {
+                try
+                {
+                    if (steps[step]())
+                    {
+                        step++;
+                        frames = 0;
+                    }
+                    else if (++frames > 3600)
+                        failure = "step " + step + " not reached";
+                }
+                catch (Exception e)
+                {
+                    failure = "step " + step + ": " + e;
+                }
+                if (failure != null || step == steps.Length)
+                    Game.Exit();
+            }
         }
 
         [Fact]
