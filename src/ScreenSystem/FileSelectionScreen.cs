@@ -198,7 +198,7 @@ namespace Runers.ScreenSystem
                 // The index is clamped to the shorter list: deleting the last of five entries
                 // (index 4) selects the new last one, index 3.
                 selected_before_deleted = Math.Max(0, Math.Min(selected_before_deleted, scroller.items.Count - 1));
-                scroller.SelectItem(scroller.items[selected_before_deleted]);
+                menu.SelectItem(scroller.items[selected_before_deleted]);
 
                 uber_MenuItem highlighted = scroller.GetSelectedItem();
                 if (highlighted != null)

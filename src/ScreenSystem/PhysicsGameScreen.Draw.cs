@@ -143,8 +143,10 @@ namespace Runers.ScreenSystem
 
             if (boss_handler != null)
                 boss_handler.DrawHealthbar();
-            else if (current_room.event_handler != null)
+            else if (current_room.event_handler != null && current_room.event_handler.boss_max_health > 0)
                 current_room.event_handler.DrawHealthbar();
+            if (current_room.event_handler != null)
+                current_room.event_handler.DrawUI();
 
             bool map_visible = Globals.map_toggle ? map_shown : map_held;
             if (map_visible)

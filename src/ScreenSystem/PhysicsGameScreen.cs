@@ -137,6 +137,7 @@ namespace Runers.ScreenSystem
             objects.Add(player);
             player.statistics.FloorDiscovered();
             player.statistics.RoomDiscovered();
+            current_room.explored = true;
 
             Globals.paused = Enums.PauseState.Unpaused;
             EnterRoom(current_room);
@@ -241,7 +242,9 @@ namespace Runers.ScreenSystem
                     objects.RemoveAt(i--);
                     continue;
                 }
-                objects[i].Update(time);
+                // The objects of the rooms the player is not in sleep (DeactivateRoom).
+                if (objects[i].active != Enums.ActiveState.Inactive)
+                    objects[i].Update(time);
             }
 
             // Steps are capped so that fast bodies don't pass through walls on a slow frame.
@@ -286,7 +289,7 @@ namespace Runers.ScreenSystem
                 }
                 if (input.IsNewKeyPress(Globals.key_inventory) && player != null && !player.dead)
                 {
-                    ScreenManager.AddScreen(new InventoryScreen(this));
+                    ScreenManager.AddScreen(screen_type == PhysicsScreenType.Tutorial ? new TutorialInventoryScreen(this) : new InventoryScreen(this));
                     return;
                 }
             }

@@ -32,7 +32,8 @@ namespace Runers.ScreenSystem
 
         /// <summary>
         /// The screens that others reach through the manager. Each sets and clears its own entry,
-        /// except Game_Screen, which AddScreen and RemoveScreen keep.
+        /// except Game_Screen, which AddScreen and RemoveScreen keep, and Tutorial_Overlay_Screen,
+        /// which RemoveScreen clears.
         /// </summary>
         public PhysicsGameScreen Game_Screen;
         public TutorialGameOverlayScreen Tutorial_Overlay_Screen;
@@ -106,7 +107,9 @@ namespace Runers.ScreenSystem
 
                 if (screen.ScreenState == ScreenState.TransitionOn || screen.ScreenState == ScreenState.Active)
                 {
-                    if (!otherScreenHasFocus)
+                    // The tutorial overlay also reads its keys while the inventory or a dialog
+                    // covers it.
+                    if (!otherScreenHasFocus || screen == Tutorial_Overlay_Screen)
                     {
                         _input.ShowCursor = screen.HasCursor;
                         _input.EnableVirtualStick = screen.HasVirtualStick;
@@ -128,10 +131,13 @@ namespace Runers.ScreenSystem
 
             foreach (GameScreen screen in _screens.ToArray())
             {
-                if (screen.ScreenState == ScreenState.Hidden)
+                if (screen.ScreenState == ScreenState.Hidden || screen == Tutorial_Overlay_Screen)
                     continue;
                 screen.Draw(gameTime);
             }
+            // The tutorial overlay goes over the screens it explains, unless it hides itself.
+            if (Tutorial_Overlay_Screen != null && Tutorial_Overlay_Screen.draw_overlay && Tutorial_Overlay_Screen.ScreenState != ScreenState.Hidden)
+                Tutorial_Overlay_Screen.Draw(gameTime);
 
             _input.Draw();
         }
@@ -173,6 +179,8 @@ namespace Runers.ScreenSystem
             screen.LeaveScreen();
             if (Game_Screen == screen)
                 Game_Screen = null;
+            if (Tutorial_Overlay_Screen == screen)
+                Tutorial_Overlay_Screen = null;
         }
 
         /// <summary>

@@ -147,11 +147,13 @@ namespace Runers.ScreenSystem
 
         void ExportClicked(object sender, EventArgs e)
         {
-            // The clipboard call in ExportFunc needs an STA thread; the game loop thread is not
-            // guaranteed to be one, so the export runs on a dedicated STA thread and this handler
-            // blocks on Join until it finishes.
+            // The clipboard call in ExportFunc needs an STA thread on Windows; the game loop thread
+            // is not guaranteed to be one, so the export runs on a dedicated thread (STA there;
+            // other systems have no apartments and setting one throws) and this handler blocks on
+            // Join until it finishes.
             System.Threading.Thread clipboardThread = new System.Threading.Thread(ExportFunc);
-            clipboardThread.SetApartmentState(System.Threading.ApartmentState.STA);
+            if (OperatingSystem.IsWindows())
+                clipboardThread.SetApartmentState(System.Threading.ApartmentState.STA);
             clipboardThread.Start();
             System.Threading.Thread.Sleep(1);
             clipboardThread.Join();

@@ -1,6 +1,8 @@
 using Microsoft.Xna.Framework;
 using FarseerPhysics.SamplesFramework;
 using Runers.Utilities;
+using Runers.Objects;
+using Runers.Objects.Spells;
 
 namespace Runers.ScreenSystem
 {
@@ -24,6 +26,19 @@ namespace Runers.ScreenSystem
         {
             this.topic = topic;
             has_topic = true;
+        }
+
+        /// <summary>
+        /// The tutorial's player is of the first class, holding its class spell and the magic
+        /// missile the slides speak of in slot 1.
+        /// </summary>
+        public override void LoadContent()
+        {
+            Player player = RoomController.MyPlayer();
+            player.player_class = ClassLibrary.SelectClass(0);
+            player.spells[0] = ClassLibrary.GetClassSpell(player.player_class.type, player, false, -1);
+            player.spells[1] = new Spell_MagicMissile(player, false, -1);
+            base.LoadContent();
         }
 
         /// <summary>
@@ -55,6 +70,7 @@ namespace Runers.ScreenSystem
             overlay.tutorial_id = topic;
             ScreenManager.Tutorial_Overlay_Screen = overlay;
             ScreenManager.AddScreen(overlay);
+            overlay.FinalizeSetup();
         }
 
         /// <summary>

@@ -1022,11 +1022,11 @@ namespace UberLibrary
 
             for (int i = 0; i < stringlines.Length; i++)
             {
-                // StringMultilinePixels inserts "\r\n" line breaks and adds to number_of_lines
+                // StringMultilinePixels inserts Environment.NewLine line breaks and adds to number_of_lines
                 // through the ref argument, so the count builds up across every string passed in.
                 string s = Globals.StringMultilinePixels(stringlines[i], pixel_width_max, font, ref number_of_lines);
                 // Split the string by newlines now since the MeasureString considers it 1 line
-                string[] tooltips = System.Text.RegularExpressions.Regex.Split(s, "\r\n");
+                string[] tooltips = s.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
 
                 foreach (string t in tooltips)
                 {
@@ -1080,7 +1080,7 @@ namespace UberLibrary
             for (int i = 0; i < stringlines.Length; i++)
             {
                 string s = Globals.StringMultilinePixels(stringlines[i], pixel_width_max, font, ref number_of_lines_total);
-                string[] tooltips = System.Text.RegularExpressions.Regex.Split(s, "\r\n");
+                string[] tooltips = s.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
                 
                 for (int j = 0; j < tooltips.Length; j++)
                 {
@@ -1608,9 +1608,10 @@ namespace UberLibrary
                 file.WriteLine("key_statistics=" + Globals.key_statistics);
                 file.WriteLine("music_enabled=" + (Globals.music_enabled ? "true" : "false"));
                 file.WriteLine("showRangeIndicator=" + (Globals.showRangeOnSpellHover ? "true" : "false"));
-                // The range colour is written as one Color.ToString() value, while loading reads
-                // separate ...ColorR/G/B/A keys.
-                file.WriteLine("showRangeIndicatorColor=" + Globals.showRangeOnSpellHoverColor.ToString());
+                file.WriteLine("showRangeIndicatorColorR=" + Globals.showRangeOnSpellHoverColor.R);
+                file.WriteLine("showRangeIndicatorColorG=" + Globals.showRangeOnSpellHoverColor.G);
+                file.WriteLine("showRangeIndicatorColorB=" + Globals.showRangeOnSpellHoverColor.B);
+                file.WriteLine("showRangeIndicatorColorA=" + Globals.showRangeOnSpellHoverColor.A);
                 file.WriteLine("music_volume=" + Globals.music_volume * 10);
                 file.WriteLine("sfx_enabled=" + (Globals.sfx_enabled ? "true" : "false"));
                 file.WriteLine("sfx_volume=" + Globals.sfx_volume * 10);
@@ -1630,6 +1631,7 @@ namespace UberLibrary
                 file.WriteLine("map_opacity=" + Globals.map_opacity.ToString());
                 file.WriteLine("map_toggle=" + Globals.map_toggle.ToString());
                 file.WriteLine("xp_floating_text=" + Globals.xp_floating_text.ToString());
+                file.WriteLine("language=" + Globals.language);
                 file.Close();
             }
             catch (Exception)
@@ -1731,6 +1733,8 @@ namespace UberLibrary
                     Globals.performance_mode = Boolean.Parse(keyvalue[1]);
                 else if (keyvalue[0] == "send_anonymous_data")
                     Globals.send_anonymous_data = Int32.Parse(keyvalue[1]);
+                else if (keyvalue[0] == "language")
+                    Globals.language = keyvalue[1];
             }
             file.Close();
             // The range colour is rebuilt from its four parts after every line is read. Volume and
