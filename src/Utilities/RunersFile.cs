@@ -349,10 +349,7 @@ namespace Runers.Utilities
 
             try
             {
-                if (!File.Exists(path))
-                {
-                    return false;
-                }
+                // A missing file throws here and is reset below like any other failure.
                 fs = File.Open(path, FileMode.Open);
                 reader = new BinaryReader(fs);
 

@@ -28,11 +28,12 @@ namespace Runers.Tests
     public class MenuTests : IDisposable
     {
         readonly string home = Environment.CurrentDirectory;
+        readonly string dir = Directory.CreateTempSubdirectory("runers-menu").FullName;
 
         public MenuTests()
         {
             // Each test works in a folder of its own, as the game does in its output folder.
-            Environment.CurrentDirectory = Directory.CreateTempSubdirectory("runers-menu").FullName;
+            Environment.CurrentDirectory = dir;
             Directory.CreateDirectory("Content");
             Globals.game_filename = "";
         }
@@ -40,6 +41,7 @@ namespace Runers.Tests
         public void Dispose()
         {
             Environment.CurrentDirectory = home;
+            Directory.Delete(dir, true);
         }
 
         static void LoadProfileLibraries()
@@ -207,7 +209,7 @@ namespace Runers.Tests
 
         /// <summary>
         /// A profile is saved as saves/NAME.rs and picked back with its progress; picking a
-        /// profile that is not there leaves none loaded.
+        /// profile that is not there (deleted since) leaves none loaded.
         /// </summary>
         [Fact]
         public void ProfileIsSavedAsSavesNameRsAndPickedBack()

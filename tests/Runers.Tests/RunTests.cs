@@ -13,8 +13,24 @@ using Xunit;
 namespace Runers.Tests
 {
     /// <summary>The run: the floor a run is played on, its rooms and their doors.</summary>
-    public class RunTests
+    public class RunTests : IDisposable
     {
+        readonly string home = Environment.CurrentDirectory;
+
+        public RunTests()
+        {
+            // The run saves the profile and its statistics into the working folder.
+            Environment.CurrentDirectory = System.IO.Directory.CreateTempSubdirectory("runers-run").FullName;
+            System.IO.Directory.CreateDirectory("Content");
+            Globals.game_filename = "Runner";
+            Globals.send_anonymous_data = -1;
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = home;
+        }
+
         static RunTests()
         {
             ConvertUnits.SetDisplayUnitToSimUnitRatio(24f);
