@@ -72,7 +72,6 @@ namespace Runers.Objects
             updatable_type = UpdatableType.Destructible;
             utm = new uber_TextureManager();
             buffs = new List<Buff>();
-            bullet_states = new List<BulletState>();
             drop_table = new DropTable();
             recently_hit_by = new List<int>();
             applies_on_touch = new List<Buff>();

@@ -45,7 +45,8 @@ namespace Runers.ScreenSystem {
 			TransitionOnTime = TimeSpan.FromSeconds(Globals.perf_transition_time);
 			TransitionOffTime = TimeSpan.FromSeconds(Globals.perf_transition_time);
 
-			song_id = 22;
+			// SongLibrary holds no song 22; the credits keep the menu song they are shown over.
+			song_id = 1;
 
 			HasCursor = true;
 		}
@@ -55,6 +56,8 @@ namespace Runers.ScreenSystem {
 
 			credits = new List<CreditInfo>();
 
+			particle_renderer = new ProjectMercury.Renderers.SpriteBatchRenderer { GraphicsDeviceService = ScreenManager.GraphicsDeviceManager };
+			particle_renderer.LoadContent(ScreenManager.Content);
 			InitializePEM();
 			InitializeSEM();
 

@@ -408,6 +408,8 @@ namespace Runers.ScreenSystem
                     boss_handler = handler;
                     room.boss_handler = handler;
                     handler.InitialSpawn(room);
+                    // The fight holds the player in; Destroy opens the room again.
+                    room.Lock();
                     handler.Encounter();
                     if (boss_song != null)
                     {

@@ -235,6 +235,20 @@ namespace Runers.Tests
             Assert.True(end.Y < room.RoomWallTop && room.InsideRoomBoundingBox(end));
         }
 
+        /// <summary>
+        /// Breakable objects cast too (the grudge's snake when it breaks); only entities pass on
+        /// bullet states and traits.
+        /// </summary>
+        [Fact]
+        public void ASpellOfABreakableObjectCasts()
+        {
+            PhysicsGameScreen screen = new PhysicsGameScreen();
+            screen.World = new World(Vector2.Zero);
+            Destructible owner = new Destructible(-1) { screen_source = screen };
+            Spell spell = new Objects.Spells.Spell_TheGrudgeSnake(owner, false, -1);
+            Assert.Empty(spell.CreateSpellCastData().bullet_states);
+        }
+
         static Vector2 Run(World world, Vector2 from, Vector2 velocity)
         {
             Body body = BodyFactory.CreateCircle(world, 0.5f, 1f);
