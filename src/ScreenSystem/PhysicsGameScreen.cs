@@ -183,6 +183,25 @@ namespace Runers.ScreenSystem
         }
 
         /// <summary>
+        /// A floor of one empty room, for the screens that play in a single arena.
+        /// </summary>
+        protected void BuildSingleRoomFloor()
+        {
+            int[,] ids = new int[10, 10];
+            for (int x = 0; x < 10; x++)
+                for (int y = 0; y < 10; y++)
+                    ids[x, y] = -1;
+            ids[0, 0] = 0;
+            rooms = FloorGenerator.BuildFloor(this, ids, new int[10, 10]);
+            current_room = rooms[0];
+            foreach (Room r in rooms)
+            {
+                r.GenerateRoomLayout();
+                r.FinalizeSetup();
+            }
+        }
+
+        /// <summary>
         /// Generates the rooms of a floor, lays them out in the world and fills them.
         /// </summary>
         protected virtual void BuildFloor(int level)

@@ -46,18 +46,7 @@ namespace Runers.ScreenSystem
         /// </summary>
         protected override void BuildFloor(int level)
         {
-            int[,] ids = new int[10, 10];
-            for (int x = 0; x < 10; x++)
-                for (int y = 0; y < 10; y++)
-                    ids[x, y] = -1;
-            ids[0, 0] = 0;
-            rooms = FloorGenerator.BuildFloor(this, ids, new int[10, 10]);
-            current_room = rooms[0];
-            foreach (Room r in rooms)
-            {
-                r.GenerateRoomLayout();
-                r.FinalizeSetup();
-            }
+            BuildSingleRoomFloor();
         }
 
         /// <summary>

@@ -111,43 +111,6 @@ namespace Runers.Tests
         }
 
         /// <summary>
-        /// Runs the steps one a frame, each until it returns true (for at most a minute), then
-        /// ends the game.
-        /// </summary>
-        class Steps : GameComponent
-        {
-            readonly Func<bool>[] steps;
-            int step, frames;
-            public string failure;
-
-            public Steps(Game game, params Func<bool>[] steps) : base(game)
-            {
-                this.steps = steps;
-                UpdateOrder = int.MaxValue;
-            }
-
-            public override void Update(GameTime gameTime)
-            {
-                try
-                {
-                    if (steps[step]())
-                    {
-                        step++;
-                        frames = 0;
-                    }
-                    else if (++frames > 3600)
-                        failure = "step " + step + " not reached";
-                }
-                catch (Exception e)
-                {
-                    failure = "step " + step + ": " + e;
-                }
-                if (failure != null || step == steps.Length)
-                    Game.Exit();
-            }
-        }
-
-        /// <summary>
         /// The statistics file adds each game to the totals, keeps the best of each in the records
         /// and lists the games; a run still being played stays out of them.
         /// </summary>
@@ -316,24 +279,7 @@ namespace Runers.Tests
         [Fact]
         public void CrashWritesTheReportToTheLogsFolder()
         {
-            string game = typeof(FarseerPhysicsGame).Assembly.Location;
-            string host = Environment.ProcessPath != null && Path.GetFileNameWithoutExtension(Environment.ProcessPath) == "dotnet"
-                ? Environment.ProcessPath : "dotnet";
-            ProcessStartInfo start = new ProcessStartInfo(host)
-            {
-                WorkingDirectory = Environment.CurrentDirectory,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-            };
-            start.Environment["ALSOFT_DRIVERS"] = "none-such";
-            foreach (string arg in new[] { "exec",
-                "--runtimeconfig", Path.Combine(AppContext.BaseDirectory, "Runers.Tests.runtimeconfig.json"),
-                "--depsfile", Path.Combine(AppContext.BaseDirectory, "Runers.Tests.deps.json"),
-                game })
-                start.ArgumentList.Add(arg);
-
-            using (Process process = Process.Start(start))
+            using (Process process = StartTests.StartGame(Environment.CurrentDirectory, start => start.Environment["ALSOFT_DRIVERS"] = "none-such"))
             {
                 // The answer to the crash form, then Cancel to the mail.
                 process.StandardInput.WriteLine("opening the menu");

@@ -119,43 +119,6 @@ namespace Runers.Tests
             }
         }
 
-        /// <summary>
-        /// Runs the steps one a frame, each until it returns true (for at most a minute), then
-        /// ends the game.
-        /// </summary>
-        class Steps : GameComponent
-        {
-            readonly Func<bool>[] steps;
-            int step, frames;
-            public string failure;
-
-            public Steps(Game game, params Func<bool>[] steps) : base(game)
-            {
-                this.steps = steps;
-                UpdateOrder = int.MaxValue;
-            }
-
-            public override void Update(GameTime gameTime)
-            {
-                try
-                {
-                    if (steps[step]())
-                    {
-                        step++;
-                        frames = 0;
-                    }
-                    else if (++frames > 3600)
-                        failure = "step " + step + " not reached";
-                }
-                catch (Exception e)
-                {
-                    failure = "step " + step + ": " + e;
-                }
-                if (failure != null || step == steps.Length)
-                    Game.Exit();
-            }
-        }
-
         [Fact]
         public void FloorsAreConnectedWithMatchingExitsAStartRoomAndOneWayOut()
         {
@@ -210,6 +173,72 @@ namespace Runers.Tests
                         Assert.True(start.GetExit(side) < 0 || !rooms[start.GetExit(side)].boss_room);
                 }
             }
+        }
+
+        /// <summary>
+        /// Saving and leaving (the prize panel) writes the run behind the profile; saving the
+        /// profile again keeps it; Continue rebuilds the player from it and then discards it.
+        /// </summary>
+        [Fact]
+        public void ARunIsSavedBehindTheProfileAndContinuedOnce()
+        {
+            RuneModLibrary.ModListInit();
+            ClassLibrary.ClassListInit();
+            RaceLibrary.RaceListInit();
+            AchievementLibrary.AchievementLibraryInit();
+            ChallengeLibrary.ChallengeLibraryInit();
+            BossUnlockableLibrary.BossUnlockableLibraryInit();
+            TraitLibrary.TraitLibraryInit();
+            RunersFile.NewGameFile();
+            RunersFile.SaveFile();
+            long profile_length = new System.IO.FileInfo("saves/Runner.rs").Length;
+
+            RoomController.InitGame();
+            Player player = new Player(-1);
+            RoomController.players.Add(player);
+            player.player_race = RaceLibrary.SelectRace(1);
+            player.player_class = ClassLibrary.SelectClass(2);
+            player.spells[0] = ClassLibrary.GetClassSpell(player.player_class.type, player, false, -1);
+            player.spells[3] = MasterSpellObject.master_spell_list.First(s => s != null && s.rune1 != Enums.Runes.none).CreateInstance(player, false, -1);
+            player.level = 4;
+            player.current_hp = 42;
+            player.runes[5] = new Rune(-1, Enums.Runes.Shock);
+            player.runes[5].mods.AddRange(RuneModLibrary.SelectMods(1, 2));
+            Globals.current_level = 2;
+            RunersFile.SaveGame();
+            RunersFile.SaveFile();
+            Assert.True(RunersFile.LoadFile("Runner") && Globals.game_loadable);
+
+            // The header's offset points at the run's block, which starts with its own length.
+            using (System.IO.BinaryReader reader = new System.IO.BinaryReader(System.IO.File.OpenRead("saves/Runner.rs")))
+            {
+                reader.ReadInt32();
+                Assert.Equal(profile_length, reader.ReadInt32());
+                reader.BaseStream.Seek(profile_length, System.IO.SeekOrigin.Begin);
+                Assert.Equal(reader.BaseStream.Length - profile_length, reader.ReadInt32());
+            }
+
+            RoomController.InitGame();
+            Player continued = new Player(-1);
+            RoomController.players.Add(continued);
+            Globals.current_level = 0;
+            RunersFile.LoadGame();
+            RunersFile.DestroyGameSave();
+
+            Assert.Equal(2, Globals.current_level);
+            Assert.Equal(4, continued.level);
+            Assert.Equal(42, continued.current_hp);
+            Assert.Equal(player.player_race.type, continued.player_race.type);
+            Assert.Equal(player.player_class.type, continued.player_class.type);
+            Assert.Equal(player.spells[0].unique_object_id, continued.spells[0].unique_object_id);
+            Assert.Equal(player.spells[3].unique_object_id, continued.spells[3].unique_object_id);
+            Assert.Null(continued.spells[2]);
+            Assert.Equal(Enums.Runes.Shock, continued.runes[5].rune);
+            Assert.Equal(player.runes[5].GetPrefix(), continued.runes[5].GetPrefix());
+            Assert.Equal(player.runes[5].SumModStatsAsMultiplier(RuneModLibrary.stat.cooldown),
+                continued.runes[5].SumModStatsAsMultiplier(RuneModLibrary.stat.cooldown), 4);
+            Assert.Null(continued.runes[4]);
+            Assert.False(RunersFile.IsGameInProgressSaved());
         }
 
         [Fact]
