@@ -666,20 +666,8 @@ namespace Runers.ScreenSystem
 
         public Updatable FindNearestUpdatable(Vector2 from, float max_distance, params UpdatableType[] types)
         {
-            Updatable nearest = null;
-            float best = max_distance;
-            foreach (Updatable u in GetAllObjects(types))
-            {
-                if (u.body == null)
-                    continue;
-                float d = Vector2.Distance(from, u.body.Position);
-                if (d <= best)
-                {
-                    best = d;
-                    nearest = u;
-                }
-            }
-            return nearest;
+            Updatable nearest = uber_Misc.FindNearestUpdatable(from, GetAllObjects(types));
+            return nearest != null && Vector2.Distance(from, nearest.body.Position) <= max_distance ? nearest : null;
         }
 
         public List<Updatable> CollisionCircle(Vector2 origin, float radius, params UpdatableType[] types)
