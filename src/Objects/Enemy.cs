@@ -1469,7 +1469,7 @@ namespace Runers.Objects
             }
             if (awarded_xp == false && soul_absorption_enabled && updatable_type == UpdatableType.Enemy && RoomController.MyPlayer() != null)
             {
-                Trait_Soul_Absorption soul = RoomController.MyPlayer().traits.Find(t => t is Trait_Soul_Absorption) as Trait_Soul_Absorption;
+                Trait_Soul_Absorption soul = RoomController.MyPlayer().FindTrait(MasterTraitList.SoulAbsorption) as Trait_Soul_Absorption;
                 if (soul != null)
                     soul.IncrementEnemiesKilled();
             }

@@ -5,35 +5,8 @@ namespace Runers.Objects
     /// <summary>
     /// Raises the host's maximum Fire and Water rune levels by one for each trait level.
     /// </summary>
-    class Trait_Elemental_Mastery : Trait
+    class Trait_Elemental_Mastery : Trait_Rune_Mastery
     {
-        public Trait_Elemental_Mastery(Updatable host) : base(host, MasterTraitList.ElementalMastery) { }
-
-        public override string GetEffectString(int effect_level)
-        {
-            return "Increases maximum Fire and Water rune levels by " + effect_level;
-        }
-
-        public override void Apply()
-        {
-            if (BaseApply())
-            {
-                host.component_bounds[(int)Runes.Fire].Y += level;
-                host.component_bounds[(int)Runes.Water].Y += level;
-            }
-        }
-
-        /// <summary>
-        /// Takes back what Apply added at the same level; SetLevel unapplies before it changes
-        /// the level.
-        /// </summary>
-        public override void Unapply()
-        {
-            if (BaseUnapply())
-            {
-                host.component_bounds[(int)Runes.Fire].Y -= level;
-                host.component_bounds[(int)Runes.Water].Y -= level;
-            }
-        }
+        public Trait_Elemental_Mastery(Updatable host) : base(host, MasterTraitList.ElementalMastery, Runes.Fire, Runes.Water) { }
     }
 }

@@ -5,35 +5,8 @@ namespace Runers.Objects
     /// <summary>
     /// Raises the host's maximum Earth and Air rune levels by one for each trait level.
     /// </summary>
-    class Trait_Primal_Mastery : Trait
+    class Trait_Primal_Mastery : Trait_Rune_Mastery
     {
-        public Trait_Primal_Mastery(Updatable host) : base(host, MasterTraitList.PrimalMastery) { }
-
-        public override string GetEffectString(int effect_level)
-        {
-            return "Increases maximum Earth and Air rune levels by " + effect_level;
-        }
-
-        public override void Apply()
-        {
-            if (BaseApply())
-            {
-                host.component_bounds[(int)Runes.Earth].Y += level;
-                host.component_bounds[(int)Runes.Air].Y += level;
-            }
-        }
-
-        /// <summary>
-        /// Takes back what Apply added at the same level; SetLevel unapplies before it changes
-        /// the level.
-        /// </summary>
-        public override void Unapply()
-        {
-            if (BaseUnapply())
-            {
-                host.component_bounds[(int)Runes.Earth].Y -= level;
-                host.component_bounds[(int)Runes.Air].Y -= level;
-            }
-        }
+        public Trait_Primal_Mastery(Updatable host) : base(host, MasterTraitList.PrimalMastery, Runes.Earth, Runes.Air) { }
     }
 }

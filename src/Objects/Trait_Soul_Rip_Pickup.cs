@@ -87,16 +87,9 @@ namespace Runers.Objects
                 }
             }
 
-            // These categories return true so the pickup physically collides with walls, other
-            // pickups and Cat7 bodies, as the health pack does; everything else passes through.
-            if (b.Body.CollisionCategories == Category.All
-                || b.Body.CollisionCategories == Category.Cat7
-                || b.Body.CollisionCategories == Category.Cat1
-                || b.Body.CollisionCategories == Category.Cat5)
-            {
-                return true;
-            }
-            return false;
+            // The pickup physically collides with walls, other pickups and Cat7 bodies, as every
+            // pickup does; everything else passes through.
+            return base.CollisionEvent(a, b, c);
         }
 
         public override void GrabSoundAndText(Updatable picker)

@@ -1094,10 +1094,6 @@ namespace Runers.Objects
 		}
 
 		/// <summary>
-		/// Function loads the light with range, color, color scale, intensity, shadowtype, and whether or not the light
-		/// is enabled or disabled at first.
-		/// </summary>
-		/// <summary>
 		/// Loads the light for a bolt drawn along path (world units) and sets it at the middle of
 		/// the path. The lifetime argument is not read.
 		/// </summary>
@@ -1112,6 +1108,10 @@ namespace Runers.Objects
 			}
 		}
 
+		/// <summary>
+		/// Function loads the light with range, color, color scale, intensity, shadowtype, and whether or not the light
+		/// is enabled or disabled at first.
+		/// </summary>
 		public virtual void LoadLight(PhysicsGameScreen screen, float range, Color lightColor, float colorScale, float intensity, ShadowType shadowType, bool isOn)
 		{
 			if (screen.mLightTexture != null && screen.ScreenManager != null && ((FarseerPhysicsGame)screen.ScreenManager.Game) != null && ((FarseerPhysicsGame)screen.ScreenManager.Game).krypton != null)
@@ -1205,9 +1205,6 @@ namespace Runers.Objects
 		}
 
 		/// <summary>
-		/// Function removes a buff that applies.
-		/// </summary>
-		/// <summary>
 		/// Removes every buff, each through RemoveBuff so its removal callback runs.
 		/// </summary>
 		public void ClearBuffs()
@@ -1218,6 +1215,9 @@ namespace Runers.Objects
 			}
 		}
 
+		/// <summary>
+		/// Function removes a buff that applies.
+		/// </summary>
 		public virtual void RemoveBuff(int index)
 		{
 			// The removal callback runs before the buff leaves the list, so it can still see the

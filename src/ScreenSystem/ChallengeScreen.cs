@@ -161,11 +161,7 @@ namespace Runers.ScreenSystem
             // A new attempt: a fresh player in the middle of the arena, the challenge's foes and
             // the countdown.
             NewPlayer();
-            Player player = RoomController.MyPlayer();
-            player.PlayerSetup(this);
-            player.body.Position = current_room.RoomCenter;
-            player.LoadLight(this, mLightTexture, 200.0f, Color.White, 2.0f, 1.0f, ShadowType.Illuminated, true);
-            objects.Add(player);
+            PlacePlayer(RoomController.MyPlayer());
             LoadSubContent();
             StartCountdown();
         }

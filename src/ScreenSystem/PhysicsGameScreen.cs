@@ -131,10 +131,7 @@ namespace Runers.ScreenSystem
 
             Player player = RoomController.MyPlayer();
             BuildFloor(Globals.current_level);
-            player.PlayerSetup(this);
-            player.body.Position = current_room.RoomCenter;
-            player.LoadLight(this, mLightTexture, 200.0f, Color.White, 2.0f, 1.0f, ShadowType.Illuminated, true);
-            objects.Add(player);
+            PlacePlayer(player);
             player.statistics.FloorDiscovered();
             player.statistics.RoomDiscovered();
             current_room.explored = true;
@@ -148,8 +145,20 @@ namespace Runers.ScreenSystem
         }
 
         /// <summary>
-        /// Makes the physics world, the camera, the particle and sound managers and the light
-        /// texture, and registers the effects the screen itself plays.
+        /// Sets the player up in the middle of the current room, with its light.
+        /// </summary>
+        protected void PlacePlayer(Player player)
+        {
+            player.PlayerSetup(this);
+            player.body.Position = current_room.RoomCenter;
+            player.LoadLight(this, mLightTexture, 200.0f, Color.White, 2.0f, 1.0f, ShadowType.Illuminated, true);
+            objects.Add(player);
+        }
+
+        /// <summary>
+        /// Makes the physics world, the camera, the particle manager and the light texture, and
+        /// registers the effects the screen itself plays. GameScreen.LoadContent, run just before,
+        /// has made the sound list and the string handlers.
         /// </summary>
         protected void LoadWorld()
         {
@@ -162,11 +171,6 @@ namespace Runers.ScreenSystem
             particle_renderer = new SpriteBatchRenderer { GraphicsDeviceService = ScreenManager.GraphicsDeviceManager };
             particle_renderer.LoadContent(ScreenManager.Content);
             InitializePEM();
-            if (sem == null)
-                InitializeSEM();
-            if (sh == null)
-                sh = new uber_StringHandler(ScreenManager.Fonts.FloatingCombatTextFont);
-            string_handler.default_font = ScreenManager.Fonts.FloatingCombatTextFont;
 
             if (mLightTexture == null)
                 mLightTexture = LightTextureBuilder.CreatePointLight(ScreenManager.GraphicsDevice, 512);

@@ -162,16 +162,16 @@ namespace Runers.ScreenSystem
         }
 
         /// <summary>
-        /// Sets up the overlay as a popup with a cursor, and picks a quit key that does not clash
-        /// with the player's bindings.
-        /// </summary>
-        /// <summary>
         /// Sets the player up for this tutorial; called once the player is in the room.
         /// </summary>
         public virtual void FinalizeSetup()
         {
         }
 
+        /// <summary>
+        /// Sets up the overlay as a popup with a cursor, and picks a quit key that does not clash
+        /// with the player's bindings.
+        /// </summary>
         public TutorialGameOverlayScreen(ScreenManager sm, PhysicsGameScreen source)
         {
             screen_source = source;

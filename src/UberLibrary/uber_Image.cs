@@ -1458,7 +1458,7 @@ public void add_position( float origin_x,
                     hover_draw_callback( this );
         }
 
-        public void Draw( SpriteBatch batch, Runers.Framework.Camera2D camera ) {
+        public void Draw( SpriteBatch batch, Camera2D camera ) {
             // The position is converted to screen space here, but size stays in pixels. The drawn
             // size does not change with camera zoom.
             Vector2 v = camera.ConvertWorldToScreen(new Vector2(current_x, current_y));

@@ -1194,10 +1194,6 @@ namespace UberLibrary
         }
 
         /// <summary>
-        /// Adds the room map's top-left corner and a fixed 40-pixel X offset, then converts from
-        /// display units to simulation units.
-        /// </summary>
-        /// <summary>
         /// The reverse of ConvertRoomScreenToWorld: a world point (simulation units) to the
         /// room's screen coordinates.
         /// </summary>
@@ -1207,6 +1203,10 @@ namespace UberLibrary
             return new Vector2(display.X - r.room_map_topleft.X - 40, display.Y - r.room_map_topleft.Y);
         }
 
+        /// <summary>
+        /// Adds the room map's top-left corner and a fixed 40-pixel X offset, then converts from
+        /// display units to simulation units.
+        /// </summary>
         public static Vector2 ConvertRoomScreenToWorld(Room r, float x, float y)
         {
             Vector2 mouse_pt = new Vector2(x + r.room_map_topleft.X + 40, y + r.room_map_topleft.Y);

@@ -60,12 +60,10 @@ namespace Runers.Utilities
             // spawn matter; the previous enemy is simply dropped when the next one is spawned.
             Objects.Enemy temp_enemy;
             // The spawn is used only to read stats and the id; the enemy object is not kept by
-            // this class. The enemies' constructors read their screen, so a bare screen that is
-            // never shown is passed. The same -2 is passed for every monster in this method.
-            PhysicsGameScreen spawn_screen = new PhysicsGameScreen();
-            spawn_screen.ScreenManager = sm;
+            // this class. A null screen is passed, so SpawnSpecificEnemy has to be able to build
+            // the enemy without one. The same -2 is passed for every monster in this method.
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Bat,
-                spawn_screen, -2);
+                (PhysicsGameScreen) null, -2);
             // Name, health and experience are copied once, at build time. A later change to an
             // enemy's base_hp or xp does not reach its entry until the table is rebuilt.
             be.name = temp_enemy.name;
@@ -95,7 +93,7 @@ namespace Runers.Utilities
             // whichever monster was written last.
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.IcePhoenix,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -114,7 +112,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Speedster,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -129,7 +127,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Swarmer,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -145,7 +143,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Rat,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -161,7 +159,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.TimeWraith,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -177,7 +175,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.GiantRat,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -195,7 +193,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NoviceWaterMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -211,7 +209,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NoviceFireMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -225,7 +223,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NoviceAirMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -239,7 +237,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NoviceEarthMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -254,7 +252,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NoviceShockMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -268,7 +266,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NoviceMindMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -282,7 +280,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NoviceSpeedMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -297,7 +295,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NoviceDarkMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -312,7 +310,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NoviceLightMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -326,7 +324,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NoviceEntropyMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -340,7 +338,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Bombadier,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -356,7 +354,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.HellBat,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -371,7 +369,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.BigSkeleton,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -389,7 +387,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.FirebornVoidling,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -405,7 +403,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Imp,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -420,7 +418,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ImpPrime,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -436,7 +434,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.AquaImp,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -450,7 +448,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ArcaneImp,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -464,7 +462,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.DarkImp,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -478,7 +476,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.GasCloud,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -493,7 +491,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.TwinMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -509,7 +507,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Hunter,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -523,7 +521,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Summoner,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -537,7 +535,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ShadowAssassin,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -551,7 +549,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Slime,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -567,7 +565,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.AcridOoze,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -581,7 +579,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ConsumingSlime,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -600,7 +598,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.FloatingBrain,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -614,7 +612,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.RatNest,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -629,7 +627,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.CrawlerMama,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -647,7 +645,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Crawler,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -662,7 +660,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MagnetCrawler,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -676,7 +674,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.HellfireCrawler,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -690,7 +688,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ShockCrawler,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -704,7 +702,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.DarkCrawler,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -718,7 +716,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.FireKnight,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -733,7 +731,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ShockKnight,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -747,7 +745,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.WhiteKnight,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -761,7 +759,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.DarkKnight,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -775,7 +773,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.IceKnight,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -789,7 +787,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ChaosKnight,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -803,7 +801,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.LightElemental,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -818,7 +816,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.EarthElemental,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -832,7 +830,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.HauntingSpirit,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -846,7 +844,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.EntropyElemental,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -860,7 +858,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.EtherElemental,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -874,7 +872,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.EssenceOfAir,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -888,7 +886,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.SparkElemental,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -902,7 +900,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.FireSpirit,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -916,7 +914,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.DarkSpirit,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -930,7 +928,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.GreaterDarkSpirit,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -946,7 +944,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.FocusedWitch,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -961,7 +959,7 @@ namespace Runers.Utilities
             
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.BatWitch,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -975,7 +973,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.SpitefulWitch,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -989,7 +987,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ShroudedNinja,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1004,7 +1002,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.WindHunter,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1020,7 +1018,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.FlameHunter,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1034,7 +1032,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ShockHunter,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1048,7 +1046,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.LightHunter,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1062,7 +1060,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.DarkHunter,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1076,7 +1074,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.HiddenHunter,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1090,7 +1088,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.AquaHunter,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1104,7 +1102,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ChaosHunter,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1118,7 +1116,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.EarthHunter,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1132,7 +1130,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.SpeedHunter,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1146,7 +1144,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MasterWaterMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1162,7 +1160,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MasterFireMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1176,7 +1174,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MasterAirMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1190,7 +1188,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MasterEarthMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1204,7 +1202,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MasterShockMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1218,7 +1216,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MasterMindMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1232,7 +1230,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MasterSpeedMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1246,7 +1244,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MasterDarkMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1260,7 +1258,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MasterLightMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1274,7 +1272,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MasterEntropyMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1288,7 +1286,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.CursedBeing,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1303,7 +1301,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.JourneymanWaterMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1317,7 +1315,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.JourneymanFireMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1331,7 +1329,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.JourneymanAirMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1345,7 +1343,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.JourneymanEarthMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1359,7 +1357,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.JourneymanShockMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1373,7 +1371,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.JourneymanMindMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1387,7 +1385,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.JourneymanSpeedMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1401,7 +1399,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.JourneymanDarkMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1415,7 +1413,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.JourneymanLightMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1429,7 +1427,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.JourneymanEntropyMage,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1443,7 +1441,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Treant,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1458,7 +1456,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.YggdrasilBranch,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1473,7 +1471,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.WildTreant,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1487,7 +1485,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.IceVoidling,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1502,7 +1500,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.FlameVoidling,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1516,7 +1514,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.UnstableVoidling,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1530,7 +1528,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ShiftingVoidling,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1544,7 +1542,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.RockGolem,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1560,7 +1558,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Burrower,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1574,7 +1572,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Rumbler,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1590,7 +1588,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.BurrowerKing,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1605,7 +1603,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.BurrowerScout,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1619,7 +1617,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Stonides,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1633,7 +1631,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Hermit,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1649,7 +1647,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Zombie,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1663,7 +1661,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.HatchetZombie,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1678,7 +1676,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ZombieUnderlord,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1693,7 +1691,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MudGolem,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1709,7 +1707,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Skeleton,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1723,7 +1721,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.RedBones,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1737,7 +1735,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NecroSkeleton,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1753,7 +1751,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Necromancer,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1767,7 +1765,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Bandit,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1781,7 +1779,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.BanditAce,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1798,7 +1796,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.BanditKing,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1813,7 +1811,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.MysticStatue,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1829,7 +1827,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.PoweredShrine,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1843,7 +1841,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.ShrineOfDestiny,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1860,7 +1858,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.HellPortal,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;
@@ -1876,7 +1874,7 @@ namespace Runers.Utilities
 
             be = new BeastiaryEntry();
             temp_enemy = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.NetherGateway,
-                spawn_screen, -2);
+                (PhysicsGameScreen)null, -2);
             be.name = temp_enemy.name;
             be.hp = temp_enemy.base_hp;
             be.xp = temp_enemy.xp;

@@ -1383,6 +1383,13 @@ namespace Runers.Utilities
 		/// </summary>
 		public static Enemy SpawnSpecificEnemy(Enums.MasterEnemyList enemy, PhysicsGameScreen source, int unique_id_override)
 		{
+			// The bestiary passes no screen; the enemies' constructors read one, so they get a
+			// bare screen that is never shown.
+			if (source == null)
+			{
+				source = new PhysicsGameScreen();
+				source.ScreenManager = Globals.manager;
+			}
 			switch (enemy)
 			{
 				case Enums.MasterEnemyList.TestShroom:

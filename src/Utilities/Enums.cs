@@ -1812,12 +1812,6 @@ namespace Runers.Utilities
         }
 
         /// <summary>
-        /// Water through Entropy take the values 0 to 9 and count takes 10, so a loop from 0 to
-        /// count - 1 visits exactly the ten elements. The special values none, random and wild are
-        /// set to 100, 101 and 102, well above count, so such a loop never reaches them. A new
-        /// element has to go before count or count will no longer equal the number of elements.
-        /// </summary>
-        /// <summary>
         /// The topic tutorials, in the order of the tutorial list; Globals.tutorials_completed is
         /// indexed by it.
         /// </summary>
@@ -1832,6 +1826,12 @@ namespace Runers.Utilities
             AdvancedMechanics
         }
 
+        /// <summary>
+        /// Water through Entropy take the values 0 to 9 and count takes 10, so a loop from 0 to
+        /// count - 1 visits exactly the ten elements. The special values none, random and wild are
+        /// set to 100, 101 and 102, well above count, so such a loop never reaches them. A new
+        /// element has to go before count or count will no longer equal the number of elements.
+        /// </summary>
         public enum Runes
         {
             Water,

@@ -36,13 +36,13 @@ namespace Runers.Utilities
         public static bool file_loaded = false;
         public static string game_filename = string.Empty;
         /// <summary>
-        /// The text language, "English", "German" or "Russian"; empty until the game picks one at
-        /// start from Steam or the system culture.
-        /// </summary>
-        /// <summary>
         /// Which topic tutorials were finished, indexed by Enums.TutorialID.
         /// </summary>
         public static bool[] tutorials_completed = new bool[7];
+        /// <summary>
+        /// The text language, "English", "German" or "Russian"; empty until the game picks one at
+        /// start from Steam or the system culture.
+        /// </summary>
         public static string language = "";
         public static bool steam_enabled = false;
         public static Steamworks.CSteamID steam_id;
@@ -369,6 +369,14 @@ namespace Runers.Utilities
         }
 
         /// <summary>
+        /// The shown name of an enemy kind, from the EnemyType texts (e.g. "Runic Mage").
+        /// </summary>
+        public static string GetEnemyTypeName(Enums.EntityType type)
+        {
+            return GameText.ResourceManager.GetString("EnemyType" + type.ToString(), GameText.Culture);
+        }
+
+        /// <summary>
         /// Draws a given bar
         /// </summary>
         /// <param name="x"></param>
@@ -380,14 +388,6 @@ namespace Runers.Utilities
         /// <param name="edge_tex"></param>
         /// <param name="fill_tex"></param>
         /// <param name="batch"></param>
-        /// <summary>
-        /// The shown name of an enemy kind, from the EnemyType texts (e.g. "Runic Mage").
-        /// </summary>
-        public static string GetEnemyTypeName(Enums.EntityType type)
-        {
-            return GameText.ResourceManager.GetString("EnemyType" + type.ToString(), GameText.Culture);
-        }
-
         public static void DrawBar(int x, int y, int w, int h, float filled, int border, Texture2D edge_tex, Texture2D fill_tex, SpriteBatch batch)
         {
             DrawBar(x, y, w, h, filled, border, edge_tex, fill_tex, Color.White, batch);

@@ -1,13 +1,16 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Net;
+using Microsoft.Xna.Framework.Storage;
 using UberLibrary;
 using Runers.Objects;
 using Runers.Objects.Spells;
 
-using bulbase = Runers.Utilities.Enums;
+using bulbase = Runers.Objects.MasterSpellObject.SpellFunctions.SpellBulletData;
 
 namespace Runers.Utilities
 {

@@ -3,10 +3,13 @@ using System.Text;
 using Microsoft.Xna.Framework;
 using UberLibrary;
 using Runers.ScreenSystem;
+using Runers.UISystem;
 using Krypton;
 using Krypton.Lights;
 using Runers.Objects;
 using Runers.Objects.Spells;
+using Runers.Objects.Bullets;
+using Runers.MapSystem;
 
 namespace Runers.Utilities
 {

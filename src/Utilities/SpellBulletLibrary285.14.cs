@@ -2,6 +2,7 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Objects;
+using Runers.Objects.Statuses;
 using UberLibrary;
 
 namespace Runers.Utilities

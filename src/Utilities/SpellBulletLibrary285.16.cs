@@ -1,14 +1,22 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
+using Runers.Levels;
 using Runers.Objects;
 using Runers.Objects.Spells;
 using Runers.Utilities;
+using Runers.Constants;
 using Steamworks;
+using Runers.Objects.Attributes.Buffs;
+using Runers.Objects.Components;
+using Runers.Objects.Components.Particles;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Collision;
 using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework.Graphics.PackedVector;
+using Runers.Screens;
+using Runers.IO;
+using RuneControls;
 
 namespace Runers.Utilities
 {

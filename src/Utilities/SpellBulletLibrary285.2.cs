@@ -43,7 +43,7 @@ namespace Runers.Utilities
         string MagicMissileDamageText( int rl )
         {
             // Magic Missile's tooltip mixes three tables: master_spell_list[27],
-            // master_bullet_list[5] and MasterSpellObject.master_buff_list[17]. All three indices must refer to
+            // master_bullet_list[5] and master_buff_list[17]. All three indices must refer to
             // entries for this spell, or the tooltip shows another spell's stats.
             return  UberLibrary.uber_Misc.ToString( Runers.Objects.MasterSpellObject.master_bullet_list[5].base_damage );
         }

@@ -6,7 +6,9 @@ using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Collision;
 
+using UberLib.Connector;
 
+using Runers.Structures;
 using Runers.Objects;
 using Runers.Objects.Buffs;
 

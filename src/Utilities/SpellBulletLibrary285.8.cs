@@ -1,7 +1,12 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
+using Runers.Collision;
+using Runers.Enums;
 using Runers.Objects;
+using Runers.Objects.Bullets;
 using Runers.Objects.Buffs;
+using Runers.Objects.Creatures;
+using Runers.Objects.Particles;
 using Runers.Objects.Spells;
 using Runers.Utilities;
 using UberLibrary;
@@ -9,6 +14,7 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Media;
+using UberLibrary.Physics;
 
 namespace Runers.Utilities {
     public partial class SpellBulletLibrary285 {

@@ -51,7 +51,7 @@ namespace FarseerPhysics.Collision
             {
                 v[i] = xf.Apply(local[i]);
                 Vector2 next = local[(i + 1) % count];
-                area += local[i].X * next.Y - next.X * local[i].Y;
+                area += Vertices.Cross(local[i], next);
             }
             float sign = area >= 0 ? 1 : -1;
             box.LowerBound = new Vector2(float.MaxValue);
@@ -361,7 +361,7 @@ namespace FarseerPhysics.Collision.Shapes
             for (int i = 0; i < Vertices.Count; i++)
             {
                 Vector2 p = Vertices[i], q = Vertices.NextVertex(i);
-                float cross = p.X * q.Y - q.X * p.Y;
+                float cross = Vertices.Cross(p, q);
                 area += cross / 2;
                 moment += cross * (Vector2.Dot(p, p) + Vector2.Dot(p, q) + Vector2.Dot(q, q)) / 12;
             }

@@ -48,7 +48,7 @@ namespace FarseerPhysics.Common
         {
             float area = 0;
             for (int i = 0; i < Count; i++)
-                area += this[i].X * NextVertex(i).Y - NextVertex(i).X * this[i].Y;
+                area += Cross(this[i], NextVertex(i));
             return area / 2;
         }
 
@@ -61,7 +61,7 @@ namespace FarseerPhysics.Common
             for (int i = 0; i < Count; i++)
             {
                 Vector2 p = this[i], q = NextVertex(i);
-                c += (p + q) * (p.X * q.Y - q.X * p.Y);
+                c += (p + q) * Cross(p, q);
             }
             return c / (6 * area);
         }

@@ -408,7 +408,7 @@ namespace FarseerPhysics.Dynamics
             {
                 if (b.IsDynamic)
                 {
-                    b.LinearVelocity = (b.LinearVelocity + dt * (Gravity + b.InvMass * b.force)) / (1 + dt * b.LinearDamping);
+                    b.LinearVelocity = b.GetLinearVelocityIncludingForce(dt);
                     b.AngularVelocity = (b.AngularVelocity + dt * b.InvInertia * b.torque) / (1 + dt * b.AngularDamping);
                 }
                 if (b.FixedRotation)

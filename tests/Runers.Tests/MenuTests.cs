@@ -44,7 +44,7 @@ namespace Runers.Tests
             Directory.Delete(dir, true);
         }
 
-        static void LoadProfileLibraries()
+        internal static void LoadProfileLibraries()
         {
             if (MasterSpellObject.master_spell_list.Count == 0)
                 SpellBulletLibrary.InitializeSpellBulletLibrary();
@@ -79,7 +79,7 @@ namespace Runers.Tests
             {
                 ScreenManager sm = game.ScreenManager;
                 string clipboard = null;
-                Steps steps = new Steps(game,
+                Steps.Run(game,
                     () => sm.GetScreens().Any(s => s is MainMenuScreen) && sm.Loading_Screen == null,
                     () =>
                     {
@@ -101,9 +101,6 @@ namespace Runers.Tests
                         clipboard = (string)System.Windows.Clipboard.GetData(System.Windows.DataFormats.Text);
                         return true;
                     });
-                game.Components.Add(steps);
-                game.Run();
-                Assert.True(steps.failure == null, steps.failure);
                 Assert.Contains("* Tester Alltime:", clipboard);
                 Assert.Contains("Enemies Hit: 30", clipboard);
                 Assert.Contains("Total Games Played: 2", clipboard);

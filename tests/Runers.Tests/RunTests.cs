@@ -55,7 +55,7 @@ namespace Runers.Tests
                 Room start = null, room = null;
                 Vector2 outward = Vector2.Zero;
 
-                Steps steps = new Steps(game,
+                Steps.Run(game,
                     () => sm.GetScreens().Any(s => s is MainMenuScreen),
                     () =>
                     {
@@ -112,10 +112,6 @@ namespace Runers.Tests
                         return true;
                     },
                     () => player.dead && sm.GetScreens().Any(s => s is PopUpDialogScreen));
-
-                game.Components.Add(steps);
-                game.Run();
-                Assert.True(steps.failure == null, steps.failure);
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using Microsoft.Xna.Framework;
+using Xunit;
 
 namespace Runers.Tests
 {
@@ -17,6 +18,15 @@ namespace Runers.Tests
         {
             this.steps = steps;
             UpdateOrder = int.MaxValue;
+        }
+
+        /// <summary>Runs the game through the steps; the test fails at a step that fails.</summary>
+        public static void Run(Game game, params Func<bool>[] steps)
+        {
+            Steps runner = new Steps(game, steps);
+            game.Components.Add(runner);
+            game.Run();
+            Assert.True(runner.failure == null, runner.failure);
         }
 
         public override void Update(GameTime gameTime)

@@ -37,11 +37,7 @@ namespace Runers.Tests
         /// <summary>A new profile (which has not played yet) that the start opens.</summary>
         static void NewProfile(string name, params Enums.MasterSpellList[] discovered)
         {
-            if (MasterSpellObject.master_spell_list.Count == 0)
-                SpellBulletLibrary.InitializeSpellBulletLibrary();
-            AchievementLibrary.AchievementLibraryInit();
-            ChallengeLibrary.ChallengeLibraryInit();
-            BossUnlockableLibrary.BossUnlockableLibraryInit();
+            MenuTests.LoadProfileLibraries();
             Globals.game_filename = name;
             RunersFile.NewGameFile();
             foreach (Enums.MasterSpellList spell in discovered)
@@ -283,10 +279,7 @@ namespace Runers.Tests
         {
             FarseerPhysicsGame game = new FarseerPhysicsGame();
             played.Add(game);
-            Steps steps = new Steps(game, script(game));
-            game.Components.Add(steps);
-            game.Run();
-            Assert.True(steps.failure == null, steps.failure);
+            Steps.Run(game, script(game));
         }
 
     }

@@ -22,11 +22,6 @@ namespace FarseerPhysics.SamplesFramework
             return simUnits * _displayUnitsToSimUnitsRatio;
         }
 
-        public static float ToDisplayUnits(double simUnits)
-        {
-            return (float)simUnits * _displayUnitsToSimUnitsRatio;
-        }
-
         public static Vector2 ToDisplayUnits(Vector2 simUnits)
         {
             return simUnits * _displayUnitsToSimUnitsRatio;
@@ -40,11 +35,6 @@ namespace FarseerPhysics.SamplesFramework
         public static float ToSimUnits(float displayUnits)
         {
             return displayUnits * _simUnitsToDisplayUnitsRatio;
-        }
-
-        public static float ToSimUnits(double displayUnits)
-        {
-            return (float)displayUnits * _simUnitsToDisplayUnitsRatio;
         }
 
         public static Vector2 ToSimUnits(Vector2 displayUnits)

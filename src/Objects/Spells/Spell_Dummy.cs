@@ -1,26 +1,32 @@
-using Runers.Utilities;
-
 namespace Runers.Objects.Spells
 {
     /// <summary>
-    /// A spell that fires nothing. Enemies give it a cast callback, or drive its cooldown with
-    /// SetCooldown, to time their own moves through the behavior manager.
+    /// Fires nothing; Shoot only starts a cooldown and always returns 0, so it never triggers a
+    /// global cooldown.
     /// </summary>
     class Spell_Dummy : Spell
     {
         public Spell_Dummy(Updatable owner, bool setup = false, int unique_id_override = -1)
-            : base((int)Enums.MasterSpellList.Dummy, owner, setup, unique_id_override)
+            : base(332, owner, setup, unique_id_override)
         {
+
         }
 
-        /// <summary>
-        /// Starts a cooldown of seconds from now.
-        /// </summary>
-        public void SetCooldown(float seconds)
+        public void SetCooldown(float amount)
         {
-            ready = false;
-            fire_time = screen_source.time.gameTime;
-            current_cooldown = seconds;
+            base_cooldown = amount;
+        }
+
+        public override float Shoot()
+        {
+            // When base_cooldown is zero or below, ready and fire_time are left as they were.
+            if (base_cooldown > 0)
+            {
+                fire_time = screen_source.time.gameTime;
+                current_cooldown = GetCurrentCooldown();
+                ready = false;
+            }
+            return 0;
         }
     }
 }

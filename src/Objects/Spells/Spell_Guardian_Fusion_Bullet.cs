@@ -68,7 +68,7 @@ namespace Runers.Objects.Spells
                 // The other bullet must be an unfused bullet of this same kind with the same
                 // owner. Because the moving bullet takes both types and the parked one dies
                 // without effects, one pair makes exactly one fused shot.
-                if (other_bullet != null && !other_bullet.fused && other_bullet.unique_object_id == (int)Utilities.Enums.MasterSpellList.GuardianFusion && other_bullet.spell_source.owner == spell_source.owner)
+                if (other_bullet != null && !other_bullet.fused && other_bullet.unique_object_id == (int)Utilities.Enums.MasterBulletList.GuardianFusionBullet && other_bullet.spell_source.owner == spell_source.owner)
                 {
                     Fuse(type, other_bullet.type);
                     // Passing true skips the explosion effects and sound, so the absorbed bullet

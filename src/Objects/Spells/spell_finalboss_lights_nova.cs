@@ -79,7 +79,7 @@ namespace Runers.Objects.Spells
                     // Each light is jittered by up to ±0.05 units so the trail does not form a
                     // perfect line.
                     Vector2 alt_position = body.Position + new Vector2(Globals.RandomFloat(0.1f) - 0.05f, Globals.RandomFloat(0.1f) - 0.05f);
-                    Spell_FinalBoss_Lights_Nova_Bullet bullet = new Spell_FinalBoss_Lights_Nova_Bullet(source: spell_source, alt_position, -1, cast_data: spell_cast_data);
+                    Spell_FinalBoss_Lights_Nova_Bullet bullet = new Spell_FinalBoss_Lights_Nova_Bullet(source: spell_source, position: alt_position, unique_id_override: -1, cast_data: spell_cast_data);
                     // Lights copy the carrier's direction before FinalizeSetup.
                     bullet.direction = direction;
                     bullet.FinalizeSetup();

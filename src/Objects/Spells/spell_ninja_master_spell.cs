@@ -79,7 +79,7 @@ namespace Runers.Objects.Spells
 
             ScriptFunction func = new ScriptFunction(delegate (RunersTime time, object data)
             {
-                Spell_Ninja_Master_Spell_Bullet bullet = new Spell_Ninja_Master_Spell_Bullet(spell_source: this, spawn_location: origin, direction: (float)data, -1);
+                Spell_Ninja_Master_Spell_Bullet bullet = new Spell_Ninja_Master_Spell_Bullet(spell_source: this, spawn_location: origin, direction: (float)data, unique_id_override: -1);
                 bullet.FinalizeSetup();
                 bullets.Add(bullet);
             }
@@ -110,7 +110,7 @@ namespace Runers.Objects.Spells
 
             ScriptFunction func = new ScriptFunction(delegate (RunersTime time, object data)
             {
-                Spell_Ninja_Master_Spell_Bullet bullet = new Spell_Ninja_Master_Spell_Bullet(spell_source: this, spawn_location: origin, direction: (float)data, -1);
+                Spell_Ninja_Master_Spell_Bullet bullet = new Spell_Ninja_Master_Spell_Bullet(spell_source: this, spawn_location: origin, direction: (float)data, unique_id_override: -1);
                 bullet.FinalizeSetup();
                 bullets.Add(bullet);
             }
@@ -180,7 +180,7 @@ namespace Runers.Objects.Spells
 
             ScriptFunction func = new ScriptFunction(delegate (RunersTime time, object data)
             {
-                Spell_Ninja_Master_Spell_Bullet bullet = new Spell_Ninja_Master_Spell_Bullet(spell_source: this, spawn_location: origin, direction: (float)data, -1);
+                Spell_Ninja_Master_Spell_Bullet bullet = new Spell_Ninja_Master_Spell_Bullet(spell_source: this, spawn_location: origin, direction: (float)data, unique_id_override: -1);
                 // Slower bullets with twice the duration still reach about as far, but they fill
                 // the area more densely.
                 bullet.base_bullet_speed *= 0.4f;
@@ -222,7 +222,7 @@ namespace Runers.Objects.Spells
             ScriptFunction func_shoot = new ScriptFunction(delegate (RunersTime time, object data)
             {
                 // Every bullet flies along the cast facing; only its spawn point differs.
-                Spell_Ninja_Master_Spell_Bullet bullet = new Spell_Ninja_Master_Spell_Bullet(spell_source: this, spawn_location: (Vector2)data, direction: orig_rot, -1);
+                Spell_Ninja_Master_Spell_Bullet bullet = new Spell_Ninja_Master_Spell_Bullet(spell_source: this, spawn_location: (Vector2)data, direction: orig_rot, unique_id_override: -1);
                 bullet.base_bullet_speed *= 1.4f;
                 bullet.FinalizeSetup();
                 bullets.Add(bullet);

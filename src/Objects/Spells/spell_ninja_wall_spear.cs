@@ -73,13 +73,13 @@ namespace Runers.Objects.Spells
             {
 
                 case 0:
-                    FireBulletsAtOnceGap(points: points, direction);
+                    FireBulletsAtOnceGap(points: points, direction: direction);
                     break;
                 case 1:
-                    FireBulletsRandom(points: points, direction);
+                    FireBulletsRandom(points: points, direction: direction);
                     break;
                 case 2:
-                    FireBulletsCascading(points: points, direction, side: side, origin: owner.body.Position);
+                    FireBulletsCascading(points: points, direction: direction, side: side, origin: owner.body.Position);
                     break;
             }
 
