@@ -92,6 +92,8 @@ namespace Runers.Tests
                     () =>
                     {
                         room = screen.current_room;
+                        // The player stops just inside the door, clear of what the room holds.
+                        player.body.LinearVelocity = Vector2.Zero;
                         Assert.Equal(start.GetExit(Enumerable.Range(1, 4).First(s => start.GetExit(s) >= 0)), room.id);
                         Assert.True(room.explored && room.InsideRoomBounds(player.body.Position));
                         if (room.event_handler == null)
@@ -108,8 +110,10 @@ namespace Runers.Tests
                     () => !room.locked,
                     () =>
                     {
-                        player.RemoveHealth(player.max_hp * 10, Hittable.RemoveHealthType.Self);
-                        return true;
+                        // A locked player (as between rooms) takes no damage.
+                        if (player.body != null && player.body.BodyType == BodyType.Dynamic)
+                            player.RemoveHealth(player.max_hp * 10, Hittable.RemoveHealthType.Self);
+                        return player.current_hp <= 0;
                     },
                     () => player.dead && sm.GetScreens().Any(s => s is PopUpDialogScreen));
             }
