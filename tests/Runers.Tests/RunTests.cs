@@ -5,6 +5,7 @@ using FarseerPhysics.SamplesFramework;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
 using Runers.Objects;
 using Runers.ScreenSystem;
 using Runers.Utilities;
@@ -110,8 +111,15 @@ namespace Runers.Tests
                     () => !room.locked,
                     () =>
                     {
-                        // A locked player (as between rooms) takes no damage.
-                        if (player.body != null && player.body.BodyType == BodyType.Dynamic)
+                        // The end of an event room first offers its prize (the first is taken).
+                        PopupPrizePanel prize = sm.GetScreens().OfType<PopupPrizePanel>().FirstOrDefault(p => !p.IsExiting);
+                        if (prize != null)
+                        {
+                            InputHelper input = new InputHelper(sm);
+                            input.KeyboardState = new KeyboardState(Keys.D1);
+                            prize.HandleInput(input, new GameTime());
+                        }
+                        else
                             player.RemoveHealth(player.max_hp * 10, Hittable.RemoveHealthType.Self);
                         return player.current_hp <= 0;
                     },
