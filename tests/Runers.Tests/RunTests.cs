@@ -93,8 +93,6 @@ namespace Runers.Tests
                     () =>
                     {
                         room = screen.current_room;
-                        // The player stops just inside the door, clear of what the room holds.
-                        player.body.LinearVelocity = Vector2.Zero;
                         Assert.Equal(start.GetExit(Enumerable.Range(1, 4).First(s => start.GetExit(s) >= 0)), room.id);
                         Assert.True(room.explored && room.InsideRoomBounds(player.body.Position));
                         if (room.event_handler == null)
