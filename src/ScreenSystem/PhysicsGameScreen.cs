@@ -130,8 +130,14 @@ namespace Runers.ScreenSystem
             LoadWorld();
 
             Player player = RoomController.MyPlayer();
+            // A player on no floor yet begins its run here, new or continued, and takes its race's
+            // benefits once (a continued run's race_applied, set by LoadGame, keeps its stats from
+            // taking them twice); PlayerSetup gives Shade's on every floor.
+            bool run_begins = player.screen_source == null && screen_type == PhysicsScreenType.Adventure;
             BuildFloor(Globals.current_level);
             PlacePlayer(player);
+            if (run_begins && player.player_race != null && player.player_race.type != PlayerRace.Shade)
+                player.player_race.apply_function(player);
             player.statistics.FloorDiscovered();
             player.statistics.RoomDiscovered();
             current_room.explored = true;

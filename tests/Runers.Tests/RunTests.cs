@@ -78,6 +78,9 @@ namespace Runers.Tests
                         start = screen.current_room;
                         Assert.True(screen.rooms.Count >= 9 && start.current_room && !start.locked);
                         Assert.Contains(player, screen.objects);
+                        // The race's benefits (a Human's 105 life) are taken once, as the run begins.
+                        Assert.Equal(105f, player.max_hp);
+                        Assert.Equal(105f, player.current_hp);
                         // Through the first door of the start room.
                         int side = Enumerable.Range(1, 4).First(s => start.GetExit(s) >= 0);
                         outward = new Vector2(side == 2 ? 1 : side == 4 ? -1 : 0, side == 3 ? 1 : side == 1 ? -1 : 0);
