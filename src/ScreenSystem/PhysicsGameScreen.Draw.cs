@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Runers.Objects;
@@ -16,6 +17,7 @@ namespace Runers.ScreenSystem
     {
         private bool map_shown;
         private bool map_held;
+        private bool statistics_held;
 
         public override void Draw(GameTime gameTime)
         {
@@ -153,6 +155,8 @@ namespace Runers.ScreenSystem
                 DrawMap(batch);
             if ((Globals.map_mode & (MapMode.StatsSW | MapMode.StatsSE)) != 0)
                 DrawInfo(batch, font, player);
+            if (statistics_held)
+                DrawStatistics(batch, font, player);
 
             if (Globals.paused == PauseState.Player)
             {
@@ -268,6 +272,19 @@ namespace Runers.ScreenSystem
                 batch.DrawText(font, line, new Vector2(right ? Resolution.VWidth - 10 : 10, y), right ? HAlign.Right : HAlign.Left, Color.White * 0.8f, 1f, 0f);
                 y += 16;
             }
+        }
+
+        /// <summary>
+        /// The run's statistics, as the statistics screen lists them, while their key is held.
+        /// </summary>
+        private void DrawStatistics(SpriteBatch batch, SpriteFont font, Player player)
+        {
+            StringBuilder s = new StringBuilder();
+            StatisticsScreen.AppendStatLines(s, player.statistics);
+            Vector2 size = font.MeasureString(s.ToString());
+            Vector2 at = new Vector2((Resolution.VWidth - size.X) / 2, FloorGenerator.ui_height + 10);
+            batch.Draw(DataLoader.UI_white_pixel, new Rectangle((int)at.X - 10, (int)at.Y - 10, (int)size.X + 20, (int)size.Y + 20), new Color(0, 0, 0, 160));
+            batch.DrawText(font, s.ToString(), at, HAlign.Left, Color.White, 1f, 0f);
         }
 
         #endregion

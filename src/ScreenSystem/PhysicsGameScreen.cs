@@ -304,6 +304,7 @@ namespace Runers.ScreenSystem
             if (input.IsNewKeyPress(Globals.key_map))
                 map_shown = !map_shown;
             map_held = input.KeyboardState.IsKeyDown(Globals.key_map);
+            statistics_held = input.IsStatisticsPress();
 
             // A challenge opens its own menu on these keys.
             Player player = RoomController.MyPlayer();

@@ -191,6 +191,40 @@ namespace Runers.ScreenSystem
 
             s.AppendLine("************************");
 
+            AppendStatLines(s, s1);
+
+            // A difficulty of 0 is treated as not completed; any positive value is turned into a
+            // name.
+            if (s1.difficulty > 0)
+            {
+                s.AppendLine("Difficulty: " + Globals.GetDifficultyName(s1.difficulty));
+            }
+            else
+            {
+                s.AppendLine("Difficulty: Not Completed");
+            }
+            // Total games is only exported for the aggregate tabs, since a single history session
+            // has no game count of its own.
+            if (tab != StatTab.History)
+            {
+                s.AppendLine("Total Games Played: " + s1.total_games);
+            }
+
+            string copytext = s.ToString();
+
+            // The text goes to the system clipboard through WPF, replacing whatever it held.
+            System.Windows.Clipboard.SetText(copytext);
+
+            // Show status
+            SetGlobalStatusText("Copied to Clipboard");
+        }
+
+        /// <summary>
+        /// The lines of one PlayerStats as they are copied; the game screen shows the run's own
+        /// while the statistics key is held.
+        /// </summary>
+        internal static void AppendStatLines(StringBuilder s, PlayerStats s1)
+        {
             s.AppendLine("* Combat               *");
             s.AppendLine("************************");
 
@@ -226,31 +260,6 @@ namespace Runers.ScreenSystem
             s.AppendLine("Rooms Survived: " + s1.num_rooms_survived);
             s.AppendLine("Flawless Rooms: " + s1.num_flawless_rooms);
             s.AppendLine("Flawless Record: " + s1.num_flawless_rooms_peak);
-
-            // A difficulty of 0 is treated as not completed; any positive value is turned into a
-            // name.
-            if (s1.difficulty > 0)
-            {
-                s.AppendLine("Difficulty: " + Globals.GetDifficultyName(s1.difficulty));
-            }
-            else
-            {
-                s.AppendLine("Difficulty: Not Completed");
-            }
-            // Total games is only exported for the aggregate tabs, since a single history session
-            // has no game count of its own.
-            if (tab != StatTab.History)
-            {
-                s.AppendLine("Total Games Played: " + s1.total_games);
-            }
-
-            string copytext = s.ToString();
-
-            // The text goes to the system clipboard through WPF, replacing whatever it held.
-            System.Windows.Clipboard.SetText(copytext);
-
-            // Show status
-            SetGlobalStatusText("Copied to Clipboard");
         }
 
         void AlltimeClicked(object sender, EventArgs e)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using FarseerPhysics.SamplesFramework;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Factories;
@@ -81,6 +82,19 @@ namespace Runers.Tests
                         // The race's benefits (a Human's 105 life) are taken once, as the run begins.
                         Assert.Equal(105f, player.max_hp);
                         Assert.Equal(105f, player.current_hp);
+                        // The run's statistics show (and draw) while their key is held, and go
+                        // when it is released.
+                        InputHelper input = new InputHelper(sm);
+                        input.KeyboardState = new KeyboardState(Globals.key_statistics);
+                        screen.HandleInput(input, new GameTime());
+                        Assert.True(StatisticsHeld(screen));
+                        return true;
+                    },
+                    () =>
+                    {
+                        InputHelper input = new InputHelper(sm);
+                        screen.HandleInput(input, new GameTime());
+                        Assert.False(StatisticsHeld(screen));
                         // Through the first door of the start room.
                         int side = Enumerable.Range(1, 4).First(s => start.GetExit(s) >= 0);
                         outward = new Vector2(side == 2 ? 1 : side == 4 ? -1 : 0, side == 3 ? 1 : side == 1 ? -1 : 0);
@@ -285,6 +299,11 @@ namespace Runers.Tests
             Destructible owner = new Destructible(-1) { screen_source = screen };
             Spell spell = new Objects.Spells.Spell_TheGrudgeSnake(owner, false, -1);
             Assert.Empty(spell.CreateSpellCastData().bullet_states);
+        }
+
+        static bool StatisticsHeld(PhysicsGameScreen screen)
+        {
+            return (bool)typeof(PhysicsGameScreen).GetField("statistics_held", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
         }
 
         static Vector2 Run(World world, Vector2 from, Vector2 velocity)
