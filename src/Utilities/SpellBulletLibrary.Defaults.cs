@@ -41,7 +41,9 @@ namespace Runers.Utilities
     /// bullets with BULLET_DAMAGE damage, BULLET_SPEED speed and BULLET_DURATION seconds (the
     /// BulletData defaults otherwise); buffs lasting BUFF_DURATION seconds, debuffs by their name
     /// or by the damage over time or status their class sets, placed buffs lasting
-    /// BUFFPLACER_BUFF_DURATION and the race, room and trait buffs permanent; zones lasting
+    /// BUFFPLACER_BUFF_DURATION, the race and trait buffs permanent and the room buffs lasting 0.2 s
+    /// (Room.Update gives them again every 0.1 s, so they lapse once the room no longer does);
+    /// zones lasting
     /// PLACER_DURATION seconds with size PLACER_SIZE that affect the caster's enemies, except the
     /// Holy Path, Power Well and Wish zones (the caster's allies) and the hazards (everyone).
     /// </summary>
@@ -1061,7 +1063,7 @@ namespace Runers.Utilities
             b = Fb(323); b.callback_step = Runers.Objects.Buffs.Trait_Arcane_Guardian_Buff.StepCB;
             b = Fb(324); b.callback_step = Runers.Objects.Buffs.Trait_Beast_Tamer_Buff.StepCB;
             b = Fb(343); b.callback_removed = Runers.Objects.Buffs.Spell_ROBOverdrive_Buff.RemovedCB; b.callback_step = Runers.Objects.Buffs.Spell_ROBOverdrive_Buff.CallbackStep;
-            foreach (int i in new[] { 66, 67, 68, 69, 70, 71, 72, 73, 74, 75, 76, 77, 78, 79, 80, 81, 82, 83, 84, 85, 86, 87, 211, 212, 213, 216, 217, 219, 220, 221, 222, 223, 226, 227, 228, 230, 232, 233, 287, 288, 289, 290, 291, 302, 304, 312, 313, 314, 315, 322, 323, 324, 325, 335, 336 }) Fb(i).permanent = true;
+            foreach (int i in new[] { 211, 212, 213, 216, 217, 219, 220, 221, 222, 223, 226, 227, 228, 230, 232, 233, 287, 288, 289, 290, 291, 302, 304, 312, 313, 314, 315, 322, 323, 324, 325, 335, 336 }) Fb(i).permanent = true;
         }
 
         private static void DefaultBuffPlacers()
@@ -1143,12 +1145,14 @@ namespace Runers.Utilities
         }
 
         /// <summary>
-        /// A room buff scales with the room's level; the entry holds level 1.
+        /// A room buff scales with the room's level; the entry holds level 1. It lasts 0.2 s, as
+        /// the room gives it again every 0.1 s while one stays in the room.
         /// </summary>
         private static void RoomBuff(int i, Texture2D icon, BuffData.PowerLevelApplyFunction power)
         {
             BuffData bd = Fb(i);
             Icon(bd, icon);
+            bd.buff_duration = .2f;
             bd.power_level_apply_function = power;
             power(bd, 1);
         }

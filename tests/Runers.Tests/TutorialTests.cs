@@ -77,7 +77,8 @@ namespace Runers.Tests
         /// <summary>
         /// A new player's Adventure asks about the tutorial first; yes loads it with a player who
         /// holds the spells its slides speak of, and on the slide that asks for the inventory key
-        /// the key opens the tutorial's inventory and the next slide.
+        /// the key opens the tutorial's inventory and the next slide. The room's slowdown of slide
+        /// 40 lapses once the next slide clears the room's buffs.
         /// </summary>
         [Fact]
         public void FirstTimeQuestionOpensTheTutorialAndItsInventory()
@@ -87,6 +88,7 @@ namespace Runers.Tests
             {
                 ScreenManager sm = game.ScreenManager;
                 TutorialGameOverlayScreen overlay = null;
+                float speed = 0;
                 return new Func<bool>[] {
                     AtMainMenu(sm),
                     () =>
@@ -115,8 +117,19 @@ namespace Runers.Tests
                     {
                         Assert.IsType<TutorialInventoryScreen>(sm.GetScreens().Last());
                         Assert.Equal(19, Field<int>(overlay, "current_slide"));
+                        sm.GetScreens().Last().ExitScreen();
+                        speed = RoomController.MyPlayer().GetCurrentMoveSpeed();
+                        while (Field<int>(overlay, "current_slide") < 40)
+                            overlay.LoadNextSlide();
                         return true;
-                    }
+                    },
+                    () => RoomController.MyPlayer().GetCurrentMoveSpeed() < speed,
+                    () =>
+                    {
+                        overlay.LoadNextSlide();
+                        return true;
+                    },
+                    () => RoomController.MyPlayer().GetCurrentMoveSpeed() == speed
                 };
             });
         }
