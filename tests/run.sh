@@ -4,7 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build Runers.slnx
-games="RunTests MenuTests TutorialTests"
+games="RunTests MenuTests TutorialTests StartingSpellTests"
 others=""
 for g in $games; do others="$others&FullyQualifiedName!~Runers.Tests.$g"; done
 dotnet test Runers.slnx --no-build --filter "${others#&}"

@@ -37,7 +37,10 @@ namespace Runers.Utilities
     /// triples in the same order as the doubles, so each combination makes exactly one spell);
     /// a cooldown of COOLDOWN and a global cooldown of GLOBAL_COOLDOWN for every spell, and
     /// CAST_RANGE for the spells cast at a point; tags and targetting from what the spell class
-    /// does; a constant 1 for a component the classes or tooltips read but no formula exists for;
+    /// does (Beam for the spells whose bullets cast a ray, which fire it only with that tag, as the
+    /// bosses' Spark and Powerbolt are tagged); a constant 1 for a component the classes or
+    /// tooltips read but no formula exists for, but SPARK_RANGE for Spark's beam length, the range
+    /// the boss's copy of the Spark bullet has;
     /// bullets with BULLET_DAMAGE damage, BULLET_SPEED speed and BULLET_DURATION seconds (the
     /// BulletData defaults otherwise); buffs lasting BUFF_DURATION seconds, debuffs by their name
     /// or by the damage over time or status their class sets, placed buffs lasting
@@ -47,7 +50,7 @@ namespace Runers.Utilities
     /// </summary>
     public partial class SpellBulletLibrary
     {
-        private const float COOLDOWN = 1f, GLOBAL_COOLDOWN = 0.1f, CAST_RANGE = 10f;
+        private const float COOLDOWN = 1f, GLOBAL_COOLDOWN = 0.1f, CAST_RANGE = 10f, SPARK_RANGE = 4f;
         private const float BULLET_DAMAGE = 5f, BULLET_SPEED = 40f, BULLET_DURATION = 10f;
         private const float BUFF_DURATION = 1f, PLACER_DURATION = 5f, PLACER_SIZE = 2f;
 
@@ -114,7 +117,7 @@ namespace Runers.Utilities
                 I("Name", Knife_Name), I("Damage", Knife_DamageText), I("Speed", Knife_BulletSpeedText), I("Duration", Knife_DurationText),
                 I("Effect 1", Ai, Knife_Component0Text), I("Size", Knife_BulletSizeText), I("CD", Knife_CooldownText), I("GCD", Knife_GlobalCooldownText));
             Sp(39, GameText.SpellEarthSpikeName, GameText.SpellEarthSpikeDescription, DataLoader.spell_icon_earth_spike, Ea, N, N, (o, su, u) => new Spell_EarthSpike(o, su, u), T.Damage | T.Projectile | T.Instant, TT.Instant, new[] { C(Ea, One) });
-            Sp(40, GameText.SpellSparkName, GameText.SpellSparkDescription, DataLoader.spell_icon_spark, Sh, N, N, (o, su, u) => new Spell_Spark(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, One) });
+            Sp(40, GameText.SpellSparkName, GameText.SpellSparkDescription, DataLoader.spell_icon_spark, Sh, N, N, (o, su, u) => new Spell_Spark(o, su, u), T.Damage | T.Beam, TT.Projectile, new[] { C(Sh, rl => SPARK_RANGE) });
             Sp(41, GameText.SpellMindSpikeName, GameText.SpellMindSpikeDescription, DataLoader.spell_icon_mind_spike, Mi, N, N, (o, su, u) => new Spell_MindSpike(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Mi, rl => .9f + .07f * rl) });
             Sp(42, GameText.SpellKineticBoltName, GameText.SpellKineticBoltDescription, DataLoader.spell_icon_kineticbolt, Spd, N, N, hsq, T.Damage | T.Projectile, TT.Projectile, new[] { C(Spd, hsr, hss) },
                 I("Name", hst), I("Effect 1", Spd, hsu), I("Speed", hsv), I("Duration", hsw), I("Density", hsx), I("Size", hsy), I("CD", hsz), I("GCD", hta));
@@ -183,7 +186,7 @@ namespace Runers.Utilities
                 I("Name", NS_TC1), I("Effect 2", Da, NS_TC2), I("GCD", NS_TC3), I("Effect 1", Ea, NS_TC4));
             Sp(78, GameText.SpellLightSnareName, GameText.SpellLightSnareDescription, null, Ea, Li, N, (o, su, u) => new Spell_Light_Snare(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, rl => 3f + 0.25f * rl), C(Li, rl => 10f - 0.5f * rl) });
             Sp(79, GameText.SpellShiftingSandsName, GameText.SpellShiftingSandsDescription, DataLoader.spell_icon_shifting_sands, Ea, En, N, (o, su, u) => new Spell_Shifting_Sands(o, su, u), T.Buff | T.Debuff, TT.Self, new[] { C(Ea, rl => 0.7f + 0.1f * rl, rl => 0.7f + 0.05f * rl), C(En, rl => 30f + 2f * rl, rl => 30f + 1f * rl) });
-            Sp(80, GameText.SpellChainLightningName, GameText.SpellChainLightningDescription, DataLoader.spell_icon_chain_lightning, Sh, Sh, N, (o, su, u) => new Spell_ChainLightning(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, rl => 9f + 0.7f * rl, rl => 9f + 0.35f * rl), C(Sh, rl => 0.5f - 0.05f * rl) });
+            Sp(80, GameText.SpellChainLightningName, GameText.SpellChainLightningDescription, DataLoader.spell_icon_chain_lightning, Sh, Sh, N, (o, su, u) => new Spell_ChainLightning(o, su, u), T.Damage | T.Beam, TT.Projectile, new[] { C(Sh, rl => 9f + 0.7f * rl, rl => 9f + 0.35f * rl), C(Sh, rl => 0.5f - 0.05f * rl) });
             Sp(81, GameText.SpellBolterangName, GameText.SpellBolterangDescription, DataLoader.spell_icon_bolterang, Sh, Mi, N, GenerateSpell_Bolterang, T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, Bolterang_BulletSpeed_Calc, Bolterang_TrueBulletSpeed), C(Mi, Bolterang_ReturnDamageMod, Bolterang_Slow) },
                 I("Name", Penitence_SpellName), I("Damage", Sh, Penitence_Damage), I("Speed", Penitence_BulletSpeed), I("Duration", Penitence_BulletLifetime),
                 I("Density", Penitence_BulletDensity), I("Size", Penitence_BulletSize), I("CD", Penitence_Cooldown), I("GCD", Penitence_GCD),
@@ -197,7 +200,7 @@ namespace Runers.Utilities
                 I("Duration", Hyperbolic_Photon_BulletLife), I("Density", Hyperbolic_Photon_BulletDensity), I("Size", Hyperbolic_Photon_BulletSize),
                 I("Speed Bonus", Da, Hyperbolic_Photon_SpeedBonusMax), I("GCD", Hyperbolic_Photon_GCD));
             Sp(84, GameText.SpellLightwaveName, GameText.SpellLightwaveDescription, DataLoader.spell_icon_lightwave, Sh, Li, N, (o, su, u) => new Spell_Lightwave(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, rl => 2f + 0.15f * rl), C(Li, rl => 6f + 0.6f * rl) });
-            Sp(85, GameText.SpellDoubleLightningName, GameText.SpellDoubleLightningDescription, DataLoader.spell_icon_double_lightning, Sh, En, N, (o, su, u) => new Spell_Double_Lightning(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, rl => 7f + 0.6f * rl), C(En, rl => 45f - 3.5f * rl) });
+            Sp(85, GameText.SpellDoubleLightningName, GameText.SpellDoubleLightningDescription, DataLoader.spell_icon_double_lightning, Sh, En, N, (o, su, u) => new Spell_Double_Lightning(o, su, u), T.Damage | T.Beam, TT.Projectile, new[] { C(Sh, rl => 7f + 0.6f * rl), C(En, rl => 45f - 3.5f * rl) });
             Sp(86, GameText.SpellPhaseMissilesName, GameText.SpellPhaseMissilesDescription, DataLoader.spell_icon_phase_missiles, Mi, Mi, N, GenerateSpell_PhaseMissiles, T.Damage | T.Projectile, TT.Projectile, new[] { C(Mi, Phase_Missiles_BulletSpeed_Calc, Phase_Missiles_BulletLife_Calc) },
                 I("Name", Slow_Burn_SpellName), I("Damage", Mi, Slow_Burn_Damage), I("Speed", Slow_Burn_BulletSpeed), I("Duration", Slow_Burn_BulletLifetime),
                 I("Density", Slow_Burn_BulletDensity), I("Size", Slow_Burn_BulletSize), I("CD", Slow_Burn_Cooldown), I("GCD", Slow_Burn_GCD));
@@ -235,7 +238,7 @@ namespace Runers.Utilities
             Sp(109, GameText.SpellLightsName, GameText.SpellLightsDescription, DataLoader.spell_icon_lights, Wa, Wa, Li, (o, su, u) => new Spell_Winds_Spite(o, su, u), T.Damage | T.Debuff | T.Projectile, TT.Projectile, new[] { C(Wa, rl => 3f + 0.5f * rl, rl => 3f + 0.2f * rl), C(Wa, rl => 125f - 7f * rl, rl => 125f - 5f * rl), C(Li, rl => 1f + 0.1f * rl, rl => 1f + 0.08f * rl), C(Wa, rl => 10f + 0.5f * ((float)rl)), C(Wa, rl => 0.8f - 0.015f * ((float)rl)) });
             Sp(110, GameText.SpellLightsNovaName, GameText.SpellLightsNovaDescription, DataLoader.spell_icon_lights_nova, Wa, Wa, En, (o, su, u) => new Spell_Lights_Nova(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, rl => 3.2f + 0.3f * rl), C(Wa, rl => 0.3f + 0.05f * rl, rl => 0.3f + 0.02f * rl), C(En, rl => 1f + 0.1f * rl, rl => 1f + 0.08f * rl) });
             Sp(111, GameText.SpellBubbleName, GameText.SpellBubbleDescription, DataLoader.spell_icon_bubble, Wa, Fi, Fi, (o, su, u) => new Spell_Bubble(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, rl => 10f + 1f * rl, rl => 10f + 0.5f * rl), C(Fi, rl => 0.05f + 0.004f * rl, rl => 0.05f + 0.003f * rl), C(Fi, rl => 4f + 0.5f * rl, rl => 4f + 0.3f * rl) });
-            Sp(112, GameText.SpellTeleboltName, GameText.SpellTeleboltDescription, DataLoader.spell_icon_telebolt, Wa, Fi, Ai, (o, su, u) => new Spell_Telebolt(o, su, u), T.Damage | T.Projectile | T.Instant, TT.Instant, new[] { C(Wa, rl => 6f + 0.8f * rl, rl => 6f + 0.4f * rl), C(Fi, rl => 3f - 0.25f * rl), C(Ai, rl => 8f + 0.8f * rl, rl => 6f + 0.2f * rl) });
+            Sp(112, GameText.SpellTeleboltName, GameText.SpellTeleboltDescription, DataLoader.spell_icon_telebolt, Wa, Fi, Ai, (o, su, u) => new Spell_Telebolt(o, su, u), T.Damage | T.Beam | T.Instant, TT.Instant, new[] { C(Wa, rl => 6f + 0.8f * rl, rl => 6f + 0.4f * rl), C(Fi, rl => 3f - 0.25f * rl), C(Ai, rl => 8f + 0.8f * rl, rl => 6f + 0.2f * rl) });
             Sp(113, GameText.SpellHexBlastName, GameText.SpellHexBlastDescription, DataLoader.spell_icon_hex_blast, Wa, Fi, Ea, (o, su, u) => new Spell_HexBlast(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, rl => 6f - 0.5f * rl), C(Fi, rl => 2f + 0.2f * rl), C(Ea, rl => 7.5f + 1.2f * rl, rl => 7.5f + 0.7f * rl) });
             Sp(114, GameText.SpellEntropicTeleportName, GameText.SpellEntropicTeleportDescription, DataLoader.spell_icon_entropic_teleport, Wa, Fi, Sh, (o, su, u) => new Spell_EntropicTeleport(o, su, u), T.Buff, TT.Self, new[] { C(Wa, rl => 4f + 1f * rl, rl => 4f + 0.4f * rl), C(Fi, rl => 0.8f - 0.01f * rl) });
             Sp(115, GameText.SpellChaoticPutreficationName, null, DataLoader.spell_icon_chaotic_putrefication, Wa, Fi, Mi, (o, su, u) => new Spell_ChaoticPutrefication(o, su, u), T.Utility, TT.Self, new[] { C(Wa, rl => 20f + 1 * rl), C(Fi, rl => 15f - .5f * rl), C(Mi, rl => 30f + 3 * rl) });
@@ -255,7 +258,7 @@ namespace Runers.Utilities
                 I("Name", getCurrent_0_description), I("Effect 2", Fi, getCurrent_component1), I("Speed", getCurrent_bulletSpeed),
                 I("Duration", getCurrent_bulletDuration), I("Density", getCurrent_bulletDensity), I("Size", getCurrent_bulletSize),
                 I("Effect 1", Wa, getCurrent_component0), I("GCD", getCurrent_globalCD), I("Effect 3", En, getCurrent_component2));
-            Sp(120, GameText.SpellDiamondShockName, GameText.SpellDiamondShockDescription, DataLoader.spell_icon_diamond_shock, Wa, Ai, Ai, (o, su, u) => new Spell_Diamond_Shock(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, One), C(Ai, One), C(Ai, One) });
+            Sp(120, GameText.SpellDiamondShockName, GameText.SpellDiamondShockDescription, DataLoader.spell_icon_diamond_shock, Wa, Ai, Ai, (o, su, u) => new Spell_Diamond_Shock(o, su, u), T.Damage | T.Beam, TT.Projectile, new[] { C(Wa, One), C(Ai, One), C(Ai, One) });
             Sp(121, GameText.SpellHomewardBoundName, GameText.SpellHomewardBoundDescription, DataLoader.spell_icon_homeward_bound, Wa, Ai, Ea, CreateSpell_HomewardBound, T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, HomewardBound_Calc0A, HomewardBound_Calc0B), C(Ai, HomewardBound_Calc1A, HomewardBound_Calc1B), C(Ea, HomewardBound_Calc2A, HomewardBound_Calc2B) },
                 I("Name", Spell121_Name), I("Effect 1", Wa, Spell121_Component0), I("Speed", Spell121_BulletSpeed), I("Duration", Spell121_BulletDuration),
                 I("Density", Spell121_BulletDensity), I("Effect 3", Ea, Spell121_Component2), I("Effect 2", Ai, Spell121_Component1), I("GCD", Spell121_GlobalCooldown));
@@ -293,7 +296,7 @@ namespace Runers.Utilities
                 I("GCD", f_ctrl_spell7_cooldowntext), I("Effect 1", Wa, f_ctrl_spell7_secondbullet_chargeintext), I("Output", Ea, f_ctrl_spell7_outputpercent));
             Sp(133, GameText.SpellFlashFreezeName, GameText.SpellFlashFreezeDescription, DataLoader.spell_icon_flash_freeze, Wa, Ea, Li, huv, T.Utility, TT.Self, new[] { C(Wa, huw, hux), C(Ea, huy, huz), C(Li, hva, hvb) },
                 I("Name", hvc), I("Effect 1", Wa, hvd), I("Effect 2", Ea, v10_FatalAttraction), I("GCD", v3_FatalAttraction), I("Effect 3", Li, v4_FatalAttraction));
-            Sp(134, GameText.SpellPowerboltName, GameText.SpellPowerboltDescription, DataLoader.spell_icon_powerbolt, Wa, Ea, En, (o, su, u) => new Spell_Powerbolt(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, One), C(Ea, One), C(En, One) });
+            Sp(134, GameText.SpellPowerboltName, GameText.SpellPowerboltDescription, DataLoader.spell_icon_powerbolt, Wa, Ea, En, (o, su, u) => new Spell_Powerbolt(o, su, u), T.Damage | T.Beam, TT.Projectile, new[] { C(Wa, One), C(Ea, One), C(En, One) });
             Sp(135, GameText.SpellDrownName, GameText.SpellDrownDescription, DataLoader.spell_icon_drown, Wa, Sh, Sh, DROWN_GET_SPELL, T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, GET_FIELD_DURATION_MIN, GET_FIELD_DURATION_MAX), C(Sh, GET_START_LEAD_TIME, GET_START_LEAD_TIME_SEC), C(Sh, GET_GROWTH_DURATION, GET_GROWTH_DURATION_SEC) },
                 I("Name", LIME_GET_SPELL_NAME), I("Speed", DESC_BB_SPEED), I("Duration", DESC_BB_TIME), I("Size", LIME_DESC_BB_SIZE), I("CD", LIME_DESC_COOLDOWN),
                 I("GCD", LIME_DESC_GLOBALCOOLDOWN), I("Growth Time", Sh, DESC_GROWTH_TIME), I("Time", Sh, DESC_BUFF_TIME), I("Buff Duration", DESC_DURATION2),
@@ -817,7 +820,7 @@ namespace Runers.Utilities
             Sp(426, "Living Statues", null, null, N, N, N, (o, su, u) => new Living_Statues_Spell(o, su, u), T.Damage | T.Projectile, TT.Projectile, null);
             Sp(429, "Trait Holy Crusader", null, null, N, N, N, null, T.Utility, TT.Self, null);
             Sp(430, "Trait Arcane Guardian", null, null, N, N, N, (o, su, u) => new Trait_Arcane_Guardian_Spell(o, su, u), T.Damage | T.Projectile, TT.Projectile, null);
-            Sp(431, "Trait Static Skin", null, null, N, N, N, (o, su, u) => new Trait_Static_Skin_Spell(o, su, u), T.Damage | T.Projectile, TT.Projectile, null);
+            Sp(431, "Trait Static Skin", null, null, N, N, N, (o, su, u) => new Trait_Static_Skin_Spell(o, su, u), T.Damage | T.Beam, TT.Projectile, null);
             Sp(432, "Shrine Teleport", null, null, N, N, N, (o, su, u) => new Spell_Shrine_Teleport(o, su, u), T.Utility, TT.Self, null);
             Sp(433, "Summon Shrine", null, null, N, N, N, (o, su, u) => new Spell_Summon_Shrine(o, su, u), T.Utility, TT.Self, null);
             Sp(434, "Summon Enemy", null, null, N, N, N, (o, su, u) => new Spell_Summon_Enemy(o, su, u), T.Damage | T.Projectile, TT.Projectile, null);
@@ -826,7 +829,7 @@ namespace Runers.Utilities
             Sp(447, "Vispers Dark Offering", null, null, N, N, N, (o, su, u) => new Spell_VispersDarkOffering(o, su, u), T.Utility, TT.Self, new[] { C(N, One), C(N, One) });
             Sp(448, "Dark Launcher", null, null, N, N, N, (o, su, u) => new Spell_Dark_Launcher(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(N, One) });
             Sp(449, "Summon Dark Launcher", null, null, N, N, N, (o, su, u) => new Spell_Summon_Dark_Launcher(o, su, u), T.Utility, TT.Self, null);
-            Sp(457, "Floor10Powerbolt", null, null, N, N, N, (o, su, u) => new Spell_Floor10Powerbolt(o, su, u), T.Damage | T.Projectile, TT.Projectile, null);
+            Sp(457, "Floor10Powerbolt", null, null, N, N, N, (o, su, u) => new Spell_Floor10Powerbolt(o, su, u), T.Damage | T.Beam, TT.Projectile, null);
             Sp(458, "Floor10Mini Meteor", null, null, N, N, N, (o, su, u) => new Spell_Floor10MiniMeteor(o, su, u), T.Damage | T.Projectile, TT.Projectile, null);
             Sp(459, "Floor10Karins Whirlpool", null, null, N, N, N, (o, su, u) => new Spell_Floor10KarinsWhirlpool(o, su, u), T.Zone, TT.Ground, null);
             Sp(460, "Floor10Nacreouss Clouds", null, null, N, N, N, (o, su, u) => new Spell_Floor10NacreoussClouds(o, su, u), T.Zone, TT.Ground, new[] { C(N, One), C(N, One), C(N, One) });

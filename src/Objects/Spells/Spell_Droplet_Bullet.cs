@@ -29,7 +29,7 @@ namespace Runers.Objects.Spells
         public Spell_Droplet_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
             : base(14, unique_id_override, source, cast_data)
         {
-            CreateStandardBody();
+            CreateStandardBody(Category.Cat3);
             SetBodyPosition();
             SetDirectionRotationStandard(direction_radians);
 

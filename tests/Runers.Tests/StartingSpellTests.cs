@@ -1,0 +1,94 @@
+using System;
+using System.Linq;
+using FarseerPhysics.SamplesFramework;
+using Microsoft.Xna.Framework;
+using Runers.Objects;
+using Runers.ScreenSystem;
+using Runers.Utilities;
+using Xunit;
+
+namespace Runers.Tests
+{
+    /// <summary>The spells a run starts with, fired in a run at an enemy.</summary>
+    public class StartingSpellTests : IDisposable
+    {
+        readonly string home = Environment.CurrentDirectory;
+
+        public StartingSpellTests()
+        {
+            Environment.CurrentDirectory = System.IO.Directory.CreateTempSubdirectory("runers-spells").FullName;
+            System.IO.Directory.CreateDirectory("Content");
+            Globals.game_filename = "Runner";
+            Globals.send_anonymous_data = -1;
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = home;
+        }
+
+        static StartingSpellTests()
+        {
+            ConvertUnits.SetDisplayUnitToSimUnitRatio(24f);
+            SpellBulletLibrary.InitializeSpellBulletLibrary();
+            RoomLayoutLibrary.InitRoomLayoutLibrary();
+            TerrainPackLibrary.InitTerrainPackLibrary();
+            TilesetLibrary.InitTilesetLibrary();
+        }
+
+        /// <summary>
+        /// Droplet (a projectile) and Spark (a beam), starting spells of the Water and Shock runes,
+        /// hurt a rat three units in front of the player.
+        /// </summary>
+        [Fact]
+        public void DropletAndSparkHurtAnEnemyInFront()
+        {
+            using (FarseerPhysicsGame game = new FarseerPhysicsGame())
+            {
+                ScreenManager sm = game.ScreenManager;
+                Player player = null;
+                Enemy rat = null;
+                Func<int, Func<bool>> fire = slot => () =>
+                {
+                    // A rat left unhurt bites on until the player is dead, and the step is not reached.
+                    if (player.dead)
+                        return false;
+                    if (rat == null)
+                    {
+                        rat = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Rat, sm.Game_Screen, -1);
+                        rat.ReadyGo(player.body.Position + new Vector2(3, 0));
+                    }
+                    Vector2 to = rat.body.Position - player.body.Position;
+                    player.body.Rotation = (float)Math.Atan2(to.Y, to.X);
+                    player.spells[slot].Shoot();
+                    if (rat.current_hp >= rat.max_hp)
+                        return false;
+                    rat.RemoveDrops();
+                    rat.Die();
+                    rat = null;
+                    return true;
+                };
+
+                Steps.Run(game,
+                    () => sm.GetScreens().Any(s => s is MainMenuScreen),
+                    () =>
+                    {
+                        Globals.difficulty_level = 1;
+                        RoomController.InitGame();
+                        player = new Player(-1);
+                        RoomController.players.Add(player);
+                        player.player_race = RaceLibrary.SelectRace(0);
+                        player.player_class = ClassLibrary.SelectClass(0);
+                        player.spells[0] = ClassLibrary.GetClassSpell(player.player_class.type, player, false, -1);
+                        player.spells[1] = new Objects.Spells.Spell_Droplet(player, false, -1);
+                        player.spells[2] = new Objects.Spells.Spell_Spark(player, false, -1);
+                        LoadingScreen.Load(sm, true, new BackgroundScreen(), new PhysicsGameScreen());
+                        return true;
+                    },
+                    () => sm.Game_Screen != null && sm.Loading_Screen == null,
+                    fire(1),
+                    fire(2));
+            }
+        }
+    }
+}
