@@ -660,7 +660,9 @@ namespace Runers.Utilities
                 }
             }
 
-            if (event_handler != null)
+            // An event runs from its start (InitialSpawn): the handler's timer starts on its first
+            // update.
+            if (event_handler != null && event_handler.active)
                 event_handler.Update(time);
 
             bool event_running = event_handler != null && event_handler.active;
