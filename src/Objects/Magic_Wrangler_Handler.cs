@@ -54,8 +54,8 @@ namespace Runers.Objects
             event_icon = DataLoader.event_magic_wrangler_pickup;
 
             // Enemies and destructibles are cleared on construction. Update treats any Enemy in
-            // the room as the hunter, and the Wall count as the wisp count, so leftovers would
-            // block hunter respawns.
+            // the room as the hunter, and the player-side count as the wisp count, so leftovers
+            // would block hunter respawns.
             room.GetAllObjects(UpdatableType.Enemy).ForEach(delegate(Updatable u)
             {
                 u.remove_me = true;
@@ -180,10 +180,10 @@ namespace Runers.Objects
                 u.CleanBody();
             });
 
-            // Wisps are registered as Wall objects, so the name check keeps real walls from being
+            // Wisps are player-side objects, so the name check keeps the player from being
             // removed.
             screen_source.current_room.GetAllObjects(
-                UpdatableType.Wall).ForEach(delegate(Updatable u)
+                UpdatableType.Player).ForEach(delegate(Updatable u)
             {
                 if (u.name.Equals("Magic Wisp"))
                 {
@@ -216,7 +216,7 @@ namespace Runers.Objects
             });
 
             screen_source.current_room.GetAllObjects(
-                UpdatableType.Wall).ForEach(delegate(Updatable u)
+                UpdatableType.Player).ForEach(delegate(Updatable u)
                 {
                     if (u.name.Equals("Magic Wisp"))
                     {
@@ -241,12 +241,12 @@ namespace Runers.Objects
         {
             base.Update(time);
 
-            // Wall objects are counted here as the live wisps. Any real walls in the room also
-            // count toward the cap of 6.
+            // Player-side objects are counted here as the live wisps. The player also counts
+            // toward the cap of 6.
             if (active && wispsToSpawn > 0)
             {
                 
-                if (screen_source.current_room.GetAllObjects(UpdatableType.Wall).Count < 6)
+                if (screen_source.current_room.GetAllObjects(UpdatableType.Player).Count < 6)
                 {
                     wispsToSpawn -= 1;
 
@@ -325,8 +325,8 @@ namespace Runers.Objects
 
         public override bool MidJudge()
         {
-            // Only true wisps are counted, unlike the Wall count in Update.
-            int wisps_available = afflicted_room.GetAllObjects(UpdatableType.Wall).FindAll(delegate(Updatable u) { return (u is Magic_Wrangler_Wisp); }).Count;
+            // Only true wisps are counted, unlike the player-side count in Update.
+            int wisps_available = afflicted_room.GetAllObjects(UpdatableType.Player).FindAll(delegate(Updatable u) { return (u is Magic_Wrangler_Wisp); }).Count;
 
             // An exact match is needed. Catches beyond six are not counted as success.
             if (wispsWrangled == WISPS_NEEDED)
