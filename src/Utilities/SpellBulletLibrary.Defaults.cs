@@ -46,9 +46,9 @@ namespace Runers.Utilities
     /// or by the damage over time or status their class sets, placed buffs lasting
     /// BUFFPLACER_BUFF_DURATION, the race and trait buffs permanent and the room buffs lasting 0.2 s
     /// (Room.Update gives them again every 0.1 s, so they lapse once the room no longer does);
-    /// zones lasting
-    /// PLACER_DURATION seconds with size PLACER_SIZE that affect the caster's enemies, except the
-    /// Holy Path, Power Well and Wish zones (the caster's allies) and the hazards (everyone).
+    /// zones lasting PLACER_DURATION seconds with size PLACER_SIZE that affect the caster's
+    /// enemies, except the Holy Path, Power Well and Wish zones (the caster's allies) and the
+    /// hazards (everyone).
     /// </summary>
     public partial class SpellBulletLibrary
     {
