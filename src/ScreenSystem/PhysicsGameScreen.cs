@@ -774,10 +774,11 @@ namespace Runers.ScreenSystem
             }
             if (parts == null || parts.Count == 0)
             {
-                // No outline (a fully clear or empty image): the whole region is the body.
+                // No outline (a fully clear image, or cells past its edge): the cells' whole
+                // area, as the sprite is drawn, is the body.
                 return BodyFactory.CreateRectangle(World,
-                    Math.Max(ConvertUnits.ToSimUnits(region.Width) * scale, 0.1f),
-                    Math.Max(ConvertUnits.ToSimUnits(region.Height) * scale, 0.1f), density);
+                    Math.Max(ConvertUnits.ToSimUnits(cells_w * cell_w) * scale, 0.1f),
+                    Math.Max(ConvertUnits.ToSimUnits(cells_h * cell_h) * scale, 0.1f), density);
             }
             return BodyFactory.CreateCompoundPolygon(World, parts, density);
         }

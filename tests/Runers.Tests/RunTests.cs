@@ -82,6 +82,13 @@ namespace Runers.Tests
                         // The race's benefits (a Human's 105 life) are taken once, as the run begins.
                         Assert.Equal(105f, player.max_hp);
                         Assert.Equal(105f, player.current_hp);
+                        // A rock's body fills its tile as drawn, so rocks laid a tile apart, as a
+                        // room lays them, make a wall that even a body smaller than the player
+                        // doesn't pass.
+                        Vector2 rocks = new Vector2(-100, -100);
+                        for (int i = -2; i <= 2; i++)
+                            new Objects.Spells.Destructible_CaveRock16(screen, rocks + new Vector2(0, i), -1);
+                        Assert.True(Run(screen.World, rocks - new Vector2(3, 0.5f), new Vector2(12, 0), 0.4f).X < rocks.X);
                         // The run's statistics show (and draw) while their key is held, and go
                         // when it is released.
                         InputHelper input = new InputHelper(sm);
@@ -306,9 +313,9 @@ namespace Runers.Tests
             return (bool)typeof(PhysicsGameScreen).GetField("statistics_held", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
         }
 
-        static Vector2 Run(World world, Vector2 from, Vector2 velocity)
+        static Vector2 Run(World world, Vector2 from, Vector2 velocity, float radius = 0.5f)
         {
-            Body body = BodyFactory.CreateCircle(world, 0.5f, 1f);
+            Body body = BodyFactory.CreateCircle(world, radius, 1f);
             body.IsStatic = false;
             body.Position = from;
             for (int i = 0; i < 180; i++)
