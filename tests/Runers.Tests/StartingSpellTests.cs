@@ -38,10 +38,10 @@ namespace Runers.Tests
 
         /// <summary>
         /// Droplet (a projectile) and Spark (a beam), starting spells of the Water and Shock runes,
-        /// hurt a rat three units in front of the player.
+        /// and Delta Spreader (a volley) hurt a rat three units in front of the player.
         /// </summary>
         [Fact]
-        public void DropletAndSparkHurtAnEnemyInFront()
+        public void DropletSparkAndDeltaSpreaderHurtAnEnemyInFront()
         {
             using (FarseerPhysicsGame game = new FarseerPhysicsGame())
             {
@@ -58,9 +58,13 @@ namespace Runers.Tests
                         rat = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Rat, sm.Game_Screen, -1);
                         rat.ReadyGo(player.body.Position + new Vector2(3, 0));
                     }
-                    Vector2 to = rat.body.Position - player.body.Position;
-                    player.body.Rotation = (float)Math.Atan2(to.Y, to.X);
-                    player.spells[slot].Shoot();
+                    // A rat killed outright by a bullet between frames has no body left to aim at.
+                    if (rat.body != null)
+                    {
+                        Vector2 to = rat.body.Position - player.body.Position;
+                        player.body.Rotation = (float)Math.Atan2(to.Y, to.X);
+                        player.spells[slot].Shoot();
+                    }
                     if (rat.current_hp >= rat.max_hp)
                         return false;
                     rat.RemoveDrops();
@@ -82,12 +86,14 @@ namespace Runers.Tests
                         player.spells[0] = ClassLibrary.GetClassSpell(player.player_class.type, player, false, -1);
                         player.spells[1] = new Objects.Spells.Spell_Droplet(player, false, -1);
                         player.spells[2] = new Objects.Spells.Spell_Spark(player, false, -1);
+                        player.spells[3] = new Objects.Spells.Spell_Delta_Spreader(player, false, -1);
                         LoadingScreen.Load(sm, true, new BackgroundScreen(), new PhysicsGameScreen());
                         return true;
                     },
                     () => sm.Game_Screen != null && sm.Loading_Screen == null,
                     fire(1),
-                    fire(2));
+                    fire(2),
+                    fire(3));
             }
         }
     }

@@ -29,7 +29,7 @@ namespace Runers.Objects.Spells
         public Spell_FleetingFortune_Bullet(Spell source, int unique_id_override, SpellCastData cast_data)
             : base(226, unique_id_override, source, cast_data)
         {
-            CreateStandardBody();
+            CreateStandardBody(Category.Cat3);
 
             body.Restitution = .5f;
             body.FixedRotation = true;

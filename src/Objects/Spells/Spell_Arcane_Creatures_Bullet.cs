@@ -36,7 +36,7 @@ namespace Runers.Objects.Spells
         {
             Spell_Arctic_Creatures_Bullet_Buff temp_buff = new Spell_Arctic_Creatures_Bullet_Buff(this);
             this.applies_on_hit.Add(temp_buff);
-            CreateStandardBody();
+            CreateStandardBody(Category.Cat3);
             sprite = new Sprite(screen_source.ScreenManager.Content.Load<Texture2D>("SpellSprites/arctic_creature"));
             body.Position = position;
             SetDirectionRotationStandard(direction_radians);

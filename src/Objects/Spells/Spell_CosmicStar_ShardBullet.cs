@@ -22,7 +22,7 @@ namespace Runers.Objects.Spells
             : base(159, unique_id_override, spell_source, cast_data)
         {
 
-            CreateStandardBody();
+            CreateStandardBody(Category.Cat3);
             body.Position = origin;
             SetDirectionRotationStandard(direction_radians);
             screen_source.PlaySEMSoundEffect(this.body.Position, spell_source.s_fire, spell_source.s_fire_volume, spell_source.s_fire_cooldown);

@@ -20,7 +20,7 @@ namespace Runers.Objects.Spells
         public Spell_Delta_Spreader_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
             : base(47, unique_id_override, source, cast_data)
         {
-            CreateStandardBody();
+            CreateStandardBody(Category.Cat3);
             SetBodyPosition();
             SetDirectionRotationStandard(direction_radians);
             this.apply_force_when_finalized = true;

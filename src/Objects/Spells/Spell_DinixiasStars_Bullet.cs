@@ -34,7 +34,7 @@ namespace Runers.Objects.Spells
 
             sprite = new Sprite(screen_source.ScreenManager.Content.Load<Texture2D>("SpellSprites/dinixia_star"));
             
-            CreateStandardBody();
+            CreateStandardBody(Category.Cat3);
             SetBodyPosition();
             SetDirectionRotationStandard(direction_radians);
             screen_source.PlaySEMSoundEffect(this.body.Position, spell_source.s_fire, spell_source.s_fire_volume, spell_source.s_fire_cooldown);

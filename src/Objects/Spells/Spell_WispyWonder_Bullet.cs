@@ -28,7 +28,7 @@ namespace Runers.Objects.Spells
         public Spell_WispyWonder_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
             : base((int)Utilities.Enums.MasterBulletList.WispyWonderBullet, unique_id_override, source, cast_data)
         {
-            CreateStandardBody();
+            CreateStandardBody(Category.Cat3);
             SetBodyPosition();
             SetDirectionRotationStandard(direction_radians);
 

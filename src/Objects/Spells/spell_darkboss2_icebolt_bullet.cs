@@ -25,7 +25,7 @@ namespace Runers.Objects.Spells
         public Spell_DarkBoss2_Icebolt_Bullet(Spell source, Vector2 origin, float direction_radians, int unique_id_override, SpellCastData cast_data)
             : base(359, unique_id_override, source, cast_data)
         {
-            CreateStandardBody();
+            CreateStandardBody(Category.Cat3);
             body.Position = origin;
             SetDirectionRotationStandard(direction_radians);
             screen_source.PlaySEMSoundEffect(body.Position, this.spell_source.s_fire, this.spell_source.s_fire_volume, this.spell_source.s_fire_cooldown);

@@ -27,7 +27,7 @@ namespace Runers.Objects.Spells
         public Spell_OutwardsDevils_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data)
             : base(405, unique_id_override, source, cast_data)
         {
-            CreateStandardBody();
+            CreateStandardBody(Category.Cat3);
             body.Position = source.owner.body.Position;
             LoadLight(screen_source, screen_source.mLightTexture, 15, Color.White, 1f, 1f, ShadowType.Illuminated, true, true);
             this.current_angle = direction_radians;
