@@ -728,20 +728,21 @@ namespace Runers.Utilities
         }
 
         /// <summary>
-        /// A random point along a wall (1 north, 2 east, 3 south, 4 west, any other value a random
-        /// one), border away from it.
+        /// A random point along a wall (0 north, 1 east, 2 south, 3 west, as the callers' RandomInt(4)
+        /// and (side + 2) % 4 for the opposite wall give; any other value a random one), border away
+        /// from it.
         /// </summary>
         public Vector2 RandomSpotOnWall(int side = -1, float border = 0.5f)
         {
-            if (side < 1 || side > 4)
-                side = 1 + Globals.RandomInt(4);
+            if (side < 0 || side > 3)
+                side = Globals.RandomInt(4);
             float x = Globals.RandomFloatBetween(RoomWallLeft + border, RoomWallRight - border);
             float y = Globals.RandomFloatBetween(RoomWallTop + border, RoomWallBottom - border);
             switch (side)
             {
-                case 1: return new Vector2(x, RoomWallTop + border);
-                case 2: return new Vector2(RoomWallRight - border, y);
-                case 3: return new Vector2(x, RoomWallBottom - border);
+                case 0: return new Vector2(x, RoomWallTop + border);
+                case 1: return new Vector2(RoomWallRight - border, y);
+                case 2: return new Vector2(x, RoomWallBottom - border);
                 default: return new Vector2(RoomWallLeft + border, y);
             }
         }
