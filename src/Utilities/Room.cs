@@ -633,7 +633,7 @@ namespace Runers.Utilities
             if (num_stairs > 0 || screen_source.current_room != this)
                 return;
             Stairs s = new Stairs(screen_source, -1);
-            s.body.Position = GetCenterOrRandomSpot(1.5f);
+            s.SetBodyPositionRandomAndClear();
             screen_source.objects.Add(s);
         }
 
