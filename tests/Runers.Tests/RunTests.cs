@@ -14,12 +14,15 @@ using Xunit;
 
 namespace Runers.Tests
 {
-    /// <summary>The run: the floor a run is played on, its rooms and their doors.</summary>
-    public class RunTests : IDisposable
+    /// <summary>
+    /// What the test classes that play a run share: a working folder of their own, the libraries a
+    /// run reads, and the run's start.
+    /// </summary>
+    public abstract class RunSetup : IDisposable
     {
         readonly string home = Environment.CurrentDirectory;
 
-        public RunTests()
+        protected RunSetup()
         {
             // The run saves the profile and its statistics into the working folder.
             Environment.CurrentDirectory = System.IO.Directory.CreateTempSubdirectory("runers-run").FullName;
@@ -33,7 +36,7 @@ namespace Runers.Tests
             Environment.CurrentDirectory = home;
         }
 
-        static RunTests()
+        static RunSetup()
         {
             ConvertUnits.SetDisplayUnitToSimUnitRatio(24f);
             SpellBulletLibrary.InitializeSpellBulletLibrary();
@@ -42,6 +45,28 @@ namespace Runers.Tests
             TilesetLibrary.InitTilesetLibrary();
         }
 
+        /// <summary>
+        /// Starts a run for the player as the character selection leaves it, with the spells the
+        /// test gives it, and returns that player.
+        /// </summary>
+        protected static Player StartRun(ScreenManager sm, Action<Player> spells = null)
+        {
+            Globals.difficulty_level = 1;
+            RoomController.InitGame();
+            Player player = new Player(-1);
+            RoomController.players.Add(player);
+            player.player_race = RaceLibrary.SelectRace(0);
+            player.player_class = ClassLibrary.SelectClass(0);
+            player.spells[0] = ClassLibrary.GetClassSpell(player.player_class.type, player, false, -1);
+            spells?.Invoke(player);
+            LoadingScreen.Load(sm, true, new BackgroundScreen(), new PhysicsGameScreen());
+            return player;
+        }
+    }
+
+    /// <summary>The run: the floor a run is played on, its rooms and their doors.</summary>
+    public class RunTests : RunSetup
+    {
         /// <summary>
         /// From the program's start a run opens a floor; the player walks through a door into the
         /// next room, its fight locks and unlocks the doors, and death ends the run.
@@ -61,15 +86,7 @@ namespace Runers.Tests
                     () => sm.GetScreens().Any(s => s is MainMenuScreen),
                     () =>
                     {
-                        // The player as the character selection leaves it.
-                        Globals.difficulty_level = 1;
-                        RoomController.InitGame();
-                        player = new Player(-1);
-                        RoomController.players.Add(player);
-                        player.player_race = RaceLibrary.SelectRace(0);
-                        player.player_class = ClassLibrary.SelectClass(0);
-                        player.spells[0] = ClassLibrary.GetClassSpell(player.player_class.type, player, false, -1);
-                        LoadingScreen.Load(sm, true, new BackgroundScreen(), new PhysicsGameScreen());
+                        player = StartRun(sm);
                         return true;
                     },
                     () => sm.Game_Screen != null && sm.Loading_Screen == null,

@@ -10,32 +10,8 @@ using Xunit;
 namespace Runers.Tests
 {
     /// <summary>The spells a run starts with, fired in a run at an enemy.</summary>
-    public class StartingSpellTests : IDisposable
+    public class StartingSpellTests : RunSetup
     {
-        readonly string home = Environment.CurrentDirectory;
-
-        public StartingSpellTests()
-        {
-            Environment.CurrentDirectory = System.IO.Directory.CreateTempSubdirectory("runers-spells").FullName;
-            System.IO.Directory.CreateDirectory("Content");
-            Globals.game_filename = "Runner";
-            Globals.send_anonymous_data = -1;
-        }
-
-        public void Dispose()
-        {
-            Environment.CurrentDirectory = home;
-        }
-
-        static StartingSpellTests()
-        {
-            ConvertUnits.SetDisplayUnitToSimUnitRatio(24f);
-            SpellBulletLibrary.InitializeSpellBulletLibrary();
-            RoomLayoutLibrary.InitRoomLayoutLibrary();
-            TerrainPackLibrary.InitTerrainPackLibrary();
-            TilesetLibrary.InitTilesetLibrary();
-        }
-
         /// <summary>
         /// Droplet (a projectile) and Spark (a beam), starting spells of the Water and Shock runes,
         /// and Delta Spreader (a volley) hurt a rat three units in front of the player.
@@ -77,17 +53,12 @@ namespace Runers.Tests
                     () => sm.GetScreens().Any(s => s is MainMenuScreen),
                     () =>
                     {
-                        Globals.difficulty_level = 1;
-                        RoomController.InitGame();
-                        player = new Player(-1);
-                        RoomController.players.Add(player);
-                        player.player_race = RaceLibrary.SelectRace(0);
-                        player.player_class = ClassLibrary.SelectClass(0);
-                        player.spells[0] = ClassLibrary.GetClassSpell(player.player_class.type, player, false, -1);
-                        player.spells[1] = new Objects.Spells.Spell_Droplet(player, false, -1);
-                        player.spells[2] = new Objects.Spells.Spell_Spark(player, false, -1);
-                        player.spells[3] = new Objects.Spells.Spell_Delta_Spreader(player, false, -1);
-                        LoadingScreen.Load(sm, true, new BackgroundScreen(), new PhysicsGameScreen());
+                        player = StartRun(sm, p =>
+                        {
+                            p.spells[1] = new Objects.Spells.Spell_Droplet(p, false, -1);
+                            p.spells[2] = new Objects.Spells.Spell_Spark(p, false, -1);
+                            p.spells[3] = new Objects.Spells.Spell_Delta_Spreader(p, false, -1);
+                        });
                         return true;
                     },
                     () => sm.Game_Screen != null && sm.Loading_Screen == null,
