@@ -144,8 +144,9 @@ namespace Runers
                 screen_source.TriggerPEMParticle(particleUnburrow, MyPositionInPixels, visual_scale);
                 collision_attack_sound_function = CollisionAttackSoundFunction1;
                 collision_attack_funtion = CollisionAttackFunctionStandard;
-                // This adds a handler each time it runs and never removes one, so repeated cycles
-                // stack handlers.
+                // Swaps the walls-only handler for a single melee handler.
+                body.OnCollision -= CollisionEventWallsOnly;
+                body.OnCollision -= CollisionEventMelee;
                 body.OnCollision += CollisionEventMelee;
                 base_move_speed = 10f;
                 // Once surfaced the enemy collides with everything and can be targeted again.
@@ -172,7 +173,9 @@ namespace Runers
                 screen_source.TriggerPEMParticle(particleUnburrow, MyPositionInPixels, visual_scale);
                 collision_attack_sound_function = null;
                 collision_attack_funtion = null;
-                // The handler is added with +=, so the melee handler stays attached alongside it.
+                // The melee handler is swapped for a single walls-only handler.
+                body.OnCollision -= CollisionEventMelee;
+                body.OnCollision -= CollisionEventWallsOnly;
                 body.OnCollision += CollisionEventWallsOnly;
                 base_move_speed = 25f;
                 // While buried the enemy uses Cat12, cannot be targeted and moves faster, at 25
