@@ -168,6 +168,10 @@ namespace FarseerPhysics.SamplesFramework
             _currentKeyboardState = Keyboard.GetState();
             _currentGamePadState = GamePad.GetState(PlayerIndex.One);
             _currentMouseState = GetMouseState();
+            if (_handleVirtualStick)
+            {
+                _currentVirtualState = HandleVirtualStickWin();
+            }
 
             // ScrollWheelValue is a running total, so only the sign of the change is kept. Going
             // from 120 to 240 gives 1, and two notches in one frame still give 1.
