@@ -334,6 +334,7 @@ namespace Runers.Framework
             _currentPosition = _targetPosition;
             _currentRotation = _targetRotation;
             Panning = false;
+            _usingCallback = false;
             speedfactor = 1f;
             SetView();
         }
@@ -401,8 +402,8 @@ namespace Runers.Framework
                 directionPosition /= distancePosition;
                 directionPosition *= speedfactor;
             }
-            // Within 1 meter (24 px), it snaps to the target and ends the pan.
-            if (distancePosition < 1 && distancePosition > 0)
+            // Within 1 meter (24 px), or within one step, it snaps to the target and ends the pan.
+            if (distancePosition < Math.Max(1f, 70f * speedfactor * (float)gameTime.ElapsedGameTime.TotalSeconds))
             {
                 speedPosition = 0f;
                 _currentPosition = _targetPosition;
@@ -411,6 +412,7 @@ namespace Runers.Framework
 
                 if (_usingCallback)
                 {
+                    _usingCallback = false;
                     source.CameraPanCallback(Utilities.Enums.CameraPanCode.RoomPanFinished);
                 }
             }
