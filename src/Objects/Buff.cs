@@ -890,7 +890,6 @@ namespace Runers.Objects
             }
             else if (damage_output < 1)
             {
-                damage_output = 0.9f;
                 buff_data.icons.Add(DataLoader.buff_icon_offense_down);
                 buff_data.icon_descriptions.Add("Damage lowered by " + (damage_output).ConvertFloatToStringPercentDistance());
             }
