@@ -164,9 +164,9 @@ namespace Runers.Objects
                     {
                         buffering = true;
                         // Zones with data size up to 2.5 wait 0.66 s. Larger ones add a lerp of 0
-                        // to 0.77 s by size minus 0.3125, clamped to 0..1; e.g. size 3.0 clamps to
-                        // 1 and waits 1.43 s.
-                        buffering_time = 0.66f + (placer_data.size > 2.5f ? MathHelper.Lerp(0f, 0.77f, MathHelper.Clamp((this.current_bullet_size - 2.5f * 0.125f), 0f, 1f)) : 0f);
+                        // to 0.77 s by (size minus 2.5) times 0.125, clamped to 0..1; e.g. size
+                        // 3.0 gives 0.0625 and waits about 0.71 s.
+                        buffering_time = 0.66f + (placer_data.size > 2.5f ? MathHelper.Lerp(0f, 0.77f, MathHelper.Clamp(((this.current_bullet_size - 2.5f) * 0.125f), 0f, 1f)) : 0f);
                         // The warning is added to duration so the active time after it stays the
                         // full data duration.
                         duration += buffering_time;
