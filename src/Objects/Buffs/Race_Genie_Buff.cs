@@ -73,7 +73,7 @@ namespace Runers.Objects.Buffs
                 case 4: bb.bullet_size = 1 + amt; break;
                 case 5: bb.bullet_speed = 1 + amt; break;
                 case 6: bb.move_speed = 1 + amt * 0.3f; break; // Weaker due to it's strength.
-                case 7: bb.crit_damage_output = 1 - amt; break;
+                case 7: bb.crit_damage_output = 1 + amt; break;
                 case 8: bb.damage_input = 1 - amt * 0.5f; break;
                 case 9: bb.damage_output = 1 + amt * 0.5f; break;
                 case 10: bb.density = 1 + amt; break;
