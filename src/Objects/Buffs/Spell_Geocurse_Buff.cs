@@ -25,11 +25,14 @@ namespace Runers.Objects.Buffs
             float roll = Utilities.Globals.RandomFloat(100);
             roll += chance;
 
+            buff_data.icons.Clear();
+            buff_data.icon_descriptions.Clear();
+
             if (roll > 80)
             {
                 status_effects = BuffStatus.Stun;
-                // Icons are added to the shared table entry, so every recalculation appends
-                // another icon and description.
+                // Icons are added to the shared table entry, which is cleared before each
+                // recalculation so only the current icon and description remain.
                 buff_data.icons.Add(Utilities.DataLoader.buff_icon_stunned);
                 buff_data.icon_descriptions.Add("Stunned");
             }
