@@ -33,6 +33,7 @@ namespace Runers.Objects.Buffs
             {
                 Trait_Toughen_Buff_Applier asconv = (b as Trait_Toughen_Buff_Applier);
                 Trait_Toughen_Buff removal = new Trait_Toughen_Buff(b.source);
+                removal.buff_data = removal.buff_data.DeepCopy();
                 // Each level above 1 takes a further 0.10 off damage_input; level 3 subtracts
                 // 0.20, and level 1 leaves it unchanged.
                 removal.buff_data.damage_input -= 0.10f * (asconv.level - 1);
