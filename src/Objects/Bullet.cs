@@ -198,7 +198,7 @@ namespace Runers.Objects
                 this.fire_position = spell_source.owner.body.Position + Vector2.Multiply(direction, Vector2.Distance(spell_source.owner.body.Position, original_position));
                 // This needs an existing body. Call it only after one of the CreateStandardBody
                 // methods.
-                this.body.Rotation = UberLibrary.uber_Misc.GetRadiansBetweenPoints(spell_source.owner.body.Position, fire_position);
+                this.body.Rotation = UberLibrary.uber_Misc.GetRadiansBetweenPoints(Vector2.Zero, direction);
                 // When the target equals the owner's position the direction is NaN, so the bullet
                 // falls back to firing from the owner.
                 if (float.IsNaN(fire_position.X) || float.IsNaN(fire_position.Y))
