@@ -133,8 +133,8 @@ namespace Runers.Objects
         }
 
         /// <summary>
-        /// Adds two stormnados, each given a different extra spell. The nado2 lines look up their
-        /// behavior index and spell through nado1.
+        /// Adds two stormnados, each given a different extra spell. Each nado looks up its own
+        /// behavior index and spell.
         /// </summary>
         private void SpawnNados()
         {
@@ -143,7 +143,7 @@ namespace Runers.Objects
             nado1.bm.behaviors[nado1.behavior_Wander].can_shoot_spells.Add(nado1.spell_PressureBlast);
             nado2 = new Enemy_Stormnado(screen_source, -1);
             nado2.ReadyGo(screen_source.current_room.RandomPointInRoom(1));
-            nado2.bm.behaviors[nado1.behavior_Wander].can_shoot_spells.Add(nado1.spell_SandSpraySwirl);
+            nado2.bm.behaviors[nado2.behavior_Wander].can_shoot_spells.Add(nado2.spell_SandSpraySwirl);
         }
     }
 }
