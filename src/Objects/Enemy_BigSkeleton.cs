@@ -231,14 +231,14 @@ namespace Runers.Objects
                 if (my_position != target_position)
                 {
                     //Make sure we use the full 2pi on a single circle
-                    float my_angle = Math.Abs(body.Rotation) % (2f * (float)Math.PI);
+                    float my_angle = body.Rotation % (2f * (float)Math.PI);
 
-                    float angle_to_target = Math.Abs(GetRadiansBetweenPoints(my_position, target_position));
+                    float angle_to_target = GetRadiansBetweenPoints(my_position, target_position);
 
-                    // Both angles are made non-negative first, so the gap lies between 0 and 2pi;
+                    // The gap is wrapped around the circle, so it lies between 0 and pi;
                     // for example a facing of 0.5 and a target at 3.0 give 2.5, which is more than
                     // pi/2 and starts the charge.
-                    angle = MathHelper.Distance(angle_to_target, my_angle); //of a range from 0 to 6.28
+                    angle = Math.Abs(MathHelper.WrapAngle(angle_to_target - my_angle)); //of a range from 0 to 3.14
 
                     if (angle > (float)Math.PI / 2f) //If the angle between us is greater than 90 degrees, go to the charge
                     {
