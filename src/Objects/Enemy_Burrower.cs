@@ -156,7 +156,9 @@ namespace Runers.Objects
             this.screen_source.TriggerPEMParticle(this.particleUnburrow, MyPositionInPixels, visual_scale);
             this.collision_attack_sound_function = this.CollisionAttackSoundFunction1;
             this.collision_attack_funtion = this.CollisionAttackFunctionStandard;
-            // Each switch adds a handler; none are removed here.
+            // Each switch swaps the handler so only one is attached at a time.
+            this.body.OnCollision -= this.CollisionEventWallsOnly;
+            this.body.OnCollision -= this.CollisionEventMelee;
             this.body.OnCollision += this.CollisionEventMelee;
             this.base_move_speed = 25.0f;
             this.collision_category_override = Category.All;
@@ -182,6 +184,8 @@ namespace Runers.Objects
             this.screen_source.TriggerPEMParticle(this.particleUnburrow, MyPositionInPixels, visual_scale);
             this.collision_attack_sound_function = null;
             this.collision_attack_funtion = null;
+            this.body.OnCollision -= this.CollisionEventMelee;
+            this.body.OnCollision -= this.CollisionEventWallsOnly;
             this.body.OnCollision += this.CollisionEventWallsOnly;
             this.base_move_speed = 60.0f;
             this.collision_category_override = Category.Cat12;
