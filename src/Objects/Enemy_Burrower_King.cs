@@ -193,6 +193,8 @@ namespace Runers.Objects
             screen_source.TriggerPEMParticle(particleUnburrow, MyPositionInPixels, visual_scale);
             collision_attack_sound_function = CollisionAttackSoundFunction1;
             collision_attack_funtion = CollisionAttackFunctionStandard;
+            body.OnCollision -= CollisionEventWallsOnly;
+            body.OnCollision -= CollisionEventMelee;
             body.OnCollision += CollisionEventMelee;
             // Restores the surface speed of 25 after the underground speed of 60.
             base_move_speed = 25;
@@ -224,6 +226,8 @@ namespace Runers.Objects
             screen_source.TriggerPEMParticle(particleUnburrow, MyPositionInPixels, visual_scale);
             collision_attack_sound_function = null;
             collision_attack_funtion = null;
+            body.OnCollision -= CollisionEventMelee;
+            body.OnCollision -= CollisionEventWallsOnly;
             body.OnCollision += CollisionEventWallsOnly;
             // Underground speed is 60, compared with 25 on the surface.
             base_move_speed = 60;
