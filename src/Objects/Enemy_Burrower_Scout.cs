@@ -185,8 +185,9 @@ namespace Runers.Objects
 
             collision_attack_sound_function = CollisionAttackSoundFunction1;
             collision_attack_funtion = CollisionAttackFunctionStandard;
-            // This handler is added again on each surfacing, and the walls-only handler from
-            // burrowing is never removed.
+            // The walls-only handler from burrowing is swapped back for a single melee handler.
+            body.OnCollision -= CollisionEventWallsOnly;
+            body.OnCollision -= CollisionEventMelee;
             body.OnCollision += CollisionEventMelee;
 
             base_move_speed = 25;
@@ -220,7 +221,9 @@ namespace Runers.Objects
             //NO Attack disable collision of main body
             collision_attack_sound_function = null;
             collision_attack_funtion = null;
-            // This handler is added alongside CollisionEventMelee and never replaces it.
+            // This handler replaces CollisionEventMelee while burrowed.
+            body.OnCollision -= CollisionEventMelee;
+            body.OnCollision -= CollisionEventWallsOnly;
             body.OnCollision += CollisionEventWallsOnly;
             // Underground speed is more than double the surfaced speed of 25.
             base_move_speed = 60;
