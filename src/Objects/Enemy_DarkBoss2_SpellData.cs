@@ -63,9 +63,8 @@ namespace Runers.Objects
 			buff.buffType = BuffType.Debuff;
 			buff.from_placer = true;
 			buff.buff_duration = BUFFPLACER_BUFF_DURATION;
-			// The placer's buff id 19 is set here, separate from the table slot 332 it is stored
-			// in.
-			buff.unique_object_id = 19;
+			// The placer's buff id matches the table slot 332 it is stored in.
+			buff.unique_object_id = 332;
 			MasterSpellObject.master_buff_list[332] = buff;
 
 			BuffPlacerData bpd = new BuffPlacerData();
