@@ -262,6 +262,8 @@ namespace Runers.Objects
             screen_source.TriggerPEMParticle(particleUnburrow, MyPositionInPixels, visual_scale);
             collision_attack_sound_function = CollisionAttackSoundFunction1;
             collision_attack_funtion = CollisionAttackFunctionStandard;
+            body.OnCollision -= CollisionEventWallsOnly;
+            body.OnCollision -= CollisionEventMelee;
             body.OnCollision += CollisionEventMelee;
 
             base_move_speed = 25.0f;
