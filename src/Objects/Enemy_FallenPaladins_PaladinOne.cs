@@ -197,10 +197,10 @@ namespace Runers.Objects
 
         private void EndTripleSphere()
         {
-            // This acts on whatever behavior is current at the end, which may not be the one
-            // frozen in BeginTripleSphere if the behavior switched during the channel.
-            bm.GetCurrentBehavior().can_move = true;
-            bm.GetCurrentBehavior().can_shoot = true;
+            // The sphere is only started from Chase, so Chase is the behavior that was frozen in
+            // BeginTripleSphere, even if the behavior switched during the channel.
+            bm.behaviors[behavior_Chase].can_move = true;
+            bm.behaviors[behavior_Chase].can_shoot = true;
             bm.ShootSpellOverride(bm.GetCurrentBehavior(), spell_2_Spell_FallenPaladins_Triple_LightSphere);
         }
         #endregion
