@@ -258,13 +258,13 @@ namespace Runers.Objects
         }
 
         /// <summary>
-        /// Looks up the current behavior again. If it changed while the animation played, this
-        /// unlocks the new one and leaves the old one locked.
+        /// Unlocks Chase, the only behavior that can start the spree, even if the behavior
+        /// changed while the animation played.
         /// </summary>
         private void EndHomewardBoundSpree()
         {
-            bm.GetCurrentBehavior().can_move = true;
-            bm.GetCurrentBehavior().can_shoot = true;
+            bm.behaviors[behavior_Chase].can_move = true;
+            bm.behaviors[behavior_Chase].can_shoot = true;
 
             // Homeward Bound Spree is in no behavior's list, so this override call is the only way
             // it is ever cast.
