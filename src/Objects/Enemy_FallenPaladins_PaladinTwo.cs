@@ -253,14 +253,13 @@ namespace Runers.Objects
         }
 
         /// <summary>
-        /// Reads the current behavior again instead of keeping the one from BeginLightswordDash. If
-        /// the behavior changed during the animation, the new one is unlocked and the old one stays
-        /// locked.
+        /// Unlocks Chase, the only behavior that can start the dash, even if the behavior changed
+        /// during the animation.
         /// </summary>
         private void EndLightsowrdDash()
         {
-            bm.GetCurrentBehavior().can_move = true;
-            bm.GetCurrentBehavior().can_shoot = true;
+            bm.behaviors[behavior_Chase].can_move = true;
+            bm.behaviors[behavior_Chase].can_shoot = true;
 
             // The light sword is fired through the override call because it is in no behavior's
             // spell list and could not be picked on its own.
