@@ -158,7 +158,7 @@ namespace Runers.Objects
                 screen_source.Camera.SetZoom(original_camera_zoom, 1);
                 screen_source.camera_tracking = true;
 
-                screen_source.objects.Add(cataclysm);
+                screen_source.objects.Remove(cataclysm);
 
                 base.Die(killer);
             }
