@@ -87,8 +87,8 @@ namespace Runers.Objects {
             // This buff gets a new description list before adding to it, unlike the Biting Echoes
             // buff further down.
             current_buff.icon_descriptions = new List<string>();
-            current_buff.icon_descriptions.Add("Slows movement by 70%");
-            // Movement is multiplied by this factor, so 0.7 matches the 70 percent slow named in
+            current_buff.icon_descriptions.Add("Slows movement by 30%");
+            // Movement is multiplied by this factor, so 0.7 matches the 30 percent slow named in
             // the description.
             current_buff.move_speed = .7f;
             current_buff.from_placer = true;
