@@ -28,8 +28,7 @@ namespace Runers.Objects
         int spell_1_Soul_Steal;
 
         /// <summary>
-        /// Never reassigned here, so the 4 second check below compares against game time zero
-        /// rather than the actual spawn.
+        /// Set when content loads, so the 4 second check below counts from the actual spawn.
         /// </summary>
         TimeSpan spawn_time = TimeSpan.Zero;
 
@@ -55,6 +54,8 @@ namespace Runers.Objects
         public override void LoadContent()
         {
             base.LoadContent();
+
+            spawn_time = screen_source.time.gameTime;
 
             particle_die = screen_source.RegisterPEMParticle("particles/enemies/light_elemental/light_elemental_die");
 
