@@ -176,7 +176,7 @@ namespace Runers.Objects
 
             this.bm.behaviors[behavior_Phase_1_Wander].title = "Phase_1_Wander";
             this.bm.behaviors[behavior_Phase_1_Wander].can_shoot_spells.Add(this.spell_3_Spell_Maniacal_Jester_Mirroring_Bullet);
-            this.bm.behaviors[behavior_Phase_1_Wander].can_shoot_spells.Add(this.spell_1_Spell_Maniacal_Jester_Arcane_Watchers);
+            this.bm.behaviors[behavior_Phase_1_Wander].can_shoot_spells.Add(this.spell_2_Spell_Dummy);
             this.bm.behaviors[behavior_Phase_1_Wander].can_shoot_spells.Add(this.spell_0_Spell_Dummy);
             this.bm.behaviors[behavior_Phase_1_Wander].zigs = true;
             this.bm.behaviors[behavior_Phase_1_Wander].zig_degrees = 20;
