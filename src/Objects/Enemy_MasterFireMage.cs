@@ -223,7 +223,6 @@ namespace Runers.Objects
             bm.behaviors[behavior_Wander].preferred_distance = 15f;
             // Wander has no finishing condition of its own. It ends only when the spell held in
             // spell_3_Spell_PhoenixRain is shot, and then passes to PhoenixRun.
-            bm.behaviors[behavior_Wander].ends_on_specific_spell_shoot = spell_3_Spell_PhoenixRain;
             bm.behaviors[behavior_Wander].ends_on_spell_shoot_next_behavior = behavior_PhoenixRun;
             bm.behaviors[behavior_Wander].ends_at_finished = false;
 
@@ -244,6 +243,7 @@ namespace Runers.Objects
         public override void LoadChampionBehaviors()
         {
             spell_3_Spell_PhoenixRain = bm.AddSpell(new Spell_PhoenixRain(this, false, -1), 1f, 0f, -1f, -1f, 0f, 1f);
+            bm.behaviors[behavior_Wander].ends_on_specific_spell_shoot = spell_3_Spell_PhoenixRain;
         }
 
         public override void InitDropTable()
