@@ -215,8 +215,7 @@ namespace Runers.Objects
 			
 			bm.behaviors[behavior_Wander].title = "Wander";
 			bm.behaviors[behavior_Wander].preferred_distance = 8.0f;
-			bm.behaviors[behavior_Wander].ends_on_specific_spell_shoot = spell_3_Spell_KarinsWhirlpool;
-			bm.behaviors[behavior_Wander].ends_on_spell_shoot_next_behavior = behavior_Wander;
+			bm.behaviors[behavior_Wander].ends_on_spell_shoot_next_behavior = behavior_WhirlpoolRun;
 			
 			bm.behaviors[behavior_WhirlpoolRun].title = "WhirlpoolRun";
 			// While this behavior runs the mage cannot cast; it keeps at least 50 units of
@@ -235,6 +234,7 @@ namespace Runers.Objects
 		public override void LoadChampionBehaviors() {
 				
 			spell_3_Spell_KarinsWhirlpool = bm.AddSpell(new Spells.Spell_KarinsWhirlpool(this, false, -1), 1f, 6f, -1f, -1f, 0f, 1f, null);
+			bm.behaviors[behavior_Wander].ends_on_specific_spell_shoot = spell_3_Spell_KarinsWhirlpool;
 				
 		}
 		
