@@ -150,6 +150,7 @@ namespace Runers.Objects
             hp_bar_enabled = true;
             collision_attack_sound_function = CollisionAttackSoundFunction1;
             collision_attack_funtion = CollisionAttackFunctionStandard;
+            body.OnCollision -= CollisionEventWallsOnly;
             body.OnCollision += CollisionEventMelee;
             base_move_speed = 25f;
             collision_category_override = Category.All;
@@ -167,6 +168,7 @@ namespace Runers.Objects
             collision_attack_sound_function = null;
             collision_attack_funtion = null;
             targetable = false;
+            body.OnCollision -= CollisionEventMelee;
             body.OnCollision += CollisionEventWallsOnly;
             base_move_speed = 15f;
             // Cat12 doubles as the burrowed marker that Update checks. Changing this category also
