@@ -363,7 +363,7 @@ namespace Runers.Objects
         {
             base.Draw(time);
 
-            if (body != null)
+            if (body != null && handler != null)
             {
                 // Uses the camera view transform so the pixel positions used by the lightning line
                 // up with the world.
