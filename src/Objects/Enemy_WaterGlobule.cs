@@ -148,6 +148,8 @@ namespace Runers.Objects
             hp_bar_enabled = true;
             collision_attack_sound_function = CollisionAttackSoundFunction1;
             collision_attack_funtion = CollisionAttackFunctionStandard;
+            body.OnCollision -= CollisionEventWallsOnly;
+            body.OnCollision -= CollisionEventMelee;
             body.OnCollision += CollisionEventMelee;
             // After the first surfacing the speed is 25 rather than the starting 40, and it stays
             // there.
@@ -169,6 +171,8 @@ namespace Runers.Objects
             hp_bar_enabled = false;
             collision_attack_sound_function = null;
             collision_attack_funtion = null;
+            body.OnCollision -= CollisionEventMelee;
+            body.OnCollision -= CollisionEventWallsOnly;
             body.OnCollision += CollisionEventWallsOnly;
             base_move_speed = 15f;
             collision_category_override = Category.Cat12;
