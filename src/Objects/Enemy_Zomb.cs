@@ -209,8 +209,10 @@ namespace Runers.Objects
             // itself stays off until the animation ends.
             collision_attack_sound_function = new CollisionAttackSoundFunction(CollisionAttackSoundFunction1);
             collision_attack_funtion = new CollisionAttackFunction(CollisionAttackFunctionStandard);
-            // Adds a handler each time it runs and never removes one. Repeated surfacing therefore
-            // stacks melee handlers alongside the walls-only handler added when burrowing.
+            // Swaps the walls-only handler added when burrowing for a single melee handler, so
+            // repeated surfacing leaves exactly one melee handler attached.
+            body.OnCollision -= CollisionEventWallsOnly;
+            body.OnCollision -= CollisionEventMelee;
             body.OnCollision += CollisionEventMelee;
             // The surface speed of 12 is slower than the base speed of 15 set in the constructor.
             base_move_speed = 12.0f;
@@ -238,6 +240,8 @@ namespace Runers.Objects
             // With no collision attack, touching the zombie does no damage while it is burrowed.
             collision_attack_sound_function = null;
             collision_attack_funtion = null;
+            body.OnCollision -= CollisionEventMelee;
+            body.OnCollision -= CollisionEventWallsOnly;
             body.OnCollision += CollisionEventWallsOnly;
             // Tunnelling speed is 48 × 1.25 = 60, four times the base speed of 15.
             base_move_speed = 48.0f * 1.25f;
