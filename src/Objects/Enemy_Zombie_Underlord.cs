@@ -352,7 +352,11 @@ namespace Runers.Objects
             collision_attack_sound_function = CollisionAttackSoundFunction1;
             collision_attack_funtion = CollisionAttackFunctionStandard;
 
+            //remove walls-only collision handling
+            body.OnCollision -= CollisionEventWallsOnly;
+
             //re-add melee attack
+            body.OnCollision -= CollisionEventMelee;
             body.OnCollision += CollisionEventMelee;
 
             //behavior speed to movement speed
