@@ -497,12 +497,11 @@ namespace Runers.Objects
                         reapply_buffs = true;
                     }
                 }
-                else if (buffs[i].damage_applied < buffs[i].dot_damage && buffs[i].dot_damage > 0 && buffs[i].dot_duration > 0)
+                else if (buffs[i].damage_applied < buffs[i].dot_damage && buffs[i].dot_damage > 0 && buffs[i].dot_duration > 0
+                    && (!buffs[i].applied || UberLibrary.uber_Misc.has_time_expired(.25f, buffs[i].last_tick_time, time)))
                 {
                     if (!buffs[i].applied)
                         buffs[i].last_tick_time = time.gameTime;
-                    else if (!UberLibrary.uber_Misc.has_time_expired(.25f, buffs[i].last_tick_time, time))
-                        continue;
 
                     // Once this check fails, the else branch applies whatever is left of
                     // dot_damage in one hit and marks it fully applied.
