@@ -148,9 +148,7 @@ namespace Runers.Objects
             Script script = new Script();
             //iterate and create these in the shuffled order
             for (int i = 0; i < wallpoints.Count; i++)
-                shake_fades.AddFunction(CreateMoltenWallAtPoint, MathHelper.Lerp(0, 3f, ((float)i) / ((float)wallpoints.Count)), wallpoints[i]);
-
-            screen_source.objects.Add(shake_fades);
+                script.AddFunction(CreateMoltenWallAtPoint, MathHelper.Lerp(0, 3f, ((float)i) / ((float)wallpoints.Count)), wallpoints[i]);
 
             // Runs at 3 s, after the walls are placed: controls come back and the warlocks (id
             // 131) are activated with stats recalculated.
@@ -165,7 +163,7 @@ namespace Runers.Objects
                     }
                 });
             };
-            shake_fades.AddFunction(RemovePlayerControlAndAddBossJuice, 3f);
+            script.AddFunction(RemovePlayerControlAndAddBossJuice, 3f);
             screen_source.objects.Add(script);
 
             //create a script for molted spawn
