@@ -82,7 +82,7 @@ namespace Runers.Objects
                         Bullet bullet = obj as Bullet;
                         // If the killing spell has no owner, a random nearby point is used
                         // instead.
-                        if (bullet.spell_source.owner != null)
+                        if (bullet.spell_source.owner != null && bullet.spell_source.owner.body != null)
                         {
                             place = bullet.spell_source.owner.body.Position;
                         }
