@@ -262,6 +262,7 @@ namespace Runers.Objects
                     {
                         if (e != null)
                         {
+                            e.ClearBuffs();
                             e.Activate();
                             e.RecalculateStats();
                             e.frozen = false;
