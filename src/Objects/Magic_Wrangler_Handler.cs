@@ -328,8 +328,8 @@ namespace Runers.Objects
             // Only true wisps are counted, unlike the player-side count in Update.
             int wisps_available = afflicted_room.GetAllObjects(UpdatableType.Player).FindAll(delegate(Updatable u) { return (u is Magic_Wrangler_Wisp); }).Count;
 
-            // An exact match is needed. Catches beyond six are not counted as success.
-            if (wispsWrangled == WISPS_NEEDED)
+            // Reaching or passing six catches counts as success.
+            if (wispsWrangled >= WISPS_NEEDED)
             {
                 return true;
             }
