@@ -209,8 +209,6 @@ namespace Runers.Objects
             afflicted_room.event_handler = null;
             active = false;
 
-            RoomController.MyPlayer().flawless_attempt = false;
-
             foreach (Memory_Sparkles spark in sparkles)
             {
                 spark.CleanBody();
