@@ -54,6 +54,7 @@ namespace Runers.Objects
                 Entity hit = b.Body.UserData as Entity;
                 if (hit != null)
                 {
+                    Vector2 grab_position = body.Position;
                     Die();
                     // Tells the handler the pickup is gone whether it was grabbed or timed out
                     // (the same call is made in Update).
@@ -68,7 +69,7 @@ namespace Runers.Objects
                         debuff.SetParticle(screen_source.RegisterPEMParticle("particles/enemies/lightboss2/paladin_debuff", ParticleDepth.OverObjects));;
                         uber_Misc.ApplyBuffSimple(handler.current_paladin, debuff);
                     }
-                    screen_source.PlaySEMSoundEffect(body.Position, s_pickup, 0.05f, 0);
+                    screen_source.PlaySEMSoundEffect(grab_position, s_pickup, 0.05f, 0);
                 }
 
             }
