@@ -602,7 +602,7 @@ namespace Runers.Objects
             if (current_hp <= 0)
                 Die();
 
-            if (player_race != null && player_race.type == Runers.Utilities.PlayerRace.Wisp)
+            if (player_race != null && player_race.type == Runers.Utilities.PlayerRace.Wisp && body != null)
             {
                 // For the Wisp race, non-spell pickups between 0.3 and 12 units away are pulled
                 // toward the player. All others, including ones already on top of the player, have
