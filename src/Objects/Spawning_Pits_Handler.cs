@@ -331,7 +331,8 @@ namespace Runers.Objects
         {
             foreach (Spawning_Pits_Destructable d in destructables)
             {
-                d.body.IsStatic = false;
+                if (d.body != null)
+                    d.body.IsStatic = false;
             }
         }
 
