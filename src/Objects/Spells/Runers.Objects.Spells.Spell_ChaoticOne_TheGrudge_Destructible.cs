@@ -155,7 +155,7 @@ namespace Runers.Objects.Spells
                 texture_downleft = utm.RegisterAnimation(
                     screen_source.ScreenManager,
                     "enemies/grudge/temp_turtle",
-                    32, 32, 2, 8,
+                    32, 32, 3, 8,
                     new Point[] { new Point(0, 7), new Point(1, 7), new Point(2, 7) });
                 utm.SetSpeed(texture_downleft, .85f);
                 utm.SetLoopBehavior(texture_downleft, uber_Texture.LoopBahvior.Reverse);
@@ -164,7 +164,7 @@ namespace Runers.Objects.Spells
                 texture_left = utm.RegisterAnimation(
                     screen_source.ScreenManager,
                     "enemies/grudge/temp_turtle",
-                    32, 32, 2, 8,
+                    32, 32, 3, 8,
                     new Point[] { new Point(0,6), new Point(1, 6), new Point(2, 6) });
                 utm.SetSpeed(texture_left, .85f);
                 utm.SetLoopBehavior(texture_left, uber_Texture.LoopBahvior.Reverse);
@@ -173,7 +173,7 @@ namespace Runers.Objects.Spells
                 texture_upleft = utm.RegisterAnimation(
                     screen_source.ScreenManager,
                     "enemies/grudge/temp_turtle",
-                    32, 32, 2, 8,
+                    32, 32, 3, 8,
                     new Point[] { new Point(0, 5), new Point(1, 5), new Point(2, 5) });
                 utm.SetSpeed(texture_upleft, .85f);
                 utm.SetLoopBehavior(texture_upleft, uber_Texture.LoopBahvior.Reverse);
@@ -182,7 +182,7 @@ namespace Runers.Objects.Spells
                 texture_up = utm.RegisterAnimation(
                     screen_source.ScreenManager,
                     "enemies/grudge/temp_turtle",
-                    32, 32, 2, 8,
+                    32, 32, 3, 8,
                     new Point[] { new Point(0, 4), new Point(1, 4), new Point(2, 4) });
                 utm.SetSpeed(texture_up, .85f);
                 utm.SetLoopBehavior(texture_up, uber_Texture.LoopBahvior.Reverse);
@@ -191,7 +191,7 @@ namespace Runers.Objects.Spells
                 texture_upright = utm.RegisterAnimation(
                     screen_source.ScreenManager,
                     "enemies/grudge/temp_turtle",
-                    32, 32, 2, 8,
+                    32, 32, 3, 8,
                     new Point[] { new Point(0, 3), new Point(1, 3), new Point(2, 3) });
                 utm.SetSpeed(texture_upright, .85f);
                 utm.SetLoopBehavior(texture_upright, uber_Texture.LoopBahvior.Reverse);
@@ -200,7 +200,7 @@ namespace Runers.Objects.Spells
                 texture_right = utm.RegisterAnimation(
                     screen_source.ScreenManager,
                     "enemies/grudge/temp_turtle",
-                    32, 32, 2, 8,
+                    32, 32, 3, 8,
                     new Point[] { new Point(0, 2), new Point(1, 2), new Point(2, 2) }); 
                 utm.SetSpeed(texture_right, .85f);
                 utm.SetLoopBehavior(texture_right, uber_Texture.LoopBahvior.Reverse);
@@ -209,7 +209,7 @@ namespace Runers.Objects.Spells
                 texture_downright = utm.RegisterAnimation(
                     screen_source.ScreenManager,
                     "enemies/grudge/temp_turtle",
-                    32, 32, 2, 8,
+                    32, 32, 3, 8,
                     new Point[] { new Point(0, 1), new Point(1, 1), new Point(2, 1) });
                 utm.SetSpeed(texture_downright, .85f);
                 utm.SetLoopBehavior(texture_downright, uber_Texture.LoopBahvior.Reverse);
