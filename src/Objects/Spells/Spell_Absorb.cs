@@ -70,8 +70,8 @@ namespace Runers.Objects.Spells
                 // more reach zero or below.
                 float diff = victims.Count * 0.05f;
                 spell_absorb_buff.buff_data.damage_input = 1 - diff;
-                // The buff is added to the caster list, which ApplyBuffs reads below, so each cast
-                // adds one more entry.
+                // The buff is added to the caster list, which ApplyBuffs reads below, and is
+                // removed again once applied.
                 applies_on_caster.Add(spell_absorb_buff);
 
                 foreach (Updatable victim in victims)
@@ -81,6 +81,7 @@ namespace Runers.Objects.Spells
                 }
 
                 misc.ApplyBuffs(owner, this, Enums.BuffSourceList.AppliesToCaster);
+                applies_on_caster.Remove(spell_absorb_buff);
 
                 screen_source.TriggerPEMParticle(particle_trail, owner.MyPositionInPixels);
                 screen_source.PlaySEMSoundEffect(owner.body.Position, s_fire, s_fire_volume, s_fire_cooldown);
