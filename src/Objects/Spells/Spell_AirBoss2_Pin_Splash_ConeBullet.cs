@@ -96,9 +96,12 @@ namespace Runers.Objects.Spells
                 {
                     // Both ends of the tether get the pin buff and are stopped.
                     uber_Misc.ApplyBuffs(original_victim, this, BuffSourceList.AppliesOnHit);
-                    uber_Misc.ApplyBuffs(latch_victim, this, BuffSourceList.AppliesOnHit);
+                    if (latch_victim != null && latch_victim.body != null)
+                    {
+                        uber_Misc.ApplyBuffs(latch_victim, this, BuffSourceList.AppliesOnHit);
+                        latch_victim.body.ResetDynamics();
+                    }
                     original_victim.body.ResetDynamics();
-                    latch_victim.body.ResetDynamics();
 
                     screen_source.PlaySEMSoundEffect(original_victim.body.Position,
                             spell_source.s_explode2,
