@@ -48,7 +48,7 @@ namespace Runers.Objects.Spells
             for( int i = 0; i < total; i++ )
             {
                 Spell_Ancient_Laboratory_Shock_Array_Bullet b = new Spell_Ancient_Laboratory_Shock_Array_Bullet( this, owner.body.Position,
-                    360f / total * i, -1, null );
+                    MathHelper.TwoPi / total * i, -1, null );
                 b.FinalizeSetup();
                 bullets.Add( b );
             }
