@@ -49,8 +49,8 @@ namespace Runers.Objects.Spells
 
         public override void FinalizeSetup()
         {
-            // When the ray hits nothing, target_point keeps its previous value, which starts at
-            // Vector2.Zero. The beam and the next fork then use that point.
+            // When the ray hits nothing, RayCast sets target_point to the end of the range. The
+            // beam and the next fork then use that point.
             rayDestination = rayOrigin + Vector2.Multiply(direction, bullet_data.range);
 
             uber_Misc.RayCast(rayOrigin, rayDestination, RayCollisionCheck, ref target_fixture, ref target_point, screen_source.World);
