@@ -50,6 +50,8 @@ namespace Runers.Objects.Spells
             (RunersTime timer, object data) =>
             {
                 screen_source.TriggerPEMParticle(beaconParticle, ConvertUnits.ToDisplayUnits(castPosition));
+                if (owner.body == null)
+                    return;
                 // The direction is worked out at fire time, so the later bullets aim at the
                 // owner's current position.
                 Spell_Beacon_Bullet bullet = new Spell_Beacon_Bullet(this, misc.GetRadiansBetweenPoints(castPosition, owner.body.Position), -1, castPosition, cast_data);
