@@ -37,7 +37,7 @@ namespace Runers.Objects.Spells
             rayDestination = rayOrigin + Vector2.Multiply(direction, GetComponent(spell_source, 0));
             uber_Misc.RayCast(rayOrigin, rayDestination, RayCollisionCheck, ref target_fixture, ref target_point, screen_source.World);
 
-            // With no hit, target_point stays zero, and the beam is drawn toward that point.
+            // With no hit, the beam is drawn to the end of the ray.
             if(target_fixture != null)
             {
                 RayCollisionEvent(target_fixture, target_point);
