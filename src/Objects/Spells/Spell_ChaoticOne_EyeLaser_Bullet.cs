@@ -52,7 +52,7 @@ namespace Runers.Objects.Spells
 
         public override void Update(RunersTime time)
         {
-            if (spell_source.owner != null && body != null)
+            if (spell_source.owner != null && body != null && spell_source.owner.body != null)
             {
                 // Update beam position
                 LightningDrawer b = new LightningDrawer(screen_source, true, false);
