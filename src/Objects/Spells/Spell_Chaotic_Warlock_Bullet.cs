@@ -44,7 +44,7 @@ namespace Runers.Objects.Spells
                 int yfactor = Globals.RandomIntBetween(900, 1450);
                 if (Globals.RandomIntBetween(1, 2) == 1) xfactor = -xfactor;
                 if (Globals.RandomIntBetween(1, 2) == 1) yfactor = -yfactor;
-                (b.Body.UserData as Enemy).body.ApplyForce(new Vector2(yfactor, xfactor), (b.Body.UserData as Enemy).body.Position);
+                b.Body.ApplyForce(new Vector2(yfactor, xfactor), b.Body.Position);
                 (b.Body.UserData as Updatable).OnHit(this);
                 Die(false);
                 // Returning false cancels the physical contact, so the struck body does not also
