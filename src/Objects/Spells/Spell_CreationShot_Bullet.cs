@@ -28,7 +28,7 @@ namespace Runers.Objects.Spells
 
         public override void FinalizeSetup()
         {
-            body.Rotation = UberLibrary.uber_Misc.GetRadiansBetweenPoints(body.Position, direction);
+            body.Rotation = UberLibrary.uber_Misc.GetRadiansBetweenPoints(body.Position, body.Position + direction);
             screen_source.TriggerPEMParticle(spell_source.particle_trail2, this.MyPositionInPixels,visual_scale);
             base.FinalizeSetup();
         }
