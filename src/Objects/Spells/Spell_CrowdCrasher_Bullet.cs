@@ -61,10 +61,10 @@ namespace Runers.Objects.Spells
                 drawer2.AddCircle(base.body.Position, this.sap_radius, 2, Color.Yellow, 80, 4);
                 base.screen_source.objects.Add(drawer2);
                 base.applies_on_hit.Clear();
-                // The count includes the direct victim, so extras number Count minus 1. For
+                // Extras are the objects in range other than the direct victim. For
                 // example, 10 damage with multiplier 0.5 and 3 in range gives 10 + 5 × 2 = 20. An
-                // empty list gives a negative term.
-                damage += (damage * this.damage_multiplier) * (list.Count - 1);
+                // empty list gives no bonus.
+                damage += (damage * this.damage_multiplier) * list.FindAll(u => u.unique_instance_id != ((Updatable) b.Body.UserData).unique_instance_id).Count;
                 float num2 = damage;
                 base.damage = damage;
                 ((Updatable) b.Body.UserData).OnHit(this);
