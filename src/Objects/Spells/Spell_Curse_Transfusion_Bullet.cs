@@ -94,7 +94,7 @@ namespace Runers.Objects.Spells
                 criss.AddBeam(rayOrigin, target_point, 1.0f, 0, 3, Color.Maroon, 255, 20);
                 screen_source.objects.Add(criss);
                 // The beam is added once and the bullet removes itself in its first draw;
-                // target_point stays zero if nothing was hit.
+                // if nothing was hit, RayCast has set target_point to the ray's end.
                 this.remove_me = true;
                 CleanBody();
             }
