@@ -46,7 +46,7 @@ namespace Runers.Objects.Spells
             {
                 // The owner is checked when each delayed shot fires, not at cast time, so the rest
                 // of a volley is skipped if the owner is gone by then.
-                if (this.owner != null)
+                if (this.owner != null && this.owner.body != null)
                 {
                     // Each shot takes the owner's rotation at the moment it fires, so a turning
                     // boss spreads the volley. All four shots share one cast_data.
