@@ -63,7 +63,7 @@ namespace Runers.Objects.Spells
             }
             else
             {
-                if (spell_source.owner != null)
+                if (spell_source.owner != null && spell_source.owner.body != null)
                 {
                     LightningDrawer drawer = new LightningDrawer(screen_source, true, true);
                     drawer.AddBeam(spell_source.owner.body.Position + rayOrigin, target_point, 5, 4, 1, Color.White, 255, 20);
