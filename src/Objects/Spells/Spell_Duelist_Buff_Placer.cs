@@ -23,7 +23,7 @@ namespace Runers.Objects.Spells
             // covers that case.
             base.Update(time);
 
-            if (body != null)
+            if (body != null && spell_source.owner.body != null)
             {
                 // The body is moved onto the owner every frame, so the zone follows the caster.
                 body.Position = spell_source.owner.body.Position;
