@@ -33,8 +33,8 @@ namespace Runers.Objects.Spells
         float radius = 4f;
 
         /// <summary>
-        /// The bullet aims from the spawn point toward target and stops on reaching it; start_point
-        /// is stored but not read in this class.
+        /// The bullet aims from the spawn point toward target and stops on reaching or passing it;
+        /// start_point is used to tell when the target has been passed.
         /// </summary>
         public Spell_ElectronShift_Bullet(Spell source, Vector2 target, int unique_id_override, SpellCastData cast_data)
             : base(184, unique_id_override, source, cast_data)
@@ -141,8 +141,10 @@ namespace Runers.Objects.Spells
                 // and it lapses soon after the dash ends.
                 spell_source.owner.buffs.Add(new Buff() { buff_duration = 0.05f, status_effects = Buff.BuffStatus.Stun, buff_data = new BuffData() });
 
-                // The 0.6 tolerance stops the bullet overshooting the target between steps.
-                if (Vector2.Distance(body.Position, end_point) < 0.6f)
+                // The 0.6 tolerance, or having passed the target along the dash line, ends the dash
+                // even when one step is longer than the tolerance.
+                if (Vector2.Distance(body.Position, end_point) < 0.6f
+                    || Vector2.Dot(end_point - start_point, end_point - body.Position) < 0)
                     Die(false);
             }
             else
