@@ -61,7 +61,7 @@ namespace Runers.Objects.Spells
                 }
                 return 0;
             });
-            int target_index = Globals.RandomInt(minions.Count);
+            int target_index = UberLibrary.uber_Misc.Round(APPROXIMATE_TARGET_PERCENTILE * minions.Count);
             target_index += UberLibrary.uber_Misc.Round(Globals.RandomFloat(APPROXIMATE_TARGET_PERCENTILE) * minions.Count / 5.0f);
             // Clamped because the index plus its offset can pass the last minion.
             target_index = UberLibrary.uber_Misc.ClampInt(target_index, 0, minions.Count - 1);
