@@ -69,7 +69,7 @@ namespace Runers.Objects.Spells
                 {
                     //Origin relocation
                     owner.body.Position = screen_source.current_room.RandomPointInRoom(1f);
-                    UberLibrary.uber_Misc.AOEHit(screen_source, this, loc, radius, sfgb.StandardAOEHit, GetPotentialAllVictimTypes());
+                    UberLibrary.uber_Misc.AOEHit(screen_source, this, owner.body.Position, radius, sfgb.StandardAOEHit, GetPotentialAllVictimTypes());
                     screen_source.TriggerPEMParticle(particle_explosion, owner.MyPositionInPixels, radius / 3f);
                 }
             };
