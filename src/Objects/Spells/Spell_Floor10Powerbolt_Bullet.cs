@@ -57,17 +57,18 @@ namespace Runers.Objects.Spells
         public override void RayCast(RunersTime time, object data)
         {
             screen_source.PlaySEMSoundEffect(rayOrigin, spell_source.s_fire, spell_source.s_fire_volume, 0);
+            Vector2 castOrigin = rayOrigin;
 
             // After each entity hit, the ray restarts from the hit point, so one beam can pass
             // through several targets. Hits on categories Cat1, All or Cat7, or no hit at all, end
             // the beam.
             while (true)
             {
-                uber_Misc.RayCast(rayOrigin, rayDestination, new uber_Misc.RayCompareCallback(RayCollisionCheck), ref target_fixture, ref target_point, screen_source.World);
+                uber_Misc.RayCast(castOrigin, rayDestination, new uber_Misc.RayCompareCallback(RayCollisionCheck), ref target_fixture, ref target_point, screen_source.World);
                 if (target_fixture != null)
                 {
                     RayCollisionEvent(target_fixture, target_point);
-                    rayOrigin = target_point;
+                    castOrigin = target_point;
                 }
                 if (target_fixture != null)
                 {
