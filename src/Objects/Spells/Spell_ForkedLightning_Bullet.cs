@@ -100,6 +100,8 @@ namespace Runers.Objects.Spells
                     Die(true);
                 }
             }
+            else
+                Die(true);
         }
     }
 }
