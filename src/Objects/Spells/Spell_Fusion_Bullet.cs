@@ -94,7 +94,7 @@ namespace Runers.Objects.Spells
             base.Update(time);
             // After moving more than 4 units from its origin an unfused bullet stops, switches to
             // Cat11 and becomes a fusion target.
-            if (!idle && !fused && Vector2.Distance(origin_position, body.Position) > 4f && body != null)
+            if (body != null && !idle && !fused && Vector2.Distance(origin_position, body.Position) > 4f)
             {
                 body.CollisionCategories = FarseerPhysics.Dynamics.Category.Cat11;
                 body.ResetDynamics();
@@ -171,6 +171,7 @@ namespace Runers.Objects.Spells
             fused = true;
             // Every fusion resets the lifetime to 1.6 so the combined shot gets a fresh flight.
             duration = 1.6f;
+            Vector2 fuse_position = body.Position;
             // Types 0 and 1 in either order: doubles damage and starts per-update growth.
             if (fuse1 == 0 && fuse2 == 1 || fuse1 == 1 && fuse2 == 0)
             {
@@ -236,7 +237,7 @@ namespace Runers.Objects.Spells
                 Die(true);
             }
             // The fusion sound plays for every successful combination.
-            screen_source.PlaySEMSoundEffect(body.Position, spell_source.s_fire2, spell_source.s_fire2_volume, spell_source.s_fire2_cooldown);
+            screen_source.PlaySEMSoundEffect(fuse_position, spell_source.s_fire2, spell_source.s_fire2_volume, spell_source.s_fire2_cooldown);
         }
     }
 }
