@@ -134,13 +134,13 @@ namespace Runers.Objects.Spells
         private int DistanceSort(Bullet b1, Bullet b2)
         {
 
-            if (b1 == null) return -1;
-            else if (b2 == null) return 1;
+            if (b1 == null) return b2 == null ? 0 : 1;
+            else if (b2 == null) return -1;
 
             if (b1.body == null)
-                return -1;
+                return b2.body == null ? 0 : 1;
             else if (b2.body == null)
-                return 1;
+                return -1;
 
             if (Vector2.Distance(b1.body.Position, body.Position) > Vector2.Distance(b2.body.Position, body.Position))
                 return 1;
