@@ -169,8 +169,10 @@ namespace Runers.Objects.Spells
             b.FinalizeSetup();
             bullets.Add(b);
 
-            // A new cast discards earlier impact points, so its two hits pair with each other.
-            positions.Clear();
+            // A new cast discards earlier unpaired impact points, so its two hits pair with each other.
+            int kept = spawn_times.Count * 2;
+            if (positions.Count > kept)
+                positions.RemoveRange(kept, positions.Count - kept);
             return GetCurrentGlobalCooldown();
         }
         public void AddPosition(Vector2 pos)
