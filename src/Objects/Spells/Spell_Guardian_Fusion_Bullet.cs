@@ -218,7 +218,9 @@ namespace Runers.Objects.Spells
                     spell_source.bullets.Add(bullet);
                 }
                 // The speed plus speed bullet is replaced by its children and expires silently.
+                screen_source.PlaySEMSoundEffect(body.Position, spell_source.s_fire2, spell_source.s_fire2_volume, spell_source.s_fire2_cooldown);
                 Die(true);
+                return;
             }
 
             screen_source.PlaySEMSoundEffect(body.Position, spell_source.s_fire2, spell_source.s_fire2_volume, spell_source.s_fire2_cooldown);
