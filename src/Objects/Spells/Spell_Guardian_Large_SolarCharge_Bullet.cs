@@ -70,7 +70,7 @@ namespace Runers.Objects.Spells
 
         public override void Update(RunersTime time)
         {
-            if(spell_source.owner != null && body != null)
+            if(spell_source.owner != null && spell_source.owner.body != null && body != null)
             {
                 LightningDrawer lightning = new LightningDrawer(screen_source, true, false);
                 lightning.AddBeamCentered(spell_source.owner.body.Position, spell_source.owner.body.Position + uber_Misc.GetDirectionVectorFromRadians(body.Rotation) * current_bullet_size, 10, 0, 30, Color.White, 180, 20);
