@@ -138,9 +138,8 @@ namespace Runers.Objects.Spells
 			}
             else if (positionSet && (this.body != null))
 			{
-				// The window ends at delay_time + 0.2 after firing, not counting pauses, so a long
-				// pause can shorten it.
-				if (time.gameTime.Subtract(this.fire_time).TotalSeconds > this.delay_time + 0.2f)
+				// The window ends at delay_time + 0.2 after firing, plus any time spent paused.
+				if (time.gameTime.Subtract(this.fire_time).TotalSeconds > this.delay_time + this.temp_pause + 0.2f)
 				{
 					// Clearing categories before CleanBody stops any further contacts during
 					// removal.
