@@ -143,9 +143,9 @@ namespace Runers.Objects.Spells
                 if (body != null)
                 {
                     // The spike can hit for 0.2 s after its delay. The time is measured from
-                    // fire_time without adding temp_pause, so a long pause can shorten or remove
-                    // this window.
-                    if (time.gameTime.Subtract(fire_time).TotalSeconds > this.delay_time + 0.2f)
+                    // fire_time with temp_pause added, so a pause does not shorten this
+                    // window.
+                    if (time.gameTime.Subtract(fire_time).TotalSeconds > this.delay_time + temp_pause + 0.2f)
                     {
                         body.CollisionCategories = Category.None;
                         CleanBody();
