@@ -48,7 +48,7 @@ namespace Runers.Objects.Spells
 
         public override void Update(RunersTime time)
         {
-            if(spell_source.owner != null && body != null)
+            if(spell_source.owner != null && spell_source.owner.body != null && body != null)
             {
                 // A new lightning object is added every frame to draw the beam's current angle.
                 LightningDrawer light = new LightningDrawer(screen_source,true,false);
