@@ -55,9 +55,11 @@ namespace Runers.Objects.Spells
                 {
                     if (Vector2.Distance(b.body.Position, this.owner.body.Position) < current_radius)
                     {
-                        // The angle gap is not wrapped, so a bullet at 350 degrees with the caster
-                        // facing 10 gives 340 and is missed even though it is 20 degrees away.
+                        // The angle gap is wrapped, so a bullet at 350 degrees with the caster
+                        // facing 10 gives 20 and is caught as being 20 degrees away.
                         float f = Math.Abs(uber_Misc.GetDegreesBetweenPoints(this.owner.body.Position, b.body.Position) - MathHelper.ToDegrees(this.owner.body.Rotation));
+                        f %= 360;
+                        if (f > 180) { f = 360 - f; }
                         if (f < current_fan)
                         {
                             b.ApplyForce(uber_Misc.GetVectorToVector(this.owner.body.Position, b.body.Position), current_force);
