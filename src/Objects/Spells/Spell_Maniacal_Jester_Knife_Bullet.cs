@@ -29,17 +29,18 @@ namespace Runers.Objects.Spells {
             // This early return keeps a second Die call from spawning a second pickup.
             if (remove_me)
                 return;
-            if (body != null)
+            if (body != null) {
                 screen_source.TriggerPEMParticle(spell_source.particle_explosion, MyPositionInPixels, visual_scale);
 
-            // The sound and the pickup below read body.Position without the null check used for
-            // the particle above, so they rely on the body still existing.
-            screen_source.PlaySEMSoundEffect(body.Position, spell_source.s_explode, spell_source.s_explode_volume, spell_source.s_explode_pitch, spell_source.s_explode_cooldown);
+                // The sound and the pickup below read body.Position, so they share the null check
+                // used for the particle above.
+                screen_source.PlaySEMSoundEffect(body.Position, spell_source.s_explode, spell_source.s_explode_volume, spell_source.s_explode_pitch, spell_source.s_explode_cooldown);
 
-            // The pickup stays on the ground for ten seconds.
-            Pickup_Maniacal_Jester_Knife pickup = new Pickup_Maniacal_Jester_Knife(spell_source, pickup_duration, -1);
-            pickup.CreatePhysicalObject(body.Position, body.Rotation);
-            screen_source.objects.Add(pickup);
+                // The pickup stays on the ground for ten seconds.
+                Pickup_Maniacal_Jester_Knife pickup = new Pickup_Maniacal_Jester_Knife(spell_source, pickup_duration, -1);
+                pickup.CreatePhysicalObject(body.Position, body.Rotation);
+                screen_source.objects.Add(pickup);
+            }
 
             // Flags the knife for removal before cleaning its body, so a later Die call exits at
             // the check at the top.
