@@ -65,7 +65,7 @@ namespace Runers.Objects.Spells
                 b1.Position = b2.Position;
                 b2.Position = temp;
 
-                UberLibrary.uber_Misc.ApplyBuffs(screen_source.current_room.enemies[selection], this, Runers.Utilities.Enums.BuffSourceList.AppliesOnHit);
+                UberLibrary.uber_Misc.ApplyBuffs(valid_player_exchanges[selection], this, Runers.Utilities.Enums.BuffSourceList.AppliesOnHit);
 
                 this.screen_source.PlaySEMSoundEffect(owner.body.Position, this.s_fire, this.s_fire_volume, this.s_fire_pitch, this.s_fire_cooldown);
                 screen_source.TriggerPEMParticle(this.particleEnemy, FarseerPhysics.SamplesFramework.ConvertUnits.ToDisplayUnits(temp));
