@@ -193,7 +193,7 @@ namespace Runers.Objects.Spells
 				// draw large lightning beam
 				LightningDrawer drawer = new LightningDrawer(screen_source);
 				// Falls back to the cone's origin once the first victim loses its body.
-				drawer.AddBeam(original_victim.body != null ? original_victim.body.Position : origin, last_latch_point, 4.0f, 3.0f, 1, Color.Green, 255, 90);
+				drawer.AddBeam(original_victim != null && original_victim.body != null ? original_victim.body.Position : origin, last_latch_point, 4.0f, 3.0f, 1, Color.Green, 255, 90);
 				screen_source.objects.Add(drawer);
 			}
 
