@@ -37,7 +37,7 @@ namespace Runers.Objects.Spells
 
             uber_Misc.RayCast(rayOrigin, rayDestination, RayCollisionCheck, ref target_fixture, ref target_point, screen_source.World);
 
-            // With no fixture hit, target_point stays unset and the beam is still drawn to it.
+            // With no fixture hit, RayCast sets target_point to the ray's end.
             if (target_fixture != null)
                 RayCollisionEvent(target_fixture, target_point);
 
