@@ -25,7 +25,7 @@ namespace Runers.Objects.Spells
         private Vector2 target_point;
         public float delay_time = 0.1f;
         /// <summary>
-        /// Each child gets one fork fewer. The shown Update spawns a child whatever this count is.
+        /// Each child gets one fork fewer. Update spawns a child only while this count is above zero.
         /// </summary>
         public int forks_remaining = 3;
         
@@ -87,15 +87,18 @@ namespace Runers.Objects.Spells
             {
                 // The child starts at the hit point, turned by a random angle from -10 to +35
                 // degrees, so the chain tends to curl one way.
-                Spell_ShockArray_Bullet n = new Spell_ShockArray_Bullet(spell_source,
-                                                                        target_point,
-                                                                        uber_Misc.GetRadiansFromVector(direction) +
-                                                                        MathHelper.ToRadians(Globals.RandomFloatBetween(-10,35)),-1,spell_cast_data);
-                n.delay_time = delay_time;
-                n.damage = damage;
-                n.forks_remaining = forks_remaining - 1;
-                n.FinalizeSetup();
-                spell_source.bullets.Add(n);
+                if (forks_remaining > 0)
+                {
+                    Spell_ShockArray_Bullet n = new Spell_ShockArray_Bullet(spell_source,
+                                                                            target_point,
+                                                                            uber_Misc.GetRadiansFromVector(direction) +
+                                                                            MathHelper.ToRadians(Globals.RandomFloatBetween(-10,35)),-1,spell_cast_data);
+                    n.delay_time = delay_time;
+                    n.damage = damage;
+                    n.forks_remaining = forks_remaining - 1;
+                    n.FinalizeSetup();
+                    spell_source.bullets.Add(n);
+                }
                 // The parent is marked as expired and removed once it has forked.
                 Die(true);
             }
