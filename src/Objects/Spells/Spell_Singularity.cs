@@ -48,9 +48,9 @@ namespace Runers.Objects.Spells
                 return 0;
             //can't automatically cast on player because i'm not allowing spells to target players
             Vector2 target = GetMousePositionMeters();
-            // Searches within 3 of the mouse; an enemy caster hits enemies, otherwise the cast is
-            // limited to destructibles.
-            Updatable o = screen_source.current_room.TargetUpdatable(target, 3, null, false, (owner.updatable_type == UpdatableType.Enemy) ? UpdatableType.Enemy : UpdatableType.Destructible);
+            // Searches within 3 of the mouse; a non-enemy caster hits enemies, while an enemy caster
+            // is limited to destructibles.
+            Updatable o = screen_source.current_room.TargetUpdatable(target, 3, null, false, (owner.updatable_type == UpdatableType.Enemy) ? UpdatableType.Destructible : UpdatableType.Enemy);
             // With no target, or a fizzle, it returns 0 and the timings stay unchanged.
             if (o == null || SpellCastFizzles())
                 return 0;
