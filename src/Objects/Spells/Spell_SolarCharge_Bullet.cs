@@ -61,7 +61,7 @@ namespace Runers.Objects.Spells
         public override void Update(RunersTime time)
         {
             // A new lightning object is added each update to draw the beam for that frame.
-            if (this.spell_source.owner != null && this.body != null)
+            if (this.spell_source.owner != null && this.spell_source.owner.body != null && this.body != null)
             {
                 LightningDrawer lightning = new LightningDrawer(screen_source, true, false);
                 lightning.AddBeamCentered(spell_source.owner.body.Position, spell_source.owner.body.Position +
