@@ -33,7 +33,7 @@ namespace Runers.Objects.Spells
 
         public override void FinalizeSetup()
         {
-            body.Rotation = uber_Misc.GetRadiansBetweenPoints(body.Position, direction);
+            body.Rotation = uber_Misc.GetRadiansBetweenPoints(body.Position, body.Position + direction);
             screen_source.TriggerPEMParticle(spell_source.particle_trail2, MyPositionInPixels, visual_scale);
 
             base.FinalizeSetup();
