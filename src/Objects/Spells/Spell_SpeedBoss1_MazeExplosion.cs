@@ -12,7 +12,7 @@ namespace Runers.Objects.Spells
     class Spell_SpeedBoss1_MazeExplosion : Spell
     {
         public Spell_SpeedBoss1_MazeExplosion(Updatable owner, bool setup, int unique_id_override)
-            : base(327, owner, false, unique_id_override)
+            : base(327, owner, setup, unique_id_override)
         {
         }
 
