@@ -50,7 +50,7 @@ namespace Runers.Objects.Spells
 
             uber_Misc.RayCast(this.rayOrigin, this.rayDestination, this.RayCollisionCheck, ref this.target_fixture, ref this.target_point, this.screen_source.World);
 
-            // With no hit, target_point keeps its prior value and the beam still draws to it.
+            // With no hit, target_point is set to the range end and the beam draws to it.
             if (target_fixture != null)
             {
                 RayCollisionEvent(this.target_fixture, this.target_point);
