@@ -69,7 +69,8 @@ namespace Runers.Objects.Spells
                 {
                     bush.body.Dispose();
                     // One bush outside the room aborts the rest of the ring; bushes already placed
-                    // stay, and no sound or timing is set.
+                    // stay, and timings are only applied if at least one bush was already placed.
+                    if (play_sfx) SetSpellShotTimings();
                     return 0;
                 }
 
