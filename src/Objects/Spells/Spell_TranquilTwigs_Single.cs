@@ -40,11 +40,11 @@ namespace Runers.Objects.Spells
                 // Player path: acts only once the global cooldown has run out.
                 if (((Player)owner).gcd <= 0)
                 {
-                    // While an unlaunched bullet with object id 211 exists, a cast launches all of
+                    // While an unlaunched bullet with object id 380 exists, a cast launches all of
                     // them instead of creating a new guide.
-                    if (this.bullets.Exists(bull => bull.unique_object_id == 211 && !((Spell_TranquilTwigs_GuideBullet)bull).launched))
+                    if (this.bullets.Exists(bull => bull.unique_object_id == 380 && !((Spell_TranquilTwig_Single_GuideBullet)bull).launched))
                     {
-                        this.bullets.FindAll(bull => bull.unique_object_id == 211 && !((Spell_TranquilTwigs_GuideBullet)bull).launched).ForEach(temp => ((Spell_TranquilTwigs_GuideBullet)temp).Launch());
+                        this.bullets.FindAll(bull => bull.unique_object_id == 380 && !((Spell_TranquilTwig_Single_GuideBullet)bull).launched).ForEach(temp => ((Spell_TranquilTwig_Single_GuideBullet)temp).Launch());
                         this.ready = false;
                         // Sets a floor of a quarter second so a launch cannot be re-triggered
                         // immediately.
@@ -62,7 +62,7 @@ namespace Runers.Objects.Spells
             {
                 // Non-player owners never launch by casting. They just wait while an unlaunched
                 // one exists.
-                if (this.bullets.Exists(bull => bull.unique_object_id == 211 && !((Spell_TranquilTwigs_GuideBullet)bull).launched))
+                if (this.bullets.Exists(bull => bull.unique_object_id == 380 && !((Spell_TranquilTwig_Single_GuideBullet)bull).launched))
                 {
                     return 0;
                 }
@@ -187,15 +187,15 @@ namespace Runers.Objects.Spells
             }
             if (bullets[1] == null || bullets[1].remove_me)
             {
-                return -1;
+                return 1;
             }
             if (bullets[2] == null || bullets[2].remove_me)
             {
-                return -1;
+                return 2;
             }
             if (bullets[3] == null || bullets[3].remove_me)
             {
-                return -1;
+                return 3;
             }
 
             return -1;
