@@ -41,7 +41,7 @@ namespace Runers.Objects.Spells
             if ((shooter_category == Category.Cat2 && b.Body.CollisionCategories == Category.Cat4) ||
                 (shooter_category == Category.Cat4 && b.Body.CollisionCategories == Category.Cat2))
             {
-                ((Enemy)b.Body.UserData).ApplyForce(direction, 1500);
+                ((Updatable)b.Body.UserData).ApplyForce(direction, 1500);
                 ((Updatable)b.Body.UserData).OnHit(this);
                 Die(false);
                 // False skips the physical response, so the victim gets only the 1500 force
