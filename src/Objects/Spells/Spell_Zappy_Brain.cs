@@ -50,6 +50,7 @@ namespace Runers.Objects.Spells
                 ScriptFunction func = new ScriptFunction(
                     (RunersTime timer, object data) =>
                     {
+                        if (targetedEnemy.body == null) return;
                         float direction_radians = MathHelper.ToRadians(Globals.RandomFloat(360));
                         Spell_Zappy_Brain_Bullet bullet = new Spell_Zappy_Brain_Bullet(this, direction_radians, targetedEnemy.body.Position, -1, cast_data);
                         bullet.FinalizeSetup();
