@@ -84,8 +84,8 @@ namespace Runers.Objects.Spells
             if (!remove_me && !buffered)
             {
                 LightningDrawer l = new LightningDrawer(screen_source, true, true);
-                // The beam ends at target_point. If nothing was hit, target_point keeps whatever
-                // value it already had.
+                // The beam ends at target_point. If nothing was hit, target_point is the ray's
+                // end point.
                 l.AddBeam(rayOrigin, target_point, 5, 5, 1, Color.White, 255, 20);
                 screen_source.objects.Add(l);
                 System.Collections.Generic.List<Vector2> points = LightningDrawer.BuildJaggedEdge(rayOrigin, target_point, 5, 1);
