@@ -88,9 +88,9 @@ namespace Runers.Objects.Spells
 
         private void FireBulletsAtOnceGap(List<Vector2> points, float direction)
         {
-            // Needs more than 10 points, because up to 15 are removed; with fewer points nothing
+            // Needs at least 15 points, because up to 15 are removed; with fewer points nothing
             // is fired.
-            if(points.Count > 10)
+            if(points.Count >= 15)
             {
                 for(int i = 0; i < 3; i++)
                 {
