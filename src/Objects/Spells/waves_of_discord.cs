@@ -160,12 +160,12 @@ namespace Runers.Objects.Spells
                 SpellCastData cast_data = this.CreateSpellCastData();
 
                 // Each bolt picks its own angle of 1 to 360 degrees when it spawns, and fires from
-                // the owner's current position if there is an owner, otherwise from the cast
-                // position given as data.
+                // the owner's current position if there is an owner with a body, otherwise from the
+                // cast position given as data.
                 ScriptFunction SpawnBolt = new ScriptFunction(delegate(RunersTime timer, object data)
                 {
                     int angle = Globals.RandomInt(360) + 1;
-                    Spell_Violent_Storm_Bullet new_bullet = new Spell_Violent_Storm_Bullet(this, this.owner == null ? (Vector2)data : this.owner.body.Position, MathHelper.ToRadians(angle), -1, cast_data);
+                    Spell_Violent_Storm_Bullet new_bullet = new Spell_Violent_Storm_Bullet(this, (this.owner == null || this.owner.body == null) ? (Vector2)data : this.owner.body.Position, MathHelper.ToRadians(angle), -1, cast_data);
                     new_bullet.FinalizeSetup();
                     this.bullets.Add(new_bullet);
                 });
