@@ -50,8 +50,8 @@ namespace Runers.Objects.Spells
         {
             this.rayDestination = this.rayOrigin + Vector2.Multiply(this.direction, MasterSpellObject.master_bullet_list[this.unique_object_id].range);
 
-            // Only the fixture chosen by RayCollisionCheck is reported; target_point stays at its
-            // default when nothing is hit.
+            // Only the fixture chosen by RayCollisionCheck is reported; target_point is set to
+            // rayDestination when nothing is hit.
             uber_Misc.RayCast(this.rayOrigin, this.rayDestination, new uber_Misc.RayCompareCallback(RayCollisionCheck), ref this.target_fixture, ref this.target_point, this.screen_source.World);
 
             if (this.target_fixture != null)
