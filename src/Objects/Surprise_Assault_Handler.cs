@@ -249,13 +249,16 @@ namespace Runers.Objects
         }
 
         /// <summary>
-        /// Returns false on every path. Once TIME has passed since start_time it triggers success;
-        /// then, if the player is still flawless it returns. Otherwise it triggers failure.
+        /// Returns false on every path. Once TIME has passed since start_time with the player still
+        /// flawless it triggers success and returns; else, if the player is still flawless it returns. Otherwise it triggers failure.
         /// </summary>
         public override bool MidJudge()
         {
-            if (UberLibrary.uber_Misc.has_time_expired(TIME, start_time, screen_source.time))
+            if (UberLibrary.uber_Misc.has_time_expired(TIME, start_time, screen_source.time) && RoomController.MyPlayer().flawless_attempt)
+            {
                 TriggerSuccess();
+                return false;
+            }
             if (RoomController.MyPlayer().flawless_attempt)
                 return false;
 
