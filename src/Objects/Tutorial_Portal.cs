@@ -50,9 +50,9 @@ namespace Runers.Objects
         public bool CollisionEvent(Fixture a, Fixture b, Contact c)
         {
 
-            // Die runs before LoadNextSlide. Die sets remove_me only once, but the slide advance
-            // is not guarded, so each Cat2 contact reported advances again.
-            if (b.Body.CollisionCategories == Category.Cat2)
+            // Die runs before LoadNextSlide. Only the first Cat2 contact, before remove_me is set,
+            // advances the slide.
+            if (b.Body.CollisionCategories == Category.Cat2 && !remove_me)
             {
                 this.Die();
                 tut_source.LoadNextSlide();
