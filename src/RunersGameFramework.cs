@@ -243,7 +243,11 @@ namespace FarseerPhysics
                 }
 
                 _currentKeyboardState = Keyboard.GetState();
-                _currentGamePadState = new GamePadState();
+                _currentGamePadState = GamePad.GetState(PlayerIndex.One);
+                if (_handleVirtualStick)
+                {
+                    _currentVirtualState = HandleVirtualStickWin();
+                }
                 // Mouse coordinates are stored in game resolution, not window resolution. For
                 // example, with a WRatio of 1.5, a raw X of 960 becomes 640. Scroll and buttons
                 // pass through unchanged.
