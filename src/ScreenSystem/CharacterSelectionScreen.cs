@@ -899,14 +899,14 @@ namespace Runers.ScreenSystem
                     min_y + bitmap_rect.Height * 3,
                     bitmap_rect.Width,
                     bitmap_rect.Height,
-                    RaceSelected));
+                    ClassSelected));
                 item_c_robot.textures.Add(new UberLibrary.uber_MenuItem.uber_menuItemTexture(
                     DataLoader.race_serpentfolk,
                     origin,
                     1));
                 item_c_robot.event_highlighted += ClassHighlighted;
                 item_c_robot.texture_toggled = texture_toggle;
-                item_c_robot.user_data = PlayerRace.Serpentfolk;
+                item_c_robot.user_data = PlayerClass.PaleLord;
             }
             else
             {
