@@ -215,6 +215,7 @@ namespace Runers.ScreenSystem
             _menuEntries.Clear();
 
             mode = Mode.None;
+            music_overriding = false;
             _menuTitle = "Select a task";
             AddMenuItem("Exit", EntryType.Screen, new EventHandler(MainSelected));
             AddMenuItem("Insta-Spell", EntryType.Screen, new EventHandler(MainSelected));
@@ -1390,7 +1391,7 @@ namespace Runers.ScreenSystem
                                 runes[2].SetType((Runes)instarunes[2]);
                             }
                         }
-                        else
+                        else if (instarune_current_data != null)
                         {
                             if (instarune_current_data.rune1 != Runes.none)
                             {
