@@ -1335,10 +1335,9 @@ namespace Runers.ScreenSystem
                         _draggedThumbnail = _combinerItemThumbnails[point.X];
                         _draggedObject = _combinerItems[point.X];
                         _draggedObjectType = DraggedObjectType.Rune;
-                        // This origin is a combiner column, not a grid cell, but
-                        // ReturnDraggedObject reads it as (row, column). Column 0 gives
-                        // Point.Zero, which means "first free slot".
-                        _draggedObjectPoint = new Point(point.X, 0);
+                        // A combiner rune has no grid origin, so Point.Zero sends it to the
+                        // first free slot.
+                        _draggedObjectPoint = Point.Zero;
                     }
                     _combinerItems[point.X] = null;
                     _combinerItemThumbnails[point.X] = null;
@@ -1393,7 +1392,7 @@ namespace Runers.ScreenSystem
                         _draggedThumbnail = _extraSpellsItemThumbnails[point.X];
                         _draggedObject = _extraSpellsItems[point.X];
                         _draggedObjectType = DraggedObjectType.Spell;
-                        _draggedObjectPoint = new Point(point.X, 0);
+                        _draggedObjectPoint = Point.Zero;
                         // Player index is slot + 5, matching ConvertPlayersSpellsToExtraSpells.
                         Runers.Objects.RoomController.MyPlayer().spells[point.X + 4 + 1] = null;
                         _extraSpellsItems[point.X] = null;
@@ -1458,7 +1457,7 @@ namespace Runers.ScreenSystem
         /// Puts the hand back. Point.Zero means no recorded origin, so the item goes to the first
         /// free slot. A rune taken from grid cell (0, 0) also has Point.Zero and therefore goes to
         /// the first free slot, not necessarily back to (0, 0). Only the rune branch with a
-        /// recorded origin clears the hand and refreshes the grid.
+        /// recorded origin clears the hand.
         /// </summary>
         protected void ReturnDraggedObject()
         {
@@ -1471,6 +1470,8 @@ namespace Runers.ScreenSystem
                         if (Runers.Objects.RoomController.MyPlayer().runes[i] == null)
                         {
                             Runers.Objects.RoomController.MyPlayer().runes[i] = (Rune)_draggedObject;
+                            _inventoryItems[i / 4, i % 4] = _draggedObject;
+                            _inventoryItemThumbnails[i / 4, i % 4] = _draggedThumbnail;
                             break;
                         }
                     }
@@ -1511,6 +1512,16 @@ namespace Runers.ScreenSystem
                         if (Runers.Objects.RoomController.MyPlayer().spells[i] == null)
                         {
                             Runers.Objects.RoomController.MyPlayer().spells[i] = (Spell)_draggedObject;
+                            if (i < 5)
+                            {
+                                _spellsItems[i - 1] = _draggedObject;
+                                _spellsItemThumbnails[i - 1] = _draggedThumbnail;
+                            }
+                            else
+                            {
+                                _extraSpellsItems[i - 5] = _draggedObject;
+                                _extraSpellsItemThumbnails[i - 5] = _draggedThumbnail;
+                            }
                             break;
                         }
                         
@@ -1518,9 +1529,10 @@ namespace Runers.ScreenSystem
                 }
                 else
                 {
-                    // A non-zero origin is treated as a loadout slot, whatever panel the spell
-                    // came from.
+                    // A non-zero origin is the loadout slot the spell came from.
                     Runers.Objects.RoomController.MyPlayer().spells[_draggedObjectPoint.X + 1] =(Spell)_draggedObject;
+                    _spellsItems[_draggedObjectPoint.X] = _draggedObject;
+                    _spellsItemThumbnails[_draggedObjectPoint.X] = _draggedThumbnail;
                 }
             }
         }
@@ -1731,7 +1743,7 @@ namespace Runers.ScreenSystem
                                     _draggedObjectType = DraggedObjectType.Spell;
                                 }
                             }
-                            else if (UberLibrary.uber_Misc.Contains(_extraSpellsArea, point))
+                            else if (UberLibrary.uber_Misc.Contains(_extraSpellsArea, point) && IsExtraSpellSlotUnlocked(getCellIndexFromPositionForExtraSpells(point).X))
                             {
                                 point = getCellIndexFromPositionForExtraSpells(point);
                                 if (_extraSpellsItems[point.X] == null)
@@ -1951,6 +1963,11 @@ namespace Runers.ScreenSystem
                 }
             }
             return index;
+        }
+        private bool IsExtraSpellSlotUnlocked(int slot)
+        {
+            Player player = RoomController.MyPlayer();
+            return slot == 0 ? player.firstExtraSpellUnlocked : slot == 1 ? player.secondExtraSpellUnlocked : player.thirdExtraSpellUnlocked;
         }
         protected Point getCellIndexFromPositionForExtraSpells(Point pos) {
             Point index = new Point(-1, -1);
