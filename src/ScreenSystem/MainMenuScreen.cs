@@ -114,8 +114,8 @@ namespace Runers.ScreenSystem
             temp.item_nav_right = first;
 
             // Covers the same rectangle as spell_overview_button, which HandleInput also checks,
-            // so a click there can reach the same handler through both paths.
-            menu.AddItem(temp = new uber_MenuItem(20, 40, 220, 24, new EventHandler(SpellOverviewClicked)));
+            // so this item has no handler and a click there is handled by the button alone.
+            menu.AddItem(temp = new uber_MenuItem(20, 40, 220, 24, null));
 
             // Adventure starts highlighted.
             menu.SelectItem(first);
