@@ -289,6 +289,8 @@ namespace Runers.ScreenSystem
             menu_audio_scroller.last_item_nav_down = backEntry;
             menu_video_scroller.first_item_nav_up = tabVideoEntry;
             menu_video_scroller.last_item_nav_down = backEntry;
+            menu_controls_scroller.first_item_nav_up = tabControlsEntry;
+            menu_controls_scroller.last_item_nav_down = backEntry;
 
             // add to scroller
             menu_audio_scroller.AddItem(musicEnabledMenuEntry);
@@ -349,6 +351,7 @@ namespace Runers.ScreenSystem
             tabGameplayEntry.item_nav_down = menu_gameplay_scroller.items[0];
             tabAudioEntry.item_nav_down = menu_audio_scroller.items[0];
             tabVideoEntry.item_nav_down = menu_video_scroller.items[0];
+            tabControlsEntry.item_nav_down = menu_controls_scroller.items[0];
 
             // set the menu entry text
             SetMenuEntryText();
