@@ -293,6 +293,7 @@ namespace Runers.ScreenSystem
 
                 // The slot stays empty until LoadSpell, so ShootFunction has nothing to cast.
                 player.spells[1] = null;
+                loaded = false;
                 player.PlayerSetup(this);
                 player.body.Position = Camera.ConvertScreenToWorld(new Vector2(player.demo_origin.X, player.demo_origin.Y));
                 objects.Add(player);
