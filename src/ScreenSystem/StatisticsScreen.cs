@@ -185,6 +185,8 @@ namespace Runers.ScreenSystem
             {
                 // On the History tab hidx indexes the newest-first sorted list, so 0 is the most
                 // recent session; it must stay within history.Count.
+                if (history.Count == 0)
+                    return;
                 s1 = history[hidx];
                 s.AppendLine("* " + Globals.game_filename + " at " + s1.end_time.ToShortTimeString() + ":");
             }
