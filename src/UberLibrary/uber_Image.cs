@@ -1012,13 +1012,17 @@ public void add_position( float origin_x,
                                 current_rotation = origin_angle;
                                 rotation_wait = 0;
                                 rotation_reversed = !rotation_reversed;
+
+                                if (rotation_pause == 0)
+                                    rotation_timer = 0;
                             }
                         }
                         else if (rotation_mode == RotationMode.counterclockwise)
                         {
-                            // This branch subtracts rotation_rate itself, not the per-update step.
+                            // This branch subtracts the per-update step, which is negative here, so
+                            // the angle climbs back toward the origin.
                             // It ends on the angle comparison rather than on the timer.
-                            current_rotation -= rotation_rate;
+                            current_rotation -= convert_linear_rate(origin_angle, target_angle, rotation_rate);
                             if (current_rotation >= origin_angle)
                             {
                                 current_rotation = origin_angle;
