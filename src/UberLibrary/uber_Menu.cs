@@ -175,9 +175,8 @@ namespace UberLibrary
         {
             for (int i = 0; i < items.Count; i++)
             {
-                // This loop has no null check, so items removed since the last Update must not be
-                // in the list when it runs.
-                if (items[i].is_highlighted)
+                // Slots nulled by RemoveItem since the last Update are skipped.
+                if (items[i] != null && items[i].is_highlighted)
                     return items[i];
             }
             return null;
@@ -187,7 +186,7 @@ namespace UberLibrary
         {
             for (int i = 0; i < items.Count; i++)
             {
-                if (items[i].is_highlighted)
+                if (items[i] != null && items[i].is_highlighted)
                     return i;
             }
             return -1;
@@ -407,13 +406,15 @@ namespace UberLibrary
 
             if (fade_time == 0.0f && is_highlighted)
             {
-                sm.SpriteBatch.Draw(texture_highlighted, bounding_box, _draw_color);
+                if (texture_highlighted != null)
+                    sm.SpriteBatch.Draw(texture_highlighted, bounding_box, _draw_color);
             }
             else
             {
                 // Highlight alpha is 1 - |_fader|, so 0 and -1 give full and no highlight, and a
                 // negated fader keeps the same alpha.
-                sm.SpriteBatch.Draw(texture_highlighted, bounding_box, _draw_color * (1.0f - (float)Math.Abs(_fader)));
+                if (texture_highlighted != null)
+                    sm.SpriteBatch.Draw(texture_highlighted, bounding_box, _draw_color * (1.0f - (float)Math.Abs(_fader)));
             }
 
             if(texture_toggled != null && is_toggled)
@@ -441,7 +442,7 @@ namespace UberLibrary
 
             // Once the fader is within one threshold of zero it snaps to exactly zero, so the
             // highlight ends fully opaque instead of overshooting.
-            if (Math.Abs(_fader) < (fade_time / 60))
+            if (fade_time != 0.0f && Math.Abs(_fader) < (1.0f / fade_time / 60))
               _fader = 0;
 
             // A positive fader runs from 1 down to 0 to fade the highlight in. A negative one runs
@@ -975,6 +976,10 @@ namespace UberLibrary
                 host.RemoveItem(items[i]);
                 items.RemoveAt(i);
             }
+            top_index = 0;
+            selected_index = -1;
+            tier_mins.Clear();
+            tier_rect_pos.Clear();
         }
 
         public virtual void SelectItem(uber_MenuItem item)
