@@ -131,8 +131,8 @@ namespace UberLibrary
 
         public void Draw(GameTime gameTime, SpriteBatch batch)
         {
-            if (this.selected_index > this.index_list.Count)
-                this.selected_index = this.index_list.Count;
+            if (this.selected_index >= this.index_list.Count)
+                this.selected_index = Math.Max(0, this.index_list.Count - 1);
 
             batch.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend, SamplerState.LinearClamp, DepthStencilState.None, RasterizerState.CullCounterClockwise, null, Resolution.getTransformationMatrix());
             for (int i = 0; i < this.index_list.Count; i++)
