@@ -601,6 +601,7 @@ namespace UberLibrary
             if (color_loop_behavior == UberLibrary.uber_String.ColorLoopBehavior.return_to_start)
             {
               current_color = origin_color;
+              working_rgb = origin_color.ToVector3();
               return;
             }
             else if (color_loop_behavior == UberLibrary.uber_String.ColorLoopBehavior.expires)
