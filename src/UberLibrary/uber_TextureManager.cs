@@ -212,8 +212,10 @@ namespace UberLibrary
                 int border_height = current_frame.sprite_sheet_frame_height_border;
 
                 // size holds the index of the new animation in this manager.
-                int size = 
-                    RegisterAnimation(sm, current_frame.path,
+                int size = current_frame.mode == uber_Texture.TextureMode.SpriteSheetRectList
+                    ? RegisterAnimation(sm, current_frame.path, current_frame.overrided_origin,
+                        current_frame.texture_rects[current_frame.current_frame])
+                    : RegisterAnimation(sm, current_frame.path,
                     frame_width, border_width,
                     frame_height, border_height,
                     current_frame.sprite_sheet_width_in_frames, current_frame.sprite_sheet_height_in_frames,
