@@ -292,7 +292,18 @@ namespace UberLibrary
                 {
                     // Pasted text is appended at the end; a clipboard without text appends
                     // nothing.
-                    text = text.Insert(text.Length, (string)GetClipboardData() ?? "");
+                    string pasted = (string)GetClipboardData() ?? "";
+                    foreach (char c in pasted)
+                    {
+                        if (!TextFits())
+                        {
+                            break;
+                        }
+                        if (font.Characters.Contains(c) || font.DefaultCharacter.HasValue)
+                        {
+                            text = text.Insert(text.Length, c.ToString());
+                        }
+                    }
                 }
                 else
                 {
