@@ -151,11 +151,9 @@ namespace Runers.Utilities
             {
                 if (behaviors[inserted_behavior].departing_callback != null)
                     behaviors[inserted_behavior].departing_callback.Invoke(behaviors[inserted_behavior]);
-                // TimeSpan is immutable, so Add returns a new value and these two calls leave
-                // behavior_begin_time and last_direction_check unchanged; the resumed behavior's
-                // timers are not shifted by the time spent in the inserted one.
-                behaviors[current_behavior].behavior_begin_time.Add(time.gameTime.Subtract(insertion_time));
-                behaviors[current_behavior].last_direction_check.Add(time.gameTime.Subtract(insertion_time));
+                // The resumed behavior's timers are shifted by the time spent in the inserted one.
+                behaviors[current_behavior].behavior_begin_time = behaviors[current_behavior].behavior_begin_time.Add(time.gameTime.Subtract(insertion_time));
+                behaviors[current_behavior].last_direction_check = behaviors[current_behavior].last_direction_check.Add(time.gameTime.Subtract(insertion_time));
                 inserted_behavior = -1;
                 return;
             }
@@ -616,6 +614,8 @@ namespace Runers.Utilities
             // restart them.
             if (b.behavior_begin_time == TimeSpan.Zero)
                 b.behavior_begin_time = time.gameTime;
+            if (inserted_behavior != -1 && insertion_time == TimeSpan.Zero)
+                insertion_time = time.gameTime;
             if (last_fire_time == TimeSpan.Zero)
                 last_fire_time = time.gameTime;
             if (b.last_move_command_time == TimeSpan.Zero)
