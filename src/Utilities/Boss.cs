@@ -116,7 +116,7 @@ namespace Runers.Utilities
         {
             for (int i = 0; i < this.conditionals.Count; i++)
             {
-                if (!this.conditionals[i].satisfied_once)
+                if (!this.conditionals[i].removed && !this.conditionals[i].satisfied_once)
                 {
                     return false;
                 }
@@ -128,7 +128,7 @@ namespace Runers.Utilities
         {
             for (int i = 0; i < this.conditionals.Count; i++)
             {
-                if (!this.conditionals[i].satisfied_currently)
+                if (!this.conditionals[i].removed && !this.conditionals[i].satisfied_currently)
                 {
                     return false;
                 }
