@@ -118,9 +118,9 @@ namespace Runers.Utilities
                 if (this.MidJudge())
                 {
                     this.TriggerSuccess();
+                    this.active = false;
                 }
-
-                if (!Globals.AnyPlayersAlive() || (time_allowed > 0 && uber_Misc.has_time_expired(time_allowed, start_time, time)))
+                else if (!Globals.AnyPlayersAlive() || (time_allowed > 0 && uber_Misc.has_time_expired(time_allowed, start_time, time)))
                 {
                     this.TriggerFailure();
                 }
