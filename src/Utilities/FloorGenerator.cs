@@ -182,9 +182,8 @@ namespace Runers.Utilities
             // the matching exit.
             for (int i = 0; i < madeRooms.Count; i++)
             {
-                // Nothing here checks the map edges, so a room at row 0 or column 0 or 9 can index
-                // outside the grid.
-                if (madeRooms[i].northExit == -1 && grid[madeRooms[i].getMapX(), madeRooms[i].getMapY() - 1] == -1)
+                // A side on the map edge is skipped, so the grid is only read inside its bounds.
+                if (madeRooms[i].northExit == -1 && madeRooms[i].getMapY() - 1 >= 0 && grid[madeRooms[i].getMapX(), madeRooms[i].getMapY() - 1] == -1)
                 {
                     room = new Room(madeRooms.Count, source);
                     room.setMapX(madeRooms[i].getMapX());
@@ -195,7 +194,7 @@ namespace Runers.Utilities
                     madeRooms[i].AddExit(1);
                     break;
                 }
-                else if (madeRooms[i].eastExit == -1 && grid[madeRooms[i].getMapX() + 1, madeRooms[i].getMapY()] == -1)
+                else if (madeRooms[i].eastExit == -1 && madeRooms[i].getMapX() + 1 <= 9 && grid[madeRooms[i].getMapX() + 1, madeRooms[i].getMapY()] == -1)
                 {
                     room = new Room(madeRooms.Count, source);
                     room.setMapX(madeRooms[i].getMapX() + 1);
@@ -206,7 +205,7 @@ namespace Runers.Utilities
                     madeRooms[i].AddExit(2);
                     break;
                 }
-                else if (madeRooms[i].southExit == -1 && grid[madeRooms[i].getMapX(), madeRooms[i].getMapY() + 1] == -1)
+                else if (madeRooms[i].southExit == -1 && madeRooms[i].getMapY() + 1 <= 9 && grid[madeRooms[i].getMapX(), madeRooms[i].getMapY() + 1] == -1)
                 {
                     room = new Room(madeRooms.Count, source);
                     room.setMapX(madeRooms[i].getMapX());
@@ -217,7 +216,7 @@ namespace Runers.Utilities
                     madeRooms[i].AddExit(3);
                     break;
                 }
-                else if (madeRooms[i].westExit == -1 && grid[madeRooms[i].getMapX() - 1, madeRooms[i].getMapY()] == -1)
+                else if (madeRooms[i].westExit == -1 && madeRooms[i].getMapX() - 1 >= 0 && grid[madeRooms[i].getMapX() - 1, madeRooms[i].getMapY()] == -1)
                 {
                     room = new Room(madeRooms.Count, source);
                     room.setMapX(madeRooms[i].getMapX() - 1);
