@@ -236,9 +236,11 @@ namespace Runers.Utilities
         public static string GetCallerFileLine()
         {
             // Frame 2 skips this method and its direct caller, naming whoever called that caller.
-            // Unlike ERROR there is no null check, so without debug symbols GetFileName returns
-            // null and Substring throws.
+            // As in ERROR, without debug symbols GetFileName returns null, and then an empty
+            // string is returned.
             System.Diagnostics.StackFrame callStack = new System.Diagnostics.StackFrame(2, true);
+            if (callStack.GetFileName() == null)
+                return string.Empty;
             return "[" + callStack.GetFileName().Substring(callStack.GetFileName().LastIndexOf('\\') + 1) + ":" + callStack.GetFileLineNumber() + "]";
         }
 
@@ -616,14 +618,13 @@ namespace Runers.Utilities
                 if (values + words_arr[i].Length + 1 < character_width)
                 {
                     sb.AppendFormat((i == 0 ? "" : " ") + "{0}", words_arr[i]);
-                    // sb.Length counts earlier lines and their newline characters, so the modulo
-                    // only approximates the current line length.
-                    values = sb.Length % character_width;
+                    // values holds the length of the current line, including separating spaces.
+                    values += words_arr[i].Length + (i == 0 ? 0 : 1);
                 }
                 else
                 {
                     sb.AppendFormat("{0}{1}", Environment.NewLine, words_arr[i]);
-                    values = 0;
+                    values = words_arr[i].Length;
                     add_lines += 1;
                 }
             }
@@ -737,9 +738,8 @@ namespace Runers.Utilities
             int num_sec = (sec % 60);
             string placeholder = (num_mins).ToString("D2") + ":";
             placeholder += num_sec.ToString("D2") + ":";
-            // This assumes "F2" uses '.' as the decimal mark. Under a culture that uses ',' there
-            // is no element [1] and the call throws.
-            placeholder += seconds.ToString("F2").Split('.')[1].Substring(0, 2);
+            // The invariant culture makes "F2" use '.' as the decimal mark.
+            placeholder += seconds.ToString("F2", System.Globalization.CultureInfo.InvariantCulture).Split('.')[1].Substring(0, 2);
             
 
                 return placeholder;
