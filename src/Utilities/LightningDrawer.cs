@@ -216,7 +216,7 @@ namespace Runers.Utilities
                 // The glow emitter is shared through the screen, so this colour and opacity apply
                 // to every later trigger of it, not just to this ring. Glow opacity is half the
                 // line alpha, so 255 gives 0.5.
-                releaseColour.Value = new Vector3((float) color.R, (float) color.G, (float) color.B);
+                releaseColour.Value = color.ToVector3();
                 (this.screen_source.GetPEMEmitter(this.particle_glow)[0] as Emitter).ReleaseColour = releaseColour;
                 (this.screen_source.GetPEMEmitter(this.particle_glow)[0].Modifiers[0] as OpacityModifier).Initial = 0.5f * (((float) initial_alpha) / 255f);
                 foreach (Vector2 vector in item)
@@ -259,7 +259,7 @@ namespace Runers.Utilities
             if (this.use_particle)
             {
                 VariableFloat3 releaseColour = new VariableFloat3();
-                releaseColour.Value = new Vector3((float) color.R, (float) color.G, (float) color.B);
+                releaseColour.Value = color.ToVector3();
                 (this.screen_source.GetPEMEmitter(this.particle_glow)[0] as Emitter).ReleaseColour = releaseColour;
                 (this.screen_source.GetPEMEmitter(this.particle_glow)[0].Modifiers[0] as OpacityModifier).Initial = 0.5f * (((float) initial_alpha) / 255f);
                 foreach (Vector2 vector in item)
