@@ -926,7 +926,7 @@ namespace Runers.Utilities
             alltime.total_damage_dealt += current_stats.total_damage_dealt;
             // update flawless stats
             alltime.num_flawless_rooms += current_stats.num_flawless_rooms;
-            alltime.num_flawless_rooms_peak += current_stats.num_flawless_rooms_peak;
+            alltime.num_flawless_rooms_peak = Math.Max(alltime.num_flawless_rooms_peak, current_stats.num_flawless_rooms_peak);
             alltime.num_rooms_survived += current_stats.num_rooms_survived;
             // update combined stats for getting damaged by an enemy
             for (int i = 0; i < current_stats.id_hit_by_enemy.Count; i++)
