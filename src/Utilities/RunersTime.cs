@@ -23,10 +23,11 @@ namespace Runers.Utilities
         {
             gameTime = total;
             realTime = step;
+            stepTime = step;
         }
 
         /// <summary>
-        /// Uses stepTime as the elapsed value. The constructors shown do not set stepTime.
+        /// Uses stepTime as the elapsed value. The two-argument constructor sets stepTime.
         /// </summary>
         public static GameTime MakeGameTime(RunersTime time)
         {
