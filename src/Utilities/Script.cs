@@ -67,6 +67,7 @@ namespace Runers.Utilities
             ss.data = data_arg;
 
             functions.Add(ss);
+            functions.Sort(ScriptSortFunction);
         }
         public void InsertTime(float time_arg,int offset_seconds)
         {
