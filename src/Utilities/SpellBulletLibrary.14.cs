@@ -455,7 +455,7 @@ namespace Runers.Utilities
 
         private static string BAN_TC5(int rl)
         {
-            return UberLibrary.uber_Misc.ToString(MasterSpellObject.master_spell_list[129].component_data[0].calculation_function(rl));
+            return UberLibrary.uber_Misc.ToString(MasterSpellObject.master_bullet_list[80].base_density);
         }
 
         private static string BAN_TC6(int rl)
