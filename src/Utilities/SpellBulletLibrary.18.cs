@@ -279,7 +279,7 @@ namespace Runers.Utilities
 
         private static float Degradation_Component1Display(int rl)
         {
-            return 70f + 0.1f * rl;
+            return 7f + 0.1f * rl;
         }
 
         private static float Degradation_Component2(int rl)
@@ -545,7 +545,7 @@ namespace Runers.Utilities
 
         private static float FairyBall_Component3Display(int rl)
         {
-            return 2.3f;
+            return 2f + 0.3f * rl;
         }
 
         private static string FairyBall_Name(int rl)
@@ -639,7 +639,7 @@ namespace Runers.Utilities
 
         private static float WildSpirit_Component1Display(int rl)
         {
-            return 4f + 0.4f * rl;
+            return 4f + 0.5f * rl;
         }
 
         private static float WildSpirit_Component2(int rl)
@@ -889,7 +889,7 @@ namespace Runers.Utilities
 
         private static float AllocateDefenses_Component1Display(int rl)
         {
-            return 0.8f + 0.01f * rl;
+            return 0.8f - 0.02f * rl;
         }
 
         private static float AllocateDefenses_Component2(int rl)
