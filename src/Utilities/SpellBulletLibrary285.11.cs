@@ -287,7 +287,7 @@ namespace Runers.Utilities
         /// </summary>
         private static float kdl(int rl) { return 15f + 3 * rl; }
         private static float kdm(int rl) { return 15f + 1 * rl; }
-        private static string kdn(int rl) { return MasterSpellObject.master_spell_list[56].name; }
+        private static string kdn(int rl) { return MasterSpellObject.master_spell_list[224].name; }
         /// <summary>
         /// The component and both cooldowns in this group are read from spell entry 224.
         /// </summary>
