@@ -557,12 +557,12 @@ namespace Runers.Utilities
 		}
 
 		/// <summary>
-		/// Appends "%" to the raw value from the calculation function, without scaling, so a value
-		/// of 0.88 is shown as "0.88%".
+		/// Scales the fraction from the calculation function by 100 and appends "%", so a value
+		/// of 0.88 is shown as "88%".
 		/// </summary>
 		private static string LotteryComponent1Text(int rl)
 		{
-			return UberLibrary.uber_Misc.ToString(MasterSpellObject.master_spell_list[34].component_data[1].calculation_function(rl)) + "%";
+			return UberLibrary.uber_Misc.ToString(MasterSpellObject.master_spell_list[34].component_data[1].calculation_function(rl) * 100f) + "%";
 		}
 
 		private static Spell CreateLottery(Updatable owner, bool setup, int unique_id_override)
