@@ -531,7 +531,7 @@ namespace Runers.Utilities
         /// The Illo text values evaluate component slots on the Implosion_of_Illo master entry.
         /// </summary>
         private static string ltx(int rl) { return UberLibrary.uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellID.Implosion_of_Illo].component_data[0].calculation_function(rl)); }
-        private static string lty(int rl) { return UberLibrary.uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellID.Implosion_of_Illo].component_data[0].calculation_function(rl)); }
+        private static string lty(int rl) { return UberLibrary.uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellID.Implosion_of_Illo].component_data[2].calculation_function(rl)); }
         /// <summary>
         /// Component slot 1 is evaluated at the requested level.
         /// </summary>
