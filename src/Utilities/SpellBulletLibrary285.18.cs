@@ -265,7 +265,7 @@ namespace Runers.Utilities
 	private static string mec(int rl){
 		return uber_Misc.ToString(MasterSpellObject.master_bullet_list[132].base_bullet_size);}
 	private static string med(int rl){
-		return uber_Misc.ToString(MasterSpellObject.master_spell_list[185].component_data[2].calculation_function(rl));}
+		return uber_Misc.ToString(MasterSpellObject.master_spell_list[185].component_data[0].calculation_function(rl));}
 	private static string mee(int rl){
 		return uber_Misc.ToString(MasterSpellObject.master_spell_list[185].base_global_cooldown);}
 	private static string mef(int rl){
