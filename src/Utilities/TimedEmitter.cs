@@ -76,6 +76,7 @@ namespace Runers.Utilities
             //check body/create particle to emit particle
             if (uber_Misc.has_time_expired(_time_delay, _time_last_trigger_time, time))
             {
+                _time_last_trigger_time = time.gameTime;
                 if (_position_following_body != null)
                 {
                     // A body position is in physics units and is converted to display units here.
