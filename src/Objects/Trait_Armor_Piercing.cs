@@ -25,6 +25,7 @@ namespace Runers.Objects
                 Buffs.Trait_Precise_Movements_Buff buff = new Buffs.Trait_Precise_Movements_Buff(host as Player);
                 // The bonus is 0.1 for each level above 1, so level 1 adds nothing and level 3
                 // adds 0.2.
+                buff.buff_data = buff.buff_data.DeepCopy();
                 buff.buff_data.damage_input += 0.1f * (level - 1);
                 UberLibrary.uber_Misc.ApplyBuffSimple(target, buff);
                 // The source string is set only after the buff has been applied to the target.

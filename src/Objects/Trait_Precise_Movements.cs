@@ -32,6 +32,7 @@ namespace Runers.Objects
             Buffs.Trait_Precise_Movements_Buff temp = new Buffs.Trait_Precise_Movements_Buff(host as Player);
             // Level 1 adds nothing on top of the buff's base move speed; each level above adds
             // 0.1, so level 3 adds 0.2.
+            temp.buff_data = temp.buff_data.DeepCopy();
             temp.buff_data.move_speed +=  0.1f * (level - 1) ;
             uber_Misc.ApplyBuffSimple(host, temp);
             // The source string is set after the buff has already been handed to ApplyBuffSimple.
