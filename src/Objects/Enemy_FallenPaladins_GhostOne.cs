@@ -235,9 +235,9 @@ namespace Runers.Objects
             //cannot remove health, always make this overriden for invincible enemies
         }
         /// <summary>
-        /// Freezes movement and casting, shows a radius-6 warning circle, then plays the spin. Both
-        /// this and EndTripleSphere act on whichever behavior is current when they run, so the
-        /// flags are only restored if the behavior has not changed in between.
+        /// Freezes movement and casting, shows a radius-6 warning circle, then plays the spin.
+        /// EndTripleSphere unlocks Circle, the only behavior that can start it, even if the behavior
+        /// changed in between.
         /// </summary>
         void BeginTripleSphere()
         {
@@ -248,8 +248,8 @@ namespace Runers.Objects
         }
         void EndTripleSphere()
         {
-            bm.GetCurrentBehavior().can_move = true;
-            bm.GetCurrentBehavior().can_shoot = true;
+            bm.behaviors[behavior_Circle].can_move = true;
+            bm.behaviors[behavior_Circle].can_shoot = true;
             // Casting is re-enabled before the volley is forced, so the ghost goes straight back
             // to normal casting afterwards.
             bm.ShootSpellOverride(bm.GetCurrentBehavior(), spell_1_Spell_FallenPaladins_Triple_LightSphere);
