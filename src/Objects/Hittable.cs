@@ -91,7 +91,7 @@ namespace Runers.Objects
                     if (obj.updatable_type == UpdatableType.Buffplacer)
                     {
                         BuffPlacer buffplacer = obj as BuffPlacer;
-                        if (buffplacer.spell_source.owner != null)
+                        if (buffplacer.spell_source.owner != null && buffplacer.spell_source.owner.body != null)
                         {
                             place = buffplacer.spell_source.owner.body.Position;
                         }
