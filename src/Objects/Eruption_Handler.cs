@@ -222,7 +222,6 @@ namespace Runers.Objects
             RoomController.MyPlayer().buffs.RemoveAll(b => b.unique_object_id == 349);
             afflicted_room.event_handler = null;
             active = false;
-            RoomController.MyPlayer().flawless_attempt = false;
 
             //remove walls and lakes that were spawned by the event
             List<Updatable> buffs = screen_source.current_room.GetAllObjects(UpdatableType.Buffplacer);
