@@ -51,7 +51,7 @@ namespace Runers.Objects.Spells
             base.Update(time);
             if (!remove_me)
             {
-                if (spell_source.owner != null && body != null)
+                if (spell_source.owner != null && spell_source.owner.body != null && body != null)
                 {
                     LightningDrawer ld = new LightningDrawer(screen_source, true, true);
                     // Drawn from the owner along the beam's rotation, with a new random green tint

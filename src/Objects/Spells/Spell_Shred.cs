@@ -46,7 +46,7 @@ namespace Runers.Objects.Spells
             {
                 // If the owner is gone before a delayed shot, that shot is skipped while the
                 // script carries on.
-                if (owner != null)
+                if (owner != null && owner.body != null)
                 {
                     Spell_Shred_Bullet b = new Spell_Shred_Bullet(this, owner.body.Rotation, -1, cast_data);
                     b.FinalizeSetup();
