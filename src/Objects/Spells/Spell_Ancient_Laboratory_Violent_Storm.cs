@@ -112,6 +112,8 @@ namespace Runers.Objects.Spells
                Die(true);
             }
          }
+         else
+            Die(true);
       }
    }
 

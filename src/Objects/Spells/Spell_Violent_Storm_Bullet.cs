@@ -86,7 +86,7 @@ namespace Runers.Objects.Spells
                 storm.fan_amount = this.fan_amount;
                 storm.damage = this.damage;
                 // The count drops by one per generation, so the default of 2 gives at most three
-                // segments; a segment with none remaining never dies through Update.
+                // segments; a segment with none remaining dies on its next update.
                 storm.forks_remaining = forks_remaining - 1;
                 // Setup is finalized here by hand because the fork is added straight to the
                 // spell's bullet list.
@@ -95,6 +95,8 @@ namespace Runers.Objects.Spells
 
                 Die(true);
             }
+            else if (forks_remaining <= 0)
+                Die(true);
         }
     }
 }
