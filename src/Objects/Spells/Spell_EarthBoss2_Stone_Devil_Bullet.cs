@@ -40,7 +40,7 @@ namespace Runers.Objects.Spells
             if (base.StandardBulletCollisionVictimCheck(b) == true)
             {
                 ((Updatable)b.Body.UserData).OnHit(this);
-                if (((Updatable)b.Body.UserData).body != null)
+                if (((Updatable)b.Body.UserData).body != null && this.spell_source.owner.body != null)
                     ((Updatable)b.Body.UserData).ApplyForce(UberLibrary.uber_Misc.GetVectorToVector(this.spell_source.owner.body.Position, ((Updatable)b.Body.UserData).body.Position), GetCurrentKnockback() * 350);
                 this.Die(false);
                 return true;
@@ -52,7 +52,7 @@ namespace Runers.Objects.Spells
         {
             base.Update(time);
 
-            if (remove_me == false && body != null && spell_source.owner != null)
+            if (remove_me == false && body != null && spell_source.owner != null && spell_source.owner.body != null)
             {
                 // It reaches the maximum radius after about 134 frames, then orbits at a fixed
                 // distance.

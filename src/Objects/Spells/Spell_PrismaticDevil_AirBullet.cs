@@ -44,7 +44,7 @@ namespace Runers.Objects.Spells
                 ((Updatable)b.Body.UserData).OnHit(this);
                 // OnHit may remove the victim's body, so the body is checked again before the
                 // knockback is applied.
-                if (((Updatable)b.Body.UserData).body != null)
+                if (((Updatable)b.Body.UserData).body != null && spell_source.owner.body != null)
                 {
                     ((Updatable)b.Body.UserData).ApplyForce(UberLibrary.uber_Misc.GetVectorToVector(spell_source.owner.body.Position, ((Updatable)b.Body.UserData).body.Position), current_density * 350);
                 }

@@ -53,7 +53,7 @@ namespace Runers.Objects.Spells
 
                 victim.OnHit(this);
 
-                if (victim.body != null)
+                if (victim.body != null && this.spell_source.owner.body != null)
                     victim.ApplyForce(uber_Misc.GetVectorToVector(this.spell_source.owner.body.Position, victim.body.Position), this.current_density * 350.0f);
 
                 this.Die(false);
