@@ -483,7 +483,7 @@ namespace Runers.ScreenSystem
                          _draggedThumbnail = _combinerItemThumbnails[pos.X];
                          _draggedObject = _combinerItems[pos.X];
                          _draggedObjectType = Utilities.Enums.DraggedObjectType.Rune;
-                         _draggedObjectPoint = new Point(pos.X, 0);
+                         _draggedObjectPoint = Point.Zero;
                      }
                      //Remove it from the combiner, no matter which mouse button.
                      _combinerItems[pos.X] = null;
