@@ -207,43 +207,43 @@ namespace Runers.Objects.Spells
                 utm.animations[texture_down].use_movement_multiplier = true;
 
                 texture_downleft = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/grudge/temp_turtle",
-                    32, 32, 2, 8, new Point[] { new Point(0, 7), new Point(1, 7), new Point(2, 7) });
+                    32, 32, 3, 8, new Point[] { new Point(0, 7), new Point(1, 7), new Point(2, 7) });
                 utm.SetSpeed(texture_downleft, 0.85f);
                 utm.SetLoopBehavior(texture_downleft, UberLibrary.uber_Texture.LoopBahvior.Reverse);
                 utm.animations[texture_downleft].use_movement_multiplier = true;
 
                 texture_left = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/grudge/temp_turtle",
-                    32, 32, 2, 8, new Point[] { new Point(0, 6), new Point(1, 6), new Point(2, 6) });
+                    32, 32, 3, 8, new Point[] { new Point(0, 6), new Point(1, 6), new Point(2, 6) });
                 utm.SetSpeed(texture_left, 0.85f);
                 utm.SetLoopBehavior(texture_left, uber_Texture.LoopBahvior.Reverse);
                 utm.animations[texture_left].use_movement_multiplier = true;
 
                 texture_upleft = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/grudge/temp_turtle",
-                   32, 32, 2, 8, new Point[] { new Point(0, 5), new Point(1, 5), new Point(2, 5) });
+                   32, 32, 3, 8, new Point[] { new Point(0, 5), new Point(1, 5), new Point(2, 5) });
                 utm.SetSpeed(texture_upleft, 0.85f);
                 utm.SetLoopBehavior(texture_upleft, UberLibrary.uber_Texture.LoopBahvior.Reverse);
                 utm.animations[texture_upleft].use_movement_multiplier = true;
 
                 texture_up = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/grudge/temp_turtle",
-                    32, 32, 2, 8, new Point[] { new Point(0, 4), new Point(1, 4), new Point(2, 4) });
+                    32, 32, 3, 8, new Point[] { new Point(0, 4), new Point(1, 4), new Point(2, 4) });
                 utm.SetSpeed(texture_up, 0.85f);
                 utm.SetLoopBehavior(texture_up, uber_Texture.LoopBahvior.Reverse);
                 utm.animations[texture_up].use_movement_multiplier = true;
 
                 texture_upright = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/grudge/temp_turtle",
-                    32, 32, 2, 8, new Point[] { new Point(0, 3), new Point(1, 3), new Point(2, 3) });
+                    32, 32, 3, 8, new Point[] { new Point(0, 3), new Point(1, 3), new Point(2, 3) });
                 utm.SetSpeed(texture_upright, 0.85f);
                 utm.SetLoopBehavior(texture_upright, UberLibrary.uber_Texture.LoopBahvior.Reverse);
                 utm.animations[texture_upright].use_movement_multiplier = true;
 
                 texture_right = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/grudge/temp_turtle",
-                   32, 32, 2, 8, new Point[] { new Point(0, 2), new Point(1, 2), new Point(2, 2) });
+                   32, 32, 3, 8, new Point[] { new Point(0, 2), new Point(1, 2), new Point(2, 2) });
                 utm.SetSpeed(texture_right, 0.85f);
                 utm.SetLoopBehavior(texture_right, uber_Texture.LoopBahvior.Reverse);
                 utm.animations[texture_right].use_movement_multiplier = true;
 
                 texture_downright = utm.RegisterAnimation(screen_source.ScreenManager, "enemies/grudge/temp_turtle",
-                    32, 32, 2, 8, new Point[] { new Point(0, 1), new Point(1, 1), new Point(2, 1) });
+                    32, 32, 3, 8, new Point[] { new Point(0, 1), new Point(1, 1), new Point(2, 1) });
                 utm.SetSpeed(texture_downright, 0.85f);
                 utm.SetLoopBehavior(texture_downright, UberLibrary.uber_Texture.LoopBahvior.Reverse);
                 utm.animations[texture_downright].use_movement_multiplier = true;
