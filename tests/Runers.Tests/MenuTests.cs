@@ -99,6 +99,18 @@ namespace Runers.Tests
                         typeof(StatisticsScreen).GetMethod("ExportClicked", BindingFlags.Instance | BindingFlags.NonPublic)
                             .Invoke(statistics, new object[] { null, EventArgs.Empty });
                         clipboard = (string)System.Windows.Clipboard.GetData(System.Windows.DataFormats.Text);
+                        // A profile with no saved games: the History tab's export copies nothing.
+                        Globals.game_filename = "Nobody";
+                        sm.AddScreen(new StatisticsScreen());
+                        return true;
+                    },
+                    () =>
+                    {
+                        StatisticsScreen statistics = (StatisticsScreen)sm.GetScreens().Last();
+                        foreach (string handler in new[] { "HistoryClicked", "ExportClicked" })
+                            typeof(StatisticsScreen).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                                .Invoke(statistics, new object[] { null, EventArgs.Empty });
+                        Assert.Equal(clipboard, (string)System.Windows.Clipboard.GetData(System.Windows.DataFormats.Text));
                         return true;
                     });
                 Assert.Contains("* Tester Alltime:", clipboard);
@@ -124,6 +136,8 @@ namespace Runers.Tests
             PlayerStats.LoadStatisticsFile(ref alltime, ref records, ref history);
             Assert.Equal(12, alltime.num_enemy_hits);
             Assert.Equal(2, alltime.total_games);
+            // A peak is the best of the games, in the totals as in the records.
+            Assert.Equal(4, alltime.num_flawless_rooms_peak);
             Assert.Equal(4, records.num_flawless_rooms_peak);
             Assert.Equal(new[] { 5, 7 }, history.Select(h => h.num_enemy_hits));
         }

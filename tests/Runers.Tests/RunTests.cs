@@ -112,6 +112,26 @@ namespace Runers.Tests
                         input.KeyboardState = new KeyboardState(Globals.key_statistics);
                         screen.HandleInput(input, new GameTime());
                         Assert.True(StatisticsHeld(screen));
+                        // A burrower that surfaces and burrows again keeps one contact handler, so
+                        // a touch bites once.
+                        Enemy burrower = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Burrower, screen, -1);
+                        burrower.ReadyGo(start.RoomCenter + new Vector2(5, 0));
+                        for (int i = 0; i < 7; i++)
+                            typeof(Enemy_Burrower).GetMethod(i % 2 == 0 ? "UnborrowTextureCallback" : "BurrowTextureCallback", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                                .Invoke(burrower, null);
+                        Delegate[] handlers = burrower.body.FixtureList[0].OnCollision.GetInvocationList();
+                        Assert.Single(handlers, h => h.Method.Name == "CollisionEventMelee");
+                        Assert.DoesNotContain(handlers, h => h.Method.Name == "CollisionEventWallsOnly");
+                        // Toughen's triggers lower the damage taken through copies of its buff, never
+                        // through the buff table's own entry.
+                        BuffData table = MasterSpellObject.master_buff_list[(int)Enums.MasterBuffList.ToughenBuff];
+                        float damage_input = table.damage_input;
+                        Buff toughen = new Objects.Buffs.Trait_Toughen_Buff_Applier(player, 3) { afflicted_updatable = burrower };
+                        for (int i = 0; i < 100; i++)
+                            Objects.Buffs.Trait_Toughen_Buff_Applier.HealthLossReaction(toughen, 5, Hittable.RemoveHealthType.Self);
+                        Assert.Equal(damage_input, table.damage_input);
+                        burrower.RemoveDrops();
+                        burrower.Die();
                         return true;
                     },
                     () =>
@@ -323,6 +343,22 @@ namespace Runers.Tests
             Destructible owner = new Destructible(-1) { screen_source = screen };
             Spell spell = new Objects.Spells.Spell_TheGrudgeSnake(owner, false, -1);
             Assert.Empty(spell.CreateSpellCastData().bullet_states);
+        }
+
+        /// <summary>A boss's time reads the same where the decimal mark is a comma.</summary>
+        [Fact]
+        public void BossTimeReadsAlikeUnderACommaCulture()
+        {
+            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal("02:05:37", Globals.FloatToTime(125.37f));
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
         }
 
         static bool StatisticsHeld(PhysicsGameScreen screen)
