@@ -22,7 +22,8 @@ namespace Runers.Utilities
     ///
     /// Each spell gets its factory, its component formulas (a positive and a negative formula per
     /// component) and its tooltip accessors from the other pieces of this class. Where the pieces
-    /// in the build lack a spell, its formulas are written inline from SpellBulletLibrary.8.cs or
+    /// in the build lack a spell, its formulas are written inline from
+    /// SpellBulletLibrary.ChainBurstToDestabilizingMist.cs or
     /// the older SpellBulletLibrary285 pieces (both left out of the build), its factory creates
     /// the class those pieces or the class's own constructor name for the index, and its tooltip
     /// shows its name, cooldowns and components. A class spell takes its name, text and icon from
