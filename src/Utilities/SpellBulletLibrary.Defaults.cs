@@ -740,8 +740,8 @@ namespace Runers.Utilities
                 I("Effect 1", Mi, Remnants_Component0Text));
             Sp(303, GameText.SpellNorlanorSurpriseName, null, DataLoader.spell_icon_norlanor_surprise, Mi, En, En, NS_CS, T.Buff, TT.Self, new[] { C(Mi, NS_CD1, NS_CD2), C(En, NS_CD3, NS_CD4) },
                 I("Name", SEL_TC1), I("Effect 2", En, SEL_TC2), I("GCD", SEL_TC3), I("Effect 1", Mi, SEL_TC4));
-            Sp(304, GameText.SpellAllocateDefensesName, GameText.SpellAllocateDefensesDescription, DataLoader.spell_icon_allocate_defenses, Spd, Spd, Spd, CreateAllocateDefenses, T.Buff | T.Instant, TT.Instant, new[] { C(Spd, AllocateDefenses_Component0, AllocateDefenses_Component0Display), C(Spd, AllocateDefenses_Component1, AllocateDefenses_Component1Display), C(Spd, AllocateDefenses_Component2, AllocateDefenses_Component2Display), C(Spd, lpf, lpg) },
-                I("Name", lph), I("Effect 3", Spd, lpi), I("GCD", lpj), I("Effect 1", Spd, lpk), I("Effect 2", Spd, lpl), I("Effect 4", Spd, lpm), I("Effect", lpn));
+            Sp(304, GameText.SpellAllocateDefensesName, GameText.SpellAllocateDefensesDescription, DataLoader.spell_icon_allocate_defenses, Spd, Spd, Spd, CreateAllocateDefenses, T.Buff | T.Instant, TT.Instant, new[] { C(Spd, AllocateDefenses_Component0, AllocateDefenses_Component0Display), C(Spd, AllocateDefenses_Component1, AllocateDefenses_Component1Display), C(Spd, AllocateDefenses_Component2, AllocateDefenses_Component2Display), C(Spd, AllocateDefenses_Component3, AllocateDefenses_Component3Display) },
+                I("Name", AllocateDefenses_Name), I("Effect 3", Spd, AllocateDefenses_Component2Text), I("GCD", AllocateDefenses_GlobalCooldownText), I("Effect 1", Spd, AllocateDefenses_Component0Text), I("Effect 2", Spd, AllocateDefenses_Component1Text), I("Effect 4", Spd, AllocateDefenses_Component3Text), I("Effect", AllocateDefenses_EffectText));
             Sp(305, GameText.SpellKnifeName, GameText.SpellKnifeDescription, DataLoader.spell_icon_knife, Spd, Spd, Da, Knife_Create, T.Damage | T.Projectile, TT.Projectile, new[] { C(Spd, Fusion_Formula1, Fusion_Formula2), C(Spd, Fusion_Formula3, Fusion_Formula4), C(Da, Fusion_Formula5, Fusion_Formula6) },
                 I("Name", Fusion_Name), I("Effect 3", Da, Fusion_Component2Text), I("Speed", Fusion_BulletSpeedText), I("Duration", Fusion_DurationText),
                 I("Effect 2", Spd, Fusion_Component1Text), I("Density", Fusion_DensityText), I("Size", Fusion_BulletSizeText), I("CD", Fusion_CooldownText),
@@ -754,9 +754,9 @@ namespace Runers.Utilities
                 I("Name", ucd_Rune_Keyword), I("Count", Spd, ucd_Rune_Count), I("Speed", ucd_Missile_Speed), I("Density", ucd_Missile_Density),
                 I("Size", ucd_Missile_Size), I("CD", ucd_Cooldown_Text), I("GCD", ucd_GCD), I("Time", Da, ucd_Attack_Time_Text), I("Time", ucd_Integration_Time),
                 I("Duration", Da, ucd_Buff_Duration_Text));
-            Sp(309, GameText.SpellAbsorbName, GameText.SpellAbsorbDescription, DataLoader.spell_icon_absorb, Spd, Da, Li, lpo, T.Buff | T.Debuff, TT.Self, new[] { C(Spd, lpp, lpq), C(Da, lpr, lps), C(Li, lpt, lpu) },
-                I("Name", lpv), I("CD", lpw), I("GCD", lpx), I("Damage Input", lpy), I("Effect 2", Da, lpz), I("Damage Input", lqa), I("Effect 3", Li, lqb),
-                I("Effect 1", Spd, lqc));
+            Sp(309, GameText.SpellAbsorbName, GameText.SpellAbsorbDescription, DataLoader.spell_icon_absorb, Spd, Da, Li, CreateAbsorb, T.Buff | T.Debuff, TT.Self, new[] { C(Spd, Absorb_Component0, Absorb_Component0Display), C(Da, Absorb_Component1, Absorb_Component1Display), C(Li, Absorb_Component2, Absorb_Component2Display) },
+                I("Name", Absorb_Name), I("CD", Absorb_CooldownText), I("GCD", Absorb_GlobalCooldownText), I("Damage Input", Absorb_DebuffDamageInputText), I("Effect 2", Da, Absorb_Component1Text), I("Damage Input", Absorb_BuffDamageInputText), I("Effect 3", Li, Absorb_Component2Text),
+                I("Effect 1", Spd, Absorb_Component0Text));
             Sp(310, GameText.SpellRemoteDevilsName, GameText.SpellRemoteDevilsDescription, DataLoader.spell_icon_remote_devils, Spd, Da, En, spell_RemoteDevils, T.Damage | T.Projectile, TT.Projectile, new[] { C(Spd, range_RemoteDevils, effect_range_RemoteDevils), C(Da, cooldown_RemoteDevils, max_ep_RemoteDevils), C(En, hitpoint_base_RemoteDevils, control_time_RemoteDevils) },
                 I("Name", title_TranquilTwigs), I("Effect 1", Spd, v0_TranquilTwigs), I("Speed", v1_TranquilTwigs), I("Duration", v2_TranquilTwigs),
                 I("Density", v3_TranquilTwigs), I("Effect 2", Da, v7_TranquilTwigs), I("CD", v4_TranquilTwigs), I("GCD", v5_TranquilTwigs),
@@ -781,23 +781,23 @@ namespace Runers.Utilities
                 I("Name", f_nonerune_nametext), I("Effect 2", Li, f_nonerune_diffdamage), I("Charge", En, f_nonerune_charge), I("Speed", f_nonerune_speed),
                 I("Duration", f_nonerune_duration), I("Density", f_nonerune_density), I("CD", f_nonerune_secondbullet_cooldown),
                 I("GCD", f_nonerune_secondbullet_globalcooldown), I("Damage Input", f_nonerune_debuff_damagetext), I("Effect 1", Da, f_nonerune_chargeintext));
-            Sp(319, GameText.SpellTravellerName, GameText.SpellTravellerDescription, DataLoader.spell_icon_traveller, Da, En, En, lqd, T.Damage | T.Projectile, TT.Projectile, new[] { C(Da, lqe, lqf), C(En, lqg, lqh), C(En, lqi, lqj) },
-                I("Name", lqk), I("Effect 2", En, lql), I("Speed", lqm), I("Effect 1", Da, lqn), I("Density", lqo), I("Size", lqp), I("CD", lqq), I("GCD", lqr),
-                I("Effect 3", En, lqs));
+            Sp(319, GameText.SpellTravellerName, GameText.SpellTravellerDescription, DataLoader.spell_icon_traveller, Da, En, En, CreateTraveller, T.Damage | T.Projectile, TT.Projectile, new[] { C(Da, Traveller_Component0, Traveller_Component0Display), C(En, Traveller_Component1, Traveller_Component1Display), C(En, Traveller_Component2, Traveller_Component2Display) },
+                I("Name", Traveller_Name), I("Effect 2", En, Traveller_Component1Text), I("Speed", Traveller_BulletSpeedText), I("Effect 1", Da, Traveller_Component0Text), I("Density", Traveller_DensityText), I("Size", Traveller_BulletSizeText), I("CD", Traveller_CooldownText), I("GCD", Traveller_GlobalCooldownText),
+                I("Effect 3", En, Traveller_Component2Text));
             Sp(320, GameText.SpellFleetingFortuneName, GameText.SpellFleetingFortuneDescription, DataLoader.spell_icon_fleeting_fortune, Li, Li, Li, ucn_Spell, T.Damage | T.Projectile, TT.Projectile, new[] { C(Li, uco_Fire_Speed, uco_Haste_Buff_Duration), C(Li, uco_Damage_Buff_Nonstacking, uco_Damage_Buff_Stacking), C(Li, uco_Speed_Buff_Nonstacking, uco_Speed_Buff_Stacking) },
                 I("Name", uco_Rune_Keyword), I("Zone Duration", uco_Haste_Buff_Duration_Text), I("Zone Size", uco_HRS), I("CD", uco_Haste_Cooldown), I("GCD", uco_GCD),
                 I("Rate", Li, uco_Fire_Rate), I("Damage Time", Li, uco_Damage_Time), I("Time", Li, uco_Haste_Time), I("Damage Output", uco_Missile_Damage),
                 I("Bullet Density", uco_Missile_Density));
-            Sp(321, GameText.SpellNerveDamageName, GameText.SpellNerveDamageDescription, DataLoader.spell_icon_nerve_damage, Li, Li, En, lqt, T.Damage | T.Projectile, TT.Projectile, new[] { C(Li, lqu, lqv), C(Li, lqw, lqx), C(En, lqy, lqz) },
-                I("Name", lra), I("Damage", lrb), I("Speed", lrc), I("Effect 2", Li, lrd), I("Density", lre), I("Size", lrf), I("CD", lrg), I("GCD", lrh),
-                I("Effect 3", En, lri), I("Effect 1", Li, lrj));
+            Sp(321, GameText.SpellNerveDamageName, GameText.SpellNerveDamageDescription, DataLoader.spell_icon_nerve_damage, Li, Li, En, CreateNerveDamage, T.Damage | T.Projectile, TT.Projectile, new[] { C(Li, NerveDamage_Component0, NerveDamage_Component0Display), C(Li, NerveDamage_Component1, NerveDamage_Component1Display), C(En, NerveDamage_Component2, NerveDamage_Component2Display) },
+                I("Name", NerveDamage_Name), I("Damage", NerveDamage_DamageText), I("Speed", NerveDamage_BulletSpeedText), I("Effect 2", Li, NerveDamage_Component1Text), I("Density", NerveDamage_DensityText), I("Size", NerveDamage_BulletSizeText), I("CD", NerveDamage_CooldownText), I("GCD", NerveDamage_GlobalCooldownText),
+                I("Effect 3", En, NerveDamage_Component2Text), I("Effect 1", Li, NerveDamage_Component0Text));
             Sp(322, GameText.SpellDustDroneName, GameText.SpellDustDroneDescription, DataLoader.spell_icon_dust_drone, Li, En, En, CreateSpell_DustDrone, T.Damage | T.Projectile, TT.Projectile, new[] { C(Li, DustDrone_Calc0A, DustDrone_Calc0B), C(En, DustDrone_Calc1A, DustDrone_Calc1B), C(En, DustDrone_Calc2A, DustDrone_Calc2B) },
                 I("Name", Spell322_Name), I("Effect 1", Li, Spell322_Component0), I("Effect 2", En, Spell322_Component1), I("Duration", Spell322_BulletDuration),
                 I("Density", Spell322_BulletDensity), I("CD", Spell322_Cooldown), I("GCD", Spell322_GlobalCooldown), I("Effect 3", En, Spell322_Component2));
             Sp(323, GameText.SpellTazeName, GameText.SpellTazeDescription, DataLoader.spell_icon_taze, En, En, En, (o, su, u) => new Spell_Taze(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(En, One), C(En, One), C(En, One) });
-            Sp(330, "Race Shade", null, null, N, N, N, lsq, T.Damage | T.Projectile, TT.Projectile, null);
-            Sp(331, "Event Surprise Assault", null, null, N, N, N, lsu, T.Damage | T.Projectile, TT.Projectile, null);
-            Sp(332, "Dummy", null, null, N, N, N, lrk, T.Utility, TT.Self, null);
+            Sp(330, "Race Shade", null, null, N, N, N, CreateRaceShade, T.Damage | T.Projectile, TT.Projectile, null);
+            Sp(331, "Event Surprise Assault", null, null, N, N, N, CreateEventSurpriseAssault, T.Damage | T.Projectile, TT.Projectile, null);
+            Sp(332, "Dummy", null, null, N, N, N, CreateDummy, T.Utility, TT.Self, null);
             Sp(367, "Guardian Electrified Earth Ball", null, null, N, N, N, (o, su, u) => new Spell_Guardian_ElectrifiedEarthBall(o, su, u), T.Damage | T.Projectile, TT.Projectile, null);
             Sp(368, "Guardian Mini Solar Charge", null, null, N, N, N, (o, su, u) => new Spell_Guardian_Mini_SolarCharge(o, su, u), T.Damage | T.Buff | T.Projectile, TT.Projectile, null);
             Sp(369, "Guardian Large Solar Charge", null, null, N, N, N, (o, su, u) => new Spell_Guardian_Large_SolarCharge(o, su, u), T.Damage | T.Buff | T.Projectile, TT.Projectile, null);
@@ -809,7 +809,7 @@ namespace Runers.Utilities
             Sp(375, "Guardian Mass Earth Spike", null, null, N, N, N, (o, su, u) => new Spell_Guardian_Mass_Earth_Spike(o, su, u), T.Damage | T.Projectile, TT.Projectile, null);
             Sp(376, "Guardian Mass Maze Earth Spike", null, null, N, N, N, (o, su, u) => new Spell_Guardian_MassMaze_Earth_Spike(o, su, u), T.Damage | T.Projectile, TT.Projectile, null);
             Sp(377, "Guardian Fusion", null, null, N, N, N, (o, su, u) => new Spell_Guardian_Fusion(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(N, One), C(N, One), C(N, One) });
-            Sp(409, "Trait Excess Energy", null, null, N, N, N, lss, T.Damage | T.Projectile, TT.Projectile, null);
+            Sp(409, "Trait Excess Energy", null, null, N, N, N, CreateTraitExcessEnergy, T.Damage | T.Projectile, TT.Projectile, null);
             Sp(413, "Rumble", null, null, N, N, N, (o, su, u) => new Spell_Rumble(o, su, u), T.Damage | T.Projectile, TT.Projectile, null);
             Sp(414, "Trait Earthborn", null, null, N, N, N, (o, su, u) => new Trait_Earthborn_Spell(o, su, u), T.Damage | T.Projectile, TT.Projectile, null);
             Sp(415, "Arrow Shot", null, null, N, N, N, (o, su, u) => new Spell_Arrow_Shot(o, su, u), T.Damage | T.Projectile, TT.Projectile, null);
@@ -985,28 +985,28 @@ namespace Runers.Utilities
             Ids(Bf, 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29, 30, 31, 32, 33, 34, 35, 36, 37, 38, 39, 40, 41, 42, 43, 44, 45, 46, 47, 48, 49, 50, 51, 52, 53, 54, 55, 56, 57, 58, 59, 60, 61, 62, 63, 64, 65, 66, 67, 68, 69, 70, 71, 72, 73, 74, 75, 76, 77, 78, 79, 80, 81, 82, 83, 84, 85, 86, 87, 91, 92, 93, 94, 95, 96, 97, 98, 99, 100, 101, 102, 103, 104, 105, 106, 107, 108, 109, 110, 111, 112, 113, 114, 115, 116, 117, 118, 119, 120, 121, 122, 123, 124, 125, 126, 127, 128, 129, 130, 131, 132, 133, 134, 135, 136, 137, 138, 139, 140, 141, 142, 143, 144, 145, 146, 147, 148, 149, 150, 151, 152, 153, 154, 155, 156, 157, 158, 159, 160, 161, 162, 163, 164, 165, 166, 167, 168, 169, 170, 171, 172, 173, 174, 175, 176, 177, 178, 179, 180, 181, 182, 183, 184, 185, 186, 187, 188, 189, 190, 191, 192, 193, 194, 195, 196, 197, 198, 199, 200, 201, 202, 203, 204, 205, 206, 207, 208, 209, 210, 211, 212, 213, 214, 215, 216, 217, 218, 219, 220, 221, 222, 223, 224, 225, 226, 227, 228, 229, 230, 231, 232, 233, 234, 241, 251, 252, 253, 254, 255, 256, 261, 262, 263, 264, 265, 266, 267, 268, 286, 287, 288, 289, 290, 291, 292, 293, 295, 296, 297, 298, 299, 301, 302, 303, 304, 305, 306, 307, 308, 312, 313, 314, 315, 316, 317, 321, 322, 323, 324, 325, 331, 335, 336, 337, 338, 339, 340, 342, 343, 344, 345, 346, 347, 348, 350, 351, 352, 353, 354, 355, 356, 358);
             foreach (int i in new[] { 20, 21, 22, 23, 24, 26, 27, 30, 31, 32, 33, 35, 36, 37, 40, 49, 54, 55, 60, 62, 64, 65, 66, 68, 69, 70, 72, 74, 76, 78, 79, 80, 81, 82, 83, 84, 85, 86, 87, 91, 93, 94, 95, 96, 97, 99, 101, 103, 108, 109, 110, 113, 114, 116, 117, 118, 119, 124, 125, 128, 129, 131, 132, 133, 137, 138, 139, 140, 141, 142, 143, 144, 145, 146, 147, 149, 151, 152, 153, 155, 158, 159, 160, 163, 167, 168, 169, 170, 173, 174, 176, 178, 181, 182, 186, 188, 191, 194, 195, 196, 200, 205, 207, 209, 210, 224, 225, 234, 241, 262, 263, 266, 268, 286, 297, 299, 303, 305, 306, 307, 308, 315, 317, 325, 342, 347, 350, 355, 356 }) Fb(i).buffType = Enums.BuffType.Debuff;
             foreach (int i in new[] { 3, 14, 18, 21, 22, 25, 27, 38, 64, 65, 91, 93, 97, 100, 102, 103, 106, 109, 111, 122, 124, 125, 128, 132, 141, 144, 145, 146, 147, 153, 155, 160, 172, 181, 195, 202, 203, 205, 208, 225, 306, 307, 317, 322, 344, 346, 347, 351, 355 }) { Fb(i).from_placer = true; Fb(i).buff_duration = BUFFPLACER_BUFF_DURATION; }
-            RoomBuff(66, DataLoader.buff_icon_movespeed_decrease, lrl);
-            RoomBuff(67, DataLoader.buff_icon_movespeed_increase, lrm);
-            RoomBuff(68, DataLoader.buff_icon_cooldown_decrease, lrn);
-            RoomBuff(69, DataLoader.buff_icon_cooldown_increase, lro);
-            RoomBuff(70, DataLoader.buff_icon_density_down, lrs);
-            RoomBuff(71, DataLoader.buff_icon_density_up, lrr);
-            RoomBuff(72, DataLoader.buff_icon_bullet_density_down, lrp);
-            RoomBuff(73, DataLoader.buff_icon_bullet_density_up, lrq);
-            RoomBuff(74, DataLoader.buff_icon_bullet_duration_down, lrt);
-            RoomBuff(75, DataLoader.buff_icon_bullet_duration_up, lru);
-            RoomBuff(76, DataLoader.buff_icon_bullet_speed_down, lrw);
-            RoomBuff(77, DataLoader.buff_icon_bullet_speed_up, lrv);
-            RoomBuff(78, DataLoader.buff_icon_water_down, lrx);
-            RoomBuff(79, DataLoader.buff_icon_fire_down, lry);
-            RoomBuff(80, DataLoader.buff_icon_air_down, lrz);
-            RoomBuff(81, DataLoader.buff_icon_earth_down, lsa);
-            RoomBuff(82, DataLoader.buff_icon_shock_down, lsb);
-            RoomBuff(83, DataLoader.buff_icon_mind_down, lsc);
-            RoomBuff(84, DataLoader.buff_icon_dark_down, lse);
-            RoomBuff(85, DataLoader.buff_icon_light_down, lsf);
-            RoomBuff(86, DataLoader.buff_icon_speed_down, lsd);
-            RoomBuff(87, DataLoader.buff_icon_entropy_down, lsg);
+            RoomBuff(66, DataLoader.buff_icon_movespeed_decrease, RoomMoveSlowBuffPowerLevel);
+            RoomBuff(67, DataLoader.buff_icon_movespeed_increase, RoomMoveFastBuffPowerLevel);
+            RoomBuff(68, DataLoader.buff_icon_cooldown_decrease, RoomCooldownDownBuffPowerLevel);
+            RoomBuff(69, DataLoader.buff_icon_cooldown_increase, RoomCooldownUpBuffPowerLevel);
+            RoomBuff(70, DataLoader.buff_icon_density_down, RoomUnitDensityDownBuffPowerLevel);
+            RoomBuff(71, DataLoader.buff_icon_density_up, RoomUnitDensityUpBuffPowerLevel);
+            RoomBuff(72, DataLoader.buff_icon_bullet_density_down, RoomBulletDensityDownBuffPowerLevel);
+            RoomBuff(73, DataLoader.buff_icon_bullet_density_up, RoomBulletDensityUpBuffPowerLevel);
+            RoomBuff(74, DataLoader.buff_icon_bullet_duration_down, RoomBulletDurationDownBuffPowerLevel);
+            RoomBuff(75, DataLoader.buff_icon_bullet_duration_up, RoomBulletDurationUpBuffPowerLevel);
+            RoomBuff(76, DataLoader.buff_icon_bullet_speed_down, RoomBulletSpeedDownBuffPowerLevel);
+            RoomBuff(77, DataLoader.buff_icon_bullet_speed_up, RoomBulletSpeedUpBuffPowerLevel);
+            RoomBuff(78, DataLoader.buff_icon_water_down, RoomWaterRuneBuffPowerLevel);
+            RoomBuff(79, DataLoader.buff_icon_fire_down, RoomFireRuneBuffPowerLevel);
+            RoomBuff(80, DataLoader.buff_icon_air_down, RoomAirRuneBuffPowerLevel);
+            RoomBuff(81, DataLoader.buff_icon_earth_down, RoomEarthRuneBuffPowerLevel);
+            RoomBuff(82, DataLoader.buff_icon_shock_down, RoomShockRuneBuffPowerLevel);
+            RoomBuff(83, DataLoader.buff_icon_mind_down, RoomMindRuneBuffPowerLevel);
+            RoomBuff(84, DataLoader.buff_icon_dark_down, RoomDarkRuneBuffPowerLevel);
+            RoomBuff(85, DataLoader.buff_icon_light_down, RoomLightRuneBuffPowerLevel);
+            RoomBuff(86, DataLoader.buff_icon_speed_down, RoomSpeedRuneBuffPowerLevel);
+            RoomBuff(87, DataLoader.buff_icon_entropy_down, RoomEntropyRuneBuffPowerLevel);
             b = Fb(0); b.callback_applied = ApplyBuff_Hitman;
             b = Fb(1); b.callback_applied = ApplyBuff_GhostAssassin;
             b = Fb(2); b.callback_applied = ApplyBuff_DeificAssassin;
@@ -1018,7 +1018,7 @@ namespace Runers.Utilities
             b = Fb(13); b.reaction = Runers.Objects.Buffs.Spell_Barbarian_Buff.BarbarianBuffOnHit; b.reaction_type = Buff.BuffReactionType.OnHit; b.callback_applied = ApplyBuff_Barbarian;
             b = Fb(30); b.callback_applied = Slow_Burn_DefaultDebuff;
             b = Fb(34); b.update_descriptions = ChaosWillBuffDescriptions;
-            b = Fb(51); b.update_descriptions = lsi;
+            b = Fb(51); b.update_descriptions = HexBlastBuffDescriptions;
             b = Fb(58); b.callback_step = Runers.Objects.Buffs.Spell_PowerPack_Buff.StepFunction; b.callback_applied = ApplyBuff_PowerPack;
             b = Fb(94); b.callback_applied = Runers.Objects.Buffs.Spell_FlashFreeze_Buff.ApplyCallback; b.callback_removed = Runers.Objects.Buffs.Spell_FlashFreeze_Buff.RemoveCallback;
             b = Fb(104); b.callback_applied = Cull_DefaultDebuff;
@@ -1026,7 +1026,7 @@ namespace Runers.Utilities
             b = Fb(120); b.callback_step = unn_Effect_Step1;
             b = Fb(121); b.callback_step = unn_Effect_Step2;
             b = Fb(123); b.callback_step = Runers.Objects.Buffs.Spell_ForcePulse_Buff.StepCallback; b.callback_applied = CONFIGURE_BUFF;
-            b = Fb(129); b.update_descriptions = lsk;
+            b = Fb(129); b.update_descriptions = FlashChillBuffDescriptions;
             b = Fb(131); b.callback_tick = Runers.Objects.Buffs.Spell_Contagion_Buff.SpreadBuff;
             b = Fb(134); b.callback_applied = singularity_hurt_buffwork_function_Singularity;
             b = Fb(135); b.callback_applied = singularity_caster_buffwork_function_Singularity;
@@ -1041,22 +1041,22 @@ namespace Runers.Utilities
             b = Fb(178); b.callback_tick = Runers.Objects.Buffs.Spell_Saplings_Buff.TickCB; b.callback_removed = Runers.Objects.Buffs.Spell_Saplings_Buff.CBRemoved; b.update_descriptions = LIFE_CONFIGURE_BUFF;
             b = Fb(190); b.callback_tick = Runers.Objects.Buffs.Spell_Hot_Feet_Caster_Buff.SpreadBuff;
             b = Fb(191); b.callback_tick = Runers.Objects.Buffs.Spell_Hot_Feet_Buff.SpreadBuff;
-            b = Fb(196); b.update_descriptions = lso;
-            b = Fb(211); b.callback_step = Runers.Objects.Buffs.Race_Orc_Buff.StepCB; b.update_descriptions = lsh; Icon(b, DataLoader.buff_icon_offense_up);
-            b = Fb(212); b.callback_step = Runers.Objects.Buffs.Race_Golem_Buff.StepCB; b.reaction = Runers.Objects.Buffs.Race_Golem_Buff.OnHitReaction; b.reaction_type = Buff.BuffReactionType.OnHit; b.update_descriptions = lsl; Icon(b, DataLoader.buff_icon_defense_up);
-            b = Fb(213); b.reaction = Runers.Objects.Buffs.Race_Efreet_Buff.OnTouchReaction; b.reaction_type = Buff.BuffReactionType.OnCollision; b.update_descriptions = lsn; Icon(b, DataLoader.buff_icon_fire_dot);
+            b = Fb(196); b.update_descriptions = GeocurseBuffDescriptions;
+            b = Fb(211); b.callback_step = Runers.Objects.Buffs.Race_Orc_Buff.StepCB; b.update_descriptions = RaceOrcBuffDescriptions; Icon(b, DataLoader.buff_icon_offense_up);
+            b = Fb(212); b.callback_step = Runers.Objects.Buffs.Race_Golem_Buff.StepCB; b.reaction = Runers.Objects.Buffs.Race_Golem_Buff.OnHitReaction; b.reaction_type = Buff.BuffReactionType.OnHit; b.update_descriptions = RaceGolemBuffDescriptions; Icon(b, DataLoader.buff_icon_defense_up);
+            b = Fb(213); b.reaction = Runers.Objects.Buffs.Race_Efreet_Buff.OnTouchReaction; b.reaction_type = Buff.BuffReactionType.OnCollision; b.update_descriptions = RaceEfreetBuffDescriptions; Icon(b, DataLoader.buff_icon_fire_dot);
             b = Fb(216); b.reaction = Runers.Objects.Buffs.Race_Spirit_Buff.OnShootReaction; b.reaction_type = Buff.BuffReactionType.OnShoot;
             b = Fb(217); b.callback_step = Runers.Objects.Buffs.Race_Goblin_Buff.StepCB;
-            b = Fb(219); b.callback_step = Runers.Objects.Buffs.Race_Dwarf_Buff.StepCB; b.update_descriptions = lsj; Icon(b, DataLoader.buff_icon_offense_up);
-            b = Fb(220); b.update_descriptions = lsr; Icon(b, DataLoader.buff_icon_crit_chance_up);
-            b = Fb(221); b.reaction_health_loss = Runers.Objects.Buffs.Race_Centaur_Buff.HealthLossReaction; b.update_descriptions = lsp; Icon(b, DataLoader.buff_icon_movespeed_increase);
+            b = Fb(219); b.callback_step = Runers.Objects.Buffs.Race_Dwarf_Buff.StepCB; b.update_descriptions = RaceDwarfBuffDescriptions; Icon(b, DataLoader.buff_icon_offense_up);
+            b = Fb(220); b.update_descriptions = RaceSerpentfolkBuffDescriptions; Icon(b, DataLoader.buff_icon_crit_chance_up);
+            b = Fb(221); b.reaction_health_loss = Runers.Objects.Buffs.Race_Centaur_Buff.HealthLossReaction; b.update_descriptions = RaceCentaurBuffDescriptions; Icon(b, DataLoader.buff_icon_movespeed_increase);
             b = Fb(222); b.callback_step = Runers.Objects.Buffs.Race_Shade_Buff.StepCB;
             b = Fb(224); b.callback_applied = ParticleSpray_OnBuff;
             b = Fb(226); b.reaction_health_loss = Runers.Objects.Buffs.Race_Dryad_Buff.HealthLossReaction; b.callback_step = Runers.Objects.Buffs.Race_Dryad_Buff.StepCB;
-            b = Fb(227); b.callback_step = Runers.Objects.Buffs.Race_Demon_Buff.StepCB; b.reaction = Runers.Objects.Buffs.Race_Demon_Buff.Reaction; b.reaction_type = Buff.BuffReactionType.OnShoot; b.update_descriptions = lsm; Icon(b, DataLoader.buff_icon_bullet_size_up);
+            b = Fb(227); b.callback_step = Runers.Objects.Buffs.Race_Demon_Buff.StepCB; b.reaction = Runers.Objects.Buffs.Race_Demon_Buff.Reaction; b.reaction_type = Buff.BuffReactionType.OnShoot; b.update_descriptions = RaceDemonBuffDescriptions; Icon(b, DataLoader.buff_icon_bullet_size_up);
             b = Fb(228); b.reaction_health_loss = Runers.Objects.Buffs.Race_Genie_Buff.HealthLossReaction;
             b = Fb(230); b.reaction = Runers.Objects.Buffs.Race_Chimera_Buff.Reaction; b.reaction_type = Buff.BuffReactionType.OnHit;
-            b = Fb(231); b.update_descriptions = lst; Icon(b, DataLoader.buff_icon_multiple_runes_down);
+            b = Fb(231); b.update_descriptions = EventStasisBuffDescriptions; Icon(b, DataLoader.buff_icon_multiple_runes_down);
             b = Fb(233); b.reaction = Runers.Objects.Buffs.Race_Fairy_Buff.Reaction; b.reaction_type = Buff.BuffReactionType.OnShoot;
             b = Fb(261); b.reaction = Runers.Objects.Buffs.Spell_Shifting_Sands_Buff.OnHitReaction; b.reaction_type = Buff.BuffReactionType.OnHit;
             b = Fb(264); b.callback_applied = ApplyBuff_MysticMountains;
