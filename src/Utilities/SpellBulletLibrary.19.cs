@@ -13,12 +13,12 @@ namespace Runers.Utilities
         /// </summary>
         static float AllocateDefenses_Component3(int rl)
         {
-            return 10f + (float)0.6f * rl;
+            return 10f + 0.6f * rl;
         }
 
         static float AllocateDefenses_Component3Display(int rl)
         {
-            return 10f + (float)0.6f * rl;
+            return 10f + 0.6f * rl;
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace Runers.Utilities
         /// </summary>
         static float Absorb_Component0(int rl)
         {
-            return 4f + (float)0.5f * rl;
+            return 4f + 0.5f * rl;
         }
 
         /// <summary>
@@ -88,27 +88,27 @@ namespace Runers.Utilities
         /// </summary>
         static float Absorb_Component0Display(int rl)
         {
-            return 4f + (float)0.4f * rl;
+            return 4f + 0.4f * rl;
         }
 
         static float Absorb_Component1(int rl)
         {
-            return 5f + (float)0.3f * rl;
+            return 5f + 0.3f * rl;
         }
 
         static float Absorb_Component1Display(int rl)
         {
-            return 5f + (float)0.3f * rl;
+            return 5f + 0.3f * rl;
         }
 
         static float Absorb_Component2(int rl)
         {
-            return 7f + (float)0.3f * rl;
+            return 7f + 0.3f * rl;
         }
 
         static float Absorb_Component2Display(int rl)
         {
-            return 7f + (float)0.3f * rl;
+            return 7f + 0.3f * rl;
         }
 
         static string Absorb_Name(int rl)
@@ -256,12 +256,12 @@ namespace Runers.Utilities
         /// </summary>
         static float NerveDamage_Component0(int rl)
         {
-            return 5f + (float)0.15f * rl;
+            return 5f + 0.15f * rl;
         }
 
         static float NerveDamage_Component0Display(int rl)
         {
-            return 5f + (float)0.15f * rl;
+            return 5f + 0.15f * rl;
         }
 
         /// <summary>

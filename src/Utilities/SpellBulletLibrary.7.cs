@@ -14,7 +14,7 @@ namespace Runers.Utilities
         /// </summary>
         private static float WhiskingWinds_Component1(int rl)
         {
-            return (float)3f + 0.3f * rl;
+            return 3f + 0.3f * rl;
         }
 
         /// <summary>
@@ -23,7 +23,7 @@ namespace Runers.Utilities
         /// </summary>
         private static float WhiskingWinds_Component1Display(int rl)
         {
-            return (float)3f + 0.1f * rl;
+            return 3f + 0.1f * rl;
         }
 
         /// <summary>
@@ -32,12 +32,12 @@ namespace Runers.Utilities
         /// </summary>
         private static float WhiskingWinds_Component2(int rl)
         {
-            return (float)6f + 0.3f * rl;
+            return 6f + 0.3f * rl;
         }
 
         private static float WhiskingWinds_Component2Display(int rl)
         {
-            return (float)6f + 0.3f * rl;
+            return 6f + 0.3f * rl;
         }
 
         /// <summary>
@@ -105,12 +105,12 @@ namespace Runers.Utilities
         /// </summary>
         private static float ForceBallista_Component0(int rl)
         {
-            return (float)1.2f + 0.05f * rl;
+            return 1.2f + 0.05f * rl;
         }
 
         private static float ForceBallista_Component0Display(int rl)
         {
-            return (float)1.2f + 0.05f * rl;
+            return 1.2f + 0.05f * rl;
         }
 
         /// <summary>
@@ -119,22 +119,22 @@ namespace Runers.Utilities
         /// </summary>
         private static float ForceBallista_Component1(int rl)
         {
-            return (float)50f + 5f * rl;
+            return 50f + 5f * rl;
         }
 
         private static float ForceBallista_Component1Display(int rl)
         {
-            return (float)50f + 2f * rl;
+            return 50f + 2f * rl;
         }
 
         private static float ForceBallista_Component2(int rl)
         {
-            return (float)7f + 0.7f * rl;
+            return 7f + 0.7f * rl;
         }
 
         private static float ForceBallista_Component2Display(int rl)
         {
-            return (float)7f + 0.7f * rl;
+            return 7f + 0.7f * rl;
         }
 
         /// <summary>
@@ -198,12 +198,12 @@ namespace Runers.Utilities
         /// </summary>
         private static float DivergentCatalyst_Component0(int rl)
         {
-            return (float)2f + 0.25f * rl;
+            return 2f + 0.25f * rl;
         }
 
         private static float DivergentCatalyst_Component0Display(int rl)
         {
-            return (float)2f + 0.1f * rl;
+            return 2f + 0.1f * rl;
         }
 
         /// <summary>
@@ -212,12 +212,12 @@ namespace Runers.Utilities
         /// </summary>
         private static float DivergentCatalyst_Component1(int rl)
         {
-            return (float)0.25f + 0.01f * rl;
+            return 0.25f + 0.01f * rl;
         }
 
         private static float DivergentCatalyst_Component1Display(int rl)
         {
-            return (float)0.25f + 0.01f * rl;
+            return 0.25f + 0.01f * rl;
         }
 
         private static string DivergentCatalyst_Name(int rl)
@@ -278,12 +278,12 @@ namespace Runers.Utilities
         }
         private static float WanderingSpirit_Component0(int rl)
         {
-            return (float)7f + 0.5f * rl;
+            return 7f + 0.5f * rl;
         }
 
         private static float WanderingSpirit_Component0Display(int rl)
         {
-            return (float)7f + 0.5f * rl;
+            return 7f + 0.5f * rl;
         }
 
         /// <summary>
@@ -292,22 +292,22 @@ namespace Runers.Utilities
         /// </summary>
         private static float WanderingSpirit_Component1(int rl)
         {
-            return (float)60f + 2f * rl;
+            return 60f + 2f * rl;
         }
 
         private static float WanderingSpirit_Component1Display(int rl)
         {
-            return (float)60f + 2f * rl;
+            return 60f + 2f * rl;
         }
 
         private static float WanderingSpirit_Component2(int rl)
         {
-            return (float)6f + 0.3f * rl;
+            return 6f + 0.3f * rl;
         }
 
         private static float WanderingSpirit_Component2Display(int rl)
         {
-            return (float)6f + 0.3f * rl;
+            return 6f + 0.3f * rl;
         }
 
         private static string WanderingSpirit_Name(int rl)
@@ -357,12 +357,12 @@ namespace Runers.Utilities
         /// </summary>
         private static float ShadowGate_Component0(int rl)
         {
-            return (float)133f + 13.3f * rl;
+            return 133f + 13.3f * rl;
         }
 
         private static float ShadowGate_Component0Display(int rl)
         {
-            return (float)133f + 7f * rl;
+            return 133f + 7f * rl;
         }
 
         /// <summary>
@@ -370,12 +370,12 @@ namespace Runers.Utilities
         /// </summary>
         private static float ShadowGate_Component1(int rl)
         {
-            return (float)8f + 1f * rl;
+            return 8f + 1f * rl;
         }
 
         private static float ShadowGate_Component1Display(int rl)
         {
-            return (float)8f + 0.4f * rl;
+            return 8f + 0.4f * rl;
         }
 
         /// <summary>
@@ -384,12 +384,12 @@ namespace Runers.Utilities
         /// </summary>
         private static float ShadowGate_Component2(int rl)
         {
-            return (float)1f - 0.05f * rl;
+            return 1f - 0.05f * rl;
         }
 
         private static float ShadowGate_Component2Display(int rl)
         {
-            return (float)1f - 0.05f * rl;
+            return 1f - 0.05f * rl;
         }
 
         /// <summary>
@@ -398,12 +398,12 @@ namespace Runers.Utilities
         /// </summary>
         private static float ShadowGate_Component3(int rl)
         {
-            return (float)0.5f - 0.025f * rl;
+            return 0.5f - 0.025f * rl;
         }
 
         private static float ShadowGate_Component3Display(int rl)
         {
-            return (float)0.5f - 0.025f * rl;
+            return 0.5f - 0.025f * rl;
         }
 
         private static string ShadowGate_Name(int rl)
@@ -472,22 +472,22 @@ namespace Runers.Utilities
         }
         private static float BrittleBoulder_Component0(int rl)
         {
-            return (float)7f + 0.5f * rl;
+            return 7f + 0.5f * rl;
         }
 
         private static float BrittleBoulder_Component0Display(int rl)
         {
-            return (float)7f + 0.4f * rl;
+            return 7f + 0.4f * rl;
         }
 
         private static float BrittleBoulder_Component1(int rl)
         {
-            return (float)0.2f + 0.05f * rl;
+            return 0.2f + 0.05f * rl;
         }
 
         private static float BrittleBoulder_Component1Display(int rl)
         {
-            return (float)0.2f + 0.01f * rl;
+            return 0.2f + 0.01f * rl;
         }
 
         /// <summary>
@@ -566,22 +566,22 @@ namespace Runers.Utilities
         {
             // This gains 0.1 per level from 1.4, which is 2.4 at rl = 10. CosmicStar_Component0 and CosmicStar_Component0Display are the same
             // formula.
-            return (float)1.4f + 0.1f * rl;
+            return 1.4f + 0.1f * rl;
         }
 
         private static float CosmicStar_Component0Display(int rl)
         {
-            return (float)1.4f + 0.1f * rl;
+            return 1.4f + 0.1f * rl;
         }
 
         private static float CosmicStar_Component1(int rl)
         {
-            return (float)5f + 0.4f * rl;
+            return 5f + 0.4f * rl;
         }
 
         private static float CosmicStar_Component1Display(int rl)
         {
-            return (float)5f + 0.4f * rl;
+            return 5f + 0.4f * rl;
         }
 
         private static string CosmicStar_Name(int rl)
@@ -635,22 +635,22 @@ namespace Runers.Utilities
         }
         private static float ScarletSalvo_Component0(int rl)
         {
-            return (float)100f + 5f * rl;
+            return 100f + 5f * rl;
         }
 
         private static float ScarletSalvo_Component0Display(int rl)
         {
-            return (float)100f + 5f * rl;
+            return 100f + 5f * rl;
         }
 
         private static float ScarletSalvo_Component1(int rl)
         {
-            return (float)2f + 0.2f * rl;
+            return 2f + 0.2f * rl;
         }
 
         private static float ScarletSalvo_Component1Display(int rl)
         {
-            return (float)2f + 0.2f * rl;
+            return 2f + 0.2f * rl;
         }
 
         /// <summary>
@@ -659,7 +659,7 @@ namespace Runers.Utilities
         /// </summary>
         private static float ScarletSalvo_Component2(int rl)
         {
-            return (float)10f + 1f * rl;
+            return 10f + 1f * rl;
         }
 
         /// <summary>
@@ -720,22 +720,22 @@ namespace Runers.Utilities
         /// </summary>
         private static float Fractals_Component0(int rl)
         {
-            return (float)100f + 10f * rl;
+            return 100f + 10f * rl;
         }
 
         private static float Fractals_Component0Display(int rl)
         {
-            return (float)100f + 5f * rl;
+            return 100f + 5f * rl;
         }
 
         private static float Fractals_Component1(int rl)
         {
-            return (float)6f + 0.5f * rl;
+            return 6f + 0.5f * rl;
         }
 
         private static float Fractals_Component1Display(int rl)
         {
-            return (float)6f + 0.5f * rl;
+            return 6f + 0.5f * rl;
         }
 
         /// <summary>
@@ -782,22 +782,22 @@ namespace Runers.Utilities
         }
         private static float BurstDash_Component0(int rl)
         {
-            return (float)7f + 0.5f * rl;
+            return 7f + 0.5f * rl;
         }
 
         private static float BurstDash_Component0Display(int rl)
         {
-            return (float)7f + 0.5f * rl;
+            return 7f + 0.5f * rl;
         }
 
         private static float BurstDash_Component1(int rl)
         {
-            return (float)3f + 0.3f * rl;
+            return 3f + 0.3f * rl;
         }
 
         private static float BurstDash_Component1Display(int rl)
         {
-            return (float)3f + 0.1f * rl;
+            return 3f + 0.1f * rl;
         }
 
         /// <summary>
@@ -806,12 +806,12 @@ namespace Runers.Utilities
         /// </summary>
         private static float BurstDash_Component2(int rl)
         {
-            return (float)3000f + 200f * rl;
+            return 3000f + 200f * rl;
         }
 
         private static float BurstDash_Component2Display(int rl)
         {
-            return (float)3000f + 200f * rl;
+            return 3000f + 200f * rl;
         }
 
         private static string BurstDash_Name(int rl)
@@ -863,22 +863,22 @@ namespace Runers.Utilities
         /// </summary>
         private static float Starstream_Component0(int rl)
         {
-            return (float)5f + 0.5f * rl;
+            return 5f + 0.5f * rl;
         }
 
         private static float Starstream_Component0Display(int rl)
         {
-            return (float)5f + 0.3f * rl;
+            return 5f + 0.3f * rl;
         }
 
         private static float Starstream_Component1(int rl)
         {
-            return (float)3f + 0.3f * rl;
+            return 3f + 0.3f * rl;
         }
 
         private static float Starstream_Component1Display(int rl)
         {
-            return (float)3f + 0.1f * rl;
+            return 3f + 0.1f * rl;
         }
 
         /// <summary>
@@ -887,12 +887,12 @@ namespace Runers.Utilities
         /// </summary>
         private static float Starstream_Component2(int rl)
         {
-            return (float)0.2f - 0.004f * rl;
+            return 0.2f - 0.004f * rl;
         }
 
         private static float Starstream_Component2Display(int rl)
         {
-            return (float)0.2f - 0.004f * rl;
+            return 0.2f - 0.004f * rl;
         }
 
         private static string Starstream_Name(int rl)
