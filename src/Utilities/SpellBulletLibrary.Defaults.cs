@@ -122,21 +122,21 @@ namespace Runers.Utilities
             Sp(39, GameText.SpellEarthSpikeName, GameText.SpellEarthSpikeDescription, DataLoader.spell_icon_earth_spike, Ea, N, N, (o, su, u) => new Spell_EarthSpike(o, su, u), T.Damage | T.Projectile | T.Instant, TT.Instant, new[] { C(Ea, One) });
             Sp(40, GameText.SpellSparkName, GameText.SpellSparkDescription, DataLoader.spell_icon_spark, Sh, N, N, (o, su, u) => new Spell_Spark(o, su, u), T.Damage | T.Beam, TT.Projectile, new[] { C(Sh, rl => SPARK_RANGE) });
             Sp(41, GameText.SpellMindSpikeName, GameText.SpellMindSpikeDescription, DataLoader.spell_icon_mind_spike, Mi, N, N, (o, su, u) => new Spell_MindSpike(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Mi, rl => .9f + .07f * rl) });
-            Sp(42, GameText.SpellKineticBoltName, GameText.SpellKineticBoltDescription, DataLoader.spell_icon_kineticbolt, Spd, N, N, hsq, T.Damage | T.Projectile, TT.Projectile, new[] { C(Spd, hsr, hss) },
-                I("Name", hst), I("Effect 1", Spd, hsu), I("Speed", hsv), I("Duration", hsw), I("Density", hsx), I("Size", hsy), I("CD", hsz), I("GCD", hta));
+            Sp(42, GameText.SpellKineticBoltName, GameText.SpellKineticBoltDescription, DataLoader.spell_icon_kineticbolt, Spd, N, N, CreateKineticBolt, T.Damage | T.Projectile, TT.Projectile, new[] { C(Spd, KineticBolt_Component0, KineticBolt_Component0Display) },
+                I("Name", KineticBolt_Name), I("Effect 1", Spd, KineticBolt_Component0Text), I("Speed", KineticBolt_BulletSpeedText), I("Duration", KineticBolt_DurationText), I("Density", KineticBolt_DensityText), I("Size", KineticBolt_BulletSizeText), I("CD", KineticBolt_CooldownText), I("GCD", KineticBolt_GlobalCooldownText));
             Sp(43, GameText.SpellCorruptionName, GameText.SpellCorruptionDescription, DataLoader.spell_icon_corruption, Da, N, N, (o, su, u) => new Spell_Corruption(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Da, One) });
             Sp(44, GameText.SpellMagicMissileName, GameText.SpellMagicMissileDescription, DataLoader.spell_icon_magicmissile, Li, N, N, CreateSpell_MagicMissile, T.Damage | T.Buff | T.Projectile, TT.Projectile, new[] { C(Li, MagicMissile_Calc0A, MagicMissile_Calc0B) },
                 I("Name", Spell44_Name), I("Damage", Spell44_BulletDamage), I("Speed", Spell44_BulletSpeed), I("Duration", Spell44_BulletDuration),
                 I("Density", Spell44_BulletDensity), I("Size", Spell44_BulletSize), I("CD", Spell44_Cooldown), I("GCD", Spell44_GlobalCooldown),
                 I("Effect 1", Li, Spell44_Component0Percent), I("Buff Duration", Spell44_BuffDuration));
-            Sp(45, GameText.SpellChaosBoltName, GameText.SpellChaosBoltDescription, DataLoader.spell_icon_chaos_bolt, En, N, N, hph, T.Damage | T.Projectile, TT.Projectile, new[] { C(En, hpi, hpj) },
-                I("Name", hpk), I("Damage", hpl), I("Speed", hpm), I("Duration", hpn), I("Density", hpo), I("Size", hpp), I("CD", hpq), I("GCD", hpr),
-                I("Effect 1", En, hps));
-            Sp(46, GameText.SpellSplashName, GameText.SpellSplashDescription, DataLoader.spell_icon_splash, Wa, Wa, N, hqk, T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, hql, hqm), C(Wa, hqn, hqo) },
-                I("Name", hqp), I("Effect 1", Wa, hqq), I("Speed", hqr), I("Effect 2", Wa, hqs), I("Density", hqt), I("Size", hqu), I("CD", hqv), I("GCD", hqw));
+            Sp(45, GameText.SpellChaosBoltName, GameText.SpellChaosBoltDescription, DataLoader.spell_icon_chaos_bolt, En, N, N, CreateChaosBolt, T.Damage | T.Projectile, TT.Projectile, new[] { C(En, ChaosBolt_Component0, ChaosBolt_Component0Display) },
+                I("Name", ChaosBolt_Name), I("Damage", ChaosBolt_DamageText), I("Speed", ChaosBolt_BulletSpeedText), I("Duration", ChaosBolt_DurationText), I("Density", ChaosBolt_DensityText), I("Size", ChaosBolt_BulletSizeText), I("CD", ChaosBolt_CooldownText), I("GCD", ChaosBolt_GlobalCooldownText),
+                I("Effect 1", En, ChaosBolt_Component0Text));
+            Sp(46, GameText.SpellSplashName, GameText.SpellSplashDescription, DataLoader.spell_icon_splash, Wa, Wa, N, CreateSplash, T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, Splash_Component0, Splash_Component0Display), C(Wa, Splash_Component1, Splash_Component1Display) },
+                I("Name", Splash_Name), I("Effect 1", Wa, Splash_Component0Text), I("Speed", Splash_BulletSpeedText), I("Effect 2", Wa, Splash_Component1Text), I("Density", Splash_DensityText), I("Size", Splash_BulletSizeText), I("CD", Splash_CooldownText), I("GCD", Splash_GlobalCooldownText));
             Sp(47, GameText.SpellElementalHelixName, GameText.SpellElementalHelixDescription, DataLoader.spell_icon_elementalhelix, Wa, Fi, N, (o, su, u) => new Spell_ElementalHelix(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, One), C(Fi, One) });
-            Sp(48, GameText.SpellHailName, GameText.SpellHailDescription, DataLoader.spell_icon_hail, Wa, Ai, N, hsd, T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, hse, hsf), C(Ai, hsg, hsh) },
-                I("Name", hsi), I("Damage", hsj), I("Speed", hsk), I("Duration", hsl), I("Effect 2", Ai, hsm), I("Effect 1", Wa, hsn), I("CD", hso), I("GCD", hsp));
+            Sp(48, GameText.SpellHailName, GameText.SpellHailDescription, DataLoader.spell_icon_hail, Wa, Ai, N, CreateHail, T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, Hail_Component0, Hail_Component0Display), C(Ai, Hail_Component1, Hail_Component1Display) },
+                I("Name", Hail_Name), I("Damage", Hail_DamageText), I("Speed", Hail_BulletSpeedText), I("Duration", Hail_DurationText), I("Effect 2", Ai, Hail_Component1Text), I("Effect 1", Wa, Hail_Component0Text), I("CD", Hail_CooldownText), I("GCD", Hail_GlobalCooldownText));
             Sp(49, GameText.SpellMudSlideName, GameText.SpellMudSlideDescription, DataLoader.spell_icon_mudslide, Wa, Ea, N, (o, su, u) => new Spell_MudSlide(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, rl => 2.5f + (0.2f * rl)), C(Ea, rl => 120 + (10 * rl)) });
             Sp(50, GameText.SpellIceSwordName, GameText.SpellIceSwordDescription, DataLoader.spell_icon_ice_sword, Wa, Sh, N, (o, su, u) => new Spell_Ice_Sword(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, rl => 6f + 0.7f * rl, rl => 6f + 0.3f * rl), C(Sh, rl => 0.9f - 0.015f * rl, rl => 0.9f - 0.01f * rl) });
             Sp(51, GameText.SpellWaterfallName, GameText.SpellWaterfallDescription, DataLoader.spell_icon_waterfall, Wa, Mi, N, (o, su, u) => new Spell_Waterfall(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, rl => 2.8f + 0.4f * rl, rl => 2.8f + 0.28f * rl), C(Mi, rl => 0.96f - 0.008f * rl, rl => 0.95f - 0.003f * rl) });
@@ -297,8 +297,8 @@ namespace Runers.Utilities
                 I("Name", f_ctrl_spell7_nametext), I("Damage", f_ctrl_spell7_damagetext), I("Speed", f_ctrl_spell7_speedtext), I("Duration", f_ctrl_spell7_durationtext),
                 I("Density", f_ctrl_spell7_densitytext), I("Size", f_ctrl_spell7_sizetext), I("Duration", Da, f_ctrl_spell7_secondullet_durationtext),
                 I("GCD", f_ctrl_spell7_cooldowntext), I("Effect 1", Wa, f_ctrl_spell7_secondbullet_chargeintext), I("Output", Ea, f_ctrl_spell7_outputpercent));
-            Sp(133, GameText.SpellFlashFreezeName, GameText.SpellFlashFreezeDescription, DataLoader.spell_icon_flash_freeze, Wa, Ea, Li, huv, T.Utility, TT.Self, new[] { C(Wa, huw, hux), C(Ea, huy, huz), C(Li, hva, hvb) },
-                I("Name", hvc), I("Effect 1", Wa, hvd), I("Effect 2", Ea, v10_FatalAttraction), I("GCD", v3_FatalAttraction), I("Effect 3", Li, v4_FatalAttraction));
+            Sp(133, GameText.SpellFlashFreezeName, GameText.SpellFlashFreezeDescription, DataLoader.spell_icon_flash_freeze, Wa, Ea, Li, CreateFlashFreeze, T.Utility, TT.Self, new[] { C(Wa, FlashFreeze_Component0, FlashFreeze_Component0Display), C(Ea, FlashFreeze_Component1, FlashFreeze_Component1Display), C(Li, FlashFreeze_Component2, FlashFreeze_Component2Display) },
+                I("Name", FlashFreeze_Name), I("Effect 1", Wa, FlashFreeze_Component0Text), I("Effect 2", Ea, v10_FatalAttraction), I("GCD", v3_FatalAttraction), I("Effect 3", Li, v4_FatalAttraction));
             Sp(134, GameText.SpellPowerboltName, GameText.SpellPowerboltDescription, DataLoader.spell_icon_powerbolt, Wa, Ea, En, (o, su, u) => new Spell_Powerbolt(o, su, u), T.Damage | T.Beam, TT.Projectile, new[] { C(Wa, One), C(Ea, One), C(En, One) });
             Sp(135, GameText.SpellDrownName, GameText.SpellDrownDescription, DataLoader.spell_icon_drown, Wa, Sh, Sh, DROWN_GET_SPELL, T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, GET_FIELD_DURATION_MIN, GET_FIELD_DURATION_MAX), C(Sh, GET_START_LEAD_TIME, GET_START_LEAD_TIME_SEC), C(Sh, GET_GROWTH_DURATION, GET_GROWTH_DURATION_SEC) },
                 I("Name", LIME_GET_SPELL_NAME), I("Speed", DESC_BB_SPEED), I("Duration", DESC_BB_TIME), I("Size", LIME_DESC_BB_SIZE), I("CD", LIME_DESC_COOLDOWN),
@@ -311,8 +311,8 @@ namespace Runers.Utilities
             Sp(138, GameText.SpellBoonTransfusionName, GameText.SpellBoonTransfusionDescription, DataLoader.spell_icon_boon_transfusion, Wa, Sh, Da, getBoonTransfusion_spell, T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, getMaxSpawnRate_CurseTransfusion, getMaxSpawnRate_CurseTransfusion2), C(Sh, getBulletSpeed_CurseTransfusion, getBulletSpeed_CurseTransfusion2), C(Da, getDualMitigation_CurseTransfusion, getDualDensity_CurseTransfusion) },
                 I("Name", getCurseTransfusion_0_description), I("Effect 3", Da, getCurseTransfusion_mitigation), I("Effect 1", Wa, getCurseTransfusion_component0),
                 I("Effect 2", Sh, getCurseTransfusion_component1), I("GCD", getCurseTransfusion_globalCD));
-            Sp(139, GameText.SpellSupernovaName, GameText.SpellSupernovaDescription, DataLoader.spell_icon_supernova, Wa, Sh, Li, hui, T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, huj, huk), C(Sh, hul, hum), C(Li, hun, huo) },
-                I("Name", hup), I("Effect 3", Li, huq), I("Effect 1", Wa, hur), I("Effect 2", Sh, hus), I("CD", hut), I("GCD", huu));
+            Sp(139, GameText.SpellSupernovaName, GameText.SpellSupernovaDescription, DataLoader.spell_icon_supernova, Wa, Sh, Li, CreateSupernova, T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, Supernova_Component0, Supernova_Component0Display), C(Sh, Supernova_Component1, Supernova_Component1Display), C(Li, Supernova_Component2, Supernova_Component2Display) },
+                I("Name", Supernova_Name), I("Effect 3", Li, Supernova_Component2Text), I("Effect 1", Wa, Supernova_Component0Text), I("Effect 2", Sh, Supernova_Component1Text), I("CD", Supernova_CooldownText), I("GCD", Supernova_GlobalCooldownText));
             Sp(140, GameText.SpellForkedLightningName, GameText.SpellForkedLightningDescription, DataLoader.spell_icon_forked_lightning, Wa, Sh, En, (o, su, u) => new Spell_ForkedLightning(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, One), C(Sh, One), C(En, One) });
             Sp(141, GameText.SpellParasiteName, GameText.SpellParasiteDescription, DataLoader.spell_icon_parasite, Wa, Mi, Mi, (o, su, u) => new Spell_Parasite(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, rl => 0.4f + 0.03f * rl), C(Mi, rl => 5f + 0.3f * rl, rl => 5f + 0.2f * rl), C(Mi, rl => 6f + uber_Misc.Round(0.4f * rl)) });
             Sp(142, GameText.SpellCurseTransfusionName, GameText.SpellCurseTransfusionDescription, DataLoader.spell_icon_curse_transfusion, Wa, Mi, Spd, getCurseTransfusion_spell, T.Damage | T.Debuff | T.Projectile, TT.Projectile, new[] { C(Wa, getMaxSpawnRate_WildForecast, getMaxSpawnRate_WildForecast2), C(Mi, getBulletSpeed_WildForecast, getBulletSpeed_WildForecast2), C(Spd, getDualMitigation_WildForecast, getDualDensity_WildForecast) },
@@ -374,9 +374,9 @@ namespace Runers.Utilities
             Sp(165, GameText.SpellWindAuraName, GameText.SpellWindAuraDescription, DataLoader.spell_icon_wind_aura, Fi, Ai, Ai, spell_PrimalQuake, T.Utility, TT.Self, new[] { C(Fi, force_PrimalQuake, distortion_depth_PrimalQuake), C(Ai, distortion_width_PrimalQuake, distortion_height_PrimalQuake), C(Ai, enemy_hp_base_PrimalQuake, enemy_hp_potion_boost_PrimalQuake) },
                 I("Name", title_GlobalCurrent), I("Effect 3", Ai, v6_GlobalCurrent), I("CD", v1_GlobalCurrent), I("GCD", v3_GlobalCurrent),
                 I("Effect 2", Ai, v4_GlobalCurrent), I("Effect 1", Fi, v7_GlobalCurrent));
-            Sp(166, GameText.SpellParticleSprayName, GameText.SpellParticleSprayDescription, DataLoader.spell_icon_particle_spray, Fi, Ai, Ea, hpt, T.Damage | T.Buff | T.Projectile, TT.Projectile, new[] { C(Fi, hpv, hpw), C(Ai, hpx, hpy), C(Ea, hpz, hqa) },
-                I("Name", hqb), I("Damage", hqc), I("Speed", hqd), I("Effect 2", Ai, hqe), I("Density", hqf), I("Effect 3", Ea, hqg), I("CD", hqh), I("GCD", hqi),
-                I("Effect 1", Fi, hqj));
+            Sp(166, GameText.SpellParticleSprayName, GameText.SpellParticleSprayDescription, DataLoader.spell_icon_particle_spray, Fi, Ai, Ea, CreateParticleSpray, T.Damage | T.Buff | T.Projectile, TT.Projectile, new[] { C(Fi, ParticleSpray_Component0, ParticleSpray_Component0Display), C(Ai, ParticleSpray_Component1, ParticleSpray_Component1Display), C(Ea, ParticleSpray_Component2, ParticleSpray_Component2Display) },
+                I("Name", ParticleSpray_Name), I("Damage", ParticleSpray_DamageText), I("Speed", ParticleSpray_BulletSpeedText), I("Effect 2", Ai, ParticleSpray_Component1Text), I("Density", ParticleSpray_DensityText), I("Effect 3", Ea, ParticleSpray_Component2Text), I("CD", ParticleSpray_CooldownText), I("GCD", ParticleSpray_GlobalCooldownText),
+                I("Effect 1", Fi, ParticleSpray_Component0Text));
             Sp(167, GameText.SpellMadLightningName, GameText.SpellMadLightningDescription, DataLoader.spell_icon_mad_lightning, Fi, Ai, Sh, (o, su, u) => new Spell_MadLightning(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, One), C(Ai, One), C(Sh, One) });
             Sp(168, GameText.SpellMindSapName, GameText.SpellMindSapDescription, DataLoader.spell_icon_mind_sap, Fi, Ai, Mi, MS_CS, T.Utility, TT.Self, new[] { C(Fi, MS_CD1, MS_CD2), C(Ai, MS_CD3, MS_CD4), C(Mi, MS_CD5, MS_CD6) },
                 I("Name", TF_TC1), I("Effect 2", Ai, TF_TC2), I("GCD", TF_TC3), I("Effect 1", Fi, TF_TC4), I("Effect 3", Mi, TF_TC5));
@@ -397,14 +397,14 @@ namespace Runers.Utilities
                 I("Name", delegate_prismatic_spray_14), I("Effect 3", Mi, delegate_prismatic_spray_15), I("Speed", delegate_prismatic_spray_16),
                 I("Duration", delegate_prismatic_spray_17), I("Density", delegate_prismatic_spray_18), I("Size", delegate_prismatic_spray_19),
                 I("Effect 2", Ea, delegate_prismatic_spray_20), I("GCD", delegate_prismatic_spray_21), I("Effect 1", Fi, delegate_prismatic_spray_22));
-            Sp(176, GameText.SpellStarstreamName, GameText.SpellStarstreamDescription, DataLoader.spell_icon_starstream, Fi, Ea, Spd, hiu, T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, hiv, hiw), C(Ea, hix, hiy), C(Spd, hiz, hja) },
-                I("Name", hjb), I("Effect 1", Fi, hjc), I("Speed", hjd));
+            Sp(176, GameText.SpellStarstreamName, GameText.SpellStarstreamDescription, DataLoader.spell_icon_starstream, Fi, Ea, Spd, CreateStarstream, T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, Starstream_Component0, Starstream_Component0Display), C(Ea, Starstream_Component1, Starstream_Component1Display), C(Spd, Starstream_Component2, Starstream_Component2Display) },
+                I("Name", Starstream_Name), I("Effect 1", Fi, Starstream_Component0Text), I("Speed", Starstream_BulletSpeedText));
             Sp(177, GameText.SpellAquaDevilsName, GameText.SpellAquaDevilsDescription, DataLoader.spell_icon_aqua_devils, Fi, Ea, Da, ucf_Spell, T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, uci_Lens_Focus, uci_Expanded_Lens_Size), C(Ea, uci_Hardened_Layering, uci_Hardened_Layering_Cap), C(Da, uci_Laser_Extension, uci_Laser_Width) },
                 I("Name", uci_Rune_Keyword), I("Effect 1", Fi, uci_Strengthened_Hold), I("Size", Da, uci_Expanded_Lens_Size_Text), I("Density", uci_Lens_Density),
                 I("Size", uci_Lens_Size), I("CD", uci_Lens_Cooldown), I("GCD", uci_GCD), I("Duration", Ea, uci_Hold_Duration));
             Sp(178, GameText.SpellMagmaLazerName, GameText.SpellMagmaLazerDescription, DataLoader.spell_icon_magma_lazer, Fi, Ea, Li, (o, su, u) => new Spell_MagmaLazer(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, rl => .5f + .08f * rl, rl => .5f + .035f * rl), C(Ea, rl => 6.5f + .8f * rl, rl => 6.5f + .65f * rl), C(Li, rl => 100f + 7f * rl, rl => 100f + 3f * rl) });
-            Sp(179, GameText.SpellBurstDashName, GameText.SpellBurstDashDescription, DataLoader.spell_icon_burst_dash, Fi, Ea, En, hif, T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, hig, hih), C(Ea, hii, hij), C(En, hik, hil) },
-                I("Name", him), I("Effect 1", Fi, hin), I("Speed", hio), I("Duration", hip), I("Effect 3", En, hiq), I("Effect 2", Ea, hir), I("CD", his), I("GCD", hit));
+            Sp(179, GameText.SpellBurstDashName, GameText.SpellBurstDashDescription, DataLoader.spell_icon_burst_dash, Fi, Ea, En, CreateBurstDash, T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, BurstDash_Component0, BurstDash_Component0Display), C(Ea, BurstDash_Component1, BurstDash_Component1Display), C(En, BurstDash_Component2, BurstDash_Component2Display) },
+                I("Name", BurstDash_Name), I("Effect 1", Fi, BurstDash_Component0Text), I("Speed", BurstDash_BulletSpeedText), I("Duration", BurstDash_DurationText), I("Effect 3", En, BurstDash_Component2Text), I("Effect 2", Ea, BurstDash_Component1Text), I("CD", BurstDash_CooldownText), I("GCD", BurstDash_GlobalCooldownText));
             Sp(180, GameText.SpellAirFieldName, GameText.SpellAirFieldDescription, DataLoader.spell_icon_air_field, Fi, Sh, Sh, spell_AirField, T.Zone, TT.Ground, new[] { C(Fi, range_AirField, effect_range_AirField), C(Sh, caster_gravity_mod_AirField, enemy_gravity_mod_AirField), C(Sh, spell_cooldown_AirField, effect_range_bonus_AirField) },
                 I("Name", title_CrowdCrasher), I("CD", v1_CrowdCrasher), I("GCD", v6_CrowdCrasher), I("Effect 1", Fi, v0_CrowdCrasher),
                 I("Effect 2", Sh, v3_CrowdCrasher), I("Buff Duration", v4_CrowdCrasher), I("Effect 3", Sh, v2_CrowdCrasher));
@@ -415,8 +415,8 @@ namespace Runers.Utilities
             Sp(182, GameText.SpellWanderingFlamesName, GameText.SpellWanderingFlamesDescription, DataLoader.spell_icon_wandering_flames, Fi, Sh, Spd, f_ctrl_spell5Function, T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, f_ctrl_speed3, f_ctrl_duration3), C(Sh, f_ctrl_size2, f_ctrl_size3) },
                 I("Name", f_ctrl_spell6_nametext), I("DoT Damage", f_ctrl_continued_mods), I("Damage", Sh, f_ctrl_spell6_damagetext),
                 I("Effect 1", Fi, f_ctrl_spell6_chargeintext), I("CD", f_ctrl_spell6_cooldowntext), I("GCD", f_ctrl_spell6_globalcooldowntext));
-            Sp(183, GameText.SpellScarletSalvoName, GameText.SpellScarletSalvoDescription, DataLoader.spell_icon_scarlet_salvo, Fi, Sh, Da, hhe, T.Damage | T.Projectile | T.Instant, TT.Instant, new[] { C(Fi, hhf, hhg), C(Sh, hhh, hhi), C(Da, hhj, hhk) },
-                I("Name", hhl), I("Effect 2", Sh, hhm), I("Effect 1", Fi, hhn), I("Duration", hho), I("Size", hhp), I("CD", hhq), I("GCD", hhr), I("Effect 3", Da, hhs));
+            Sp(183, GameText.SpellScarletSalvoName, GameText.SpellScarletSalvoDescription, DataLoader.spell_icon_scarlet_salvo, Fi, Sh, Da, CreateScarletSalvo, T.Damage | T.Projectile | T.Instant, TT.Instant, new[] { C(Fi, ScarletSalvo_Component0, ScarletSalvo_Component0Display), C(Sh, ScarletSalvo_Component1, ScarletSalvo_Component1Display), C(Da, ScarletSalvo_Component2, ScarletSalvo_Component2Display) },
+                I("Name", ScarletSalvo_Name), I("Effect 2", Sh, ScarletSalvo_Component1Text), I("Effect 1", Fi, ScarletSalvo_Component0Text), I("Duration", ScarletSalvo_DurationText), I("Size", ScarletSalvo_BulletSizeText), I("CD", ScarletSalvo_CooldownText), I("GCD", ScarletSalvo_GlobalCooldownText), I("Effect 3", Da, ScarletSalvo_Component2Text));
             Sp(184, GameText.SpellStoneDevilsName, GameText.SpellStoneDevilsDescription, DataLoader.spell_icon_stone_devils, Fi, Sh, Li, delegate_stone_devils_1, T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, delegate_stone_devils_2, delegate_stone_devils_3), C(Sh, delegate_stone_devils_4, delegate_stone_devils_5), C(Li, delegate_stone_devils_6, delegate_stone_devils_7) },
                 I("Name", delegate_stone_devils_8), I("Effect 1", Fi, delegate_stone_devils_9), I("Duration", delegate_stone_devils_10),
                 I("Effect 2", Sh, delegate_stone_devils_11), I("Size", delegate_stone_devils_12), I("Effect 3", Li, delegate_stone_devils_13),
@@ -430,9 +430,9 @@ namespace Runers.Utilities
                 I("Name", delegate_shadow_vortex_6), I("Zone Duration", delegate_shadow_vortex_7), I("Effect 1", Fi, delegate_shadow_vortex_11),
                 I("Effect 2", Mi, delegate_shadow_vortex_12));
             Sp(189, GameText.SpellMoltenLakeName, GameText.SpellMoltenLakeDescription, DataLoader.spell_icon_molten_lake, Fi, Mi, Li, (o, su, u) => new Spell_MoltenLake(o, su, u), T.Zone | T.Instant, TT.Instant, new[] { C(Fi, rl => 2 + 0.2f * rl, rl => 2 + 0.1f * rl), C(Mi, rl => 5 + 0.3f * rl), C(Li, rl => 5 + 0.5f * rl, rl => 5 + 0.25f * rl) });
-            Sp(190, GameText.SpellBrittleBoulderName, GameText.SpellBrittleBoulderDescription, DataLoader.spell_icon_brittle_boulder, Fi, Mi, En, hga, T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, hgb, hgc), C(Mi, hgd, hge), C(En, hgf, hgg) },
-                I("Name", hgh), I("Effect 1", Fi, hgi), I("Speed", hgj), I("Effect 2", Mi, hgk), I("Effect 1", Fi, hgl), I("Size", hgm), I("CD", hgn), I("GCD", hgo),
-                I("Effect 3", En, hgp));
+            Sp(190, GameText.SpellBrittleBoulderName, GameText.SpellBrittleBoulderDescription, DataLoader.spell_icon_brittle_boulder, Fi, Mi, En, CreateBrittleBoulder, T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, BrittleBoulder_Component0, BrittleBoulder_Component0Display), C(Mi, BrittleBoulder_Component1, BrittleBoulder_Component1Display), C(En, BrittleBoulder_Component2, BrittleBoulder_Component2Display) },
+                I("Name", BrittleBoulder_Name), I("Effect 1", Fi, BrittleBoulder_Component0Text), I("Speed", BrittleBoulder_BulletSpeedText), I("Effect 2", Mi, BrittleBoulder_Component1Text), I("Effect 1", Fi, BrittleBoulder_Component0Text2), I("Size", BrittleBoulder_BulletSizeText), I("CD", BrittleBoulder_CooldownText), I("GCD", BrittleBoulder_GlobalCooldownText),
+                I("Effect 3", En, BrittleBoulder_Component2Text));
             Sp(191, GameText.SpellFlashChillName, GameText.SpellFlashChillDescription, DataLoader.spell_icon_flash_chill, Fi, Spd, Spd, (o, su, u) => new Spell_FlashChill(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, One), C(Spd, One), C(Spd, One), C(Fi, One) });
             Sp(192, GameText.SpellLightSphereName, GameText.SpellLightSphereDescription, DataLoader.spell_icon_light_sphere, Fi, Spd, Da, LS_CS, T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, LS_CD1, LS_CD2), C(Spd, LS_CD3, LS_CD4), C(Da, LS_CD5, LS_CD6) },
                 I("Name", SH_TC1), I("Effect 1", Fi, SH_TC2), I("Effect 3", Da, SH_TC3), I("Duration", SH_TC4), I("Effect 2", Spd, SH_TC5), I("CD", SH_TC6),
@@ -453,9 +453,9 @@ namespace Runers.Utilities
             Sp(199, GameText.SpellSingularityName, GameText.SpellSingularityDescription, DataLoader.spell_icon_singularity, Fi, Li, En, spell_Singularity, T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, range_Singularity, effect_range_Singularity), C(Li, singularity_duration_Singularity, duration_Singularity), C(En, sustained_damage_duration_Singularity, attract_range_Singularity), C(Fi, distortion_size_Singularity, force_Singularity) },
                 I("Name", title_AirField), I("Effect 1", Fi, v0_AirField), I("CD", v1_AirField), I("GCD", v2_AirField), I("Effect 3", En, v6_AirField),
                 I("Effect 4", Fi, v7_AirField), I("Effect 2", Li, v3_AirField));
-            Sp(200, GameText.SpellShadowGateName, GameText.SpellShadowGateDescription, DataLoader.spell_icon_shadow_gate, Fi, En, En, hfh, T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, hfi, hfj), C(En, hfk, hfl), C(En, hfm, hfn), C(Fi, hfo, hfp) },
-                I("Name", hfq), I("Effect 2", En, hfr), I("Effect 1", Fi, hfs), I("Density", hft), I("Effect 4", Fi, hfu), I("Size", hfv), I("Effect 3", En, hfw),
-                I("GCD", hfx), I("Buff Duration", hfy), I("Effect", hfz));
+            Sp(200, GameText.SpellShadowGateName, GameText.SpellShadowGateDescription, DataLoader.spell_icon_shadow_gate, Fi, En, En, CreateShadowGate, T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, ShadowGate_Component0, ShadowGate_Component0Display), C(En, ShadowGate_Component1, ShadowGate_Component1Display), C(En, ShadowGate_Component2, ShadowGate_Component2Display), C(Fi, ShadowGate_Component3, ShadowGate_Component3Display) },
+                I("Name", ShadowGate_Name), I("Effect 2", En, ShadowGate_Component1Text), I("Effect 1", Fi, ShadowGate_Component0Text), I("Density", ShadowGate_DensityText), I("Effect 4", Fi, ShadowGate_Component3Text), I("Size", ShadowGate_BulletSizeText), I("Effect 3", En, ShadowGate_Component2Text),
+                I("GCD", ShadowGate_GlobalCooldownText), I("Buff Duration", ShadowGate_BuffDurationText), I("Effect", ShadowGate_EffectText));
             Sp(201, GameText.SpellRedLightningName, GameText.SpellRedLightningDescription, DataLoader.spell_icon_red_lightning, Ai, Ai, Ai, delegate_red_lightning_1, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, delegate_red_lightning_2, delegate_red_lightning_3), C(Ai, delegate_red_lightning_4, delegate_red_lightning_5), C(Ai, delegate_red_lightning_6, delegate_red_lightning_7) },
                 I("Name", delegate_red_lightning_8), I("Effect 2", Ai, delegate_red_lightning_9), I("Effect 1", Ai, delegate_red_lightning_10),
                 I("CD", delegate_red_lightning_11), I("GCD", delegate_red_lightning_12), I("Effect 3", Ai, delegate_red_lightning_13));
@@ -470,14 +470,14 @@ namespace Runers.Utilities
                 I("Name", OCEAN_GET_SPELL_NAME), I("Speed", OCEAN_DESC_BB_SPEED), I("Duration", OCEAN_DESC_BB_TIME), I("Size", OCEAN_DESC_BB_SIZE),
                 I("CD", OCEAN_DESC_COOLDOWN), I("GCD", OCEAN_DESC_GLOBALCOOLDOWN), I("Duration", Ai, OCEAN_DESC_DURATION), I("Buff Duration", DESC_BUFFTIME),
                 I("Time", Ai, DESC_TIME), I("Zone Duration", DESC_SWIM_TIME), I("Radius", Da, OCEAN_DESC_RADIUS));
-            Sp(207, GameText.SpellFlickerName, GameText.SpellFlickerDescription, DataLoader.spell_icon_flicker, Ai, Ai, Li, hrn, T.Damage | T.Projectile | T.Instant, TT.Instant, new[] { C(Ai, hro, hrp), C(Ai, hrq, hrr), C(Li, hrs, hrt) },
-                I("Name", hru), I("Effect 1", Ai, hrv), I("Speed", hrw), I("Duration", hrx), I("Density", hry), I("Size", hrz), I("CD", hsa), I("Effect 2", Ai, hsb),
-                I("Effect 3", Li, hsc));
+            Sp(207, GameText.SpellFlickerName, GameText.SpellFlickerDescription, DataLoader.spell_icon_flicker, Ai, Ai, Li, CreateFlicker, T.Damage | T.Projectile | T.Instant, TT.Instant, new[] { C(Ai, Flicker_Component0, Flicker_Component0Display), C(Ai, Flicker_Component1, Flicker_Component1Display), C(Li, Flicker_Component2, Flicker_Component2Display) },
+                I("Name", Flicker_Name), I("Effect 1", Ai, Flicker_Component0Text), I("Speed", Flicker_BulletSpeedText), I("Duration", Flicker_DurationText), I("Density", Flicker_DensityText), I("Size", Flicker_BulletSizeText), I("CD", Flicker_CooldownText), I("Effect 2", Ai, Flicker_Component1Text),
+                I("Effect 3", Li, Flicker_Component2Text));
             Sp(208, GameText.SpellElementalMineName, GameText.SpellElementalMineDescription, DataLoader.spell_icon_elemental_mine, Ai, Ai, En, delegate_elemental_mine_1, T.Damage | T.Projectile | T.Instant, TT.Instant, new[] { C(Ai, delegate_elemental_mine_2, delegate_elemental_mine_3), C(Ai, delegate_elemental_mine_4, delegate_elemental_mine_5), C(En, delegate_elemental_mine_6, delegate_elemental_mine_7) },
                 I("Name", delegate_elemental_mine_8), I("Effect 2", Ai, delegate_elemental_mine_9), I("Effect 1", Ai, delegate_elemental_mine_10),
                 I("Size", delegate_elemental_mine_11), I("Effect 3", En, delegate_elemental_mine_12), I("GCD", delegate_elemental_mine_13));
-            Sp(209, GameText.SpellWanderingSpiritName, GameText.SpellWanderingSpiritDescription, DataLoader.spell_icon_wandering_spirit, Ai, Ea, Ea, het, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, heu, hev), C(Ea, hew, hex), C(Ea, hey, hez) },
-                I("Name", hfa), I("Effect 1", Ai, hfb), I("Effect 2", Ea, hfc), I("Effect 1", Ai, hfd), I("Size", hfe), I("CD", hff), I("GCD", hfg));
+            Sp(209, GameText.SpellWanderingSpiritName, GameText.SpellWanderingSpiritDescription, DataLoader.spell_icon_wandering_spirit, Ai, Ea, Ea, CreateWanderingSpirit, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, WanderingSpirit_Component0, WanderingSpirit_Component0Display), C(Ea, WanderingSpirit_Component1, WanderingSpirit_Component1Display), C(Ea, WanderingSpirit_Component2, WanderingSpirit_Component2Display) },
+                I("Name", WanderingSpirit_Name), I("Effect 1", Ai, WanderingSpirit_Component0Text), I("Effect 2", Ea, WanderingSpirit_Component1Text), I("Effect 1", Ai, WanderingSpirit_Component0Text2), I("Size", WanderingSpirit_BulletSizeText), I("CD", WanderingSpirit_CooldownText), I("GCD", WanderingSpirit_GlobalCooldownText));
             Sp(210, GameText.SpellRipCurrentName, GameText.SpellRipCurrentDescription, DataLoader.spell_icon_rip_current, Ai, Ea, Sh, CreateRipCurrent, T.Zone, TT.Ground, new[] { C(Ai, ReactivePillarFormula1, ReactivePillarFormula2), C(Ea, ReactivePillarFormula3, ReactivePillarFormula4), C(Sh, ReactivePillarFormula5, ReactivePillarFormula6) },
                 I("Name", ReactivePillarNameText), I("Zone Duration", ReactivePillarBuffPlacerDurationText), I("Effect 1", Ai, ReactivePillarComponent0Text),
                 I("CD", ReactivePillarCooldownText), I("GCD", ReactivePillarGlobalCooldownText), I("Effect 2", Ea, ReactivePillarComponent1Text),
@@ -516,13 +516,13 @@ namespace Runers.Utilities
             Sp(223, GameText.SpellPhoenixRainName, GameText.SpellPhoenixRainDescription, DataLoader.spell_icon_phoenix_rain, Ai, Mi, Spd, (o, su, u) => new Spell_PhoenixRain(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, One), C(Mi, One), C(Spd, One) },
                 I("Damage", Ai, Bolterang_Damage), I("Speed", Bolterang_BulletSpeed), I("Duration", Bolterang_BulletLifetime), I("Size", Bolterang_BulletSize),
                 I("CD", Bolterang_Cooldown), I("GCD", Bolterang_GCD), I("Damage", Mi, Bolterang_DebuffDamage));
-            Sp(224, GameText.SpellReboundName, GameText.SpellReboundDescription, DataLoader.spell_icon_rebound, Ai, Mi, Da, htb, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, htc, htd), C(Mi, hte, htf), C(Da, htg, hth) },
-                I("Name", hti), I("Effect 1", Ai, htj), I("Effect 3", Da, htk), I("Duration", htl), I("Density", htm), I("Size", htn), I("CD", hto), I("GCD", htp),
-                I("Effect 2", Mi, htq));
+            Sp(224, GameText.SpellReboundName, GameText.SpellReboundDescription, DataLoader.spell_icon_rebound, Ai, Mi, Da, CreateRebound, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, Rebound_Component0, Rebound_Component0Display), C(Mi, Rebound_Component1, Rebound_Component1Display), C(Da, Rebound_Component2, Rebound_Component2Display) },
+                I("Name", Rebound_Name), I("Effect 1", Ai, Rebound_Component0Text), I("Effect 3", Da, Rebound_Component2Text), I("Duration", Rebound_DurationText), I("Density", Rebound_DensityText), I("Size", Rebound_BulletSizeText), I("CD", Rebound_CooldownText), I("GCD", Rebound_GlobalCooldownText),
+                I("Effect 2", Mi, Rebound_Component1Text));
             Sp(225, GameText.SpellCataclysmName, GameText.SpellCataclysmDescription, DataLoader.spell_icon_cataclysm, Ai, Mi, Li, (o, su, u) => new Spell_Cataclysm(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, One), C(Mi, One), C(Li, One) });
-            Sp(226, GameText.SpellDivergentCatalystName, GameText.SpellDivergentCatalystDescription, DataLoader.spell_icon_divergent_catalyst, Ai, Mi, En, hee, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, hef, heg), C(Mi, heh, hei) },
-                I("Name", hej), I("Damage", hek), I("Speed", hel), I("Duration", hem), I("Density", hen), I("Size", heo), I("CD", hep), I("GCD", heq),
-                I("Effect 1", Ai, her), I("Effect 2", Mi, hes));
+            Sp(226, GameText.SpellDivergentCatalystName, GameText.SpellDivergentCatalystDescription, DataLoader.spell_icon_divergent_catalyst, Ai, Mi, En, CreateDivergentCatalyst, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, DivergentCatalyst_Component0, DivergentCatalyst_Component0Display), C(Mi, DivergentCatalyst_Component1, DivergentCatalyst_Component1Display) },
+                I("Name", DivergentCatalyst_Name), I("Damage", DivergentCatalyst_DamageText), I("Speed", DivergentCatalyst_BulletSpeedText), I("Duration", DivergentCatalyst_DurationText), I("Density", DivergentCatalyst_DensityText), I("Size", DivergentCatalyst_BulletSizeText), I("CD", DivergentCatalyst_CooldownText), I("GCD", DivergentCatalyst_GlobalCooldownText),
+                I("Effect 1", Ai, DivergentCatalyst_Component0Text), I("Effect 2", Mi, DivergentCatalyst_Component1Text));
             Sp(227, GameText.SpellSpeechlessnessName, GameText.SpellSpeechlessnessDescription, DataLoader.spell_icon_speechlessness, Ai, Spd, Spd, Create_Speechlessness, T.Utility, TT.Self, new[] { C(Ai, WillOfTheSilent_Value1, WillOfTheSilent_Value2), C(Spd, WillOfTheSilent_Value3, WillOfTheSilent_Value4) },
                 I("Name", WillOfTheSilent_NameText), I("Effect 1", Ai, WillOfTheSilent_Component0Text), I("GCD", WillOfTheSilent_GlobalCooldownText),
                 I("Effect 2", Spd, WillOfTheSilent_Component1Text));
@@ -540,9 +540,9 @@ namespace Runers.Utilities
                 I("Name", Hyperbolic_Ricochet_SpellName), I("Damage", Hyperbolic_Ricochet_BulletDamage), I("Speed", Hyperbolic_Ricochet_BulletSpeed),
                 I("Duration", Hyperbolic_Ricochet_BulletLife), I("Density", Hyperbolic_Ricochet_BulletDensity), I("Size", CS_TC1), I("Effect 2", Da, CS_TC2),
                 I("GCD", CS_TC3), I("Effect 1", Ai, CS_TC4));
-            Sp(234, GameText.SpellCosmicStarName, GameText.SpellCosmicStarDescription, DataLoader.spell_icon_cosmic_star, Ai, Da, En, hgq, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, hgr, hgs), C(Da, hgt, hgu) },
-                I("Name", hgv), I("Effect 2", Da, hgw), I("Speed", hgx), I("Duration", hgy), I("Effect 1", Ai, hgz), I("Density", hha), I("Size", hhb), I("CD", hhc),
-                I("GCD", hhd));
+            Sp(234, GameText.SpellCosmicStarName, GameText.SpellCosmicStarDescription, DataLoader.spell_icon_cosmic_star, Ai, Da, En, CreateCosmicStar, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, CosmicStar_Component0, CosmicStar_Component0Display), C(Da, CosmicStar_Component1, CosmicStar_Component1Display) },
+                I("Name", CosmicStar_Name), I("Effect 2", Da, CosmicStar_Component1Text), I("Speed", CosmicStar_BulletSpeedText), I("Duration", CosmicStar_DurationText), I("Effect 1", Ai, CosmicStar_Component0Text), I("Density", CosmicStar_DensityText), I("Size", CosmicStar_BulletSizeText), I("CD", CosmicStar_CooldownText),
+                I("GCD", CosmicStar_GlobalCooldownText));
             Sp(235, GameText.SpellTimeFluxName, GameText.SpellTimeFluxDescription, DataLoader.spell_icon_time_flux, Ai, Li, Li, TF_CS, T.Utility, TT.Self, new[] { C(Ai, TF_CD1, TF_CD2), C(Li, TF_CD3, TF_CD4) },
                 I("Name", SP235_TC1), I("CD", SP235_TC2), I("GCD", SP235_TC3));
             Sp(236, GameText.SpellSpiritSorcererName, GameText.SpellSpiritSorcererDescription, DataLoader.spell_icon_spirit_sorcerer, Ai, Li, En, uck_Spell, T.Instant, TT.Instant, new[] { C(Ai, ucm_Sandstorm_Cooldown, ucm_Sandstorm_Duration) },
@@ -556,15 +556,15 @@ namespace Runers.Utilities
                 I("Name", GaiasProtection_NameText), I("Effect 1", Ea, GaiasProtection_Component0Text), I("Speed", GaiasProtection_BulletSpeedText),
                 I("Duration", GaiasProtection_DurationText), I("Density", GaiasProtection_DensityText), I("Size", GaiasProtection_BulletSizeText),
                 I("CD", GaiasProtection_CooldownText), I("GCD", GaiasProtection_GlobalCooldownText), I("Effect 2", Ea, GaiasProtection_Component1Text));
-            Sp(240, GameText.SpellForceBallistaName, GameText.SpellForceBallistaDescription, DataLoader.spell_icon_force_ballista, Ea, Ea, Mi, hdo, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, hdp, hdq), C(Ea, hdr, hds), C(Mi, hdt, hdu) },
-                I("Name", hdv), I("Effect 3", Mi, hdw), I("Speed", hdx), I("Duration", hdy), I("Effect 2", Ea, hdz), I("Effect 1", Ea, hea), I("Size", heb),
-                I("CD", hec), I("GCD", hed));
+            Sp(240, GameText.SpellForceBallistaName, GameText.SpellForceBallistaDescription, DataLoader.spell_icon_force_ballista, Ea, Ea, Mi, CreateForceBallista, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, ForceBallista_Component0, ForceBallista_Component0Display), C(Ea, ForceBallista_Component1, ForceBallista_Component1Display), C(Mi, ForceBallista_Component2, ForceBallista_Component2Display) },
+                I("Name", ForceBallista_Name), I("Effect 3", Mi, ForceBallista_Component2Text), I("Speed", ForceBallista_BulletSpeedText), I("Duration", ForceBallista_DurationText), I("Effect 2", Ea, ForceBallista_Component1Text), I("Effect 1", Ea, ForceBallista_Component0Text), I("Size", ForceBallista_BulletSizeText),
+                I("CD", ForceBallista_CooldownText), I("GCD", ForceBallista_GlobalCooldownText));
             Sp(241, GameText.SpellExpulsionName, GameText.SpellExpulsionDescription, DataLoader.spell_icon_expulsion, Ea, Ea, Spd, (o, su, u) => new Spell_Expulsion(o, su, u), T.Zone, TT.Ground, new[] { C(Ea, rl => 6 - 0.3f * rl), C(Ea, rl => 2000 + 200 * rl, rl => 2000 + 125 * rl), C(Spd, rl => (float)UberLibrary.uber_Misc.Round(3 + 0.2f * rl), rl => (float)UberLibrary.uber_Misc.Round(3 + 0.1f * rl)) });
             Sp(242, GameText.SpellAmethystGuardianName, GameText.SpellAmethystGuardianDescription, DataLoader.spell_icon_amethyst_guardian, Ea, Ea, Da, (o, su, u) => new Spell_AmethystGuardian(o, su, u), T.Instant, TT.Instant, new[] { C(Ea, rl => 15f + 3 * rl, rl => 15f + 1 * rl) });
             Sp(243, "Amethyst Guardians Power", null, null, N, N, N, (o, su, u) => new Spell_AmethystGuardiansPower(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(N, One), C(N, One) });
             Sp(244, GameText.SpellFortifyName, GameText.SpellFortifyDescription, DataLoader.spell_icon_fortify, Ea, Ea, Li, (o, su, u) => new Spell_Fortify(o, su, u), T.Buff | T.Debuff, TT.Self, new[] { C(Ea, rl => 0.5f - (0.04f * rl)), C(Ea, rl => 5f + (1f * rl), rl => 5f + (0.4f * rl)), C(Li, rl => 0.5f + (0.05f * rl)) });
-            Sp(245, GameText.SpellWhiskingWindsName, GameText.SpellWhiskingWindsDescription, DataLoader.spell_icon_whisking_winds, Ea, Ea, En, WhiskingWinds_Create, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, AdditionalFormula1, AdditionalFormula2), C(Ea, hdc, hdd), C(En, hde, hdf) },
-                I("Name", hdg), I("Effect 3", En, hdh), I("Speed", hdi), I("Duration", hdj), I("Effect 1", Ea, hdk), I("Effect 2", Ea, hdl), I("CD", hdm), I("GCD", hdn));
+            Sp(245, GameText.SpellWhiskingWindsName, GameText.SpellWhiskingWindsDescription, DataLoader.spell_icon_whisking_winds, Ea, Ea, En, WhiskingWinds_Create, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, AdditionalFormula1, AdditionalFormula2), C(Ea, WhiskingWinds_Component1, WhiskingWinds_Component1Display), C(En, WhiskingWinds_Component2, WhiskingWinds_Component2Display) },
+                I("Name", WhiskingWindsNameText), I("Effect 3", En, WhiskingWindsComponent2Text), I("Speed", WhiskingWindsBulletSpeedText), I("Duration", WhiskingWindsDurationText), I("Effect 1", Ea, WhiskingWindsComponent0Text), I("Effect 2", Ea, WhiskingWindsComponent1Text), I("CD", WhiskingWindsCooldownText), I("GCD", WhiskingWindsGlobalCooldownText));
             Sp(246, GameText.SpellShockArrayName, GameText.SpellShockArrayDescription, DataLoader.spell_icon_shock_array, Ea, Sh, Sh, (o, su, u) => new Spell_ShockArray(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, One), C(Sh, One), C(Sh, One) });
             Sp(247, GameText.SpellEagerAssaultName, GameText.SpellEagerAssaultDescription, DataLoader.spell_icon_eager_assault, Ea, Sh, Mi, CreateSpell_EagerAssault, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, EagerAssault_Calc0A, EagerAssault_Calc0B), C(Sh, EagerAssault_Calc1A, EagerAssault_Calc1B), C(Mi, EagerAssault_Calc2A, EagerAssault_Calc2B) },
                 I("Name", Spell247_Name), I("Effect 1", Ea, Spell247_Component0), I("Speed", Spell247_BulletSpeed), I("Duration", Spell247_BulletDuration),
@@ -577,9 +577,9 @@ namespace Runers.Utilities
             Sp(249, GameText.SpellRainyBrainName, GameText.SpellRainyBrainDescription, DataLoader.spell_icon_rainy_brain, Ea, Sh, Da, Create_Rainy_Brain, T.Utility, TT.Self, new[] { C(Ea, ArcticCreatures_Value1, ArcticCreatures_Value2), C(Sh, ArcticCreatures_Value3, ArcticCreatures_Value4) },
                 I("Name", ArcticCreatures_NameText), I("Effect 2", Sh, ArcticCreatures_Component1Text), I("GCD", ArcticCreatures_GlobalCooldownText),
                 I("Buff Duration", ArcticCreatures_BuffDurationText), I("Effect 1", Ea, ArcticCreatures_Component0Text));
-            Sp(250, GameText.SpellTemporalRepeaterName, GameText.SpellTemporalRepeaterDescription, DataLoader.spell_icon_temporal_repeater, Ea, Sh, Li, htr, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, hts, htt), C(Sh, htu, htv), C(Li, htw, htx) },
-                I("Name", hty), I("Effect 1", Ea, htz), I("Speed", hua), I("Duration", hub), I("Density", huc), I("Size", hud), I("CD", hue), I("GCD", huf),
-                I("Effect 2", Sh, hug), I("Effect 3", Li, huh));
+            Sp(250, GameText.SpellTemporalRepeaterName, GameText.SpellTemporalRepeaterDescription, DataLoader.spell_icon_temporal_repeater, Ea, Sh, Li, CreateTemporalRepeater, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, TemporalRepeater_Component0, TemporalRepeater_Component0Display), C(Sh, TemporalRepeater_Component1, TemporalRepeater_Component1Display), C(Li, TemporalRepeater_Component2, TemporalRepeater_Component2Display) },
+                I("Name", TemporalRepeater_Name), I("Effect 1", Ea, TemporalRepeater_Component0Text), I("Speed", TemporalRepeater_BulletSpeedText), I("Duration", TemporalRepeater_DurationText), I("Density", TemporalRepeater_DensityText), I("Size", TemporalRepeater_BulletSizeText), I("CD", TemporalRepeater_CooldownText), I("GCD", TemporalRepeater_GlobalCooldownText),
+                I("Effect 2", Sh, TemporalRepeater_Component1Text), I("Effect 3", Li, TemporalRepeater_Component2Text));
             Sp(251, GameText.SpellCombustionZoneName, GameText.SpellCombustionZoneDescription, DataLoader.spell_icon_combustion_zone, Ea, Sh, En, (o, su, u) => new Spell_CombustionZone(o, su, u), T.Damage | T.Zone | T.Projectile | T.Instant, TT.Instant, new[] { C(Ea, rl => 12f + (1.2f * rl), rl => 12f + (0.6f * rl)), C(Sh, rl => 3f - (0.15f * rl)), C(En, rl => 1f + (0.05f * rl)) });
             Sp(252, GameText.SpellSolarChargeName, GameText.SpellSolarChargeDescription, DataLoader.spell_icon_solar_charge, Ea, Mi, Mi, (o, su, u) => new Spell_SolarCharge(o, su, u), T.Damage | T.Buff | T.Projectile, TT.Projectile, new[] { C(Ea, rl => 6f + 0.3f * rl), C(Mi, rl => 2f - 0.1f * rl), C(Mi, rl => 100f + 5f * rl, rl => 100f + 3f * rl) });
             Sp(253, GameText.SpellDarkbowName, GameText.SpellDarkbowDescription, DataLoader.spell_icon_darkbow, Ea, Mi, Spd, (o, su, u) => new Spell_Darkbow(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, rl => 1f + .08f * rl), C(Mi, rl => 5 + .5f * rl), C(Spd, rl => 21 + .7f * rl) });
@@ -644,8 +644,8 @@ namespace Runers.Utilities
                 I("Name", Meditate_Name), I("Effect 2", Sh, Meditate_Component1Text), I("GCD", Meditate_GlobalCooldownText),
                 I("Buff Duration", Meditate_BuffDurationText), I("Effect 2", Sh, Meditate_Component1Text2), I("Effect 1", Sh, Meditate_Component0Text),
                 I("Buff Duration", Meditate_SecondBuffDurationText));
-            Sp(273, GameText.SpellFractalsName, GameText.SpellFractalsDescription, DataLoader.spell_icon_fractals, Sh, Mi, Mi, hht, T.Damage | T.Projectile | T.Instant, TT.Instant, new[] { C(Sh, hhu, hhv), C(Mi, hhw, hhx) },
-                I("Name", hhy), I("Effect 2", Mi, hhz), I("Effect 1", Sh, hia), I("Duration", hib), I("Size", hic), I("CD", hid), I("GCD", hie));
+            Sp(273, GameText.SpellFractalsName, GameText.SpellFractalsDescription, DataLoader.spell_icon_fractals, Sh, Mi, Mi, CreateFractals, T.Damage | T.Projectile | T.Instant, TT.Instant, new[] { C(Sh, Fractals_Component0, Fractals_Component0Display), C(Mi, Fractals_Component1, Fractals_Component1Display) },
+                I("Name", Fractals_Name), I("Effect 2", Mi, Fractals_Component1Text), I("Effect 1", Sh, Fractals_Component0Text), I("Duration", Fractals_DurationText), I("Size", Fractals_BulletSizeText), I("CD", Fractals_CooldownText), I("GCD", Fractals_GlobalCooldownText));
             Sp(274, GameText.SpellSaplingsName, GameText.SpellSaplingsDescription, DataLoader.spell_icon_saplings, Sh, Mi, Spd, LIFE_GET_SPELL, T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, GET_RADIUS_GROWTH_RATE3, GET_RADIUS_GROWTH_RATE3_SEC), C(Mi, GET_RADIUS_GROWTH_MIN_RATE3, GET_RADIUS_GROWTH_MAX_RATE3), C(Spd, GET_RADIUS_DECAY_FACTOR_MIN3, GET_RADIUS_DECAY_FACTOR_MAX3) },
                 I("Name", ICE_GET_SPELL_NAME), I("Speed", DESC_HOMING_SPEED), I("Duration", ICE_DESC_HOMING_TIME), I("Density", DESC_HOMING_ATTRACTION),
                 I("Homing Amount", Spd, ICE_DESC_HOMING_AMOUNT), I("GCD", ICE_DESC_GLOBAL_COOLDOWN), I("DoT Duration", ICE_DESC_DURATION), I("Size", Mi, DESC_SIZE),
@@ -668,10 +668,10 @@ namespace Runers.Utilities
                 I("Name", RainyBrain_NameText), I("Speed", RainyBrain_BulletSpeedText), I("Duration", RainyBrain_DurationText), I("Density", RainyBrain_DensityText),
                 I("Size", RainyBrain_BulletSizeText), I("Effect 1", Sh, RainyBrain_Component0Text), I("GCD", RainyBrain_GlobalCooldownText),
                 I("Effect 2", Spd, RainyBrain_Component1Text));
-            Sp(282, "Hellfire Enchantment Victim", null, null, N, N, N, hrm, T.Damage | T.Projectile, TT.Projectile, null);
-            Sp(283, GameText.SpellHellfireEnchantmentName, GameText.SpellHellfireEnchantmentDescription, DataLoader.spell_icon_hellfire_enchantment, Sh, Da, Da, hqx, T.Utility, TT.Self, new[] { C(Sh, hqy, hqz), C(Da, hra, hrb), C(Da, hrc, hrd) },
-                I("Name", hre), I("Effect 1", Sh, hrf), I("Speed", hrg), I("Duration", hrh), I("Density", hri), I("Effect 2", Da, hrj), I("Effect 3", Da, hrk),
-                I("GCD", hrl));
+            Sp(282, "Hellfire Enchantment Victim", null, null, N, N, N, CreateHellfireEnchantmentVictim, T.Damage | T.Projectile, TT.Projectile, null);
+            Sp(283, GameText.SpellHellfireEnchantmentName, GameText.SpellHellfireEnchantmentDescription, DataLoader.spell_icon_hellfire_enchantment, Sh, Da, Da, CreateHellfireEnchantment, T.Utility, TT.Self, new[] { C(Sh, HellfireEnchantment_Component0, HellfireEnchantment_Component0Display), C(Da, HellfireEnchantment_Component1, HellfireEnchantment_Component1Display), C(Da, HellfireEnchantment_Component2, HellfireEnchantment_Component2Display) },
+                I("Name", HellfireEnchantment_Name), I("Effect 1", Sh, HellfireEnchantment_Component0Text), I("Speed", HellfireEnchantment_BulletSpeedText), I("Duration", HellfireEnchantment_DurationText), I("Density", HellfireEnchantment_DensityText), I("Effect 2", Da, HellfireEnchantment_Component1Text), I("Effect 3", Da, HellfireEnchantment_Component2Text),
+                I("GCD", HellfireEnchantment_GlobalCooldownText));
             Sp(284, GameText.SpellMirroringBulletName, null, DataLoader.spell_icon_mirroring_bullet, Sh, Da, Li, MirroringBullet_Create, T.Damage | T.Buff | T.Projectile, TT.Projectile, new[] { C(Sh, SoulBreach_Formula1, SoulBreach_Formula2), C(Da, SoulBreach_Formula3, SoulBreach_Formula4), C(Li, SoulBreach_Formula5, SoulBreach_Formula6) },
                 I("Name", SoulBreach_Name), I("Damage", SoulBreach_DamageText), I("Speed", SoulBreach_BulletSpeedText), I("Effect 1", Sh, SoulBreach_Component0Text),
                 I("Duration", SoulBreach_DurationText), I("Size", SoulBreach_BulletSizeText), I("Effect 2", Da, SoulBreach_Component1Text),
@@ -741,8 +741,8 @@ namespace Runers.Utilities
                 I("Effect 1", Mi, Remnants_Component0Text));
             Sp(303, GameText.SpellNorlanorSurpriseName, null, DataLoader.spell_icon_norlanor_surprise, Mi, En, En, NS_CS, T.Buff, TT.Self, new[] { C(Mi, NS_CD1, NS_CD2), C(En, NS_CD3, NS_CD4) },
                 I("Name", SEL_TC1), I("Effect 2", En, SEL_TC2), I("GCD", SEL_TC3), I("Effect 1", Mi, SEL_TC4));
-            Sp(304, GameText.SpellAllocateDefensesName, GameText.SpellAllocateDefensesDescription, DataLoader.spell_icon_allocate_defenses, Spd, Spd, Spd, CreateAllocateDefenses, T.Buff | T.Instant, TT.Instant, new[] { C(Spd, AllocateDefenses_Component0, AllocateDefenses_Component0Display), C(Spd, AllocateDefenses_Component1, AllocateDefenses_Component1Display), C(Spd, AllocateDefenses_Component2, AllocateDefenses_Component2Display), C(Spd, lpf, lpg) },
-                I("Name", lph), I("Effect 3", Spd, lpi), I("GCD", lpj), I("Effect 1", Spd, lpk), I("Effect 2", Spd, lpl), I("Effect 4", Spd, lpm), I("Effect", lpn));
+            Sp(304, GameText.SpellAllocateDefensesName, GameText.SpellAllocateDefensesDescription, DataLoader.spell_icon_allocate_defenses, Spd, Spd, Spd, CreateAllocateDefenses, T.Buff | T.Instant, TT.Instant, new[] { C(Spd, AllocateDefenses_Component0, AllocateDefenses_Component0Display), C(Spd, AllocateDefenses_Component1, AllocateDefenses_Component1Display), C(Spd, AllocateDefenses_Component2, AllocateDefenses_Component2Display), C(Spd, AllocateDefenses_Component3, AllocateDefenses_Component3Display) },
+                I("Name", AllocateDefenses_Name), I("Effect 3", Spd, AllocateDefenses_Component2Text), I("GCD", AllocateDefenses_GlobalCooldownText), I("Effect 1", Spd, AllocateDefenses_Component0Text), I("Effect 2", Spd, AllocateDefenses_Component1Text), I("Effect 4", Spd, AllocateDefenses_Component3Text), I("Effect", AllocateDefenses_EffectText));
             Sp(305, GameText.SpellKnifeName, GameText.SpellKnifeDescription, DataLoader.spell_icon_knife, Spd, Spd, Da, Knife_Create, T.Damage | T.Projectile, TT.Projectile, new[] { C(Spd, Fusion_Formula1, Fusion_Formula2), C(Spd, Fusion_Formula3, Fusion_Formula4), C(Da, Fusion_Formula5, Fusion_Formula6) },
                 I("Name", Fusion_Name), I("Effect 3", Da, Fusion_Component2Text), I("Speed", Fusion_BulletSpeedText), I("Duration", Fusion_DurationText),
                 I("Effect 2", Spd, Fusion_Component1Text), I("Density", Fusion_DensityText), I("Size", Fusion_BulletSizeText), I("CD", Fusion_CooldownText),
@@ -755,9 +755,9 @@ namespace Runers.Utilities
                 I("Name", ucd_Rune_Keyword), I("Count", Spd, ucd_Rune_Count), I("Speed", ucd_Missile_Speed), I("Density", ucd_Missile_Density),
                 I("Size", ucd_Missile_Size), I("CD", ucd_Cooldown_Text), I("GCD", ucd_GCD), I("Time", Da, ucd_Attack_Time_Text), I("Time", ucd_Integration_Time),
                 I("Duration", Da, ucd_Buff_Duration_Text));
-            Sp(309, GameText.SpellAbsorbName, GameText.SpellAbsorbDescription, DataLoader.spell_icon_absorb, Spd, Da, Li, lpo, T.Buff | T.Debuff, TT.Self, new[] { C(Spd, lpp, lpq), C(Da, lpr, lps), C(Li, lpt, lpu) },
-                I("Name", lpv), I("CD", lpw), I("GCD", lpx), I("Damage Input", lpy), I("Effect 2", Da, lpz), I("Damage Input", lqa), I("Effect 3", Li, lqb),
-                I("Effect 1", Spd, lqc));
+            Sp(309, GameText.SpellAbsorbName, GameText.SpellAbsorbDescription, DataLoader.spell_icon_absorb, Spd, Da, Li, CreateAbsorb, T.Buff | T.Debuff, TT.Self, new[] { C(Spd, Absorb_Component0, Absorb_Component0Display), C(Da, Absorb_Component1, Absorb_Component1Display), C(Li, Absorb_Component2, Absorb_Component2Display) },
+                I("Name", Absorb_Name), I("CD", Absorb_CooldownText), I("GCD", Absorb_GlobalCooldownText), I("Damage Input", Absorb_DebuffDamageInputText), I("Effect 2", Da, Absorb_Component1Text), I("Damage Input", Absorb_BuffDamageInputText), I("Effect 3", Li, Absorb_Component2Text),
+                I("Effect 1", Spd, Absorb_Component0Text));
             Sp(310, GameText.SpellRemoteDevilsName, GameText.SpellRemoteDevilsDescription, DataLoader.spell_icon_remote_devils, Spd, Da, En, spell_RemoteDevils, T.Damage | T.Projectile, TT.Projectile, new[] { C(Spd, range_RemoteDevils, effect_range_RemoteDevils), C(Da, cooldown_RemoteDevils, max_ep_RemoteDevils), C(En, hitpoint_base_RemoteDevils, control_time_RemoteDevils) },
                 I("Name", title_TranquilTwigs), I("Effect 1", Spd, v0_TranquilTwigs), I("Speed", v1_TranquilTwigs), I("Duration", v2_TranquilTwigs),
                 I("Density", v3_TranquilTwigs), I("Effect 2", Da, v7_TranquilTwigs), I("CD", v4_TranquilTwigs), I("GCD", v5_TranquilTwigs),
@@ -769,7 +769,7 @@ namespace Runers.Utilities
                 I("GCD", TortureGlobalCooldownText), I("Effect 2", En, TortureComponent1Text), I("Effect 3", En, TortureComponent2Text),
                 I("Zone Duration", TortureBuffPlacerDurationText2));
             Sp(314, GameText.SpellCowardsCastName, GameText.SpellCowardsCastDescription, DataLoader.spell_icon_cowards_cast, Da, Da, Da, (o, su, u) => new Spell_CowardsCast(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Da, rl => 12f + 1f * rl, rl => 12f + 0.5f * rl), C(Da, rl => 1.4f - 0.12f * rl, rl => 1.4f - 0.15f * rl) },
-                I("CD", hpe), I("GCD", hpf), I("Effect 2", Da, hpg));
+                I("CD", CowardsCast_CooldownText), I("GCD", CowardsCast_GlobalCooldownText), I("Effect 2", Da, CowardsCast_Component1Text));
             Sp(315, GameText.SpellPikeDanceName, GameText.SpellPikeDanceDescription, DataLoader.spell_icon_pike_dance, Da, Da, Li, f_nonerune_spell9function, T.Damage | T.Projectile, TT.Projectile, new[] { C(Da, f_nonerune_firstbullet_speed, f_nonerune_firstbullet_duration), C(Da, f_nonerune_cooldown, f_nonerune_globalcooldown), C(Li, f_nonerune_global_damage, f_nonerune_erasure_damage) },
                 I("Name", f_confusion_nametext), I("Effect 1", Da, f_confusion_dmg_mult), I("Speed", f_confusion_speedtext), I("Duration", f_confusion_durationtext),
                 I("Density", f_confusion_densitytext), I("Size", f_confusion_sizetext), I("Charge", Li, f_confusion_charge));
@@ -782,23 +782,23 @@ namespace Runers.Utilities
                 I("Name", f_nonerune_nametext), I("Effect 2", Li, f_nonerune_diffdamage), I("Charge", En, f_nonerune_charge), I("Speed", f_nonerune_speed),
                 I("Duration", f_nonerune_duration), I("Density", f_nonerune_density), I("CD", f_nonerune_secondbullet_cooldown),
                 I("GCD", f_nonerune_secondbullet_globalcooldown), I("Damage Input", f_nonerune_debuff_damagetext), I("Effect 1", Da, f_nonerune_chargeintext));
-            Sp(319, GameText.SpellTravellerName, GameText.SpellTravellerDescription, DataLoader.spell_icon_traveller, Da, En, En, lqd, T.Damage | T.Projectile, TT.Projectile, new[] { C(Da, lqe, lqf), C(En, lqg, lqh), C(En, lqi, lqj) },
-                I("Name", lqk), I("Effect 2", En, lql), I("Speed", lqm), I("Effect 1", Da, lqn), I("Density", lqo), I("Size", lqp), I("CD", lqq), I("GCD", lqr),
-                I("Effect 3", En, lqs));
+            Sp(319, GameText.SpellTravellerName, GameText.SpellTravellerDescription, DataLoader.spell_icon_traveller, Da, En, En, CreateTraveller, T.Damage | T.Projectile, TT.Projectile, new[] { C(Da, Traveller_Component0, Traveller_Component0Display), C(En, Traveller_Component1, Traveller_Component1Display), C(En, Traveller_Component2, Traveller_Component2Display) },
+                I("Name", Traveller_Name), I("Effect 2", En, Traveller_Component1Text), I("Speed", Traveller_BulletSpeedText), I("Effect 1", Da, Traveller_Component0Text), I("Density", Traveller_DensityText), I("Size", Traveller_BulletSizeText), I("CD", Traveller_CooldownText), I("GCD", Traveller_GlobalCooldownText),
+                I("Effect 3", En, Traveller_Component2Text));
             Sp(320, GameText.SpellFleetingFortuneName, GameText.SpellFleetingFortuneDescription, DataLoader.spell_icon_fleeting_fortune, Li, Li, Li, ucn_Spell, T.Damage | T.Projectile, TT.Projectile, new[] { C(Li, uco_Fire_Speed, uco_Haste_Buff_Duration), C(Li, uco_Damage_Buff_Nonstacking, uco_Damage_Buff_Stacking), C(Li, uco_Speed_Buff_Nonstacking, uco_Speed_Buff_Stacking) },
                 I("Name", uco_Rune_Keyword), I("Zone Duration", uco_Haste_Buff_Duration_Text), I("Zone Size", uco_HRS), I("CD", uco_Haste_Cooldown), I("GCD", uco_GCD),
                 I("Rate", Li, uco_Fire_Rate), I("Damage Time", Li, uco_Damage_Time), I("Time", Li, uco_Haste_Time), I("Damage Output", uco_Missile_Damage),
                 I("Bullet Density", uco_Missile_Density));
-            Sp(321, GameText.SpellNerveDamageName, GameText.SpellNerveDamageDescription, DataLoader.spell_icon_nerve_damage, Li, Li, En, lqt, T.Damage | T.Projectile, TT.Projectile, new[] { C(Li, lqu, lqv), C(Li, lqw, lqx), C(En, lqy, lqz) },
-                I("Name", lra), I("Damage", lrb), I("Speed", lrc), I("Effect 2", Li, lrd), I("Density", lre), I("Size", lrf), I("CD", lrg), I("GCD", lrh),
-                I("Effect 3", En, lri), I("Effect 1", Li, lrj));
+            Sp(321, GameText.SpellNerveDamageName, GameText.SpellNerveDamageDescription, DataLoader.spell_icon_nerve_damage, Li, Li, En, CreateNerveDamage, T.Damage | T.Projectile, TT.Projectile, new[] { C(Li, NerveDamage_Component0, NerveDamage_Component0Display), C(Li, NerveDamage_Component1, NerveDamage_Component1Display), C(En, NerveDamage_Component2, NerveDamage_Component2Display) },
+                I("Name", NerveDamage_Name), I("Damage", NerveDamage_DamageText), I("Speed", NerveDamage_BulletSpeedText), I("Effect 2", Li, NerveDamage_Component1Text), I("Density", NerveDamage_DensityText), I("Size", NerveDamage_BulletSizeText), I("CD", NerveDamage_CooldownText), I("GCD", NerveDamage_GlobalCooldownText),
+                I("Effect 3", En, NerveDamage_Component2Text), I("Effect 1", Li, NerveDamage_Component0Text));
             Sp(322, GameText.SpellDustDroneName, GameText.SpellDustDroneDescription, DataLoader.spell_icon_dust_drone, Li, En, En, CreateSpell_DustDrone, T.Damage | T.Projectile, TT.Projectile, new[] { C(Li, DustDrone_Calc0A, DustDrone_Calc0B), C(En, DustDrone_Calc1A, DustDrone_Calc1B), C(En, DustDrone_Calc2A, DustDrone_Calc2B) },
                 I("Name", Spell322_Name), I("Effect 1", Li, Spell322_Component0), I("Effect 2", En, Spell322_Component1), I("Duration", Spell322_BulletDuration),
                 I("Density", Spell322_BulletDensity), I("CD", Spell322_Cooldown), I("GCD", Spell322_GlobalCooldown), I("Effect 3", En, Spell322_Component2));
             Sp(323, GameText.SpellTazeName, GameText.SpellTazeDescription, DataLoader.spell_icon_taze, En, En, En, (o, su, u) => new Spell_Taze(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(En, One), C(En, One), C(En, One) });
-            Sp(330, "Race Shade", null, null, N, N, N, lsq, T.Damage | T.Projectile, TT.Projectile, null);
-            Sp(331, "Event Surprise Assault", null, null, N, N, N, lsu, T.Damage | T.Projectile, TT.Projectile, null);
-            Sp(332, "Dummy", null, null, N, N, N, lrk, T.Utility, TT.Self, null);
+            Sp(330, "Race Shade", null, null, N, N, N, CreateRaceShade, T.Damage | T.Projectile, TT.Projectile, null);
+            Sp(331, "Event Surprise Assault", null, null, N, N, N, CreateEventSurpriseAssault, T.Damage | T.Projectile, TT.Projectile, null);
+            Sp(332, "Dummy", null, null, N, N, N, CreateDummy, T.Utility, TT.Self, null);
             Sp(367, "Guardian Electrified Earth Ball", null, null, N, N, N, (o, su, u) => new Spell_Guardian_ElectrifiedEarthBall(o, su, u), T.Damage | T.Projectile, TT.Projectile, null);
             Sp(368, "Guardian Mini Solar Charge", null, null, N, N, N, (o, su, u) => new Spell_Guardian_Mini_SolarCharge(o, su, u), T.Damage | T.Buff | T.Projectile, TT.Projectile, null);
             Sp(369, "Guardian Large Solar Charge", null, null, N, N, N, (o, su, u) => new Spell_Guardian_Large_SolarCharge(o, su, u), T.Damage | T.Buff | T.Projectile, TT.Projectile, null);
@@ -810,7 +810,7 @@ namespace Runers.Utilities
             Sp(375, "Guardian Mass Earth Spike", null, null, N, N, N, (o, su, u) => new Spell_Guardian_Mass_Earth_Spike(o, su, u), T.Damage | T.Projectile, TT.Projectile, null);
             Sp(376, "Guardian Mass Maze Earth Spike", null, null, N, N, N, (o, su, u) => new Spell_Guardian_MassMaze_Earth_Spike(o, su, u), T.Damage | T.Projectile, TT.Projectile, null);
             Sp(377, "Guardian Fusion", null, null, N, N, N, (o, su, u) => new Spell_Guardian_Fusion(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(N, One), C(N, One), C(N, One) });
-            Sp(409, "Trait Excess Energy", null, null, N, N, N, lss, T.Damage | T.Projectile, TT.Projectile, null);
+            Sp(409, "Trait Excess Energy", null, null, N, N, N, CreateTraitExcessEnergy, T.Damage | T.Projectile, TT.Projectile, null);
             Sp(413, "Rumble", null, null, N, N, N, (o, su, u) => new Spell_Rumble(o, su, u), T.Damage | T.Projectile, TT.Projectile, null);
             Sp(414, "Trait Earthborn", null, null, N, N, N, (o, su, u) => new Trait_Earthborn_Spell(o, su, u), T.Damage | T.Projectile, TT.Projectile, null);
             Sp(415, "Arrow Shot", null, null, N, N, N, (o, su, u) => new Spell_Arrow_Shot(o, su, u), T.Damage | T.Projectile, TT.Projectile, null);
@@ -986,28 +986,28 @@ namespace Runers.Utilities
             Ids(Bf, 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29, 30, 31, 32, 33, 34, 35, 36, 37, 38, 39, 40, 41, 42, 43, 44, 45, 46, 47, 48, 49, 50, 51, 52, 53, 54, 55, 56, 57, 58, 59, 60, 61, 62, 63, 64, 65, 66, 67, 68, 69, 70, 71, 72, 73, 74, 75, 76, 77, 78, 79, 80, 81, 82, 83, 84, 85, 86, 87, 91, 92, 93, 94, 95, 96, 97, 98, 99, 100, 101, 102, 103, 104, 105, 106, 107, 108, 109, 110, 111, 112, 113, 114, 115, 116, 117, 118, 119, 120, 121, 122, 123, 124, 125, 126, 127, 128, 129, 130, 131, 132, 133, 134, 135, 136, 137, 138, 139, 140, 141, 142, 143, 144, 145, 146, 147, 148, 149, 150, 151, 152, 153, 154, 155, 156, 157, 158, 159, 160, 161, 162, 163, 164, 165, 166, 167, 168, 169, 170, 171, 172, 173, 174, 175, 176, 177, 178, 179, 180, 181, 182, 183, 184, 185, 186, 187, 188, 189, 190, 191, 192, 193, 194, 195, 196, 197, 198, 199, 200, 201, 202, 203, 204, 205, 206, 207, 208, 209, 210, 211, 212, 213, 214, 215, 216, 217, 218, 219, 220, 221, 222, 223, 224, 225, 226, 227, 228, 229, 230, 231, 232, 233, 234, 241, 251, 252, 253, 254, 255, 256, 261, 262, 263, 264, 265, 266, 267, 268, 286, 287, 288, 289, 290, 291, 292, 293, 295, 296, 297, 298, 299, 301, 302, 303, 304, 305, 306, 307, 308, 312, 313, 314, 315, 316, 317, 321, 322, 323, 324, 325, 331, 335, 336, 337, 338, 339, 340, 342, 343, 344, 345, 346, 347, 348, 350, 351, 352, 353, 354, 355, 356, 358);
             foreach (int i in new[] { 20, 21, 22, 23, 24, 26, 27, 30, 31, 32, 33, 35, 36, 37, 40, 49, 54, 55, 60, 62, 64, 65, 66, 68, 69, 70, 72, 74, 76, 78, 79, 80, 81, 82, 83, 84, 85, 86, 87, 91, 93, 94, 95, 96, 97, 99, 101, 103, 108, 109, 110, 113, 114, 116, 117, 118, 119, 124, 125, 128, 129, 131, 132, 133, 137, 138, 139, 140, 141, 142, 143, 144, 145, 146, 147, 149, 151, 152, 153, 155, 158, 159, 160, 163, 167, 168, 169, 170, 173, 174, 176, 178, 181, 182, 186, 188, 191, 194, 195, 196, 200, 205, 207, 209, 210, 224, 225, 234, 241, 262, 263, 266, 268, 286, 297, 299, 303, 305, 306, 307, 308, 315, 317, 325, 342, 347, 350, 355, 356 }) Fb(i).buffType = Enums.BuffType.Debuff;
             foreach (int i in new[] { 3, 14, 18, 21, 22, 25, 27, 38, 64, 65, 91, 93, 97, 100, 102, 103, 106, 109, 111, 122, 124, 125, 128, 132, 141, 144, 145, 146, 147, 153, 155, 160, 172, 181, 195, 202, 203, 205, 208, 225, 306, 307, 317, 322, 344, 346, 347, 351, 355 }) { Fb(i).from_placer = true; Fb(i).buff_duration = BUFFPLACER_BUFF_DURATION; }
-            RoomBuff(66, DataLoader.buff_icon_movespeed_decrease, lrl);
-            RoomBuff(67, DataLoader.buff_icon_movespeed_increase, lrm);
-            RoomBuff(68, DataLoader.buff_icon_cooldown_decrease, lrn);
-            RoomBuff(69, DataLoader.buff_icon_cooldown_increase, lro);
-            RoomBuff(70, DataLoader.buff_icon_density_down, lrs);
-            RoomBuff(71, DataLoader.buff_icon_density_up, lrr);
-            RoomBuff(72, DataLoader.buff_icon_bullet_density_down, lrp);
-            RoomBuff(73, DataLoader.buff_icon_bullet_density_up, lrq);
-            RoomBuff(74, DataLoader.buff_icon_bullet_duration_down, lrt);
-            RoomBuff(75, DataLoader.buff_icon_bullet_duration_up, lru);
-            RoomBuff(76, DataLoader.buff_icon_bullet_speed_down, lrw);
-            RoomBuff(77, DataLoader.buff_icon_bullet_speed_up, lrv);
-            RoomBuff(78, DataLoader.buff_icon_water_down, lrx);
-            RoomBuff(79, DataLoader.buff_icon_fire_down, lry);
-            RoomBuff(80, DataLoader.buff_icon_air_down, lrz);
-            RoomBuff(81, DataLoader.buff_icon_earth_down, lsa);
-            RoomBuff(82, DataLoader.buff_icon_shock_down, lsb);
-            RoomBuff(83, DataLoader.buff_icon_mind_down, lsc);
-            RoomBuff(84, DataLoader.buff_icon_dark_down, lse);
-            RoomBuff(85, DataLoader.buff_icon_light_down, lsf);
-            RoomBuff(86, DataLoader.buff_icon_speed_down, lsd);
-            RoomBuff(87, DataLoader.buff_icon_entropy_down, lsg);
+            RoomBuff(66, DataLoader.buff_icon_movespeed_decrease, RoomMoveSlowBuffPowerLevel);
+            RoomBuff(67, DataLoader.buff_icon_movespeed_increase, RoomMoveFastBuffPowerLevel);
+            RoomBuff(68, DataLoader.buff_icon_cooldown_decrease, RoomCooldownDownBuffPowerLevel);
+            RoomBuff(69, DataLoader.buff_icon_cooldown_increase, RoomCooldownUpBuffPowerLevel);
+            RoomBuff(70, DataLoader.buff_icon_density_down, RoomUnitDensityDownBuffPowerLevel);
+            RoomBuff(71, DataLoader.buff_icon_density_up, RoomUnitDensityUpBuffPowerLevel);
+            RoomBuff(72, DataLoader.buff_icon_bullet_density_down, RoomBulletDensityDownBuffPowerLevel);
+            RoomBuff(73, DataLoader.buff_icon_bullet_density_up, RoomBulletDensityUpBuffPowerLevel);
+            RoomBuff(74, DataLoader.buff_icon_bullet_duration_down, RoomBulletDurationDownBuffPowerLevel);
+            RoomBuff(75, DataLoader.buff_icon_bullet_duration_up, RoomBulletDurationUpBuffPowerLevel);
+            RoomBuff(76, DataLoader.buff_icon_bullet_speed_down, RoomBulletSpeedDownBuffPowerLevel);
+            RoomBuff(77, DataLoader.buff_icon_bullet_speed_up, RoomBulletSpeedUpBuffPowerLevel);
+            RoomBuff(78, DataLoader.buff_icon_water_down, RoomWaterRuneBuffPowerLevel);
+            RoomBuff(79, DataLoader.buff_icon_fire_down, RoomFireRuneBuffPowerLevel);
+            RoomBuff(80, DataLoader.buff_icon_air_down, RoomAirRuneBuffPowerLevel);
+            RoomBuff(81, DataLoader.buff_icon_earth_down, RoomEarthRuneBuffPowerLevel);
+            RoomBuff(82, DataLoader.buff_icon_shock_down, RoomShockRuneBuffPowerLevel);
+            RoomBuff(83, DataLoader.buff_icon_mind_down, RoomMindRuneBuffPowerLevel);
+            RoomBuff(84, DataLoader.buff_icon_dark_down, RoomDarkRuneBuffPowerLevel);
+            RoomBuff(85, DataLoader.buff_icon_light_down, RoomLightRuneBuffPowerLevel);
+            RoomBuff(86, DataLoader.buff_icon_speed_down, RoomSpeedRuneBuffPowerLevel);
+            RoomBuff(87, DataLoader.buff_icon_entropy_down, RoomEntropyRuneBuffPowerLevel);
             b = Fb(0); b.callback_applied = ApplyBuff_Hitman;
             b = Fb(1); b.callback_applied = ApplyBuff_GhostAssassin;
             b = Fb(2); b.callback_applied = ApplyBuff_DeificAssassin;
@@ -1019,7 +1019,7 @@ namespace Runers.Utilities
             b = Fb(13); b.reaction = Runers.Objects.Buffs.Spell_Barbarian_Buff.BarbarianBuffOnHit; b.reaction_type = Buff.BuffReactionType.OnHit; b.callback_applied = ApplyBuff_Barbarian;
             b = Fb(30); b.callback_applied = Slow_Burn_DefaultDebuff;
             b = Fb(34); b.update_descriptions = ChaosWillBuffDescriptions;
-            b = Fb(51); b.update_descriptions = lsi;
+            b = Fb(51); b.update_descriptions = HexBlastBuffDescriptions;
             b = Fb(58); b.callback_step = Runers.Objects.Buffs.Spell_PowerPack_Buff.StepFunction; b.callback_applied = ApplyBuff_PowerPack;
             b = Fb(94); b.callback_applied = Runers.Objects.Buffs.Spell_FlashFreeze_Buff.ApplyCallback; b.callback_removed = Runers.Objects.Buffs.Spell_FlashFreeze_Buff.RemoveCallback;
             b = Fb(104); b.callback_applied = Cull_DefaultDebuff;
@@ -1027,7 +1027,7 @@ namespace Runers.Utilities
             b = Fb(120); b.callback_step = unn_Effect_Step1;
             b = Fb(121); b.callback_step = unn_Effect_Step2;
             b = Fb(123); b.callback_step = Runers.Objects.Buffs.Spell_ForcePulse_Buff.StepCallback; b.callback_applied = CONFIGURE_BUFF;
-            b = Fb(129); b.update_descriptions = lsk;
+            b = Fb(129); b.update_descriptions = FlashChillBuffDescriptions;
             b = Fb(131); b.callback_tick = Runers.Objects.Buffs.Spell_Contagion_Buff.SpreadBuff;
             b = Fb(134); b.callback_applied = singularity_hurt_buffwork_function_Singularity;
             b = Fb(135); b.callback_applied = singularity_caster_buffwork_function_Singularity;
@@ -1042,22 +1042,22 @@ namespace Runers.Utilities
             b = Fb(178); b.callback_tick = Runers.Objects.Buffs.Spell_Saplings_Buff.TickCB; b.callback_removed = Runers.Objects.Buffs.Spell_Saplings_Buff.CBRemoved; b.update_descriptions = LIFE_CONFIGURE_BUFF;
             b = Fb(190); b.callback_tick = Runers.Objects.Buffs.Spell_Hot_Feet_Caster_Buff.SpreadBuff;
             b = Fb(191); b.callback_tick = Runers.Objects.Buffs.Spell_Hot_Feet_Buff.SpreadBuff;
-            b = Fb(196); b.update_descriptions = lso;
-            b = Fb(211); b.callback_step = Runers.Objects.Buffs.Race_Orc_Buff.StepCB; b.update_descriptions = lsh; Icon(b, DataLoader.buff_icon_offense_up);
-            b = Fb(212); b.callback_step = Runers.Objects.Buffs.Race_Golem_Buff.StepCB; b.reaction = Runers.Objects.Buffs.Race_Golem_Buff.OnHitReaction; b.reaction_type = Buff.BuffReactionType.OnHit; b.update_descriptions = lsl; Icon(b, DataLoader.buff_icon_defense_up);
-            b = Fb(213); b.reaction = Runers.Objects.Buffs.Race_Efreet_Buff.OnTouchReaction; b.reaction_type = Buff.BuffReactionType.OnCollision; b.update_descriptions = lsn; Icon(b, DataLoader.buff_icon_fire_dot);
+            b = Fb(196); b.update_descriptions = GeocurseBuffDescriptions;
+            b = Fb(211); b.callback_step = Runers.Objects.Buffs.Race_Orc_Buff.StepCB; b.update_descriptions = RaceOrcBuffDescriptions; Icon(b, DataLoader.buff_icon_offense_up);
+            b = Fb(212); b.callback_step = Runers.Objects.Buffs.Race_Golem_Buff.StepCB; b.reaction = Runers.Objects.Buffs.Race_Golem_Buff.OnHitReaction; b.reaction_type = Buff.BuffReactionType.OnHit; b.update_descriptions = RaceGolemBuffDescriptions; Icon(b, DataLoader.buff_icon_defense_up);
+            b = Fb(213); b.reaction = Runers.Objects.Buffs.Race_Efreet_Buff.OnTouchReaction; b.reaction_type = Buff.BuffReactionType.OnCollision; b.update_descriptions = RaceEfreetBuffDescriptions; Icon(b, DataLoader.buff_icon_fire_dot);
             b = Fb(216); b.reaction = Runers.Objects.Buffs.Race_Spirit_Buff.OnShootReaction; b.reaction_type = Buff.BuffReactionType.OnShoot;
             b = Fb(217); b.callback_step = Runers.Objects.Buffs.Race_Goblin_Buff.StepCB;
-            b = Fb(219); b.callback_step = Runers.Objects.Buffs.Race_Dwarf_Buff.StepCB; b.update_descriptions = lsj; Icon(b, DataLoader.buff_icon_offense_up);
-            b = Fb(220); b.update_descriptions = lsr; Icon(b, DataLoader.buff_icon_crit_chance_up);
-            b = Fb(221); b.reaction_health_loss = Runers.Objects.Buffs.Race_Centaur_Buff.HealthLossReaction; b.update_descriptions = lsp; Icon(b, DataLoader.buff_icon_movespeed_increase);
+            b = Fb(219); b.callback_step = Runers.Objects.Buffs.Race_Dwarf_Buff.StepCB; b.update_descriptions = RaceDwarfBuffDescriptions; Icon(b, DataLoader.buff_icon_offense_up);
+            b = Fb(220); b.update_descriptions = RaceSerpentfolkBuffDescriptions; Icon(b, DataLoader.buff_icon_crit_chance_up);
+            b = Fb(221); b.reaction_health_loss = Runers.Objects.Buffs.Race_Centaur_Buff.HealthLossReaction; b.update_descriptions = RaceCentaurBuffDescriptions; Icon(b, DataLoader.buff_icon_movespeed_increase);
             b = Fb(222); b.callback_step = Runers.Objects.Buffs.Race_Shade_Buff.StepCB;
-            b = Fb(224); b.callback_applied = hpu;
+            b = Fb(224); b.callback_applied = ParticleSpray_OnBuff;
             b = Fb(226); b.reaction_health_loss = Runers.Objects.Buffs.Race_Dryad_Buff.HealthLossReaction; b.callback_step = Runers.Objects.Buffs.Race_Dryad_Buff.StepCB;
-            b = Fb(227); b.callback_step = Runers.Objects.Buffs.Race_Demon_Buff.StepCB; b.reaction = Runers.Objects.Buffs.Race_Demon_Buff.Reaction; b.reaction_type = Buff.BuffReactionType.OnShoot; b.update_descriptions = lsm; Icon(b, DataLoader.buff_icon_bullet_size_up);
+            b = Fb(227); b.callback_step = Runers.Objects.Buffs.Race_Demon_Buff.StepCB; b.reaction = Runers.Objects.Buffs.Race_Demon_Buff.Reaction; b.reaction_type = Buff.BuffReactionType.OnShoot; b.update_descriptions = RaceDemonBuffDescriptions; Icon(b, DataLoader.buff_icon_bullet_size_up);
             b = Fb(228); b.reaction_health_loss = Runers.Objects.Buffs.Race_Genie_Buff.HealthLossReaction;
             b = Fb(230); b.reaction = Runers.Objects.Buffs.Race_Chimera_Buff.Reaction; b.reaction_type = Buff.BuffReactionType.OnHit;
-            b = Fb(231); b.update_descriptions = lst; Icon(b, DataLoader.buff_icon_multiple_runes_down);
+            b = Fb(231); b.update_descriptions = EventStasisBuffDescriptions; Icon(b, DataLoader.buff_icon_multiple_runes_down);
             b = Fb(233); b.reaction = Runers.Objects.Buffs.Race_Fairy_Buff.Reaction; b.reaction_type = Buff.BuffReactionType.OnShoot;
             b = Fb(261); b.reaction = Runers.Objects.Buffs.Spell_Shifting_Sands_Buff.OnHitReaction; b.reaction_type = Buff.BuffReactionType.OnHit;
             b = Fb(264); b.callback_applied = ApplyBuff_MysticMountains;
