@@ -23,19 +23,19 @@ namespace Runers.Utilities {
         /// reflects whatever the tables hold at that moment. The master lists must already be
         /// filled, and the cast enum value must be a valid index into them.
         /// </summary>
-        static string jfk(int rl) {
+        static string Spell180Component2Text(int rl) {
  // component_data is indexed by position, not by name, so reordering a spell's components changes
  // which value this text shows. This spell reads slot 2.
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.FrozenIcicle].component_data[2].calculation_function(rl)); ;}
-        static string jfl(int rl) {
+        static string Spell180SizeText(int rl) {
  // The bullet size is not scaled by rl here; the level argument only reaches values that go
  // through calculation_function.
  return uber_Misc.ToString(MasterSpellObject.master_bullet_list[(int)BulletList.FrozenIcicle].base_bullet_size); ;}
-        static string jfm(int rl) {
+        static string Spell180Component0Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.FrozenIcicle].component_data[0].calculation_function(rl)); ;}
-        static string jfn(int rl) {
+        static string Spell180GlobalCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.FrozenIcicle].base_global_cooldown); ;}
-        static string jfo(int rl) {
+        static string Spell180FixedText(int rl) {
  // This is a fixed literal. It does not follow the tables, so a tuning change elsewhere will not
  // update it.
  return "4"; ;}
@@ -43,381 +43,381 @@ namespace Runers.Utilities {
         /// A spell factory: it builds a new instance on each call, and owner, setup and
         /// unique_id_override are passed through unchanged.
         /// </summary>
-        static Spell jfp(Updatable owner, bool setup, int unique_id_override) {
+        static Spell CreateAquaDevils(Updatable owner, bool setup, int unique_id_override) {
  return new Spell_AquaDevils(owner, setup, unique_id_override); ;}
         /// <summary>
         /// Linear in rl: rl 0 gives 9, rl 4 gives 11. The next method uses the same formula.
         /// </summary>
-        static float jfq(int rl) {
+        static float AquaDevilsComponent0(int rl) {
  return 9f + 0.5f * (float)(rl); ;}
-        static float jfr(int rl) {
+        static float AquaDevilsComponent0Alt(int rl) {
  return 9f + 0.5f * (float)(rl); ;}
         /// <summary>
         /// Rounded after scaling: rl 3 gives 8 + 1.2 = 9.2, which is then passed through
         /// uber_Misc.Round.
         /// </summary>
-        static float jfs(int rl) {
+        static float AquaDevilsComponent1(int rl) {
  return uber_Misc.Round(8f + 0.4f * (float)(rl)); ;}
-        static float jft(int rl) {
+        static float AquaDevilsComponent1Alt(int rl) {
  return uber_Misc.Round(8f + 0.4f * (float)(rl)); ;}
-        static float jfu(int rl) {
+        static float AquaDevilsComponent2(int rl) {
  return 7f + 0.5f * (float)(rl); ;}
-        static float jfv(int rl) {
+        static float AquaDevilsComponent2Alt(int rl) {
  return 7f + 0.5f * (float)(rl); ;}
-        static string jfw(int rl) {
+        static string AquaDevilsNameText(int rl) {
  return MasterSpellObject.master_spell_list[(int)SpellList.IceShards].name; ;}
-        static string jfx(int rl) {
+        static string AquaDevilsComponent0Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.IceShards].component_data[0].calculation_function(rl)); ;}
-        static string jfy(int rl) {
+        static string AquaDevilsComponent2Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.IceShards].component_data[2].calculation_function(rl)); ;}
-        static string jfz(int rl) {
+        static string AquaDevilsKnockbackText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_bullet_list[(int)BulletList.IceShard].base_knockback); ;}
-        static string jga(int rl) {
+        static string AquaDevilsSizeText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_bullet_list[(int)BulletList.IceShard].base_bullet_size); ;}
-        static string jgb(int rl) {
+        static string AquaDevilsCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.IceShards].base_cooldown); ;}
-        static string jgc(int rl) {
+        static string AquaDevilsGlobalCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.IceShards].base_global_cooldown); ;}
-        static string jgd(int rl) {
+        static string AquaDevilsComponent1Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.IceShards].component_data[1].calculation_function(rl)); ;}
-        static Spell jge(Updatable owner, bool setup, int unique_id_override) {
+        static Spell CreatePrismaticDevil(Updatable owner, bool setup, int unique_id_override) {
  return new Spell_PrismaticDevil(owner, setup, unique_id_override); ;}
-        static void jgf(Buff b) {
+        static void PrismaticDevilBuffCallback(Buff b) {
 }
-        static void jgg(Buff b) {
+        static void PrismaticDevilBuffCallback2(Buff b) {
 }
         /// <summary>
         /// The two formulas in this pair share a base but not a slope. At rl 5 this gives 3.5 and
         /// the next one gives 3.
         /// </summary>
-        static float jgh(int rl) {
+        static float PrismaticDevilComponent0(int rl) {
  return 2f + 0.3f * (float)(rl); ;}
-        static float jgi(int rl) {
+        static float PrismaticDevilComponent0Alt(int rl) {
  return 2f + 0.2f * (float)(rl); ;}
-        static string jgj(int rl) {
+        static string PrismaticDevilNameText(int rl) {
  return MasterSpellObject.master_spell_list[(int)SpellList.ElementalStoneSpell].name; ;}
-        static string jgk(int rl) {
+        static string PrismaticDevilDamageText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_bullet_list[(int)BulletList.ElementalStone].base_damage); ;}
-        static string jgl(int rl) {
+        static string PrismaticDevilSpeedText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_bullet_list[(int)BulletList.ElementalStone].base_bullet_speed); ;}
-        static string jgm(int rl) {
+        static string PrismaticDevilDurationText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_bullet_list[(int)BulletList.ElementalStone].duration); ;}
-        static string jgn(int rl) {
+        static string PrismaticDevilKnockbackText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_bullet_list[(int)BulletList.ElementalStone].base_knockback); ;}
-        static string jgo(int rl) {
+        static string PrismaticDevilSizeText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_bullet_list[(int)BulletList.ElementalStone].base_bullet_size); ;}
-        static string jgp(int rl) {
+        static string PrismaticDevilCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.ElementalStoneSpell].base_cooldown); ;}
-        static string jgq(int rl) {
+        static string PrismaticDevilGlobalCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.ElementalStoneSpell].base_global_cooldown); ;}
-        static string jgr(int rl) {
+        static string PrismaticDevilComponent0Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.ElementalStoneSpell].component_data[0].calculation_function(rl)); ;}
-        static Spell jgs(Updatable owner, bool setup, int unique_id_override) {
+        static Spell CreateRain(Updatable owner, bool setup, int unique_id_override) {
  return new Spell_Rain(owner, setup, unique_id_override); ;}
         /// <summary>
         /// The arithmetic is done in int and then widened to float, so only whole steps of 40
         /// occur: rl 5 gives 1000.
         /// </summary>
-        static float jgt(int rl) {
+        static float RainComponent0(int rl) {
  return 800 + 40 * rl; ;}
-        static float jgu(int rl) {
+        static float RainComponent0Alt(int rl) {
  return 800 + 40 * rl; ;}
         /// <summary>
         /// This value falls as rl rises: rl 10 gives 3, and it reaches 0 at rl 20. Any higher rl
         /// gives a negative result, because nothing here clamps it.
         /// </summary>
-        static float jgv(int rl) {
+        static float RainComponent1(int rl) {
  return 6f - 0.3f * (float)(rl); ;}
-        static float jgw(int rl) {
+        static float RainComponent1Alt(int rl) {
  return 6f - 0.3f * (float)(rl); ;}
-        static string jgx(int rl) {
+        static string RainNameText(int rl) {
  return MasterSpellObject.master_spell_list[(int)SpellList.SpiritController].name; ;}
-        static string jgy(int rl) {
+        static string RainComponent0Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.SpiritController].component_data[0].calculation_function(rl)); ;}
-        static string jgz(int rl) {
+        static string RainCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.SpiritController].base_cooldown); ;}
-        static string jha(int rl) {
+        static string RainGlobalCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.SpiritController].base_global_cooldown); ;}
-        static string jhb(int rl) {
+        static string RainComponent0Text2(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.SpiritController].component_data[0].calculation_function(rl)); ;}
-        static string jhc(int rl) {
+        static string RainComponent1Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.SpiritController].component_data[1].calculation_function(rl)); ;}
-        static Spell jhd(Updatable owner, bool setup, int unique_id_override) {
+        static Spell CreateSpiritSorcerer(Updatable owner, bool setup, int unique_id_override) {
  return new Spell_SpiritSorcerer(owner, setup, unique_id_override); ;}
         /// <summary>
         /// This value decreases with rl: rl 10 gives 10. It crosses zero between rl 26 and rl 27,
         /// and it is not clamped.
         /// </summary>
-        static float jhe(int rl) {
+        static float SpiritSorcererComponent0(int rl) {
  return 16f - 0.6f * (float)(rl); ;}
-        static float jhf(int rl) {
+        static float SpiritSorcererComponent0Alt(int rl) {
  return 16f - 0.6f * (float)(rl); ;}
-        static string jhg(int rl) {
+        static string SpiritSorcererNameText(int rl) {
  return MasterSpellObject.master_spell_list[(int)SpellList.Sandstorm].name; ;}
-        static string jhh(int rl) {
+        static string SpiritSorcererFixedText(int rl) {
  // This is a fixed literal and is not read from the Sandstorm tables.
  return "7.5"; ;}
-        static string jhi(int rl) {
+        static string SpiritSorcererComponent0Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Sandstorm].component_data[0].calculation_function(rl)); ;}
-        static string jhj(int rl) {
+        static string SpiritSorcererGlobalCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Sandstorm].base_global_cooldown); ;}
-        static string jhk(int rl) {
+        static string SpiritSorcererEmptyText(int rl) {
  return ""; ;}
-        static Spell jhl(Updatable owner, bool setup, int unique_id_override) {
+        static Spell CreateSandstorm(Updatable owner, bool setup, int unique_id_override) {
  return new Spell_Sandstorm(owner, setup, unique_id_override); ;}
-        static float jhm(int rl) {
+        static float SandstormComponent0(int rl) {
  return 2.2f + 0.1f * (float)(rl); ;}
-        static float jhn(int rl) {
+        static float SandstormComponent0Alt(int rl) {
  return 2.2f + 0.1f * (float)(rl); ;}
-        static float jho(int rl) {
+        static float SandstormComponent1(int rl) {
  return 0.75f + 0.05f * (float)(rl); ;}
-        static float jhp(int rl) {
+        static float SandstormComponent1Alt(int rl) {
  return 0.75f + 0.05f * (float)(rl); ;}
-        static string jhq(int rl) {
+        static string SandstormNameText(int rl) {
  return MasterSpellObject.master_spell_list[(int)SpellList.Exclamation].name; ;}
-        static string jhr(int rl) {
+        static string SandstormBuffPlacerDurationText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_buff_placer_list[(int)BuffPlacerList.Exclamation].duration); ;}
-        static string jhs(int rl) {
+        static string SandstormComponent0Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Exclamation].component_data[0].calculation_function(rl)); ;}
-        static string jht(int rl) {
+        static string SandstormCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Exclamation].base_cooldown); ;}
-        static string jhu(int rl) {
+        static string SandstormGlobalCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Exclamation].base_global_cooldown); ;}
-        static string jhv(int rl) {
+        static string SandstormBuffPlacerMoveSpeedText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_buff_placer_list[(int)BuffPlacerList.Exclamation].base_move_speed); ;}
         /// <summary>
         /// The value is multiplied by ten and suffixed with "/" plus the localized seconds
         /// abbreviation. A component value of 0.5 therefore displays as 5 followed by the slash and
         /// that abbreviation.
         /// </summary>
-        static string jhw(int rl) {
+        static string SandstormComponent1PerSecondText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Exclamation].component_data[1].calculation_function(rl) * 10f) + "/" + GameText.StringSecondAbbreviation; ;}
-        static Spell jhx(Updatable owner, bool setup, int unique_id_override) {
+        static Spell CreateFleetingFortune(Updatable owner, bool setup, int unique_id_override) {
  return new Spell_FleetingFortune(owner, setup, unique_id_override); ;}
         /// <summary>
         /// This value decreases with rl: rl 10 gives 28. It would reach zero only at about rl 33.
         /// </summary>
-        static float jhy(int rl) {
+        static float FleetingFortuneComponent0(int rl) {
  return 40f - 1.2f * (float)(rl); ;}
-        static float jhz(int rl) {
+        static float FleetingFortuneComponent0Alt(int rl) {
  return 40f - 1.2f * (float)(rl); ;}
         /// <summary>
         /// This pair differs only in slope. At rl 10 this gives 1.6 and the next one gives 1.2.
         /// </summary>
-        static float jia(int rl) {
+        static float FleetingFortuneComponent1(int rl) {
  return 1.1f + 0.05f * (float)(rl); ;}
-        static float jib(int rl) {
+        static float FleetingFortuneComponent1Alt(int rl) {
  return 1.1f + 0.01f * (float)(rl); ;}
-        static float jic(int rl) {
+        static float FleetingFortuneComponent2(int rl) {
  return 1.1f + 0.05f * (float)(rl); ;}
-        static float jid(int rl) {
+        static float FleetingFortuneComponent2Alt(int rl) {
  return 1.1f + 0.01f * (float)(rl); ;}
-        static string jie(int rl) {
+        static string FleetingFortuneNameText(int rl) {
  return MasterSpellObject.master_spell_list[(int)SpellList.Evasion].name; ;}
-        static string jif(int rl) {
+        static string FleetingFortuneBuffPlacerDurationText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_buff_placer_list[(int)BuffPlacerList.Evasion].duration); ;}
-        static string jig(int rl) {
+        static string FleetingFortuneBuffPlacerSizeText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_buff_placer_list[(int)BuffPlacerList.Evasion].size); ;}
-        static string jih(int rl) {
+        static string FleetingFortuneCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Evasion].base_cooldown); ;}
-        static string jii(int rl) {
+        static string FleetingFortuneGlobalCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Evasion].base_global_cooldown); ;}
-        static string jij(int rl) {
+        static string FleetingFortuneComponent0Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Evasion].component_data[0].calculation_function(rl)); ;}
-        static string jik(int rl) {
+        static string FleetingFortuneComponent1Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Evasion].component_data[1].calculation_function(rl)); ;}
-        static string jil(int rl) {
+        static string FleetingFortuneComponent2Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Evasion].component_data[2].calculation_function(rl)); ;}
-        static string jim(int rl) {
+        static string FleetingFortuneBuffDamageOutputText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_buff_list[(int)BuffList.Evasion].damage_output); ;}
-        static string jin(int rl) {
+        static string FleetingFortuneBuffKnockbackText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_buff_list[(int)BuffList.Evasion].knockback); ;}
-        static Spell jio(Updatable owner, bool setup, int unique_id_override) {
+        static Spell CreateDarkFront(Updatable owner, bool setup, int unique_id_override) {
  return new Spell_DarkFront(owner, setup, unique_id_override); ;}
-        static float jip(int rl) {
+        static float DarkFrontComponent0(int rl) {
  return 20f + 1f * (float)(rl); ;}
-        static float jiq(int rl) {
+        static float DarkFrontComponent0Alt(int rl) {
  return 20f + 1f * (float)(rl); ;}
-        static float jir(int rl) {
+        static float DarkFrontComponent1(int rl) {
  return 1f + 0.1f * (float)(rl); ;}
-        static float jis(int rl) {
+        static float DarkFrontComponent1Alt(int rl) {
  return 1f + 0.1f * (float)(rl); ;}
         /// <summary>
         /// This one loses 1 per level and the next loses 2. At rl 10 they give 40 and 30, and the
         /// second reaches 0 at rl 25.
         /// </summary>
-        static float jit(int rl) {
+        static float DarkFrontComponent2(int rl) {
  return 50f - 1f * (float)(rl); ;}
-        static float jiu(int rl) {
+        static float DarkFrontComponent2Alt(int rl) {
  return 50f - 2f * (float)(rl); ;}
-        static string jiv(int rl) {
+        static string DarkFrontNameText(int rl) {
  return MasterSpellObject.master_spell_list[(int)SpellList.Rest].name; ;}
-        static string jiw(int rl) {
+        static string DarkFrontBuffPlacerDurationText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_buff_placer_list[(int)BuffPlacerList.Rest].duration); ;}
-        static string jix(int rl) {
+        static string DarkFrontBuffPlacerSizeText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_buff_placer_list[(int)BuffPlacerList.Rest].size); ;}
-        static string jiy(int rl) {
+        static string DarkFrontCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Rest].base_cooldown); ;}
-        static string jiz(int rl) {
+        static string DarkFrontGlobalCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Rest].base_global_cooldown); ;}
-        static string jja(int rl) {
+        static string DarkFrontComponent2Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Rest].component_data[2].calculation_function(rl)); ;}
         /// <summary>
         /// This is shown as a rate, using the same ×10 and "/" plus seconds-abbreviation format as
         /// the other rate texts.
         /// </summary>
-        static string jjb(int rl) {
+        static string DarkFrontComponent1PerSecondText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Rest].component_data[1].calculation_function(rl) * 10f) + "/" + GameText.StringSecondAbbreviation; ;}
-        static string jjc(int rl) {
+        static string DarkFrontComponent0Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Rest].component_data[0].calculation_function(rl)); ;}
-        static Spell jjd(Updatable owner, bool setup, int unique_id_override) {
+        static Spell CreateSteamBlast(Updatable owner, bool setup, int unique_id_override) {
  return new Spell_SteamBlast(owner, setup, unique_id_override); ;}
         /// <summary>
         /// Each pair here shares a base value. The first of each pair grows faster: at rl 5 this
         /// gives 5.5 and the next gives 5.
         /// </summary>
-        static float jje(int rl) {
+        static float SteamBlastComponent0(int rl) {
  return 4f + 0.3f * (float)(rl); ;}
-        static float jjf(int rl) {
+        static float SteamBlastComponent0Alt(int rl) {
  return 4f + 0.2f * (float)(rl); ;}
-        static float jjg(int rl) {
+        static float SteamBlastComponent1(int rl) {
  return 7f + 0.8f * (float)(rl); ;}
-        static float jjh(int rl) {
+        static float SteamBlastComponent1Alt(int rl) {
  return 7f + 0.8f * (float)(rl); ;}
-        static float jji(int rl) {
+        static float SteamBlastComponent2(int rl) {
  return 6f + 0.4f * (float)(rl); ;}
-        static float jjj(int rl) {
+        static float SteamBlastComponent2Alt(int rl) {
  return 6f + 0.2f * (float)(rl); ;}
-        static string jjk(int rl) {
+        static string SteamBlastNameText(int rl) {
  return MasterSpellObject.master_spell_list[(int)SpellList.Gust].name; ;}
-        static string jjl(int rl) {
+        static string SteamBlastComponent2Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Gust].component_data[2].calculation_function(rl)); ;}
-        static string jjm(int rl) {
+        static string SteamBlastComponent0Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Gust].component_data[0].calculation_function(rl)); ;}
-        static string jjn(int rl) {
+        static string SteamBlastCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Gust].base_cooldown); ;}
-        static string jjo(int rl) {
+        static string SteamBlastGlobalCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Gust].base_global_cooldown); ;}
         /// <summary>
         /// This reads the move speed of the EcplipseThroWind buff placer, not a Gust entry, so
         /// changes to that placer also change this text.
         /// </summary>
-        static string jjp(int rl) {
+        static string SteamBlastBuffPlacerMoveSpeedText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_buff_placer_list[(int)BuffPlacerList.EcplipseThroWind].base_move_speed); ;}
-        static string jjq(int rl) {
+        static string SteamBlastComponent1Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Gust].component_data[1].calculation_function(rl)); ;}
-        static Spell jjr(Updatable owner, bool setup, int unique_id_override) {
+        static Spell CreateFreezingRain(Updatable owner, bool setup, int unique_id_override) {
  return new Spell_FreezingRain(owner, setup, unique_id_override); ;}
         /// <summary>
         /// rl 10 gives 0.8 + 0.8 = 1.6. The next method uses the same formula.
         /// </summary>
-        static float jjs(int rl) {
+        static float FreezingRainComponent0(int rl) {
  return 0.8f + 0.08f * (float)(rl); ;}
-        static float jjt(int rl) {
+        static float FreezingRainComponent0Alt(int rl) {
  return 0.8f + 0.08f * (float)(rl); ;}
-        static float jju(int rl) {
+        static float FreezingRainComponent1(int rl) {
  return 3f + 0.2f * (float)(rl); ;}
-        static float jjv(int rl) {
+        static float FreezingRainComponent1Alt(int rl) {
  return 3f + 0.1f * (float)(rl); ;}
-        static float jjw(int rl) {
+        static float FreezingRainComponent2(int rl) {
  return 7f + 0.8f * (float)(rl); ;}
-        static float jjx(int rl) {
+        static float FreezingRainComponent2Alt(int rl) {
  return 7f + 0.4f * (float)(rl); ;}
-        static string jjy(int rl) {
+        static string FreezingRainNameText(int rl) {
  return MasterSpellObject.master_spell_list[(int)SpellList.Swiftness].name; ;}
-        static string jjz(int rl) {
+        static string FreezingRainComponent1Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Swiftness].component_data[1].calculation_function(rl)); ;}
-        static string jka(int rl) {
+        static string FreezingRainCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Swiftness].base_cooldown); ;}
-        static string jkb(int rl) {
+        static string FreezingRainGlobalCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Swiftness].base_global_cooldown); ;}
-        static string jkc(int rl) {
+        static string FreezingRainBuffPlacerMoveSpeedText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_buff_placer_list[(int)BuffPlacerList.Swiftness].base_move_speed); ;}
         /// <summary>
         /// This uses component slot 0, unlike the plain number texts for this spell, which use
         /// slots 1 and 2. It is formatted as a rate with ×10 and "/" plus the seconds abbreviation.
         /// </summary>
-        static string jkd(int rl) {
+        static string FreezingRainComponent0PerSecondText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Swiftness].component_data[0].calculation_function(rl) * 10f) + "/" + GameText.StringSecondAbbreviation; ;}
         /// <summary>
         /// This reads the buff's own move_speed, which is separate from the placer's
         /// base_move_speed shown by the method above.
         /// </summary>
-        static string jke(int rl) {
+        static string FreezingRainBuffMoveSpeedText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_buff_list[(int)BuffList.Swiftness].move_speed); ;}
-        static string jkf(int rl) {
+        static string FreezingRainComponent2Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Swiftness].component_data[2].calculation_function(rl)); ;}
-        static Spell jkg(Updatable owner, bool setup, int unique_id_override) {
+        static Spell CreateMagmaPit(Updatable owner, bool setup, int unique_id_override) {
  return new Spell_MagmaPit(owner, setup, unique_id_override); ;}
-        static float jkh(int rl) {
+        static float MagmaPitComponent0(int rl) {
  return 2.2f + 0.3f * (float)(rl); ;}
-        static float jki(int rl) {
+        static float MagmaPitComponent0Alt(int rl) {
  return 2.2f + 0.1f * (float)(rl); ;}
-        static float jkj(int rl) {
+        static float MagmaPitComponent1(int rl) {
  return 0.65f + 0.05f * (float)(rl); ;}
-        static float jkk(int rl) {
+        static float MagmaPitComponent1Alt(int rl) {
  return 0.65f + 0.05f * (float)(rl); ;}
-        static string jkl(int rl) {
+        static string MagmaPitNameText(int rl) {
  return MasterSpellObject.master_spell_list[(int)SpellList.RebuildInternalOrgans].name; ;}
         /// <summary>
         /// This reads the TearyEyes placer's duration, not a RebuildInternalOrgans entry.
         /// </summary>
-        static string jkm(int rl) {
+        static string MagmaPitBuffPlacerDurationText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_buff_placer_list[(int)BuffPlacerList.TearyEyes].duration); ;}
-        static string jkn(int rl) {
+        static string MagmaPitComponent0Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.RebuildInternalOrgans].component_data[0].calculation_function(rl)); ;}
-        static string jko(int rl) {
+        static string MagmaPitCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.RebuildInternalOrgans].base_cooldown); ;}
-        static string jkp(int rl) {
+        static string MagmaPitGlobalCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.RebuildInternalOrgans].base_global_cooldown); ;}
-        static string jkq(int rl) {
+        static string MagmaPitComponent1PerSecondText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.RebuildInternalOrgans].component_data[1].calculation_function(rl) * 10f) + "/" + GameText.StringSecondAbbreviation; ;}
-        static Spell jkr(Updatable owner, bool setup, int unique_id_override) {
+        static Spell CreateHowl(Updatable owner, bool setup, int unique_id_override) {
  return new Spell_Howl(owner, setup, unique_id_override); ;}
-        static float jks(int rl) {
+        static float HowlComponent0(int rl) {
  return 9f + 0.7f * (float)(rl); ;}
-        static float jkt(int rl) {
+        static float HowlComponent0Alt(int rl) {
  return 9f + 0.3f * (float)(rl); ;}
-        static float jku(int rl) {
+        static float HowlComponent1(int rl) {
  return 0.5f + 0.05f * (float)(rl); ;}
-        static float jkv(int rl) {
+        static float HowlComponent1Alt(int rl) {
  return 0.5f + 0.05f * (float)(rl); ;}
-        static float jkw(int rl) {
+        static float HowlComponent2(int rl) {
  return 1.3f + 0.04f * (float)(rl); ;}
-        static float jkx(int rl) {
+        static float HowlComponent2Alt(int rl) {
  return 1.3f + 0.02f * (float)(rl); ;}
-        static string jky(int rl) {
+        static string HowlNameText(int rl) {
  return MasterSpellObject.master_spell_list[(int)SpellList.Execution].name; ;}
         /// <summary>
-        /// This reads the Revelation placer's duration. jlf below returns the same field, so the
+        /// This reads the Revelation placer's duration. HowlBuffPlacerDurationText2 below returns the same field, so the
         /// two texts always match.
         /// </summary>
-        static string jkz(int rl) {
+        static string HowlBuffPlacerDurationText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_buff_placer_list[(int)BuffPlacerList.Revelation].duration); ;}
-        static string jla(int rl) {
+        static string HowlComponent0Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Execution].component_data[0].calculation_function(rl)); ;}
-        static string jlb(int rl) {
+        static string HowlCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Execution].base_cooldown); ;}
-        static string jlc(int rl) {
+        static string HowlGlobalCooldownText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Execution].base_global_cooldown); ;}
-        static string jld(int rl) {
+        static string HowlComponent1PerSecondText(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Execution].component_data[1].calculation_function(rl) * 10f) + "/" + GameText.StringSecondAbbreviation; ;}
-        static string jle(int rl) {
+        static string HowlComponent2Text(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_spell_list[(int)SpellList.Execution].component_data[2].calculation_function(rl)); ;}
-        static string jlf(int rl) {
+        static string HowlBuffPlacerDurationText2(int rl) {
  return uber_Misc.ToString(MasterSpellObject.master_buff_placer_list[(int)BuffPlacerList.Revelation].duration); ;}
-        static Spell jlg(Updatable owner, bool setup, int unique_id_override) {
+        static Spell CreateTorture(Updatable owner, bool setup, int unique_id_override) {
  return new Spell_Torture(owner, setup, unique_id_override); ;}
         /// <summary>
         /// Both formulas start at 70. At rl 10 this gives 130 and the next one gives 100.
         /// </summary>
-        static float jlh(int rl) {
+        static float TortureComponent0(int rl) {
  return 70f + 6f * (float)(rl); ;}
-        static float jli(int rl) {
+        static float TortureComponent0Alt(int rl) {
  return 70f + 3f * (float)(rl); ;}
-        static float jlj(int rl) {
+        static float TortureComponent1(int rl) {
  return 1.5f + 0.3f * (float)(rl); ;}
-        static float jlk(int rl) {
+        static float TortureComponent1Alt(int rl) {
  return 1.5f + 0.1f * (float)(rl); ;}
     }
 }
