@@ -14,11 +14,11 @@ namespace Runers.Utilities
 		/// <summary>
 		/// Shows the fixed base cooldown of spell 69; rl is not used.
 		/// </summary>
-		private static string kju(int rl)
+		private static string PhaseMissilesCooldownText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [69].base_cooldown);
 		}
-		private static string kjv(int rl)
+		private static string PhaseMissilesGlobalCooldownText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [69].base_global_cooldown);
 		}
@@ -26,24 +26,24 @@ namespace Runers.Utilities
 		/// Builds a new Spell_Slow_Burn for the owner each call; setup and unique_id_override are
 		/// passed through unchanged.
 		/// </summary>
-		private static Runers.Objects.Spell kjw(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
+		private static Runers.Objects.Spell CreateSlowBurn(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Runers.Objects.Spells.Spell_Slow_Burn (owner, setup, unique_id_override);
 		}
 		/// <summary>
 		/// Empty buff handler; a buff passed here is left unchanged.
 		/// </summary>
-		private static void kjx(Runers.Objects.Buff b)
+		private static void SlowBurnBuffCallback(Runers.Objects.Buff b)
 		{
 		}
 		/// <summary>
 		/// Both methods of this pair use the same formula: 1.25 at rl 0, 1.45 at rl 10.
 		/// </summary>
-		private static float kjy(int rl)
+		private static float SlowBurnComponent0(int rl)
 		{
 			return 1.25f + .02f * rl;
 		}
-		private static float kjz(int rl)
+		private static float SlowBurnComponent0Alt(int rl)
 		{
 			return 1.25f + .02f * rl;
 		}
@@ -51,27 +51,27 @@ namespace Runers.Utilities
 		/// Falls by 0.5 per level: 10 at rl 0, 5 at rl 10, and 0 at rl 20, turning negative above
 		/// that.
 		/// </summary>
-		private static float kka(int rl)
+		private static float SlowBurnComponent1(int rl)
 		{
 			return 10f - .5f * rl;
 		}
-		private static float kkb(int rl)
+		private static float SlowBurnComponent1Alt(int rl)
 		{
 			return 10f - .5f * rl;
 		}
-		private static string kkc(int rl)
+		private static string SlowBurnNameText(int rl)
 		{
 			return Runers.Objects.MasterSpellObject.master_spell_list [45].name;
 		}
-		private static string kkd(int rl)
+		private static string SlowBurnCooldownText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [45].base_cooldown);
 		}
-		private static string kke(int rl)
+		private static string SlowBurnGlobalCooldownText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [45].base_global_cooldown);
 		}
-		private static string kkf(int rl)
+		private static string SlowBurnBuffDurationText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_buff_list [28].buff_duration);
 		}
@@ -79,87 +79,87 @@ namespace Runers.Utilities
 		/// This text is whatever component_data[0] of spell 45 yields for rl, so it changes
 		/// whenever the float formula behind that component changes.
 		/// </summary>
-		private static string kkg(int rl)
+		private static string SlowBurnComponent0PercentText(int rl)
 		{
 			// The component value is a fraction here, so it is scaled by 100 and given a percent
 			// sign: a value of 0.35 prints as "35%".
 			return (UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [45].component_data [0].calculation_function (rl) * 100f) + "%");
 		}
-		private static string kkh(int rl)
+		private static string SlowBurnComponent1Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [45].component_data [1].calculation_function (rl));
 		}
-		private static Runers.Objects.Spell kki(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
+		private static Runers.Objects.Spell CreateCull(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Runers.Objects.Spells.Spell_Cull (owner, setup, unique_id_override);
 		}
 		/// <summary>
 		/// Empty buff handler; a buff passed here is left unchanged.
 		/// </summary>
-		private static void kkj(Runers.Objects.Buff b)
+		private static void CullBuffCallback(Runers.Objects.Buff b)
 		{
 		}
 		/// <summary>
 		/// The two formulas of this pair differ in slope: at rl 10 this one gives 1.8 and the next
 		/// gives 1.6.
 		/// </summary>
-		private static float kkk(int rl)
+		private static float CullComponent0(int rl)
 		{
 			return 1.3f + .05f * rl;
 		}
-		private static float kkl(int rl)
+		private static float CullComponent0Alt(int rl)
 		{
 			return 1.3f + .03f * rl;
 		}
 		/// <summary>
 		/// 0.3 at rl 0, 0.4 at rl 10; the next method repeats this formula.
 		/// </summary>
-		private static float kkm(int rl)
+		private static float CullComponent1(int rl)
 		{
 			return .3f + .01f * rl;
 		}
-		private static float kkn(int rl)
+		private static float CullComponent1Alt(int rl)
 		{
 			return .3f + .01f * rl;
 		}
 		/// <summary>
 		/// Falls by 0.5 per level: 20 at rl 0, 15 at rl 10, and reaches 0 at rl 40.
 		/// </summary>
-		private static float kko(int rl)
+		private static float CullComponent2(int rl)
 		{
 			return 20f - .5f * rl;
 		}
-		private static float kkp(int rl)
+		private static float CullComponent2Alt(int rl)
 		{
 			return 20f - .5f * rl;
 		}
-		private static string kkq(int rl)
+		private static string CullNameText(int rl)
 		{
 			return Runers.Objects.MasterSpellObject.master_spell_list [134].name;
 		}
-		private static string kkr(int rl)
+		private static string CullComponent2Text(int rl)
 		{
 			// Spell 134 shows component 2 where other spells show a base cooldown, so the cooldown
 			// text follows rl instead of being fixed.
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [134].component_data [2].calculation_function (rl));
 		}
-		private static string kks(int rl)
+		private static string CullGlobalCooldownText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [134].base_global_cooldown);
 		}
-		private static string kkt(int rl)
+		private static string CullBuffDurationText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_buff_list [102].buff_duration);
 		}
-		private static string kku(int rl)
+		private static string CullComponent0PercentText(int rl)
 		{
 			return (UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [134].component_data [0].calculation_function (rl) * 100f) + "%");
 		}
-		private static string kkv(int rl)
+		private static string CullComponent1Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [134].component_data [1].calculation_function (rl));
 		}
-		private static Runers.Objects.Spell kkw(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
+		private static Runers.Objects.Spell CreateWibblyWoo(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Runers.Objects.Spells.Spell_WibblyWoo (owner, setup, unique_id_override);
 		}
@@ -167,122 +167,122 @@ namespace Runers.Utilities
 		/// 5.5 at rl 0; this one gives 9.5 at rl 10, the next 7.5, since the slopes are 0.4 and
 		/// 0.2.
 		/// </summary>
-		private static float kkx(int rl)
+		private static float WibblyWooComponent0(int rl)
 		{
 			return 5.5f + .4f * rl;
 		}
-		private static float kky(int rl)
+		private static float WibblyWooComponent0Alt(int rl)
 		{
 			return 5.5f + .2f * rl;
 		}
 		/// <summary>
 		/// 0.8 at rl 0; at rl 10 this one gives 1.6 and the next 1.2.
 		/// </summary>
-		private static float kkz(int rl)
+		private static float WibblyWooComponent1(int rl)
 		{
 			return .8f + .08f * rl;
 		}
-		private static float kla(int rl)
+		private static float WibblyWooComponent1Alt(int rl)
 		{
 			return .8f + .04f * rl;
 		}
-		private static string klb(int rl)
+		private static string WibblyWooNameText(int rl)
 		{
 			return Runers.Objects.MasterSpellObject.master_spell_list [65].name;
 		}
-		private static string klc(int rl)
+		private static string WibblyWooComponent0Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [65].component_data [0].calculation_function (rl));
 		}
 		/// <summary>
 		/// Bullet speed, knockback and size come from bullet 28 and stay the same at every rank.
 		/// </summary>
-		private static string kld(int rl)
+		private static string WibblyWooSpeedText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [28].base_bullet_speed);
 		}
-		private static string kle(int rl)
+		private static string WibblyWooComponent1Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [65].component_data [1].calculation_function (rl));
 		}
-		private static string klf(int rl)
+		private static string WibblyWooKnockbackText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [28].base_knockback);
 		}
-		private static string klg(int rl)
+		private static string WibblyWooSizeText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [28].base_bullet_size);
 		}
-		private static string klh(int rl)
+		private static string WibblyWooCooldownText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [65].base_cooldown);
 		}
-		private static string kli(int rl)
+		private static string WibblyWooGlobalCooldownText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [65].base_global_cooldown);
 		}
-		private static Runers.Objects.Spell klj(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
+		private static Runers.Objects.Spell CreateMomentumBreeze(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Runers.Objects.Spells.Spell_Momentum_Breeze (owner, setup, unique_id_override);
 		}
 		/// <summary>
 		/// 7 at rl 0, 11 at rl 10; the next method repeats this formula.
 		/// </summary>
-		private static float klk(int rl)
+		private static float MomentumBreezeComponent0(int rl)
 		{
 			return 7f + .4f * rl;
 		}
-		private static float kll(int rl)
+		private static float MomentumBreezeComponent0Alt(int rl)
 		{
 			return 7f + .4f * rl;
 		}
 		/// <summary>
 		/// 0.5 at rl 0, 0.75 at rl 10; the next method repeats this formula.
 		/// </summary>
-		private static float klm(int rl)
+		private static float MomentumBreezeComponent1(int rl)
 		{
 			return .5f + .025f * rl;
 		}
-		private static float kln(int rl)
+		private static float MomentumBreezeComponent1Alt(int rl)
 		{
 			return .5f + .025f * rl;
 		}
-		private static string klo(int rl)
+		private static string MomentumBreezeNameText(int rl)
 		{
 			return Runers.Objects.MasterSpellObject.master_spell_list [51].name;
 		}
-		private static string klp(int rl)
+		private static string MomentumBreezeComponent0Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [51].component_data [0].calculation_function (rl));
 		}
-		private static string klq(int rl)
+		private static string MomentumBreezeComponent1PercentText(int rl)
 		{
 			return (UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [51].component_data [1].calculation_function (rl) * 100f) + "%");
 		}
 		/// <summary>
 		/// Spell 51 reads its bullet values from bullet 48, so these texts do not follow rl.
 		/// </summary>
-		private static string klr(int rl)
+		private static string MomentumBreezeSpeedText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [48].base_bullet_speed);
 		}
-		private static string kls(int rl)
+		private static string MomentumBreezeDurationText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [48].duration);
 		}
-		private static string klt(int rl)
+		private static string MomentumBreezeKnockbackText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [48].base_knockback);
 		}
-		private static string klu(int rl)
+		private static string MomentumBreezeSizeText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [48].base_bullet_size);
 		}
-		private static string klv(int rl)
+		private static string MomentumBreezeCooldownText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [51].base_cooldown);
 		}
-		private static string klw(int rl)
+		private static string MomentumBreezeGlobalCooldownText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [51].base_global_cooldown);
 		}
@@ -290,211 +290,211 @@ namespace Runers.Utilities
 		/// A fixed text, not read from any list, so it does not follow changes to the spell or
 		/// bullet data.
 		/// </summary>
-		private static string klx(int rl)
+		private static string MomentumBreezeFixedText(int rl)
 		{
 			return "800";
 		}
-		private static Runers.Objects.Spell kly(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
+		private static Runers.Objects.Spell CreateTracer(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Runers.Objects.Spells.Spell_Tracer (owner, setup, unique_id_override);
 		}
 		/// <summary>
 		/// 8 at rl 0, 14 at rl 10; the next method repeats this formula.
 		/// </summary>
-		private static float klz(int rl)
+		private static float TracerComponent0(int rl)
 		{
 			return 8f + .6f * rl;
 		}
-		private static float kma(int rl)
+		private static float TracerComponent0Alt(int rl)
 		{
 			return 8f + .6f * rl;
 		}
 		/// <summary>
 		/// 150 at rl 0, 250 at rl 10; the next method repeats this formula.
 		/// </summary>
-		private static float kmb(int rl)
+		private static float TracerComponent1(int rl)
 		{
 			return 150f + 10f * rl;
 		}
-		private static float kmc(int rl)
+		private static float TracerComponent1Alt(int rl)
 		{
 			return 150f + 10f * rl;
 		}
-		private static string kmd(int rl)
+		private static string TracerNameText(int rl)
 		{
 			return Runers.Objects.MasterSpellObject.master_spell_list [43].name;
 		}
-		private static string kme(int rl)
+		private static string TracerComponent0Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [43].component_data [0].calculation_function (rl));
 		}
-		private static string kmf(int rl)
+		private static string TracerComponent1Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [43].component_data [1].calculation_function (rl));
 		}
-		private static string kmg(int rl)
+		private static string TracerDurationText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [46].duration);
 		}
-		private static string kmh(int rl)
+		private static string TracerKnockbackText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [46].base_knockback);
 		}
-		private static string kmi(int rl)
+		private static string TracerSizeText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [46].base_bullet_size);
 		}
-		private static string kmj(int rl)
+		private static string TracerCooldownText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [43].base_cooldown);
 		}
-		private static string kmk(int rl)
+		private static string TracerGlobalCooldownText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [43].base_global_cooldown);
 		}
-		private static Runers.Objects.Spell kml(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
+		private static Runers.Objects.Spell CreateFairyFlight(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Runers.Objects.Spells.Spell_Fairy_Flight (owner, setup, unique_id_override);
 		}
 		/// <summary>
 		/// 7 at rl 0, 12 at rl 10; the next method repeats this formula.
 		/// </summary>
-		private static float kmm(int rl)
+		private static float FairyFlightComponent0(int rl)
 		{
 			return 7f + .5f * rl;
 		}
-		private static float kmn(int rl)
+		private static float FairyFlightComponent0Alt(int rl)
 		{
 			return 7f + .5f * rl;
 		}
 		/// <summary>
 		/// 2.1 at rl 0; at rl 10 this one gives 4.1 and the next 3.1.
 		/// </summary>
-		private static float kmo(int rl)
+		private static float FairyFlightComponent1(int rl)
 		{
 			return 2.1f + .2f * rl;
 		}
-		private static float kmp(int rl)
+		private static float FairyFlightComponent1Alt(int rl)
 		{
 			return 2.1f + .1f * rl;
 		}
-		private static string kmq(int rl)
+		private static string FairyFlightNameText(int rl)
 		{
 			return Runers.Objects.MasterSpellObject.master_spell_list [81].name;
 		}
-		private static string kmr(int rl)
+		private static string FairyFlightComponent0Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [81].component_data [0].calculation_function (rl));
 		}
-		private static string kms(int rl)
+		private static string FairyFlightSpeedText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [59].base_bullet_speed);
 		}
-		private static string kmt(int rl)
+		private static string FairyFlightComponent1Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [81].component_data [1].calculation_function (rl));
 		}
-		private static string kmu(int rl)
+		private static string FairyFlightKnockbackText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [59].base_knockback);
 		}
-		private static string kmv(int rl)
+		private static string FairyFlightSizeText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [59].base_bullet_size);
 		}
-		private static string kmw(int rl)
+		private static string FairyFlightCooldownText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [81].base_cooldown);
 		}
-		private static string kmx(int rl)
+		private static string FairyFlightGlobalCooldownText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [81].base_global_cooldown);
 		}
-		private static Runers.Objects.Spell kmy(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
+		private static Runers.Objects.Spell CreateLightningSpear(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Runers.Objects.Spells.Spell_Lightning_Spear (owner, setup, unique_id_override);
 		}
 		/// <summary>
 		/// 8 at rl 0, 15 at rl 10; the next method repeats this formula.
 		/// </summary>
-		private static float kmz(int rl)
+		private static float LightningSpearComponent0(int rl)
 		{
 			return 8f + .7f * rl;
 		}
-		private static float kna(int rl)
+		private static float LightningSpearComponent0Alt(int rl)
 		{
 			return 8f + .7f * rl;
 		}
 		/// <summary>
 		/// Falls by 0.025 per level: 0.5 at rl 0, 0.25 at rl 10, 0 at rl 20, negative above that.
 		/// </summary>
-		private static float knb(int rl)
+		private static float LightningSpearComponent1(int rl)
 		{
 			return .5f - .025f * rl;
 		}
-		private static float knc(int rl)
+		private static float LightningSpearComponent1Alt(int rl)
 		{
 			return .5f - .025f * rl;
 		}
-		private static string knd(int rl)
+		private static string LightningSpearNameText(int rl)
 		{
 			return Runers.Objects.MasterSpellObject.master_spell_list [66].name;
 		}
-		private static string kne(int rl)
+		private static string LightningSpearComponent0Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [66].component_data [0].calculation_function (rl));
 		}
-		private static string knf(int rl)
+		private static string LightningSpearSpeedText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [52].base_bullet_speed);
 		}
-		private static string kng(int rl)
+		private static string LightningSpearDurationText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [52].duration);
 		}
-		private static string knh(int rl)
+		private static string LightningSpearKnockbackText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [52].base_knockback);
 		}
-		private static string kni(int rl)
+		private static string LightningSpearSizeText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [52].base_bullet_size);
 		}
-		private static string knj(int rl)
+		private static string LightningSpearComponent1Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [66].component_data [1].calculation_function (rl));
 		}
-		private static string knk(int rl)
+		private static string LightningSpearGlobalCooldownText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [66].base_global_cooldown);
 		}
-		private static Runers.Objects.Spell knl(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
+		private static Runers.Objects.Spell CreateHyperbolicPhoton(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Runers.Objects.Spells.Spell_HyperbolicPhoton (owner, setup, unique_id_override);
 		}
 		/// <summary>
 		/// Both start at 1; at rl 10 this one gives 3 and the next 1.5.
 		/// </summary>
-		private static float knm(int rl)
+		private static float HyperbolicPhotonComponent0(int rl)
 		{
 			return 1f + .2f * rl;
 		}
-		private static float knn(int rl)
+		private static float HyperbolicPhotonComponent0Alt(int rl)
 		{
 			return 1f + .05f * rl;
 		}
 		/// <summary>
 		/// Same falling curve: 0.5 at rl 0, reaching 0 at rl 20.
 		/// </summary>
-		private static float kno(int rl)
+		private static float HyperbolicPhotonComponent1(int rl)
 		{
 			return .5f - .025f * rl;
 		}
-		private static float knp(int rl)
+		private static float HyperbolicPhotonComponent1Alt(int rl)
 		{
 			return .5f - .025f * rl;
 		}
-		private static string knq(int rl)
+		private static string HyperbolicPhotonNameText(int rl)
 		{
 			return Runers.Objects.MasterSpellObject.master_spell_list [215].name;
 		}
@@ -502,31 +502,31 @@ namespace Runers.Utilities
 		/// Damage here is the fixed base damage of bullet 154, not a level formula, so it prints
 		/// the same at every rank.
 		/// </summary>
-		private static string knr(int rl)
+		private static string HyperbolicPhotonDamageText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [154].base_damage);
 		}
-		private static string kns(int rl)
+		private static string HyperbolicPhotonSpeedText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [154].base_bullet_speed);
 		}
-		private static string knt(int rl)
+		private static string HyperbolicPhotonDurationText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [154].duration);
 		}
-		private static string knu(int rl)
+		private static string HyperbolicPhotonKnockbackText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [154].base_knockback);
 		}
-		private static string knv(int rl)
+		private static string HyperbolicPhotonSizeText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [154].base_bullet_size);
 		}
-		private static string knw(int rl)
+		private static string HyperbolicPhotonComponent1Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [215].component_data [1].calculation_function (rl));
 		}
-		private static string knx(int rl)
+		private static string HyperbolicPhotonGlobalCooldownText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [215].base_global_cooldown);
 		}
@@ -534,228 +534,228 @@ namespace Runers.Utilities
 		/// Placed after the global cooldown text, so the order of these methods does not follow
 		/// component index.
 		/// </summary>
-		private static string kny(int rl)
+		private static string HyperbolicPhotonComponent0Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [215].component_data [0].calculation_function (rl));
 		}
-		private static Runers.Objects.Spell knz(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
+		private static Runers.Objects.Spell CreateCrystalSphere(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Runers.Objects.Spells.Spell_Crystal_Sphere (owner, setup, unique_id_override);
 		}
 		/// <summary>
 		/// 18 at rl 0, 23 at rl 10; the next method repeats this formula.
 		/// </summary>
-		private static float koa(int rl)
+		private static float CrystalSphereComponent0(int rl)
 		{
 			return 18f + .5f * rl;
 		}
-		private static float kob(int rl)
+		private static float CrystalSphereComponent0Alt(int rl)
 		{
 			return 18f + .5f * rl;
 		}
 		/// <summary>
 		/// 3.5 at rl 0; at rl 10 this one gives 6.5 and the next 4.5.
 		/// </summary>
-		private static float koc(int rl)
+		private static float CrystalSphereComponent1(int rl)
 		{
 			return 3.5f + .3f * rl;
 		}
-		private static float kod(int rl)
+		private static float CrystalSphereComponent1Alt(int rl)
 		{
 			return 3.5f + .1f * rl;
 		}
-		private static string koe(int rl)
+		private static string CrystalSphereNameText(int rl)
 		{
 			return Runers.Objects.MasterSpellObject.master_spell_list [37].name;
 		}
-		private static string kof(int rl)
+		private static string CrystalSphereComponent0Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [37].component_data [0].calculation_function (rl));
 		}
-		private static string kog(int rl)
+		private static string CrystalSphereSpeedText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [44].base_bullet_speed);
 		}
-		private static string koh(int rl)
+		private static string CrystalSphereDurationText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [44].duration);
 		}
-		private static string koi(int rl)
+		private static string CrystalSphereKnockbackText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [44].base_knockback);
 		}
-		private static string koj(int rl)
+		private static string CrystalSphereSizeText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [44].base_bullet_size);
 		}
-		private static string kok(int rl)
+		private static string CrystalSphereComponent1Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [37].component_data [1].calculation_function (rl));
 		}
-		private static string kol(int rl)
+		private static string CrystalSphereCooldownText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [37].base_cooldown);
 		}
-		private static string kom(int rl)
+		private static string CrystalSphereGlobalCooldownText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [37].base_global_cooldown);
 		}
-		private static Runers.Objects.Spell kon(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
+		private static Runers.Objects.Spell CreateCrystalShards(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Runers.Objects.Spells.Spell_CrystalShards (owner, setup, unique_id_override);
 		}
 		/// <summary>
 		/// 7 at rl 0, 11 at rl 10; the next method repeats this formula.
 		/// </summary>
-		private static float koo(int rl)
+		private static float CrystalShardsComponent0(int rl)
 		{
 			return 7f + .4f * rl;
 		}
-		private static float kop(int rl)
+		private static float CrystalShardsComponent0Alt(int rl)
 		{
 			return 7f + .4f * rl;
 		}
 		/// <summary>
 		/// Falls by 0.06 per level: 1.5 at rl 0, 0.9 at rl 10, and 0 at rl 25.
 		/// </summary>
-		private static float koq(int rl)
+		private static float CrystalShardsComponent1(int rl)
 		{
 			return 1.5f - .06f * rl;
 		}
-		private static float kor(int rl)
+		private static float CrystalShardsComponent1Alt(int rl)
 		{
 			return 1.5f - .06f * rl;
 		}
 		/// <summary>
 		/// Falls slowly, by 0.02 per level: 2 at rl 0, 1.8 at rl 10, 0 at rl 100.
 		/// </summary>
-		private static float kos(int rl)
+		private static float CrystalShardsComponent2(int rl)
 		{
 			return 2f - .02f * rl;
 		}
-		private static float kot(int rl)
+		private static float CrystalShardsComponent2Alt(int rl)
 		{
 			return 2f - .02f * rl;
 		}
-		private static string kou(int rl)
+		private static string CrystalShardsNameText(int rl)
 		{
 			return Runers.Objects.MasterSpellObject.master_spell_list [211].name;
 		}
-		private static string kov(int rl)
+		private static string CrystalShardsComponent0Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [211].component_data [0].calculation_function (rl));
 		}
-		private static string kow(int rl)
+		private static string CrystalShardsSpeedText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [152].base_bullet_speed);
 		}
-		private static string kox(int rl)
+		private static string CrystalShardsDurationText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [152].duration);
 		}
-		private static string koy(int rl)
+		private static string CrystalShardsKnockbackText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [152].base_knockback);
 		}
-		private static string koz(int rl)
+		private static string CrystalShardsSizeText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [152].base_bullet_size);
 		}
-		private static string kpa(int rl)
+		private static string CrystalShardsComponent1Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [211].component_data [1].calculation_function (rl));
 		}
-		private static string kpb(int rl)
+		private static string CrystalShardsComponent2Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [211].component_data [2].calculation_function (rl));
 		}
-		private static string kpc(int rl)
+		private static string CrystalShardsGlobalCooldownText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [211].base_global_cooldown);
 		}
-		private static Runers.Objects.Spell kpd(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
+		private static Runers.Objects.Spell CreateLightSphere(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Runers.Objects.Spells.Spell_LightSphere (owner, setup, unique_id_override);
 		}
 		/// <summary>
 		/// 7 at rl 0; at rl 10 this one gives 10 and the next 8.
 		/// </summary>
-		private static float kpe(int rl)
+		private static float LightSphereComponent0(int rl)
 		{
 			return 7f + .3f * rl;
 		}
-		private static float kpf(int rl)
+		private static float LightSphereComponent0Alt(int rl)
 		{
 			return 7f + .1f * rl;
 		}
 		/// <summary>
 		/// 0.6 at rl 0; at rl 10 this one gives 1.1 and the next 0.9.
 		/// </summary>
-		private static float kpg(int rl)
+		private static float LightSphereComponent1(int rl)
 		{
 			return .6f + .05f * rl;
 		}
-		private static float kph(int rl)
+		private static float LightSphereComponent1Alt(int rl)
 		{
 			return .6f + .03f * rl;
 		}
 		/// <summary>
 		/// 125 at rl 0, 175 at rl 10; the next method repeats this formula.
 		/// </summary>
-		private static float kpi(int rl)
+		private static float LightSphereComponent2(int rl)
 		{
 			return 125f + 5f * rl;
 		}
-		private static float kpj(int rl)
+		private static float LightSphereComponent2Alt(int rl)
 		{
 			return 125f + 5f * rl;
 		}
-		private static string kpk(int rl)
+		private static string LightSphereNameText(int rl)
 		{
 			return Runers.Objects.MasterSpellObject.master_spell_list [174].name;
 		}
-		private static string kpl(int rl)
+		private static string LightSphereComponent0Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [174].component_data [0].calculation_function (rl));
 		}
 		/// <summary>
 		/// Shows component 2 before component 1; the method order is not the component order.
 		/// </summary>
-		private static string kpm(int rl)
+		private static string LightSphereComponent2Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [174].component_data [2].calculation_function (rl));
 		}
 		/// <summary>
 		/// Duration is the fixed duration of bullet 123 and does not follow rl.
 		/// </summary>
-		private static string kpn(int rl)
+		private static string LightSphereDurationText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_bullet_list [123].duration);
 		}
-		private static string kpo(int rl)
+		private static string LightSphereComponent1Text(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [174].component_data [1].calculation_function (rl));
 		}
-		private static string kpp(int rl)
+		private static string LightSphereCooldownText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [174].base_cooldown);
 		}
-		private static string kpq(int rl)
+		private static string LightSphereGlobalCooldownText(int rl)
 		{
 			return UberLibrary.uber_Misc.ToString (Runers.Objects.MasterSpellObject.master_spell_list [174].base_global_cooldown);
 		}
-		private static Runers.Objects.Spell kpr(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
+		private static Runers.Objects.Spell CreateShred(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Runers.Objects.Spells.Spell_Shred (owner, setup, unique_id_override);
 		}
 		/// <summary>
 		/// 8 at rl 0, 15 at rl 10; the next method repeats this formula.
 		/// </summary>
-		private static float kps(int rl)
+		private static float ShredComponent0(int rl)
 		{
 			return 8f + .7f * rl;
 		}
-		private static float kpt(int rl)
+		private static float ShredComponent0Alt(int rl)
 		{
 			return 8f + .7f * rl;
 		}
