@@ -11,7 +11,7 @@ namespace Runers.Utilities
 		/// cooldown or a fixed bullet or buff stat ignore it, so their output is the same at every
 		/// level.
 		/// </summary>
-		private static string lua(int rl)
+		private static string ImplosionGlobalCooldownText(int rl)
 		{
 			// Reads the spell's base global cooldown rather than a formula, so the tooltip shows
 			// the same value at every rune level.
@@ -21,7 +21,7 @@ namespace Runers.Utilities
 		/// Each factory makes a new spell object for `owner` on every call and passes `setup` and
 		/// `unique_id_override` through unchanged. Nothing is cached or shared between calls.
 		/// </summary>
-		private static Spell lub(Updatable owner, bool setup, int unique_id_override)
+		private static Spell CreateRealityShift(Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Spell_Reality_Shift(owner, setup, unique_id_override);
 		}
@@ -29,11 +29,11 @@ namespace Runers.Utilities
 		/// Grows linearly with rune level and has no upper clamp. Rune level 0 gives 6, rune level
 		/// 4 gives 7.
 		/// </summary>
-		private static float luc(int rl)
+		private static float RealityShiftComponent0(int rl)
 		{
 			return 6f + 0.25f * ((float)rl);
 		}
-		private static float lud(int rl)
+		private static float RealityShiftComponent0Alt(int rl)
 		{
 			return 6f + 0.25f * ((float)rl);
 		}
@@ -41,11 +41,11 @@ namespace Runers.Utilities
 		/// Shrinks by 0.04 per level and nothing here clamps it. Rune level 10 gives 0.1, rune
 		/// level 12 gives 0.02, and from rune level 13 on the result is negative (13 gives -0.02).
 		/// </summary>
-		private static float lue(int rl)
+		private static float RealityShiftComponent1(int rl)
 		{
 			return 0.5f - 0.04f * ((float)rl);
 		}
-		private static float luf(int rl)
+		private static float RealityShiftComponent1Alt(int rl)
 		{
 			return 0.5f - 0.04f * ((float)rl);
 		}
@@ -53,22 +53,22 @@ namespace Runers.Utilities
 		/// Falls by 0.5 per level. Rune level 10 gives 10, rune level 30 gives 0, and higher levels
 		/// give negative values.
 		/// </summary>
-		private static float lug(int rl)
+		private static float RealityShiftComponent2(int rl)
 		{
 			return 15f - 0.5f * ((float)rl);
 		}
-		private static float luh(int rl)
+		private static float RealityShiftComponent2Alt(int rl)
 		{
 			return 15f - 0.5f * ((float)rl);
 		}
-		private static string lui(int rl)
+		private static string RealityShiftNameText(int rl)
 		{
 			// Every `master_*_list[n]` lookup here uses a fixed index. If the lists are shorter
 			// than that index, the indexer throws, so the catalogue must be loaded before any text
 			// is built.
 			return MasterSpellObject.master_spell_list[107].name;
 		}
-		private static string luj(int rl)
+		private static string RealityShiftComponent2Text(int rl)
 		{
 			// Tooltip values come from `component_data[i].calculation_function`, not from the
 			// methods in this class. Changing a formula here changes the text only if that
@@ -76,27 +76,27 @@ namespace Runers.Utilities
 			// not the order the values appear in.
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[107].component_data[2].calculation_function(rl));
 		}
-		private static string luk(int rl)
+		private static string RealityShiftGlobalCooldownText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[107].base_global_cooldown);
 		}
-		private static string lul(int rl)
+		private static string RealityShiftComponent1Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[107].component_data[1].calculation_function(rl));
 		}
-		private static string lum(int rl)
+		private static string RealityShiftComponent0Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[107].component_data[0].calculation_function(rl));
 		}
-		private static Spell lun(Updatable owner, bool setup, int unique_id_override)
+		private static Spell CreateSoulSteal(Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Spell_Soul_Steal(owner, setup, unique_id_override);
 		}
-		private static float luo(int rl)
+		private static float SoulStealComponent0(int rl)
 		{
 			return 5f + 0.5f * ((float)rl);
 		}
-		private static float lup(int rl)
+		private static float SoulStealComponent0Alt(int rl)
 		{
 			return 5f + 0.5f * ((float)rl);
 		}
@@ -104,15 +104,15 @@ namespace Runers.Utilities
 		/// Loses 0.07 per level, so it passes zero between rune level 21 (0.03) and rune level 22
 		/// (-0.04). Rune level 10 gives 0.8.
 		/// </summary>
-		private static float luq(int rl)
+		private static float SoulStealComponent1(int rl)
 		{
 			return 1.5f - 0.07f * ((float)rl);
 		}
-		private static float lur(int rl)
+		private static float SoulStealComponent1Alt(int rl)
 		{
 			return 1.5f - 0.07f * ((float)rl);
 		}
-		private static string lut(int rl)
+		private static string SoulStealNameText(int rl)
 		{
 			return MasterSpellObject.master_spell_list[108].name;
 		}
@@ -120,23 +120,23 @@ namespace Runers.Utilities
 		/// This text and the next two read bullet entry 72's fixed base values, so they ignore
 		/// `rl`. Any level scaling on the bullet does not show here.
 		/// </summary>
-		private static string luu(int rl)
+		private static string SoulStealDamageText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_bullet_list[72].base_damage);
 		}
-		private static string luv(int rl)
+		private static string SoulStealSpeedText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_bullet_list[72].base_bullet_speed);
 		}
-		private static string luw(int rl)
+		private static string SoulStealDurationText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_bullet_list[72].duration);
 		}
-		private static string lux(int rl)
+		private static string SoulStealComponent1Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[108].component_data[1].calculation_function(rl));
 		}
-		private static string luy(int rl)
+		private static string SoulStealGlobalCooldownText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[108].base_global_cooldown);
 		}
@@ -144,31 +144,31 @@ namespace Runers.Utilities
 		/// This text and the next two are fixed strings. They stay "2.5%" at every rune level, and
 		/// no data entry changes them.
 		/// </summary>
-		private static string luz(int rl)
+		private static string SoulStealFixedText(int rl)
 		{
 			return "2.5%";
 		}
-		private static string lva(int rl)
+		private static string SoulStealFixedText2(int rl)
 		{
 			return "2.5%";
 		}
-		private static string lvb(int rl)
+		private static string SoulStealFixedText3(int rl)
 		{
 			return "2.5%";
 		}
-		private static string lvc(int rl)
+		private static string SoulStealComponent0Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[108].component_data[0].calculation_function(rl));
 		}
-		private static Spell lvd(Updatable owner, bool setup, int unique_id_override)
+		private static Spell CreateWindsSpite(Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Spell_Winds_Spite(owner, setup, unique_id_override);
 		}
-		private static float lve(int rl)
+		private static float WindsSpiteComponent0(int rl)
 		{
 			return 10f + 0.5f * ((float)rl);
 		}
-		private static float lvf(int rl)
+		private static float WindsSpiteComponent0Alt(int rl)
 		{
 			return 10f + 0.5f * ((float)rl);
 		}
@@ -176,31 +176,31 @@ namespace Runers.Utilities
 		/// Loses 0.015 per level. Rune level 20 gives 0.5, and the value reaches zero only past
 		/// rune level 53.
 		/// </summary>
-		private static float lvg(int rl)
+		private static float WindsSpiteComponent1(int rl)
 		{
 			return 0.8f - 0.015f * ((float)rl);
 		}
-		private static float lvh(int rl)
+		private static float WindsSpiteComponent1Alt(int rl)
 		{
 			return 0.8f - 0.015f * ((float)rl);
 		}
-		private static string lvi(int rl)
+		private static string WindsSpiteNameText(int rl)
 		{
 			return MasterSpellObject.master_spell_list[109].name;
 		}
-		private static string lvj(int rl)
+		private static string WindsSpiteCooldownText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[109].base_cooldown);
 		}
-		private static string lvk(int rl)
+		private static string WindsSpiteGlobalCooldownText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[109].base_global_cooldown);
 		}
-		private static string lvl(int rl)
+		private static string WindsSpiteComponent1Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[109].component_data[1].calculation_function(rl));
 		}
-		private static string lvm(int rl)
+		private static string WindsSpiteComponent0Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[109].component_data[0].calculation_function(rl));
 		}
@@ -208,19 +208,19 @@ namespace Runers.Utilities
 		/// Reads the knockback of buff entry 60, not a spell entry, so the tooltip depends on that
 		/// buff's data staying in step.
 		/// </summary>
-		private static string lvn(int rl)
+		private static string WindsSpiteBuffKnockbackText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_buff_list[60].knockback);
 		}
-		private static Spell lvo(Updatable owner, bool setup, int unique_id_override)
+		private static Spell CreateBoonTransfusion(Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Spell_Boon_Transfusion(owner, setup, unique_id_override);
 		}
-		private static float lvp(int rl)
+		private static float BoonTransfusionComponent0(int rl)
 		{
 			return 8f + 0.75f * ((float)rl);
 		}
-		private static float lvq(int rl)
+		private static float BoonTransfusionComponent0Alt(int rl)
 		{
 			return 8f + 0.75f * ((float)rl);
 		}
@@ -228,11 +228,11 @@ namespace Runers.Utilities
 		/// Loses 0.4 per level. Rune level 10 gives 6, rune level 25 gives 0, and higher levels
 		/// give negative values.
 		/// </summary>
-		private static float lvr(int rl)
+		private static float BoonTransfusionComponent1(int rl)
 		{
 			return 10f - 0.4f * ((float)rl);
 		}
-		private static float lvs(int rl)
+		private static float BoonTransfusionComponent1Alt(int rl)
 		{
 			return 10f - 0.4f * ((float)rl);
 		}
@@ -240,51 +240,51 @@ namespace Runers.Utilities
 		/// The two formulas that follow grow at different rates from the same base 10. Rune level
 		/// 10 gives 40 here and 20 in the next one, so the two are not interchangeable.
 		/// </summary>
-		private static float lvt(int rl)
+		private static float BoonTransfusionComponent2(int rl)
 		{
 			return 10f + 3f * ((float)rl);
 		}
-		private static float lvu(int rl)
+		private static float BoonTransfusionComponent2Alt(int rl)
 		{
 			return 10f + 1f * ((float)rl);
 		}
-		private static string lvv(int rl)
+		private static string BoonTransfusionNameText(int rl)
 		{
 			return MasterSpellObject.master_spell_list[121].name;
 		}
-		private static string lvw(int rl)
+		private static string BoonTransfusionComponent2Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[121].component_data[2].calculation_function(rl));
 		}
-		private static string lvx(int rl)
+		private static string BoonTransfusionComponent0Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[121].component_data[0].calculation_function(rl));
 		}
-		private static string lvy(int rl)
+		private static string BoonTransfusionComponent1Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[121].component_data[1].calculation_function(rl));
 		}
-		private static string lvz(int rl)
+		private static string BoonTransfusionGlobalCooldownText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[121].base_global_cooldown);
 		}
-		private static Spell lwa(Updatable owner, bool setup, int unique_id_override)
+		private static Spell CreateCurseTransfusion(Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Spell_Curse_Transfusion(owner, setup, unique_id_override);
 		}
-		private static float lwb(int rl)
+		private static float CurseTransfusionComponent0(int rl)
 		{
 			return 8f + 0.75f * ((float)rl);
 		}
-		private static float lwc(int rl)
+		private static float CurseTransfusionComponent0Alt(int rl)
 		{
 			return 8f + 0.75f * ((float)rl);
 		}
-		private static float lwd(int rl)
+		private static float CurseTransfusionComponent1(int rl)
 		{
 			return 10f - 0.4f * ((float)rl);
 		}
-		private static float lwe(int rl)
+		private static float CurseTransfusionComponent1Alt(int rl)
 		{
 			return 10f - 0.4f * ((float)rl);
 		}
@@ -292,51 +292,51 @@ namespace Runers.Utilities
 		/// Compared with the previous spell's pair this one grows more slowly: 2.5 and 0.5 per
 		/// level against 3 and 1. Rune level 10 gives 35 and 15.
 		/// </summary>
-		private static float lwf(int rl)
+		private static float CurseTransfusionComponent2(int rl)
 		{
 			return 10f + 2.5f * ((float)rl);
 		}
-		private static float lwg(int rl)
+		private static float CurseTransfusionComponent2Alt(int rl)
 		{
 			return 10f + 0.5f * ((float)rl);
 		}
-		private static string lwh(int rl)
+		private static string CurseTransfusionNameText(int rl)
 		{
 			return MasterSpellObject.master_spell_list[125].name;
 		}
-		private static string lwi(int rl)
+		private static string CurseTransfusionComponent2Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[125].component_data[2].calculation_function(rl));
 		}
-		private static string lwj(int rl)
+		private static string CurseTransfusionComponent0Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[125].component_data[0].calculation_function(rl));
 		}
-		private static string lwk(int rl)
+		private static string CurseTransfusionComponent1Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[125].component_data[1].calculation_function(rl));
 		}
-		private static string lwl(int rl)
+		private static string CurseTransfusionGlobalCooldownText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[125].base_global_cooldown);
 		}
-		private static Spell lwm(Updatable owner, bool setup, int unique_id_override)
+		private static Spell CreateWildForecast(Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Spell_Wild_Forecast(owner, setup, unique_id_override);
 		}
-		private static float lwn(int rl)
+		private static float WildForecastComponent0(int rl)
 		{
 			return 5f + 1f * ((float)rl);
 		}
-		private static float lwo(int rl)
+		private static float WildForecastComponent0Alt(int rl)
 		{
 			return 5f + 0.5f * ((float)rl);
 		}
-		private static float lwp(int rl)
+		private static float WildForecastComponent1(int rl)
 		{
 			return 2f + 0.1f * ((float)rl);
 		}
-		private static float lwq(int rl)
+		private static float WildForecastComponent1Alt(int rl)
 		{
 			return 2f + 0.1f * ((float)rl);
 		}
@@ -344,15 +344,15 @@ namespace Runers.Utilities
 		/// Loses 0.02 per level. Rune level 10 gives 0.5, and the value reaches zero at rune level
 		/// 35.
 		/// </summary>
-		private static float lwr(int rl)
+		private static float WildForecastComponent2(int rl)
 		{
 			return 0.7f - 0.02f * ((float)rl);
 		}
-		private static float lws(int rl)
+		private static float WildForecastComponent2Alt(int rl)
 		{
 			return 0.7f - 0.02f * ((float)rl);
 		}
-		private static string lwt(int rl)
+		private static string WildForecastNameText(int rl)
 		{
 			return MasterSpellObject.master_spell_list[127].name;
 		}
@@ -360,97 +360,97 @@ namespace Runers.Utilities
 		/// These three texts read bullets 91, 93 and 92 in that order, not in index order. Keep
 		/// that order if the tooltip layout depends on it.
 		/// </summary>
-		private static string lwu(int rl)
+		private static string WildForecastBullet91DamageText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_bullet_list[91].base_damage);
 		}
-		private static string lwv(int rl)
+		private static string WildForecastBullet93DamageText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_bullet_list[93].base_damage);
 		}
-		private static string lww(int rl)
+		private static string WildForecastBullet92DamageText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_bullet_list[92].base_damage);
 		}
-		private static string lwx(int rl)
+		private static string WildForecastComponent0Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[127].component_data[0].calculation_function(rl));
 		}
-		private static string lwy(int rl)
+		private static string WildForecastCooldownText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[127].base_cooldown);
 		}
-		private static string lwz(int rl)
+		private static string WildForecastGlobalCooldownText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[127].base_global_cooldown);
 		}
-		private static string lxa(int rl)
+		private static string WildForecastComponent1Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[127].component_data[1].calculation_function(rl));
 		}
-		private static string lxb(int rl)
+		private static string WildForecastComponent2Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[127].component_data[2].calculation_function(rl));
 		}
-		private static Spell lxc(Updatable owner, bool setup, int unique_id_override)
+		private static Spell CreateWeakenSoul(Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Spell_Weaken_Soul(owner, setup, unique_id_override);
 		}
-		private static float lxd(int rl)
+		private static float WeakenSoulComponent0(int rl)
 		{
 			return 1f + 0.02f * ((float)rl);
 		}
-		private static float lxe(int rl)
+		private static float WeakenSoulComponent0Alt(int rl)
 		{
 			return 1f + 0.02f * ((float)rl);
 		}
 		/// <summary>
 		/// Drops by exactly 1 per level. Rune level 10 gives 35, and rune level 45 gives 0.
 		/// </summary>
-		private static float lxf(int rl)
+		private static float WeakenSoulComponent1(int rl)
 		{
 			return 45f - 1f * ((float)rl);
 		}
-		private static float lxg(int rl)
+		private static float WeakenSoulComponent1Alt(int rl)
 		{
 			return 45f - 1f * ((float)rl);
 		}
-		private static float lxh(int rl)
+		private static float WeakenSoulComponent2(int rl)
 		{
 			return 8.5f + 0.75f * ((float)rl);
 		}
-		private static float lxi(int rl)
+		private static float WeakenSoulComponent2Alt(int rl)
 		{
 			return 8.5f + 0.75f * ((float)rl);
 		}
-		private static string lxj(int rl)
+		private static string WeakenSoulNameText(int rl)
 		{
 			return MasterSpellObject.master_spell_list[129].name;
 		}
-		private static string lxk(int rl)
+		private static string WeakenSoulComponent1Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[129].component_data[1].calculation_function(rl));
 		}
-		private static string lxl(int rl)
+		private static string WeakenSoulGlobalCooldownText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[129].base_global_cooldown);
 		}
-		private static string lxm(int rl)
+		private static string WeakenSoulComponent2Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[129].component_data[2].calculation_function(rl));
 		}
-		private static string lxn(int rl)
+		private static string WeakenSoulComponent0Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[129].component_data[0].calculation_function(rl));
 		}
 		/// <summary>
 		/// A fixed string: "-6" is shown at every rune level and is not read from any data entry.
 		/// </summary>
-		private static string lxo(int rl)
+		private static string WeakenSoulFixedText(int rl)
 		{
 			return "-6";
 		}
-		private static Spell lxp(Updatable owner, bool setup, int unique_id_override)
+		private static Spell CreateLivingAir(Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Spell_LivingAir(owner, setup, unique_id_override);
 		}
@@ -458,19 +458,19 @@ namespace Runers.Utilities
 		/// The pair shares base 5 but grows at 0.4 against 0.2 per level. Rune level 10 gives 9 and
 		/// 7.
 		/// </summary>
-		private static float lxq(int rl)
+		private static float LivingAirComponent0(int rl)
 		{
 			return 5f + 0.4f * ((float)rl);
 		}
-		private static float lxr(int rl)
+		private static float LivingAirComponent0Alt(int rl)
 		{
 			return 5f + 0.2f * ((float)rl);
 		}
-		private static float lxs(int rl)
+		private static float LivingAirComponent1(int rl)
 		{
 			return 50f + 2f * ((float)rl);
 		}
-		private static float lxt(int rl)
+		private static float LivingAirComponent1Alt(int rl)
 		{
 			return 50f + 2f * ((float)rl);
 		}
@@ -478,23 +478,23 @@ namespace Runers.Utilities
 		/// Loses 0.02 per level. Rune level 10 gives 0.2, and rune level 20 gives 0, so any divisor
 		/// or duration built on it reaches zero there.
 		/// </summary>
-		private static float lxu(int rl)
+		private static float LivingAirComponent2(int rl)
 		{
 			return 0.4f - 0.02f * ((float)rl);
 		}
-		private static float lxv(int rl)
+		private static float LivingAirComponent2Alt(int rl)
 		{
 			return 0.4f - 0.02f * ((float)rl);
 		}
-		private static string lxw(int rl)
+		private static string LivingAirNameText(int rl)
 		{
 			return MasterSpellObject.master_spell_list[132].name;
 		}
-		private static string lxx(int rl)
+		private static string LivingAirComponent0Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[132].component_data[0].calculation_function(rl));
 		}
-		private static string lxy(int rl)
+		private static string LivingAirComponent1Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[132].component_data[1].calculation_function(rl));
 		}
@@ -502,39 +502,39 @@ namespace Runers.Utilities
 		/// Duration, knockback and size come from bullet entry 311's base fields, so the tooltip
 		/// does not scale with `rl` even where the spell's formulas do.
 		/// </summary>
-		private static string lxz(int rl)
+		private static string LivingAirDurationText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_bullet_list[311].duration);
 		}
-		private static string lya(int rl)
+		private static string LivingAirKnockbackText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_bullet_list[311].base_knockback);
 		}
-		private static string lyb(int rl)
+		private static string LivingAirSizeText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_bullet_list[311].base_bullet_size);
 		}
-		private static string lyc(int rl)
+		private static string LivingAirCooldownText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[132].base_cooldown);
 		}
-		private static string lyd(int rl)
+		private static string LivingAirGlobalCooldownText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[132].base_global_cooldown);
 		}
-		private static string lye(int rl)
+		private static string LivingAirComponent2Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[132].component_data[2].calculation_function(rl));
 		}
-		private static Spell lyf(Updatable owner, bool setup, int unique_id_override)
+		private static Spell CreateRadiantBlast(Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Spell_Radiant_Blast(owner, setup, unique_id_override);
 		}
-		private static float lyg(int rl)
+		private static float RadiantBlastComponent0(int rl)
 		{
 			return 8f + 0.5f * ((float)rl);
 		}
-		private static float lyh(int rl)
+		private static float RadiantBlastComponent0Alt(int rl)
 		{
 			return 8f + 0.3f * ((float)rl);
 		}
@@ -542,11 +542,11 @@ namespace Runers.Utilities
 		/// Grows at 13 per level against 5 per level in the next formula. Rune level 10 gives 263
 		/// here and 183 there.
 		/// </summary>
-		private static float lyi(int rl)
+		private static float RadiantBlastComponent1(int rl)
 		{
 			return 133f + 13f * ((float)rl);
 		}
-		private static float lyj(int rl)
+		private static float RadiantBlastComponent1Alt(int rl)
 		{
 			return 133f + 5f * ((float)rl);
 		}
@@ -554,83 +554,83 @@ namespace Runers.Utilities
 		/// These two shrink at different rates, 0.04 against 0.03 per level. Rune level 25 gives 0
 		/// here and 0.25 in the next one, and the next one reaches zero only past rune level 33.
 		/// </summary>
-		private static float lyk(int rl)
+		private static float RadiantBlastComponent2(int rl)
 		{
 			return 1f - 0.04f * ((float)rl);
 		}
-		private static float lyl(int rl)
+		private static float RadiantBlastComponent2Alt(int rl)
 		{
 			return 1f - 0.03f * ((float)rl);
 		}
-		private static string lym(int rl)
+		private static string RadiantBlastNameText(int rl)
 		{
 			return MasterSpellObject.master_spell_list[137].name;
 		}
-		private static string lyn(int rl)
+		private static string RadiantBlastComponent0Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[137].component_data[0].calculation_function(rl));
 		}
-		private static string lyo(int rl)
+		private static string RadiantBlastComponent1Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[137].component_data[1].calculation_function(rl));
 		}
-		private static string lyp(int rl)
+		private static string RadiantBlastSizeText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_bullet_list[313].base_bullet_size);
 		}
-		private static string lyq(int rl)
+		private static string RadiantBlastDurationText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_bullet_list[313].duration);
 		}
-		private static string lyr(int rl)
+		private static string RadiantBlastKnockbackText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_bullet_list[313].base_knockback);
 		}
-		private static string lys(int rl)
+		private static string RadiantBlastComponent2Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[137].component_data[2].calculation_function(rl));
 		}
-		private static Spell lyt(Updatable owner, bool setup, int unique_id_override)
+		private static Spell CreateContagion(Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Spell_Contagion(owner, setup, unique_id_override);
 		}
-		private static float lyu(int rl)
+		private static float ContagionComponent0(int rl)
 		{
 			return 8f + 0.5f * ((float)rl);
 		}
-		private static float lyv(int rl)
+		private static float ContagionComponent0Alt(int rl)
 		{
 			return 8f + 0.5f * ((float)rl);
 		}
-		private static float lyw(int rl)
+		private static float ContagionComponent1(int rl)
 		{
 			return 15f - 0.5f * ((float)rl);
 		}
-		private static float lyx(int rl)
+		private static float ContagionComponent1Alt(int rl)
 		{
 			return 15f - 0.5f * ((float)rl);
 		}
-		private static float lyy(int rl)
+		private static float ContagionComponent2(int rl)
 		{
 			return 5f + 0.4f * ((float)rl);
 		}
-		private static float lyz(int rl)
+		private static float ContagionComponent2Alt(int rl)
 		{
 			return 5f + 0.2f * ((float)rl);
 		}
-		private static string lza(int rl)
+		private static string ContagionNameText(int rl)
 		{
 			return MasterSpellObject.master_spell_list[176].name;
 		}
-		private static string lzb(int rl)
+		private static string ContagionComponent1Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[176].component_data[1].calculation_function(rl));
 		}
-		private static string lzc(int rl)
+		private static string ContagionGlobalCooldownText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[176].base_global_cooldown);
 		}
-		private static string lzd(int rl)
+		private static string ContagionComponent2Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[176].component_data[2].calculation_function(rl));
 		}
@@ -638,126 +638,126 @@ namespace Runers.Utilities
 		/// Reads the duration of buff entry 129 rather than a spell component, so the value is
 		/// fixed unless that buff's data changes.
 		/// </summary>
-		private static string lze(int rl)
+		private static string ContagionBuffDurationText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_buff_list[129].buff_duration);
 		}
-		private static string lzf(int rl)
+		private static string ContagionComponent0Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[176].component_data[0].calculation_function(rl));
 		}
-		private static Spell lzg(Updatable owner, bool setup, int unique_id_override)
+		private static Spell CreateCompaction(Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Spell_Compaction(owner, setup, unique_id_override);
 		}
-		private static float lzh(int rl)
+		private static float CompactionComponent0(int rl)
 		{
 			return 7f + 0.5f * ((float)rl);
 		}
-		private static float lzi(int rl)
+		private static float CompactionComponent0Alt(int rl)
 		{
 			return 7f + 0.5f * ((float)rl);
 		}
-		private static float lzj(int rl)
+		private static float CompactionComponent1(int rl)
 		{
 			return 3f + 0.2f * ((float)rl);
 		}
-		private static float lzk(int rl)
+		private static float CompactionComponent1Alt(int rl)
 		{
 			return 3f + 0.1f * ((float)rl);
 		}
-		private static string lzl(int rl)
+		private static string CompactionNameText(int rl)
 		{
 			return MasterSpellObject.master_spell_list[59].name;
 		}
-		private static string lzm(int rl)
+		private static string CompactionCooldownText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[59].base_cooldown);
 		}
-		private static string lzn(int rl)
+		private static string CompactionGlobalCooldownText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[59].base_global_cooldown);
 		}
-		private static string lzo(int rl)
+		private static string CompactionComponent1Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[59].component_data[1].calculation_function(rl));
 		}
-		private static string lzp(int rl)
+		private static string CompactionComponent0Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[59].component_data[0].calculation_function(rl));
 		}
-		private static Spell lzq(Updatable owner, bool setup, int unique_id_override)
+		private static Spell CreateBeacon(Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Spell_Beacon(owner, setup, unique_id_override);
 		}
-		private static float lzr(int rl)
+		private static float BeaconComponent0(int rl)
 		{
 			return 10f + 0.75f * ((float)rl);
 		}
-		private static float lzs(int rl)
+		private static float BeaconComponent0Alt(int rl)
 		{
 			return 10f + 0.75f * ((float)rl);
 		}
-		private static float lzt(int rl)
+		private static float BeaconComponent1(int rl)
 		{
 			return 5f + 1f * ((float)rl);
 		}
-		private static float lzu(int rl)
+		private static float BeaconComponent1Alt(int rl)
 		{
 			return 5f + 1f * ((float)rl);
 		}
-		private static string lzv(int rl)
+		private static string BeaconNameText(int rl)
 		{
 			return MasterSpellObject.master_spell_list[140].name;
 		}
-		private static string lzw(int rl)
+		private static string BeaconComponent1Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[140].component_data[1].calculation_function(rl));
 		}
-		private static string lzx(int rl)
+		private static string BeaconComponent0Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[140].component_data[0].calculation_function(rl));
 		}
-		private static string lzy(int rl)
+		private static string BeaconCooldownText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[140].base_cooldown);
 		}
-		private static string lzz(int rl)
+		private static string BeaconGlobalCooldownText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[140].base_global_cooldown);
 		}
-		private static Spell maa(Updatable owner, bool setup, int unique_id_override)
+		private static Spell CreateParalyze(Updatable owner, bool setup, int unique_id_override)
 		{
 			return new Spell_Paralyze(owner, setup, unique_id_override);
 		}
 		/// <summary>
 		/// Drops by 1 per level. Rune level 10 gives 30, and rune level 40 gives 0.
 		/// </summary>
-		private static float mab(int rl)
+		private static float ParalyzeComponent0(int rl)
 		{
 			return 40f - 1f * ((float)rl);
 		}
-		private static float mac(int rl)
+		private static float ParalyzeComponent0Alt(int rl)
 		{
 			return 40f - 1f * ((float)rl);
 		}
-		private static float mad(int rl)
+		private static float ParalyzeComponent1(int rl)
 		{
 			return 3f + 0.1f * ((float)rl);
 		}
-		private static float mae(int rl)
+		private static float ParalyzeComponent1Alt(int rl)
 		{
 			return 3f + 0.1f * ((float)rl);
 		}
-		private static string maf(int rl)
+		private static string ParalyzeNameText(int rl)
 		{
 			return MasterSpellObject.master_spell_list[144].name;
 		}
-		private static string mag(int rl)
+		private static string ParalyzeComponent0Text(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[144].component_data[0].calculation_function(rl));
 		}
-		private static string mah(int rl)
+		private static string ParalyzeGlobalCooldownText(int rl)
 		{
 			return uber_Misc.ToString(MasterSpellObject.master_spell_list[144].base_global_cooldown);
 		}
