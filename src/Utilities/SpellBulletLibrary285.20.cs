@@ -24,39 +24,39 @@ namespace Runers.Utilities
 		/// Each float helper is a linear function of rune level rl: base plus slope times rl. For
 		/// example, 7 + 0.15*4 = 7.6 at level 4. Level 0 returns the base unchanged.
 		/// </summary>
-		private static float mmp(int rl) { return (7+(0.15f*(rl))); }
-		private static float mmq(int rl) { return (0+(0.02f*(rl))); }
-		private static float mmr(int rl) { return (0+(0.02f*(rl))); }
+		private static float DegradationComponent1Alt(int rl) { return (7+(0.15f*(rl))); }
+		private static float DegradationComponent2(int rl) { return (0+(0.02f*(rl))); }
+		private static float DegradationComponent2Alt(int rl) { return (0+(0.02f*(rl))); }
 		/// <summary>
 		/// Tooltip getters index fixed slots of the master spell, buff and bullet lists. Each slot
 		/// number must match the spell this region builds, and an index past a list's end throws
 		/// when the text is requested.
 		/// </summary>
-		private static string mms(int rl) { return MasterSpellObject.master_spell_list[271].name; }
-		private static string mmt(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[271].base_cooldown); }
-		private static string mmu(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[271].base_global_cooldown); }
+		private static string DegradationNameText(int rl) { return MasterSpellObject.master_spell_list[271].name; }
+		private static string DegradationCooldownText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[271].base_cooldown); }
+		private static string DegradationGlobalCooldownText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[271].base_global_cooldown); }
 		/// <summary>
 		/// Subtracts the spell's component 2 value from one buff's fizzle chance, while the next
 		/// line adds the same value to a different buff's fizzle chance. Keep the signs and buff
 		/// indices paired when editing.
 		/// </summary>
-		private static string mmv(int rl) { return uber_Misc.ToString((MasterSpellObject.master_buff_list[185].fizzle_chance - MasterSpellObject.master_spell_list[271].component_data[2].calculation_function(rl))); }
+		private static string DegradationBuff185FizzleChanceText(int rl) { return uber_Misc.ToString((MasterSpellObject.master_buff_list[185].fizzle_chance - MasterSpellObject.master_spell_list[271].component_data[2].calculation_function(rl))); }
 		/// <summary>
 		/// Adds component 2 to the fizzle chance of buff 184, the counterpart of the subtraction
 		/// above.
 		/// </summary>
-		private static string mmw(int rl) { return uber_Misc.ToString((MasterSpellObject.master_buff_list[184].fizzle_chance + MasterSpellObject.master_spell_list[271].component_data[2].calculation_function(rl))); }
+		private static string DegradationBuff184FizzleChanceText(int rl) { return uber_Misc.ToString((MasterSpellObject.master_buff_list[184].fizzle_chance + MasterSpellObject.master_spell_list[271].component_data[2].calculation_function(rl))); }
 		/// <summary>
 		/// component_data slots are read by position, so reordering a spell's components changes
 		/// which value each tooltip shows.
 		/// </summary>
-		private static string mmx(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[271].component_data[0].calculation_function(rl)); }
-		private static string mmy(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[271].component_data[1].calculation_function(rl)); }
+		private static string DegradationComponent0Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[271].component_data[0].calculation_function(rl)); }
+		private static string DegradationComponent1Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[271].component_data[1].calculation_function(rl)); }
 		/// <summary>
 		/// Factory: every call constructs a new spell for the given owner, passing setup and the id
 		/// override through unchanged.
 		/// </summary>
-		private static Spell mmz(Updatable owner, bool setup, int unique_id_override){ return new Runers.Objects.Spells.Spell_Agony(owner,setup,unique_id_override); }
+		private static Spell CreateAgony(Updatable owner, bool setup, int unique_id_override){ return new Runers.Objects.Spells.Spell_Agony(owner,setup,unique_id_override); }
 		#endregion
 		#endregion
 		#region Rumbling Earth
@@ -64,34 +64,34 @@ namespace Runers.Utilities
 		/// <summary>
 		/// Both formulas of this pair are identical. At level 10 each gives 0.5 + 0.3 = 0.8.
 		/// </summary>
-		private static float mna(int rl) { return (0.5f+(0.03f*(rl))); }
-		private static float mnb(int rl) { return (0.5f+(0.03f*(rl))); }
+		private static float AgonyComponent0(int rl) { return (0.5f+(0.03f*(rl))); }
+		private static float AgonyComponent0Alt(int rl) { return (0.5f+(0.03f*(rl))); }
 		/// <summary>
 		/// Small per-level step: 0.05 at level 0 and 0.1 at level 10.
 		/// </summary>
-		private static float mnc(int rl) { return (0.05f+(0.005f*(rl))); }
-		private static float mnd(int rl) { return (0.05f+(0.005f*(rl))); }
-		private static float mne(int rl) { return (4+(0.1f*(rl))); }
-		private static float mnf(int rl) { return (4+(0.1f*(rl))); }
-		private static string mng(int rl) { return MasterSpellObject.master_spell_list[272].name; }
+		private static float AgonyComponent1(int rl) { return (0.05f+(0.005f*(rl))); }
+		private static float AgonyComponent1Alt(int rl) { return (0.05f+(0.005f*(rl))); }
+		private static float AgonyComponent2(int rl) { return (4+(0.1f*(rl))); }
+		private static float AgonyComponent2Alt(int rl) { return (4+(0.1f*(rl))); }
+		private static string AgonyNameText(int rl) { return MasterSpellObject.master_spell_list[272].name; }
 		/// <summary>
 		/// Shows the bullet's base damage and speed from the master bullet list, so these are
 		/// unaffected by rune level.
 		/// </summary>
-		private static string mnh(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[196].base_damage); }
-		private static string mni(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[196].base_bullet_speed); }
-		private static string mnj(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[272].component_data[0].calculation_function(rl)); }
-		private static string mnk(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[272].base_cooldown); }
-		private static string mnl(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[272].base_global_cooldown); }
+		private static string AgonyDamageText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[196].base_damage); }
+		private static string AgonySpeedText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[196].base_bullet_speed); }
+		private static string AgonyComponent0Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[272].component_data[0].calculation_function(rl)); }
+		private static string AgonyCooldownText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[272].base_cooldown); }
+		private static string AgonyGlobalCooldownText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[272].base_global_cooldown); }
 		/// <summary>
 		/// Formats through the rune-mod percent/distance converter instead of plain ToString. The
 		/// same applies to the next line, so these two values read differently from their
 		/// neighbours.
 		/// </summary>
-		private static string mnm(int rl) { return RuneModLibrary.ConvertFloatToStringPercentDistance(MasterSpellObject.master_buff_list[186].cooldown); }
-		private static string mnn(int rl) { return RuneModLibrary.ConvertFloatToStringPercentDistance(MasterSpellObject.master_spell_list[272].component_data[1].calculation_function(rl)); }
-		private static string mno(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[272].component_data[2].calculation_function(rl)); }
-		private static Spell mnp(Updatable owner, bool setup, int unique_id_override){ return new Runers.Objects.Spells.Spell_RumblingEarth(owner,setup,unique_id_override); }
+		private static string AgonyBuffCooldownText(int rl) { return RuneModLibrary.ConvertFloatToStringPercentDistance(MasterSpellObject.master_buff_list[186].cooldown); }
+		private static string AgonyComponent1Text(int rl) { return RuneModLibrary.ConvertFloatToStringPercentDistance(MasterSpellObject.master_spell_list[272].component_data[1].calculation_function(rl)); }
+		private static string AgonyComponent2Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[272].component_data[2].calculation_function(rl)); }
+		private static Spell CreateRumblingEarth(Updatable owner, bool setup, int unique_id_override){ return new Runers.Objects.Spells.Spell_RumblingEarth(owner,setup,unique_id_override); }
 		#endregion
 		#endregion
 		#region Fairy Ball
@@ -99,36 +99,36 @@ namespace Runers.Utilities
 		/// <summary>
 		/// Grows 0.1 per level: 3 at level 0, 4 at level 10.
 		/// </summary>
-		private static float mnq(int rl) { return (3+(0.1f*(rl))); }
-		private static float mnr(int rl) { return (3+(0.1f*(rl))); }
+		private static float RumblingEarthComponent0(int rl) { return (3+(0.1f*(rl))); }
+		private static float RumblingEarthComponent0Alt(int rl) { return (3+(0.1f*(rl))); }
 		/// <summary>
 		/// Decreases by 1 per rune level. It is 24 at level 1, reaches 0 at level 25 and goes
 		/// negative beyond that, because nothing clamps it.
 		/// </summary>
-		private static float mns(int rl) { return (25-(1f*(rl))); }
-		private static float mnt(int rl) { return (25-(1f*(rl))); }
+		private static float RumblingEarthComponent1(int rl) { return (25-(1f*(rl))); }
+		private static float RumblingEarthComponent1Alt(int rl) { return (25-(1f*(rl))); }
 		/// <summary>
 		/// Drops 2 per level. It is 18 at level 1, 0 at level 10 and negative afterwards, with no
 		/// clamp.
 		/// </summary>
-		private static float mnu(int rl) { return (20-(2f*(rl))); }
-		private static float mnv(int rl) { return (20-(2f*(rl))); }
-		private static string mnw(int rl) { return MasterSpellObject.master_spell_list[273].name; }
-		private static string mnx(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[273].component_data[0].calculation_function(rl)); }
+		private static float RumblingEarthComponent2(int rl) { return (20-(2f*(rl))); }
+		private static float RumblingEarthComponent2Alt(int rl) { return (20-(2f*(rl))); }
+		private static string RumblingEarthNameText(int rl) { return MasterSpellObject.master_spell_list[273].name; }
+		private static string RumblingEarthComponent0Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[273].component_data[0].calculation_function(rl)); }
 		/// <summary>
 		/// Reads range and size directly from bullet 197, so they do not scale with level.
 		/// </summary>
-		private static string mny(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[197].range); }
-		private static string mnz(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[197].base_bullet_size); }
-		private static string moa(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[273].component_data[1].calculation_function(rl)); }
-		private static string mob(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[273].base_global_cooldown); }
+		private static string RumblingEarthRangeText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[197].range); }
+		private static string RumblingEarthSizeText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[197].base_bullet_size); }
+		private static string RumblingEarthComponent1Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[273].component_data[1].calculation_function(rl)); }
+		private static string RumblingEarthGlobalCooldownText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[273].base_global_cooldown); }
 		/// <summary>
 		/// Builds a range label from text, not a number: the float difference is concatenated with
 		/// "-50". For example, a component value of 20 gives "30-50". The float is printed with its
 		/// default ToString, unlike the uber_Misc.ToString used elsewhere.
 		/// </summary>
-		private static string moc(int rl) { return (50-MasterSpellObject.master_spell_list[273].component_data[2].calculation_function(rl))+"-50"; }
-		private static Spell moe(Updatable owner, bool setup, int unique_id_override){ return new Runers.Objects.Spells.Spell_FairyBall(owner,setup,unique_id_override); }
+		private static string RumblingEarthComponent2RangeText(int rl) { return (50-MasterSpellObject.master_spell_list[273].component_data[2].calculation_function(rl))+"-50"; }
+		private static Spell CreateFairyBall(Updatable owner, bool setup, int unique_id_override){ return new Runers.Objects.Spells.Spell_FairyBall(owner,setup,unique_id_override); }
 		#endregion
 		#endregion
 		#region Wild Spirit
@@ -136,39 +136,39 @@ namespace Runers.Utilities
 		/// <summary>
 		/// 10 + 0.5 per level, so 15 at level 10.
 		/// </summary>
-		private static float mof(int rl) { return (10+(0.5f*(rl))); }
-		private static float mog(int rl) { return (10+(0.5f*(rl))); }
+		private static float FairyBallComponent0(int rl) { return (10+(0.5f*(rl))); }
+		private static float FairyBallComponent0Alt(int rl) { return (10+(0.5f*(rl))); }
 		/// <summary>
 		/// 140 + 7 per level, so 210 at level 10.
 		/// </summary>
-		private static float moh(int rl) { return (140+(7f*(rl))); }
-		private static float moi(int rl) { return (140+(7f*(rl))); }
-		private static float moj(int rl) { return (0.4f+(0.03f*(rl))); }
-		private static float mok(int rl) { return (0.4f+(0.03f*(rl))); }
-		private static float mol(int rl) { return (2+(0.3f*(rl))); }
+		private static float FairyBallComponent1(int rl) { return (140+(7f*(rl))); }
+		private static float FairyBallComponent1Alt(int rl) { return (140+(7f*(rl))); }
+		private static float FairyBallComponent2(int rl) { return (0.4f+(0.03f*(rl))); }
+		private static float FairyBallComponent2Alt(int rl) { return (0.4f+(0.03f*(rl))); }
+		private static float FairyBallComponent3(int rl) { return (2+(0.3f*(rl))); }
 		/// <summary>
 		/// Constant, ignoring the level. It equals the previous formula only at level 1 (2 + 0.3 =
 		/// 2.3).
 		/// </summary>
-		private static float mom(int rl) { return 2.3f; }
-		private static string mon(int rl) { return MasterSpellObject.master_spell_list[274].name; }
-		private static string moo(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[274].component_data[0].calculation_function(rl)); }
-		private static string mop(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[198].base_bullet_speed); }
-		private static string moq(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[198].duration); }
-		private static string mor(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[198].base_knockback); }
-		private static string mos(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[198].base_bullet_size); }
-		private static string mot(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[274].component_data[3].calculation_function(rl)); }
-		private static string mou(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[274].component_data[1].calculation_function(rl)); }
-		private static string mov(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[274].component_data[2].calculation_function(rl)); }
+		private static float FairyBallComponent3Alt(int rl) { return 2.3f; }
+		private static string FairyBallNameText(int rl) { return MasterSpellObject.master_spell_list[274].name; }
+		private static string FairyBallComponent0Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[274].component_data[0].calculation_function(rl)); }
+		private static string FairyBallSpeedText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[198].base_bullet_speed); }
+		private static string FairyBallDurationText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[198].duration); }
+		private static string FairyBallBullet198KnockbackText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[198].base_knockback); }
+		private static string FairyBallBullet198SizeText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[198].base_bullet_size); }
+		private static string FairyBallComponent3Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[274].component_data[3].calculation_function(rl)); }
+		private static string FairyBallComponent1Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[274].component_data[1].calculation_function(rl)); }
+		private static string FairyBallComponent2Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[274].component_data[2].calculation_function(rl)); }
 		/// <summary>
 		/// A second bullet slot, 199, supplies the knockback and size shown here, separate from
 		/// bullet 198 above.
 		/// </summary>
-		private static string mow(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[199].base_knockback); }
-		private static string mox(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[199].base_bullet_size); }
-		private static string moy(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[274].base_cooldown); }
-		private static string moz(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[274].base_global_cooldown); }
-		private static Spell mpa(Updatable owner, bool setup, int unique_id_override){ return new Runers.Objects.Spells.Spell_WildSpirit(owner,setup,unique_id_override); }
+		private static string FairyBallBullet199KnockbackText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[199].base_knockback); }
+		private static string FairyBallBullet199SizeText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[199].base_bullet_size); }
+		private static string FairyBallCooldownText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[274].base_cooldown); }
+		private static string FairyBallGlobalCooldownText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[274].base_global_cooldown); }
+		private static Spell CreateWildSpirit(Updatable owner, bool setup, int unique_id_override){ return new Runers.Objects.Spells.Spell_WildSpirit(owner,setup,unique_id_override); }
 		#endregion
 		#endregion
 		#region Hot Feet
@@ -176,29 +176,29 @@ namespace Runers.Utilities
 		/// <summary>
 		/// 8 + 0.5 per level: 8 at level 0, 13 at level 10.
 		/// </summary>
-		private static float mpb(int rl) { return (8+(0.5f*(rl))); }
-		private static float mpc(int rl) { return (8+(0.5f*(rl))); }
+		private static float WildSpiritComponent0(int rl) { return (8+(0.5f*(rl))); }
+		private static float WildSpiritComponent0Alt(int rl) { return (8+(0.5f*(rl))); }
 		/// <summary>
 		/// Grows 1 per level while its neighbour grows 0.5. At level 4 this gives 12 against 10.
 		/// </summary>
-		private static float mpd(int rl) { return (8+(1f*(rl))); }
-		private static float mpe(int rl) { return (8+(0.5f*(rl))); }
-		private static float mpf(int rl) { return (0.3f+(0.02f*(rl))); }
-		private static float mpg(int rl) { return (0.3f+(0.02f*(rl))); }
+		private static float WildSpiritComponent1(int rl) { return (8+(1f*(rl))); }
+		private static float WildSpiritComponent1Alt(int rl) { return (8+(0.5f*(rl))); }
+		private static float WildSpiritComponent2(int rl) { return (0.3f+(0.02f*(rl))); }
+		private static float WildSpiritComponent2Alt(int rl) { return (0.3f+(0.02f*(rl))); }
 		/// <summary>
 		/// Slope 0.3 per level against 0.04 in the next formula. At level 5 they give 2.3 and 1.0.
 		/// </summary>
-		private static float mph(int rl) { return (0.8f+(0.3f*(rl))); }
-		private static float mpi(int rl) { return (0.8f+(0.04f*(rl))); }
-		private static string mpj(int rl) { return MasterSpellObject.master_spell_list[275].name; }
-		private static string mpk(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[275].component_data[1].calculation_function(rl)); }
-		private static string mpl(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[200].base_bullet_speed); }
-		private static string mpm(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[275].component_data[3].calculation_function(rl)); }
-		private static string mpn(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[275].component_data[0].calculation_function(rl)); }
-		private static string mpo(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[275].component_data[2].calculation_function(rl)); }
-		private static string mpp(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[275].base_cooldown); }
-		private static string mpq(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[275].base_global_cooldown); }
-		private static Spell mpr(Updatable owner, bool setup, int unique_id_override){ return new Runers.Objects.Spells.Spell_Hot_Feet(owner,setup,unique_id_override); }
+		private static float WildSpiritComponent3(int rl) { return (0.8f+(0.3f*(rl))); }
+		private static float WildSpiritComponent3Alt(int rl) { return (0.8f+(0.04f*(rl))); }
+		private static string WildSpiritNameText(int rl) { return MasterSpellObject.master_spell_list[275].name; }
+		private static string WildSpiritComponent1Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[275].component_data[1].calculation_function(rl)); }
+		private static string WildSpiritSpeedText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[200].base_bullet_speed); }
+		private static string WildSpiritComponent3Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[275].component_data[3].calculation_function(rl)); }
+		private static string WildSpiritComponent0Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[275].component_data[0].calculation_function(rl)); }
+		private static string WildSpiritComponent2Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[275].component_data[2].calculation_function(rl)); }
+		private static string WildSpiritCooldownText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[275].base_cooldown); }
+		private static string WildSpiritGlobalCooldownText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[275].base_global_cooldown); }
+		private static Spell CreateHotFeet(Updatable owner, bool setup, int unique_id_override){ return new Runers.Objects.Spells.Spell_Hot_Feet(owner,setup,unique_id_override); }
 		#endregion
 		#endregion
 		#region Assurance
@@ -206,25 +206,25 @@ namespace Runers.Utilities
 		/// <summary>
 		/// 8 + 1 per level, while its counterpart adds 0.7. At level 10 they give 18 and 15.
 		/// </summary>
-		private static float mps(int rl) { return (8+(1f*(rl))); }
-		private static float mpt(int rl) { return (8+(0.7f*(rl))); }
-		private static float mpu(int rl) { return (1.2f+(0.04f*(rl))); }
-		private static float mpv(int rl) { return (1.2f+(0.04f*(rl))); }
+		private static float HotFeetComponent0(int rl) { return (8+(1f*(rl))); }
+		private static float HotFeetComponent0Alt(int rl) { return (8+(0.7f*(rl))); }
+		private static float HotFeetComponent1(int rl) { return (1.2f+(0.04f*(rl))); }
+		private static float HotFeetComponent1Alt(int rl) { return (1.2f+(0.04f*(rl))); }
 		/// <summary>
 		/// 30 + 2 per level, so 50 at level 10.
 		/// </summary>
-		private static float mpw(int rl) { return (30+(2f*(rl))); }
-		private static float mpx(int rl) { return (30+(2f*(rl))); }
-		private static string mpy(int rl) { return MasterSpellObject.master_spell_list[276].name; }
-		private static string mpz(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[276].base_cooldown); }
-		private static string mqa(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[276].base_global_cooldown); }
-		private static string mqb(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[276].component_data[1].calculation_function(rl)); }
-		private static string mqc(int rl) { return uber_Misc.ToString(MasterSpellObject.master_buff_list[188].buff_duration); }
-		private static string mqd(int rl) { return uber_Misc.ToString(MasterSpellObject.master_buff_list[189].move_speed); }
-		private static string mqe(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[276].component_data[0].calculation_function(rl)); }
-		private static string mqf(int rl) { return uber_Misc.ToString(MasterSpellObject.master_buff_list[189].buff_duration); }
-		private static string mqg(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[276].component_data[2].calculation_function(rl)); }
-		private static Spell mqh(Updatable owner, bool setup, int unique_id_override){ return new Runers.Objects.Spells.Spell_Assurance(owner,setup,unique_id_override); }
+		private static float HotFeetComponent2(int rl) { return (30+(2f*(rl))); }
+		private static float HotFeetComponent2Alt(int rl) { return (30+(2f*(rl))); }
+		private static string HotFeetNameText(int rl) { return MasterSpellObject.master_spell_list[276].name; }
+		private static string HotFeetCooldownText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[276].base_cooldown); }
+		private static string HotFeetGlobalCooldownText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[276].base_global_cooldown); }
+		private static string HotFeetComponent1Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[276].component_data[1].calculation_function(rl)); }
+		private static string HotFeetBuff188DurationText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_buff_list[188].buff_duration); }
+		private static string HotFeetBuffMoveSpeedText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_buff_list[189].move_speed); }
+		private static string HotFeetComponent0Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[276].component_data[0].calculation_function(rl)); }
+		private static string HotFeetBuff189DurationText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_buff_list[189].buff_duration); }
+		private static string HotFeetComponent2Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[276].component_data[2].calculation_function(rl)); }
+		private static Spell CreateAssurance(Updatable owner, bool setup, int unique_id_override){ return new Runers.Objects.Spells.Spell_Assurance(owner,setup,unique_id_override); }
 		#endregion
 		#endregion
 		#region Allocate Defenses
@@ -232,24 +232,24 @@ namespace Runers.Utilities
 		/// <summary>
 		/// 15 + 0.5 per level, so 20 at level 10.
 		/// </summary>
-		private static float mqi(int rl) { return (15+(0.5f*(rl))); }
-		private static float mqj(int rl) { return (15+(0.5f*(rl))); }
+		private static float AssuranceComponent0(int rl) { return (15+(0.5f*(rl))); }
+		private static float AssuranceComponent0Alt(int rl) { return (15+(0.5f*(rl))); }
 		/// <summary>
 		/// Decreases with level, from 29 at level 1 to 0 at level 30. Higher levels give negative
 		/// values.
 		/// </summary>
-		private static float mqk(int rl) { return (30-(1f*(rl))); }
-		private static float mql(int rl) { return (30-(1f*(rl))); }
-		private static float mqm(int rl) { return (1.2f+(0.02f*(rl))); }
-		private static float mqn(int rl) { return (1.2f+(0.02f*(rl))); }
-		private static string mqo(int rl) { return MasterSpellObject.master_spell_list[277].name; }
-		private static string mqp(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[277].component_data[1].calculation_function(rl)); }
-		private static string mqq(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[277].base_global_cooldown); }
-		private static string mqr(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[277].component_data[2].calculation_function(rl)); }
-		private static string mqs(int rl) { return uber_Misc.ToString(MasterSpellObject.master_buff_list[191].bullet_duration); }
-		private static string mqt(int rl) { return uber_Misc.ToString(MasterSpellObject.master_buff_list[191].fizzle_chance); }
-		private static string mqu(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[277].component_data[0].calculation_function(rl)); }
-		private static Spell mqv(Updatable owner, bool setup, int unique_id_override){ return new Runers.Objects.Spells.Spell_Allocate_Defenses(owner,setup,unique_id_override); }
+		private static float AssuranceComponent1(int rl) { return (30-(1f*(rl))); }
+		private static float AssuranceComponent1Alt(int rl) { return (30-(1f*(rl))); }
+		private static float AssuranceComponent2(int rl) { return (1.2f+(0.02f*(rl))); }
+		private static float AssuranceComponent2Alt(int rl) { return (1.2f+(0.02f*(rl))); }
+		private static string AssuranceNameText(int rl) { return MasterSpellObject.master_spell_list[277].name; }
+		private static string AssuranceComponent1Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[277].component_data[1].calculation_function(rl)); }
+		private static string AssuranceGlobalCooldownText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[277].base_global_cooldown); }
+		private static string AssuranceComponent2Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[277].component_data[2].calculation_function(rl)); }
+		private static string AssuranceBuffBulletDurationText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_buff_list[191].bullet_duration); }
+		private static string AssuranceBuffFizzleChanceText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_buff_list[191].fizzle_chance); }
+		private static string AssuranceComponent0Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[277].component_data[0].calculation_function(rl)); }
+		private static Spell CreateAllocateDefenses(Updatable owner, bool setup, int unique_id_override){ return new Runers.Objects.Spells.Spell_Allocate_Defenses(owner,setup,unique_id_override); }
 		#endregion
 		#endregion
 		#region Absorb
@@ -257,33 +257,33 @@ namespace Runers.Utilities
 		/// <summary>
 		/// 1.9 + 0.04 per level, so 2.3 at level 10.
 		/// </summary>
-		private static float mqw(int rl) { return (1.9f+(0.04f*(rl))); }
-		private static float mqx(int rl) { return (1.9f+(0.04f*(rl))); }
+		private static float AllocateDefensesComponent0(int rl) { return (1.9f+(0.04f*(rl))); }
+		private static float AllocateDefensesComponent0Alt(int rl) { return (1.9f+(0.04f*(rl))); }
 		/// <summary>
 		/// The only falling term of this group: 0.8 - 0.02 per level, so 0.78 at level 1 and 0 at
 		/// level 40. The next line's counterpart rises instead, at 0.01 per level.
 		/// </summary>
-		private static float mqy(int rl) { return (0.8f-(0.02f*(rl))); }
-		private static float mqz(int rl) { return (0.8f+(0.01f*(rl))); }
+		private static float AllocateDefensesComponent1(int rl) { return (0.8f-(0.02f*(rl))); }
+		private static float AllocateDefensesComponent1Alt(int rl) { return (0.8f+(0.01f*(rl))); }
 		/// <summary>
 		/// 30 minus the level, the same curve as the Allocate Defenses pair. It is negative past
 		/// level 30.
 		/// </summary>
-		private static float mra(int rl) { return (30-(1f*(rl))); }
-		private static float mrb(int rl) { return (30-(1f*(rl))); }
-		private static float mrc(int rl) { return (10+(0.6f*(rl))); }
-		private static float mrd(int rl) { return (10+(0.6f*(rl))); }
-		private static string mre(int rl) { return MasterSpellObject.master_spell_list[286].name; }
-		private static string mrf(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[286].component_data[2].calculation_function(rl)); }
-		private static string mrg(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[286].base_global_cooldown); }
-		private static string mrh(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[286].component_data[0].calculation_function(rl)); }
-		private static string mri(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[286].component_data[1].calculation_function(rl)); }
-		private static string mrj(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[286].component_data[3].calculation_function(rl)); }
+		private static float AllocateDefensesComponent2(int rl) { return (30-(1f*(rl))); }
+		private static float AllocateDefensesComponent2Alt(int rl) { return (30-(1f*(rl))); }
+		private static float AllocateDefensesComponent3(int rl) { return (10+(0.6f*(rl))); }
+		private static float AllocateDefensesComponent3Alt(int rl) { return (10+(0.6f*(rl))); }
+		private static string AllocateDefensesNameText(int rl) { return MasterSpellObject.master_spell_list[286].name; }
+		private static string AllocateDefensesComponent2Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[286].component_data[2].calculation_function(rl)); }
+		private static string AllocateDefensesGlobalCooldownText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[286].base_global_cooldown); }
+		private static string AllocateDefensesComponent0Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[286].component_data[0].calculation_function(rl)); }
+		private static string AllocateDefensesComponent1Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[286].component_data[1].calculation_function(rl)); }
+		private static string AllocateDefensesComponent3Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[286].component_data[3].calculation_function(rl)); }
 		/// <summary>
 		/// A fixed tooltip value that reads no master data and ignores the level.
 		/// </summary>
-		private static string mrk(int rl) { return (7).ToString(); }
-		private static Spell mrl(Updatable owner, bool setup, int unique_id_override){ return new Runers.Objects.Spells.Spell_Absorb(owner,setup,unique_id_override); }
+		private static string AllocateDefensesFixedText(int rl) { return (7).ToString(); }
+		private static Spell CreateAbsorb(Updatable owner, bool setup, int unique_id_override){ return new Runers.Objects.Spells.Spell_Absorb(owner,setup,unique_id_override); }
 		#endregion
 		#endregion
 		#region Traveller
@@ -291,26 +291,26 @@ namespace Runers.Utilities
 		/// <summary>
 		/// Slopes differ within the pair: 0.5 against 0.4. At level 10 they give 9 and 8.
 		/// </summary>
-		private static float mrm(int rl) { return (4+(0.5f*(rl))); }
-		private static float mrn(int rl) { return (4+(0.4f*(rl))); }
-		private static float mro(int rl) { return (5+(0.3f*(rl))); }
-		private static float mrp(int rl) { return (5+(0.3f*(rl))); }
-		private static float mrq(int rl) { return (7+(0.3f*(rl))); }
-		private static float mrr(int rl) { return (7+(0.3f*(rl))); }
-		private static string mrs(int rl) { return MasterSpellObject.master_spell_list[291].name; }
-		private static string mrt(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[291].base_cooldown); }
-		private static string mru(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[291].base_global_cooldown); }
+		private static float AbsorbComponent0(int rl) { return (4+(0.5f*(rl))); }
+		private static float AbsorbComponent0Alt(int rl) { return (4+(0.4f*(rl))); }
+		private static float AbsorbComponent1(int rl) { return (5+(0.3f*(rl))); }
+		private static float AbsorbComponent1Alt(int rl) { return (5+(0.3f*(rl))); }
+		private static float AbsorbComponent2(int rl) { return (7+(0.3f*(rl))); }
+		private static float AbsorbComponent2Alt(int rl) { return (7+(0.3f*(rl))); }
+		private static string AbsorbNameText(int rl) { return MasterSpellObject.master_spell_list[291].name; }
+		private static string AbsorbCooldownText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[291].base_cooldown); }
+		private static string AbsorbGlobalCooldownText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[291].base_global_cooldown); }
 		/// <summary>
 		/// Buffs 198 and 197 are both read for damage input, and 198 also supplies the
 		/// damage-over-time figure below.
 		/// </summary>
-		private static string mrv(int rl) { return uber_Misc.ToString(MasterSpellObject.master_buff_list[198].damage_input); }
-		private static string mrw(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[291].component_data[1].calculation_function(rl)); }
-		private static string mrx(int rl) { return uber_Misc.ToString(MasterSpellObject.master_buff_list[197].damage_input); }
-		private static string mry(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[291].component_data[2].calculation_function(rl)); }
-		private static string mrz(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[291].component_data[0].calculation_function(rl)); }
-		private static string msa(int rl) { return uber_Misc.ToString(MasterSpellObject.master_buff_list[198].dot_damage); }
-		private static Spell msb(Updatable owner, bool setup, int unique_id_override){ return new Runers.Objects.Spells.Spell_Traveller(owner,setup,unique_id_override); }
+		private static string AbsorbBuff198DamageInputText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_buff_list[198].damage_input); }
+		private static string AbsorbComponent1Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[291].component_data[1].calculation_function(rl)); }
+		private static string AbsorbBuff197DamageInputText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_buff_list[197].damage_input); }
+		private static string AbsorbComponent2Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[291].component_data[2].calculation_function(rl)); }
+		private static string AbsorbComponent0Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[291].component_data[0].calculation_function(rl)); }
+		private static string AbsorbBuffDotDamageText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_buff_list[198].dot_damage); }
+		private static Spell CreateTraveller(Updatable owner, bool setup, int unique_id_override){ return new Runers.Objects.Spells.Spell_Traveller(owner,setup,unique_id_override); }
 		#endregion
 		#endregion
 		#region Nerve Damage
@@ -318,30 +318,30 @@ namespace Runers.Utilities
 		/// <summary>
 		/// Slope 0.1 against 0.055 in the next formula. At level 10 they give 1.6 and 1.15.
 		/// </summary>
-		private static float msc(int rl) { return (0.6f+(0.1f*(rl))); }
-		private static float msd(int rl) { return (0.6f+(0.055f*(rl))); }
-		private static float mse(int rl) { return (6+(0.4f*(rl))); }
-		private static float msf(int rl) { return (6+(0.4f*(rl))); }
+		private static float TravellerComponent0(int rl) { return (0.6f+(0.1f*(rl))); }
+		private static float TravellerComponent0Alt(int rl) { return (0.6f+(0.055f*(rl))); }
+		private static float TravellerComponent1(int rl) { return (6+(0.4f*(rl))); }
+		private static float TravellerComponent1Alt(int rl) { return (6+(0.4f*(rl))); }
 		/// <summary>
 		/// 0.15 + 0.04 per level, so 0.55 at level 10.
 		/// </summary>
-		private static float msh(int rl) { return (0.15f+(0.04f*(rl))); }
-		private static float msi(int rl) { return (0.15f+(0.04f*(rl))); }
-		private static string msj(int rl) { return MasterSpellObject.master_spell_list[301].name; }
-		private static string msk(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[301].component_data[1].calculation_function(rl)); }
-		private static string msl(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[221].base_bullet_speed); }
-		private static string msm(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[301].component_data[0].calculation_function(rl)); }
-		private static string msn(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[221].base_knockback); }
-		private static string mso(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[221].base_bullet_size); }
-		private static string msp(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[301].base_cooldown); }
-		private static string msq(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[301].base_global_cooldown); }
-		private static string msr(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[301].component_data[2].calculation_function(rl)); }
-		private static Spell mss(Updatable owner, bool setup, int unique_id_override){ return new Runers.Objects.Spells.Spell_Nerve_Damage(owner,setup,unique_id_override); }
+		private static float TravellerComponent2(int rl) { return (0.15f+(0.04f*(rl))); }
+		private static float TravellerComponent2Alt(int rl) { return (0.15f+(0.04f*(rl))); }
+		private static string TravellerNameText(int rl) { return MasterSpellObject.master_spell_list[301].name; }
+		private static string TravellerComponent1Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[301].component_data[1].calculation_function(rl)); }
+		private static string TravellerSpeedText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[221].base_bullet_speed); }
+		private static string TravellerComponent0Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[301].component_data[0].calculation_function(rl)); }
+		private static string TravellerKnockbackText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[221].base_knockback); }
+		private static string TravellerSizeText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[221].base_bullet_size); }
+		private static string TravellerCooldownText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[301].base_cooldown); }
+		private static string TravellerGlobalCooldownText(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[301].base_global_cooldown); }
+		private static string TravellerComponent2Text(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[301].component_data[2].calculation_function(rl)); }
+		private static Spell CreateNerveDamage(Updatable owner, bool setup, int unique_id_override){ return new Runers.Objects.Spells.Spell_Nerve_Damage(owner,setup,unique_id_override); }
 		#endregion
 		#endregion
 		/// <summary>
 		/// This formula sits outside every spell region: 5 + 0.15 per level, so 6.5 at level 10.
 		/// </summary>
-		private static float mst(int rl) { return 5+(0.15f*(rl)); }
+		private static float NerveDamageComponent0(int rl) { return 5+(0.15f*(rl)); }
 	}
 }
