@@ -199,8 +199,8 @@ namespace Runers.Objects
                 // This needs an existing body. Call it only after one of the CreateStandardBody
                 // methods.
                 this.body.Rotation = UberLibrary.uber_Misc.GetRadiansBetweenPoints(Vector2.Zero, direction);
-                // When the target equals the owner's position the direction is NaN, so the bullet
-                // falls back to firing from the owner.
+                // A target with a NaN coordinate makes fire_position NaN, so the bullet falls back
+                // to firing from the owner.
                 if (float.IsNaN(fire_position.X) || float.IsNaN(fire_position.Y))
                 {
                     fire_position = spell_source.owner.body.Position;

@@ -221,8 +221,8 @@ namespace Runers.Objects
 
             bm.behaviors[behavior_Wander].title = "Wander";
             bm.behaviors[behavior_Wander].preferred_distance = 15f;
-            // Wander has no finishing condition of its own. It ends only when the spell held in
-            // spell_3_Spell_PhoenixRain is shot, and then passes to PhoenixRun.
+            // Wander has no finishing condition of its own. For champions, LoadChampionBehaviors
+            // makes it end when Phoenix Rain is shot, and it then passes to PhoenixRun.
             bm.behaviors[behavior_Wander].ends_on_spell_shoot_next_behavior = behavior_PhoenixRun;
             bm.behaviors[behavior_Wander].ends_at_finished = false;
 

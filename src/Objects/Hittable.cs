@@ -80,8 +80,8 @@ namespace Runers.Objects
                     if (obj.updatable_type == UpdatableType.Bullet)
                     {
                         Bullet bullet = obj as Bullet;
-                        // If the killing spell has no owner, a random nearby point is used
-                        // instead.
+                        // If the killing spell has no owner, or its owner has no body, a random
+                        // nearby point is used instead.
                         if (bullet.spell_source.owner != null && bullet.spell_source.owner.body != null)
                         {
                             place = bullet.spell_source.owner.body.Position;

@@ -249,8 +249,8 @@ namespace Runers.Objects
         }
 
         /// <summary>
-        /// Returns false on every path. Once TIME has passed since start_time with the player still
-        /// flawless it triggers success and returns; else, if the player is still flawless it returns. Otherwise it triggers failure.
+        /// Returns false on every path. While the player is still flawless it returns, triggering
+        /// success once TIME has passed since start_time. Otherwise it triggers failure.
         /// </summary>
         public override bool MidJudge()
         {

@@ -217,7 +217,8 @@ namespace Runers.Objects.Spells
                     bullet.duration = 1;
                     spell_source.bullets.Add(bullet);
                 }
-                // The speed plus speed bullet is replaced by its children and expires silently.
+                // The speed plus speed bullet is replaced by its children. The fusion sound plays
+                // while its body still exists, then it expires with no impact effects.
                 screen_source.PlaySEMSoundEffect(body.Position, spell_source.s_fire2, spell_source.s_fire2_volume, spell_source.s_fire2_cooldown);
                 Die(true);
                 return;
