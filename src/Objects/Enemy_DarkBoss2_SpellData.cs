@@ -77,7 +77,7 @@ namespace Runers.Objects
 			bpd.affects_enemies_bullets = false;
 			bpd.affects_destructibles = false;
 			// Stored under its own unique_object_id, so changing that field moves the entry.
-			MasterSpellObject.master_buff_placer_list[(int)bpd.unique_object_id] = bpd;
+			MasterSpellObject.master_buff_placer_list[bpd.unique_object_id] = bpd;
 
 			#endregion
 
@@ -141,7 +141,7 @@ namespace Runers.Objects
 			buff.buff_duration = BUFFPLACER_BUFF_DURATION;
 			buff.from_placer = true;
 			buff.unique_object_id = 333;
-			MasterSpellObject.master_buff_list[(int)buff.unique_object_id] = buff;
+			MasterSpellObject.master_buff_list[buff.unique_object_id] = buff;
 			
 			bpd = new BuffPlacerData();
 			bpd.duration = 15.0f;
@@ -155,7 +155,7 @@ namespace Runers.Objects
 			bpd.affects_enemies_bullets = false;
 			bpd.affects_destructibles = true;
 			bpd.unique_object_id = 75;
-			MasterSpellObject.master_buff_placer_list[(int)bpd.unique_object_id] = bpd;
+			MasterSpellObject.master_buff_placer_list[bpd.unique_object_id] = bpd;
 
 			sd.component_data.Add(new SpellData.ComponentData(Runes.Air,
 				delegate(int rl) { return (2.2f + 0.1f * rl); },

@@ -249,8 +249,8 @@ namespace Runers.Objects
                 screen_source.current_room.FindRandomPlace(n, screen_source.current_room.GetAllObjects(ut_check_for_me), ut_check_for_me);
                 // It goes both into the room's enemy list and into the screen's update list;
                 // leaving out either one would stop it from being tracked or updated.
-                this.screen_source.current_room.enemies.Add((Enemy)n);
-                this.screen_source.objects.Add((Updatable)n);
+                this.screen_source.current_room.enemies.Add(n);
+                this.screen_source.objects.Add(n);
 
                 this.screen_source.TriggerPEMParticle(this.particle_jacklock_spawn, new Vector2(n.MyPositionInPixels.X, n.MyPositionInPixels.Y));
             }

@@ -87,7 +87,7 @@ namespace Runers.Objects
             // The dummy spell has an 8-second cooldown and acts only as a timer. When it fires,
             // the current behavior ends and Burrow starts.
             spell_2_Spell_Dummy = bm.AddSpell(new Spell_Dummy(this, false, -1), 0.3f, 0.75f, -1, -1, 0f, 1f, null);
-            ((bm.spells[spell_2_Spell_Dummy].spell as Spell_Dummy) as Spell_Dummy).SetCooldown(8);
+            (bm.spells[spell_2_Spell_Dummy].spell as Spell_Dummy).SetCooldown(8);
             
 
 

@@ -115,7 +115,7 @@ namespace Runers.Objects
 
                     // XP is split by the enemies left after the kill. For example, with 12 event
                     // XP and 3 enemies remaining, the award is 12 / 3 = 4.
-                    RoomController.MyPlayer().AwardSelfXP((int)uber_Misc.Round(GetXPToAward() / Math.Max(enemyCount, 1)));
+                    RoomController.MyPlayer().AwardSelfXP(uber_Misc.Round(GetXPToAward() / Math.Max(enemyCount, 1)));
 
                 }
                 else if (screen_source.current_room.GetAllObjects(Runers.Utilities.UpdatableType.Enemy).Count != enemyCount)

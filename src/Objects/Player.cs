@@ -746,7 +746,7 @@ namespace Runers.Objects
                             // scaled by current move speed.
                             body.ApplyForce(Vector2.Multiply(direction, GetCurrentMoveSpeed()));
                         }
-                        this.statistics.PlayerHit((int)obj_as_enemy.unique_object_id, -1, damage, this);
+                        this.statistics.PlayerHit(obj_as_enemy.unique_object_id, -1, damage, this);
 
                         if (damage > 0f)
                         {

@@ -695,7 +695,7 @@ namespace Runers.ScreenSystem
             ScreenManager.SpriteBatch.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend, SamplerState.LinearClamp, DepthStencilState.Default, RasterizerState.CullNone, null, Resolution.getTransformationMatrix());
             int textureOffset = 50;
             int verticalOffset = 90;
-            ScreenManager.SpriteBatch.Draw(_background_parchment, new Rectangle(textureOffset, verticalOffset, (int)Resolution.VWidth - textureOffset * 2, (int)Resolution.VHeight - verticalOffset * 2 + 25), new Color(222, 222, 222));
+            ScreenManager.SpriteBatch.Draw(_background_parchment, new Rectangle(textureOffset, verticalOffset, Resolution.VWidth - textureOffset * 2, Resolution.VHeight - verticalOffset * 2 + 25), new Color(222, 222, 222));
             ScreenManager.SpriteBatch.End();
             #region base draw command
             base.Draw(gameTime);
@@ -1106,7 +1106,7 @@ namespace Runers.ScreenSystem
             int trash_vis = 180;
             if (_spellsTrashItem == null)
             {
-                trash_vis = (int)((float)((float)alpha_fade_val / (float)255f) * (float)trash_vis);
+                trash_vis = (int)(((float)alpha_fade_val / 255f) * (float)trash_vis);
             }
             ScreenManager.SpriteBatch.Draw(_trashcan, new Rectangle(_spellsTrashArea.X, _spellsTrashArea.Y, _singleCellSize.Width, _singleCellSize.Height), DataLoader.UI_cell.Bounds, Misc.ApplyAlpha(Color.DimGray, trash_vis), 0, Vector2.Zero, SpriteEffects.None, 0);
 
@@ -1296,7 +1296,7 @@ namespace Runers.ScreenSystem
                     if (success)
                     {
                         _inventoryItems[point.Y, point.X] = null;
-                        Runers.Objects.RoomController.MyPlayer().runes[point.Y * 4 + point.X] = (Rune)null;
+                        Runers.Objects.RoomController.MyPlayer().runes[point.Y * 4 + point.X] = null;
                         _inventoryItemThumbnails[point.Y, point.X] = null;
                     }
                     return true;}
@@ -1588,11 +1588,11 @@ namespace Runers.ScreenSystem
                 {
                     if (Globals.paused == PauseState.Player)
                     {
-                        ((PhysicsGameScreen)_screen).SetPauseMode(PauseState.Unpaused);
+                        _screen.SetPauseMode(PauseState.Unpaused);
                     }
                     else if (Globals.paused == PauseState.Unpaused)
                     {
-                        ((PhysicsGameScreen)_screen).SetPauseMode(PauseState.Player);
+                        _screen.SetPauseMode(PauseState.Player);
                     }
                 }
             }

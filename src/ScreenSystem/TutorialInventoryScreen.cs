@@ -360,7 +360,7 @@ namespace Runers.ScreenSystem
                         int index = 0;
                         // Each combiner rune goes into the first empty rune slot out of 16. If
                         // none is free, index stays 0 and slot 0 is overwritten.
-                        for (int i2 = 0; i2 < (int)0x10; i2++)
+                        for (int i2 = 0; i2 < 0x10; i2++)
                         {
 
 
@@ -460,7 +460,7 @@ namespace Runers.ScreenSystem
                          // and the slot number splits back into a row and column; for example slot
                          // 9 gives row 2, column 1. If the inventory is full, the rune is still
                          // removed from the combiner below and is lost.
-                         for (int i2 = 0; i2 < (int)0x10; i2++)
+                         for (int i2 = 0; i2 < 0x10; i2++)
                          {
                              if (RoomController.MyPlayer().runes[i2] == null)
                              {

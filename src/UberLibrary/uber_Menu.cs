@@ -414,7 +414,7 @@ namespace UberLibrary
                 // Highlight alpha is 1 - |_fader|, so 0 and -1 give full and no highlight, and a
                 // negated fader keeps the same alpha.
                 if (texture_highlighted != null)
-                    sm.SpriteBatch.Draw(texture_highlighted, bounding_box, _draw_color * (1.0f - (float)Math.Abs(_fader)));
+                    sm.SpriteBatch.Draw(texture_highlighted, bounding_box, _draw_color * (1.0f - Math.Abs(_fader)));
             }
 
             if(texture_toggled != null && is_toggled)

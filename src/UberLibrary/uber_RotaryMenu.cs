@@ -178,7 +178,7 @@ namespace UberLibrary
         {
             // Fully opaque at the origin and fully transparent opt_num_options_border spacings
             // away. With the defaults, an entry 120 px from centre has opacity 1 - 120/240 = 0.5.
-            return 1f - (float)Math.Min(MathHelper.Distance(this.opt_origin.X, this.current_positions[index].X) / (this.opt_num_options_border * this.opt_pixel_spacing), 1f);
+            return 1f - Math.Min(MathHelper.Distance(this.opt_origin.X, this.current_positions[index].X) / (this.opt_num_options_border * this.opt_pixel_spacing), 1f);
         }
 
         public void CallSelectedEntry()

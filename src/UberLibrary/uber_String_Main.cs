@@ -47,7 +47,7 @@ namespace UberLibrary
       if (origin_is_center)
       {
         Vector2 measurements = font.MeasureString(text);
-        origin_xy = new Vector2((float)measurements.X / 2, (float)measurements.Y / 2);
+        origin_xy = new Vector2(measurements.X / 2, measurements.Y / 2);
       }
       else
       {

@@ -217,7 +217,7 @@ namespace Runers.Utilities
                 // to every later trigger of it, not just to this ring. Glow opacity is half the
                 // line alpha, so 255 gives 0.5.
                 releaseColour.Value = color.ToVector3();
-                (this.screen_source.GetPEMEmitter(this.particle_glow)[0] as Emitter).ReleaseColour = releaseColour;
+                this.screen_source.GetPEMEmitter(this.particle_glow)[0].ReleaseColour = releaseColour;
                 (this.screen_source.GetPEMEmitter(this.particle_glow)[0].Modifiers[0] as OpacityModifier).Initial = 0.5f * (((float) initial_alpha) / 255f);
                 foreach (Vector2 vector in item)
                 {
@@ -260,7 +260,7 @@ namespace Runers.Utilities
             {
                 VariableFloat3 releaseColour = new VariableFloat3();
                 releaseColour.Value = color.ToVector3();
-                (this.screen_source.GetPEMEmitter(this.particle_glow)[0] as Emitter).ReleaseColour = releaseColour;
+                this.screen_source.GetPEMEmitter(this.particle_glow)[0].ReleaseColour = releaseColour;
                 (this.screen_source.GetPEMEmitter(this.particle_glow)[0].Modifiers[0] as OpacityModifier).Initial = 0.5f * (((float) initial_alpha) / 255f);
                 foreach (Vector2 vector in item)
                 {

@@ -56,7 +56,7 @@ namespace Runers.Objects.Spells
             uber_Misc.RayCast(rayOrigin, rayDestination, RayCollisionCheck, ref target_fixture, ref target_point, screen_source.World);
             LightningDrawer lb = new LightningDrawer(screen_source, true, true);
             lb.AddBeam(rayOrigin, target_point, 5, 5, 1, Color.White, 255, 20);
-            screen_source.objects.Add((Updatable)lb);
+            screen_source.objects.Add(lb);
             // If the hit counts as a collision, the segment is removed at once, so Update returns
             // before any fork is spawned and the chain stops there.
             if(target_fixture != null && RayCollisionEvent(target_fixture, target_point) == true)

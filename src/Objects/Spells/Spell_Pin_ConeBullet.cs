@@ -47,7 +47,7 @@ namespace Runers.Objects.Spells
 		private float latch_duration = 5.0f;
 
 		public Spell_Pin_ConeBullet(Spell spell_source, Vector2 originn, float direction_radians, Updatable victim, int unique_id_override, SpellCastData cast_data)
-			: base((ushort)205, (int)unique_id_override, spell_source, cast_data)
+			: base(205, unique_id_override, spell_source, cast_data)
 		{
 			// buffs
 			applies_on_hit.Add(new Objects.Buffs.Spell_Pin_Buff(this));

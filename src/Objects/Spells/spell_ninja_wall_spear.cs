@@ -54,11 +54,11 @@ namespace Runers.Objects.Spells
             float direction = 0f;
 
             if (side == 1)
-                direction = (float)MathHelper.Pi / 2f;
+                direction = MathHelper.Pi / 2f;
             if (side == 2)
-                direction = (float)MathHelper.Pi;
+                direction = MathHelper.Pi;
             if (side == 3)
-                direction = (float)MathHelper.Pi * 3 / 2f;
+                direction = MathHelper.Pi * 3 / 2f;
             if (side == 4)
                 direction = 0f;
 
