@@ -363,7 +363,7 @@ namespace Runers.Objects
             base_move_speed = 30.0f;
 
             //body collisions now can hit all layers
-            collision_category_override = (Category)int.MaxValue;
+            collision_category_override = Category.All;
 
             //targetable
             targetable = true;

@@ -1426,8 +1426,8 @@ namespace Runers.ScreenSystem
 
                                 e.bm.behaviors.Clear();
                                 e.bm.spells.Clear();
-                                // 100 is passed for each slot without a rune.
-                                SpellData sd = InventoryScreen.GetSpellDataFromRunes(runes.Count >= 1 ? runes[0].rune : (Runes)100, runes.Count >= 2 ? runes[1].rune : (Runes)100, runes.Count >= 3 ? runes[2].rune : (Runes)100);
+                                // Runes.none is passed for each slot without a rune.
+                                SpellData sd = InventoryScreen.GetSpellDataFromRunes(runes.Count >= 1 ? runes[0].rune : Runes.none, runes.Count >= 2 ? runes[1].rune : Runes.none, runes.Count >= 3 ? runes[2].rune : Runes.none);
                                 Spell inst_spell = sd.CreateInstance(e, true, -1);
                                 e.bm.AddBehavior();
                                 e.bm.AddSpell(inst_spell, 1.0f, 0.0f, -1, -1, 0, 1, null);

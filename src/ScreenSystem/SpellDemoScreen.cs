@@ -312,7 +312,7 @@ namespace Runers.ScreenSystem
                 // Only this right-hand wall gets every collision category set. The other three
                 // edges keep the factory defaults.
                 new_body = BodyFactory.CreateEdge(World, new Vector2(wall_bottom_right.X, wall_top_left.Y), new Vector2(wall_bottom_right.X, wall_bottom_right.Y));
-                new_body.CollisionCategories = (Category)int.MaxValue;
+                new_body.CollisionCategories = Category.All;
                 walls.Add(new_body);
                 walls.Add(BodyFactory.CreateEdge(World, new Vector2(wall_top_left.X, wall_bottom_right.Y), new Vector2(wall_bottom_right.X, wall_bottom_right.Y)));
                 walls.Add(BodyFactory.CreateEdge(World, new Vector2(wall_top_left.X, wall_top_left.Y), new Vector2(wall_top_left.X, wall_bottom_right.Y)));

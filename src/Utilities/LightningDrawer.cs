@@ -143,7 +143,7 @@ namespace Runers.Utilities
             int num = 0;
             while (num <= 0x20)
             {
-                list.Add(origin + new Vector2(((float) Math.Cos((double) (((float) num) / 32f * 6.2831855f))) * radius, ((float) Math.Sin((double) (((float) num) / 32f * 6.2831855f))) * radius));
+                list.Add(origin + new Vector2(((float) Math.Cos((double) (((float) num) / 32f * MathHelper.TwoPi))) * radius, ((float) Math.Sin((double) (((float) num) / 32f * MathHelper.TwoPi))) * radius));
                 num++;
             }
             list2.Add(list);
@@ -203,7 +203,7 @@ namespace Runers.Utilities
             List<Vector2> item = new List<Vector2>();
             for (int i = 0; i <= 0x40; i++)
             {
-                item.Add(origin + new Vector2(((float) Math.Cos((double) (((float) i) / 64f * 6.2831855f))) * radius, ((float) Math.Sin((double) (((float) i) / 64f * 6.2831855f))) * radius));
+                item.Add(origin + new Vector2(((float) Math.Cos((double) (((float) i) / 64f * MathHelper.TwoPi))) * radius, ((float) Math.Sin((double) (((float) i) / 64f * MathHelper.TwoPi))) * radius));
             }
             this.beams.Add(item);
             this.colors.Add(color);
@@ -236,7 +236,7 @@ namespace Runers.Utilities
         public void AddBeamCentered(Vector2 from, Vector2 to, float step_to_finish, float step_to_side, int width, Microsoft.Xna.Framework.Color color, byte initial_alpha, byte alpha_step_down = 20)
         {
             Vector2 sourceVector = uber_Misc.GetVectorToVector(from, to);
-            uber_Misc.RotateDirectionVector(ref sourceVector, -1.5707964f);
+            uber_Misc.RotateDirectionVector(ref sourceVector, -MathHelper.PiOver2);
             if (this.sim_units)
             {
                 sourceVector *= FarseerPhysics.SamplesFramework.ConvertUnits.ToSimUnits(((float) width) / 2f);

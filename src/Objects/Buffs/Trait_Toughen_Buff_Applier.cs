@@ -12,7 +12,7 @@ namespace Runers.Objects.Buffs
         int trigger_particle = -1;
 
         public Trait_Toughen_Buff_Applier(Updatable source, int inputLevel) {
-            buff_data = MasterSpellObject.master_buff_list[289];
+            buff_data = MasterSpellObject.master_buff_list[(int)Enums.MasterBuffList.ToughenBuffApplier];
             source_type = UpdatableType.Player;
 
             this.source = source;

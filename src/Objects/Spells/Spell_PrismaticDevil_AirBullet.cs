@@ -27,7 +27,7 @@ namespace Runers.Objects.Spells
             CreateStandardBody(Category.Cat3);
             this.body.Position = source.owner.body.Position;
             // A random start angle in radians, from 0 to 2π, and a random spin direction.
-            current_angle = Globals.RandomFloat(6.2831855f);
+            current_angle = Globals.RandomFloat(MathHelper.TwoPi);
             this.clockwise = Globals.RandomInt(2) == 0;
         }
 
