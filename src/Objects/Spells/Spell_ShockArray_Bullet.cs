@@ -99,7 +99,8 @@ namespace Runers.Objects.Spells
                     n.FinalizeSetup();
                     spell_source.bullets.Add(n);
                 }
-                // The parent is marked as expired and removed once it has forked.
+                // The parent is marked as expired and removed once its delay has passed, whether
+                // or not it forked.
                 Die(true);
             }
         }
