@@ -116,9 +116,9 @@ namespace Runers.Utilities
                 I("Name", f_none_nametext), I("Damage", Fi, f_none_spell8_damagetext), I("Speed", f_none_spell8_speedtext), I("Duration", f_none_spell8_durationtext),
                 I("Density", f_none_spell8_densitytext), I("Size", f_none_spell8_sizetext), I("CD", f_none_cooldowntext), I("GCD", f_none_globalcooldowntext),
                 I("DoT Duration", f_none_debuff_durationtext));
-            Sp(38, GameText.SpellAirWaveName, GameText.SpellAirWaveDescription, DataLoader.spell_icon_airwave, Ai, N, N, AirWave_Create, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, Knife_Formula1, Knife_Formula2) },
-                I("Name", Knife_Name), I("Damage", Knife_DamageText), I("Speed", Knife_BulletSpeedText), I("Duration", Knife_DurationText),
-                I("Effect 1", Ai, Knife_Component0Text), I("Size", Knife_BulletSizeText), I("CD", Knife_CooldownText), I("GCD", Knife_GlobalCooldownText));
+            Sp(38, GameText.SpellAirWaveName, GameText.SpellAirWaveDescription, DataLoader.spell_icon_airwave, Ai, N, N, AirWave_Create, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, AirWave_Formula1, AirWave_Formula2) },
+                I("Name", AirWave_Name), I("Damage", AirWave_DamageText), I("Speed", AirWave_BulletSpeedText), I("Duration", AirWave_DurationText),
+                I("Effect 1", Ai, AirWave_Component0Text), I("Size", AirWave_BulletSizeText), I("CD", AirWave_CooldownText), I("GCD", AirWave_GlobalCooldownText));
             Sp(39, GameText.SpellEarthSpikeName, GameText.SpellEarthSpikeDescription, DataLoader.spell_icon_earth_spike, Ea, N, N, (o, su, u) => new Spell_EarthSpike(o, su, u), T.Damage | T.Projectile | T.Instant, TT.Instant, new[] { C(Ea, One) });
             Sp(40, GameText.SpellSparkName, GameText.SpellSparkDescription, DataLoader.spell_icon_spark, Sh, N, N, (o, su, u) => new Spell_Spark(o, su, u), T.Damage | T.Beam, TT.Projectile, new[] { C(Sh, rl => SPARK_RANGE) });
             Sp(41, GameText.SpellMindSpikeName, GameText.SpellMindSpikeDescription, DataLoader.spell_icon_mind_spike, Mi, N, N, (o, su, u) => new Spell_MindSpike(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Mi, rl => .9f + .07f * rl) });
@@ -155,14 +155,14 @@ namespace Runers.Utilities
                 I("Density", v7_RemoteDevils), I("Size", v8_RemoteDevils), I("Effect 3", Fi, v3_RemoteDevils), I("GCD", v13_RemoteDevils));
             Sp(58, GameText.SpellMiniMeteorName, GameText.SpellMiniMeteorDescription, DataLoader.spell_icon_mini_meteor, Fi, Ea, N, (o, su, u) => new Spell_MiniMeteor(o, su, u), T.Damage | T.Projectile | T.Instant, TT.Instant, new[] { C(Fi, One), C(Ea, One) });
             Sp(59, GameText.SpellMoltenHammerName, GameText.SpellMoltenHammerDescription, DataLoader.spell_icon_molten_hammer, Fi, Sh, N, (o, su, u) => new Spell_Molten_Hammer(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, rl => 9f + 0.75f * rl), C(Sh, rl => 1.05f + 0.05f * rl) });
-            Sp(60, GameText.SpellTracerName, GameText.SpellTracerDescription, DataLoader.spell_icon_tracer, Fi, Mi, N, GenerateSpell_Tracer, T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, Fairy_Flight_BuffDurationMax_Calc, Fairy_Flight_BuffDuration_Calc), C(Mi, Fairy_Flight_SpeedBonusMax_Calc, Fairy_Flight_SpeedBonus_Calc), C(Fi, Fairy_Flight_DamagedSpeedBonus_Calc, Fairy_Flight_DamagedSpeedBonusMax_Calc) },
-                I("Name", Fairy_Flight_SpellName), I("Speed Bonus", Fi, Fairy_Flight_SpeedBonus), I("Speed Bonus", Mi, Fairy_Flight_SpeedBonusMax),
-                I("Duration", Fi, Fairy_Flight_BuffDuration), I("Density", Fairy_Flight_BulletDensity), I("Size", Fairy_Flight_BulletSize),
-                I("CD", Fairy_Flight_Cooldown), I("GCD", Fairy_Flight_GCD));
+            Sp(60, GameText.SpellTracerName, GameText.SpellTracerDescription, DataLoader.spell_icon_tracer, Fi, Mi, N, GenerateSpell_Tracer, T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, Tracer_BuffDurationMax_Calc, Tracer_BuffDuration_Calc), C(Mi, Tracer_SpeedBonusMax_Calc, Tracer_SpeedBonus_Calc), C(Fi, Tracer_DamagedSpeedBonus_Calc, Tracer_DamagedSpeedBonusMax_Calc) },
+                I("Name", Tracer_SpellName), I("Speed Bonus", Fi, Tracer_SpeedBonus), I("Speed Bonus", Mi, Tracer_SpeedBonusMax),
+                I("Duration", Fi, Tracer_BuffDuration), I("Density", Tracer_BulletDensity), I("Size", Tracer_BulletSize),
+                I("CD", Tracer_Cooldown), I("GCD", Tracer_GCD));
             Sp(61, "Burning Heart", null, DataLoader.spell_icon_burning_heart, Fi, Spd, N, (o, su, u) => new Spell_Burning_Heart(o, su, u), T.Buff, TT.Self, new[] { C(Fi, rl => 1 + .01f * rl), C(Spd, rl => 10 + .6f * rl) });
-            Sp(62, GameText.SpellSlowBurnName, GameText.SpellSlowBurnDescription, DataLoader.spell_icon_slow_burn, Fi, Da, N, GenerateSpell_SlowBurn, T.Buff, TT.Self, new[] { C(Fi, Cull_DebuffCritMax_Calc, Cull_DebuffCrit_Calc), C(Da, Cull_KnockbackMax_Calc, Cull_Knockback_Calc) },
-                I("Name", Cull_SpellName), I("CD", Cull_Cooldown), I("GCD", Cull_GCD), I("Buff Duration", Cull_BuffDuration), I("Crit", Fi, Cull_DebuffCrit),
-                I("Knockback", Da, Cull_Knockback));
+            Sp(62, GameText.SpellSlowBurnName, GameText.SpellSlowBurnDescription, DataLoader.spell_icon_slow_burn, Fi, Da, N, GenerateSpell_SlowBurn, T.Buff, TT.Self, new[] { C(Fi, Slow_Burn_DebuffCritMax_Calc, Slow_Burn_DebuffCrit_Calc), C(Da, Slow_Burn_KnockbackMax_Calc, Slow_Burn_Knockback_Calc) },
+                I("Name", Slow_Burn_SpellName), I("CD", Slow_Burn_Cooldown), I("GCD", Slow_Burn_GCD), I("Buff Duration", Slow_Burn_BuffDuration), I("Crit", Fi, Slow_Burn_DebuffCrit),
+                I("Knockback", Da, Slow_Burn_Knockback));
             Sp(63, GameText.SpellFirebrandName, GameText.SpellFirebrandDescription, DataLoader.spell_icon_firebrand, Fi, Li, N, (o, su, u) => new Spell_Firebrand(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, rl => 6f + 0.5f * rl), C(Li, rl => 10f + 1f * rl) });
             Sp(64, GameText.SpellVariantBurnName, GameText.SpellVariantBurnDescription, DataLoader.spell_icon_variant_burn, Fi, En, N, (o, su, u) => new Spell_Variant_Burn(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Fi, rl => 3f + 0.3f * rl), C(En, rl => 4f + 0.2f * rl, rl => 4f + 0.15f * rl) });
             Sp(65, GameText.SpellPusherName, GameText.SpellPusherDescription, DataLoader.spell_icon_pusher, Ai, Ai, N, (o, su, u) => new Spell_Pusher(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, rl => 0.6f + (0.05f * rl)), C(Ai, rl => 5f + (0.4f * rl)) });
@@ -170,10 +170,10 @@ namespace Runers.Utilities
                 I("Name", ucn_Rune_Keyword), I("Zone Duration", ucn_Buff_Duration), I("Speed", Ai, ucn_Speed_Buff), I("CD", uck_Fortune_Cooldown), I("GCD", ucn_GCD),
                 I("Zone Speed", ucn_Buff_Size), I("Speed", Ea, ucn_Other_Speed_Buff));
             Sp(67, GameText.SpellPowerShockName, GameText.SpellPowerShockDescription, DataLoader.spell_icon_power_shock, Ai, Sh, N, (o, su, u) => new Spell_Power_Shock(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, rl => 10f + 0.9f * rl), C(Sh, rl => 10f + 1f * rl) });
-            Sp(68, GameText.SpellMomentumBreezeName, GameText.SpellMomentumBreezeDescription, DataLoader.spell_icon_momentum_breeze, Ai, Mi, N, GenerateSpell_MomentumBreeze, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, Tracer_RangeBonusMax_Calc, Tracer_RangeBonus_Calc), C(Mi, Tracer_DistanceMax_Calc, Tracer_Distance_Calc) },
-                I("Name", Tracer_SpellName), I("Range Bonus", Ai, Tracer_RangeBonus), I("Speed", Tracer_BulletSpeed), I("Duration", Tracer_BulletLife),
-                I("Density", Tracer_BulletDensity), I("Size", Tracer_BulletSize), I("CD", Tracer_Cooldown), I("GCD", Tracer_GCD),
-                I("Range Bonus", Mi, Tracer_RangeBonusMax));
+            Sp(68, GameText.SpellMomentumBreezeName, GameText.SpellMomentumBreezeDescription, DataLoader.spell_icon_momentum_breeze, Ai, Mi, N, GenerateSpell_MomentumBreeze, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, Momentum_Breeze_RangeBonusMax_Calc, Momentum_Breeze_RangeBonus_Calc), C(Mi, Momentum_Breeze_DistanceMax_Calc, Momentum_Breeze_Distance_Calc) },
+                I("Name", Momentum_Breeze_SpellName), I("Range Bonus", Ai, Momentum_Breeze_RangeBonus), I("Speed", Momentum_Breeze_BulletSpeed), I("Duration", Momentum_Breeze_BulletLife),
+                I("Density", Momentum_Breeze_BulletDensity), I("Size", Momentum_Breeze_BulletSize), I("CD", Momentum_Breeze_Cooldown), I("GCD", Momentum_Breeze_GCD),
+                I("Range Bonus", Mi, Momentum_Breeze_RangeBonusMax));
             Sp(69, GameText.SpellVacuumName, GameText.SpellVacuumDescription, DataLoader.spell_icon_vacuum, Ai, Spd, N, (o, su, u) => new Spell_Vacuum(o, su, u), T.Zone, TT.Ground, new[] { C(Ai, rl => 60f + (4f * rl)), C(Spd, rl => 4f + (0.5f * rl), rl => 4f + (0.4f * rl)) },
                 I("CD", delegate_shadow_vortex_8), I("GCD", delegate_shadow_vortex_9), I("Zone Size", delegate_shadow_vortex_10));
             Sp(70, GameText.SpellMiasmaName, GameText.SpellMiasmaDescription, DataLoader.spell_icon_miasma, Ai, Da, N, (o, su, u) => new Spell_Miasma(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, rl => 7f - 0.5f * rl), C(Da, rl => 7f + 0.33f * rl), C(Ai, One) });
@@ -191,27 +191,27 @@ namespace Runers.Utilities
             Sp(79, GameText.SpellShiftingSandsName, GameText.SpellShiftingSandsDescription, DataLoader.spell_icon_shifting_sands, Ea, En, N, (o, su, u) => new Spell_Shifting_Sands(o, su, u), T.Buff | T.Debuff, TT.Self, new[] { C(Ea, rl => 0.7f + 0.1f * rl, rl => 0.7f + 0.05f * rl), C(En, rl => 30f + 2f * rl, rl => 30f + 1f * rl) });
             Sp(80, GameText.SpellChainLightningName, GameText.SpellChainLightningDescription, DataLoader.spell_icon_chain_lightning, Sh, Sh, N, (o, su, u) => new Spell_ChainLightning(o, su, u), T.Damage | T.Beam, TT.Projectile, new[] { C(Sh, rl => 9f + 0.7f * rl, rl => 9f + 0.35f * rl), C(Sh, rl => 0.5f - 0.05f * rl) });
             Sp(81, GameText.SpellBolterangName, GameText.SpellBolterangDescription, DataLoader.spell_icon_bolterang, Sh, Mi, N, GenerateSpell_Bolterang, T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, Bolterang_BulletSpeed_Calc, Bolterang_TrueBulletSpeed), C(Mi, Bolterang_ReturnDamageMod, Bolterang_Slow) },
-                I("Name", Penitence_SpellName), I("Damage", Sh, Penitence_Damage), I("Speed", Penitence_BulletSpeed), I("Duration", Penitence_BulletLifetime),
-                I("Density", Penitence_BulletDensity), I("Size", Penitence_BulletSize), I("CD", Penitence_Cooldown), I("GCD", Penitence_GCD),
-                I("Damage", Mi, Penitence_DebuffDamage));
-            Sp(82, GameText.SpellWibblyWooName, GameText.SpellWibblyWooDescription, DataLoader.spell_icon_wibbly_woo, Sh, Spd, N, GenerateSpell_WibblyWoo, T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, Momentum_Breeze_BuffDurationMax_Calc, Momentum_Breeze_BuffDuration_Calc), C(Spd, Momentum_Breeze_DamagedMovementSpeedBonus_Calc, Momentum_Breeze_MovementSpeedBonus_Calc) },
-                I("Name", Momentum_Breeze_SpellName), I("Speed Bonus", Sh, Momentum_Breeze_MovementSpeedBonus), I("Speed", Momentum_Breeze_BulletSpeed),
-                I("Bonus", Spd, Momentum_Breeze_DuraionMaxBonus), I("Density", Momentum_Breeze_BulletDensity), I("Size", Momentum_Breeze_BulletSize),
-                I("CD", Momentum_Breeze_Cooldown), I("GCD", Momentum_Breeze_GCD));
-            Sp(83, GameText.SpellLightningSpearName, GameText.SpellLightningSpearDescription, DataLoader.spell_icon_lightning_spear, Sh, Da, N, GenerateSpell_Lightning_Spear, T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, Hyperbolic_Photon_ReturnDamageBonusMax_Calc, Hyperbolic_Photon_ReturnDamageBonus_Calc), C(Da, Hyperbolic_Photon_ReturnSpeedBonusMax_Calc, Hyperbolic_Photon_ReturnSpeedBonus_Calc) },
-                I("Name", Hyperbolic_Photon_SpellName), I("Damage Bonus", Sh, Hyperbolic_Photon_DamageBonusMax), I("Speed", Hyperbolic_Photon_BulletSpeed),
-                I("Duration", Hyperbolic_Photon_BulletLife), I("Density", Hyperbolic_Photon_BulletDensity), I("Size", Hyperbolic_Photon_BulletSize),
-                I("Speed Bonus", Da, Hyperbolic_Photon_SpeedBonusMax), I("GCD", Hyperbolic_Photon_GCD));
+                I("Name", Bolterang_SpellName), I("Damage", Sh, Bolterang_Damage), I("Speed", Bolterang_BulletSpeed), I("Duration", Bolterang_BulletLifetime),
+                I("Density", Bolterang_BulletDensity), I("Size", Bolterang_BulletSize), I("CD", Bolterang_Cooldown), I("GCD", Bolterang_GCD),
+                I("Damage", Mi, Bolterang_DebuffDamage));
+            Sp(82, GameText.SpellWibblyWooName, GameText.SpellWibblyWooDescription, DataLoader.spell_icon_wibbly_woo, Sh, Spd, N, GenerateSpell_WibblyWoo, T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, WibblyWoo_BuffDurationMax_Calc, WibblyWoo_BuffDuration_Calc), C(Spd, WibblyWoo_DamagedMovementSpeedBonus_Calc, WibblyWoo_MovementSpeedBonus_Calc) },
+                I("Name", WibblyWoo_SpellName), I("Speed Bonus", Sh, WibblyWoo_MovementSpeedBonus), I("Speed", WibblyWoo_BulletSpeed),
+                I("Bonus", Spd, WibblyWoo_DuraionMaxBonus), I("Density", WibblyWoo_BulletDensity), I("Size", WibblyWoo_BulletSize),
+                I("CD", WibblyWoo_Cooldown), I("GCD", WibblyWoo_GCD));
+            Sp(83, GameText.SpellLightningSpearName, GameText.SpellLightningSpearDescription, DataLoader.spell_icon_lightning_spear, Sh, Da, N, GenerateSpell_Lightning_Spear, T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, Lightning_Spear_ReturnDamageBonusMax_Calc, Lightning_Spear_ReturnDamageBonus_Calc), C(Da, Lightning_Spear_ReturnSpeedBonusMax_Calc, Lightning_Spear_ReturnSpeedBonus_Calc) },
+                I("Name", Lightning_Spear_SpellName), I("Damage Bonus", Sh, Lightning_Spear_DamageBonusMax), I("Speed", Lightning_Spear_BulletSpeed),
+                I("Duration", Lightning_Spear_BulletLife), I("Density", Lightning_Spear_BulletDensity), I("Size", Lightning_Spear_BulletSize),
+                I("Speed Bonus", Da, Lightning_Spear_SpeedBonusMax), I("GCD", Lightning_Spear_GCD));
             Sp(84, GameText.SpellLightwaveName, GameText.SpellLightwaveDescription, DataLoader.spell_icon_lightwave, Sh, Li, N, (o, su, u) => new Spell_Lightwave(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, rl => 2f + 0.15f * rl), C(Li, rl => 6f + 0.6f * rl) });
             Sp(85, GameText.SpellDoubleLightningName, GameText.SpellDoubleLightningDescription, DataLoader.spell_icon_double_lightning, Sh, En, N, (o, su, u) => new Spell_Double_Lightning(o, su, u), T.Damage | T.Beam, TT.Projectile, new[] { C(Sh, rl => 7f + 0.6f * rl), C(En, rl => 45f - 3.5f * rl) });
             Sp(86, GameText.SpellPhaseMissilesName, GameText.SpellPhaseMissilesDescription, DataLoader.spell_icon_phase_missiles, Mi, Mi, N, GenerateSpell_PhaseMissiles, T.Damage | T.Projectile, TT.Projectile, new[] { C(Mi, Phase_Missiles_BulletSpeed_Calc, Phase_Missiles_BulletLife_Calc) },
-                I("Name", Slow_Burn_SpellName), I("Damage", Mi, Slow_Burn_Damage), I("Speed", Slow_Burn_BulletSpeed), I("Duration", Slow_Burn_BulletLifetime),
-                I("Density", Slow_Burn_BulletDensity), I("Size", Slow_Burn_BulletSize), I("CD", Slow_Burn_Cooldown), I("GCD", Slow_Burn_GCD));
+                I("Name", Phase_Missiles_SpellName), I("Damage", Mi, Phase_Missiles_Damage), I("Speed", Phase_Missiles_BulletSpeed), I("Duration", Phase_Missiles_BulletLifetime),
+                I("Density", Phase_Missiles_BulletDensity), I("Size", Phase_Missiles_BulletSize), I("CD", Phase_Missiles_Cooldown), I("GCD", Phase_Missiles_GCD));
             Sp(87, GameText.SpellPenitenceName, GameText.SpellPenitenceDescription, DataLoader.spell_icon_penitence, Mi, Spd, N, GenerateSpell_Penitence, T.Damage | T.Projectile, TT.Projectile, new[] { C(Mi, Penitence_ShortBulletSpeed_Calc, Penitence_LongBulletSpeed_Calc), C(Spd, Penitence_ShortBulletSize_Calc, Penitence_LongBulletSize_Calc), C(Mi, Penitence_ShortBulletLifetime_Calc, Penitence_LongBulletLifetime_Calc) },
-                I("Name", Phase_Missiles_SpellName), I("Damage", Phase_Missiles_BulletDamage), I("Speed", Phase_Missiles_BulletSpeed),
-                I("Damage", Mi, Phase_Missiles_Damage), I("Density", Phase_Missiles_BulletDensity), I("Size", Phase_Missiles_BulletSize),
-                I("CD", Phase_Missiles_Cooldown), I("GCD", Phase_Missiles_GCD), I("Buff Duration", Phase_Missiles_BuffDuration),
-                I("Damage", Spd, Phase_Missiles_ExtraDamage), I("Damage", Mi, Phase_Missiles_MaxExtraDamage));
+                I("Name", Penitence_SpellName), I("Damage", Penitence_BulletDamage), I("Speed", Penitence_BulletSpeed),
+                I("Damage", Mi, Penitence_Damage), I("Density", Penitence_BulletDensity), I("Size", Penitence_BulletSize),
+                I("CD", Penitence_Cooldown), I("GCD", Penitence_GCD), I("Buff Duration", Penitence_BuffDuration),
+                I("Damage", Spd, Penitence_ExtraDamage), I("Damage", Mi, Penitence_MaxExtraDamage));
             Sp(88, GameText.SpellDarkManifestationName, GameText.SpellDarkManifestationDescription, DataLoader.spell_icon_dark_manifestation, Mi, Da, N, (o, su, u) => new Spell_Dark_Manifestation(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Mi, rl => 9f + 0.8f * rl), C(Da, rl => 0.5f - 0.04f * rl) });
             Sp(89, GameText.SpellElasticSparkleName, GameText.SpellElasticSparkleDescription, DataLoader.spell_icon_elastic_sparkle, Mi, Li, N, (o, su, u) => new Spell_ElasticSparkle(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Mi, rl => 6.5f + 0.6f * rl), C(Li, rl => 1.2f + 0.1f * rl) });
             Sp(90, GameText.SpellChaosWillName, GameText.SpellChaosWillDescription, DataLoader.spell_icon_chaos_will, Mi, En, N, (o, su, u) => new Spell_Chaos_Will(o, su, u), T.Buff, TT.Self, new[] { C(Mi, rl => 2 * rl, rl => 0), C(En, rl => 4f + 1f * int.Parse((rl / 3).ToString())) });
@@ -224,10 +224,10 @@ namespace Runers.Utilities
             Sp(95, GameText.SpellGrowingDemiseName, GameText.SpellGrowingDemiseDescription, DataLoader.spell_icon_growing_demise, Da, Da, N, (o, su, u) => new Spell_Growing_Demise(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Da, rl => 6f + 0.5f * rl), C(Da, rl => 1f + 0.03f * rl) });
             Sp(96, GameText.SpellDangerZoneName, GameText.SpellDangerZoneDescription, DataLoader.spell_icon_danger_zone, Da, Li, N, (o, su, u) => new Spell_DangerZone(o, su, u), T.Zone, TT.Ground, new[] { C(Da, rl => 1.15f + 0.01f * rl), C(Li, rl => 10f + 0.5f * rl, rl => 10f + 0.3f * rl) });
             Sp(97, GameText.SpellReverberationName, GameText.SpellReverberationDescription, DataLoader.spell_icon_reverberation, Da, En, N, (o, su, u) => new Spell_Reverberation(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Da, rl => 6f + 0.5f * rl), C(En, rl => 1f * rl) });
-            Sp(98, GameText.SpellFairyFlightName, GameText.SpellFairyFlightDescription, DataLoader.spell_icon_fairy_flight, Li, Li, N, GenerateSpell_Fairy_Flight, T.Damage | T.Projectile, TT.Projectile, new[] { C(Li, Lightning_Spear_DamageModMax_Calc, Lightning_Spear_DamageMod_Calc), C(Li, Lightning_Spear_LightningDurationMax_Calc, Lightning_Spear_LightningDuration_Calc) },
-                I("Name", Lightning_Spear_SpellName), I("Duration", Li, Lightning_Spear_LightningDurationMax), I("Speed", Lightning_Spear_BulletSpeed),
-                I("Duration", Li, Lightning_Spear_LightningDuration), I("Density", Lightning_Spear_BulletDensity), I("Size", Lightning_Spear_BulletSize),
-                I("CD", Lightning_Spear_Cooldown), I("GCD", Lightning_Spear_GCD));
+            Sp(98, GameText.SpellFairyFlightName, GameText.SpellFairyFlightDescription, DataLoader.spell_icon_fairy_flight, Li, Li, N, GenerateSpell_Fairy_Flight, T.Damage | T.Projectile, TT.Projectile, new[] { C(Li, Fairy_Flight_DamageModMax_Calc, Fairy_Flight_DamageMod_Calc), C(Li, Fairy_Flight_LightningDurationMax_Calc, Fairy_Flight_LightningDuration_Calc) },
+                I("Name", Fairy_Flight_SpellName), I("Duration", Li, Fairy_Flight_LightningDurationMax), I("Speed", Fairy_Flight_BulletSpeed),
+                I("Duration", Li, Fairy_Flight_LightningDuration), I("Density", Fairy_Flight_BulletDensity), I("Size", Fairy_Flight_BulletSize),
+                I("CD", Fairy_Flight_Cooldown), I("GCD", Fairy_Flight_GCD));
             Sp(99, GameText.SpellWispyWonderName, GameText.SpellWispyWonderDescription, DataLoader.spell_icon_wispy_wonder, Li, En, N, (o, su, u) => new Spell_WispyWonder(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Li, rl => 7f + 0.7f * rl, rl => 7f + 0.3f * rl), C(En, rl => 0.75f + BUFFPLACER_BUFF_DURATION * rl, rl => 0.75f + 0.03f * rl) });
             Sp(100, "Lottery", GameText.SpellLotteryDescription, DataLoader.spell_icon_lottery, En, En, N, (o, su, u) => new Spell_Lottery(o, su, u), T.Buff | T.Debuff | T.Instant, TT.Instant, new[] { C(En, rl => 0f + 10f * rl) });
             Sp(101, GameText.SpellRootName, GameText.SpellRootDescription, DataLoader.spell_icon_root, Wa, Wa, Wa, (o, su, u) => new Spell_Root(o, su, u), T.Buff, TT.Self, new[] { C(Wa, rl => 0.2f - (0.015f * rl)), C(Wa, rl => 5f - (0.3f * rl)), C(Wa, rl => 5f + (0.4f * rl), rl => 5f - (0.2f * rl)) });
@@ -304,9 +304,9 @@ namespace Runers.Utilities
                 I("Name", LIME_GET_SPELL_NAME), I("Speed", DESC_BB_SPEED), I("Duration", DESC_BB_TIME), I("Size", LIME_DESC_BB_SIZE), I("CD", LIME_DESC_COOLDOWN),
                 I("GCD", LIME_DESC_GLOBALCOOLDOWN), I("Growth Time", Sh, DESC_GROWTH_TIME), I("Time", Sh, DESC_BUFF_TIME), I("Buff Duration", DESC_DURATION2),
                 I("Effect 1", Wa, DESC_KEYSIZE));
-            Sp(136, GameText.SpellMagmaPitName, GameText.SpellMagmaPitDescription, DataLoader.spell_icon_magma_pit, Wa, Sh, Mi, CreateMagmaPit, T.Zone, TT.Ground, new[] { C(Wa, HowlFormula1, HowlFormula2), C(Sh, HowlFormula3, HowlFormula4) },
-                I("Name", HowlNameText), I("Zone Duration", HowlBuffPlacerDurationText), I("Effect 1", Wa, HowlComponent0Text), I("CD", HowlCooldownText),
-                I("GCD", HowlGlobalCooldownText), I("Effect 2", Sh, HowlComponent1Text));
+            Sp(136, GameText.SpellMagmaPitName, GameText.SpellMagmaPitDescription, DataLoader.spell_icon_magma_pit, Wa, Sh, Mi, CreateMagmaPit, T.Zone, TT.Ground, new[] { C(Wa, MagmaPitFormula1, MagmaPitFormula2), C(Sh, MagmaPitFormula3, MagmaPitFormula4) },
+                I("Name", MagmaPitNameText), I("Zone Duration", MagmaPitBuffPlacerDurationText), I("Effect 1", Wa, MagmaPitComponent0Text), I("CD", MagmaPitCooldownText),
+                I("GCD", MagmaPitGlobalCooldownText), I("Effect 2", Sh, MagmaPitComponent1Text));
             Sp(137, GameText.SpellBlowoutName, GameText.SpellBlowoutDescription, DataLoader.spell_icon_blowout, Wa, Sh, Spd, (o, su, u) => new Spell_Radiant_Blast(o, su, u), T.Zone, TT.Ground, new[] { C(Wa, rl => 150f + (10f * rl)), C(Sh, rl => 2.3f + (0.13f * rl)), C(Spd, rl => 12f + (1f * rl), rl => 12f + (0.5f * rl)), C(Wa, rl => 8f + 0.5f * ((float)rl), rl => 8f + 0.3f * ((float)rl)), C(Sh, rl => 133f + 13f * ((float)rl), rl => 133f + 5f * ((float)rl)), C(Spd, rl => 1f - 0.04f * ((float)rl), rl => 1f - 0.03f * ((float)rl)) });
             Sp(138, GameText.SpellBoonTransfusionName, GameText.SpellBoonTransfusionDescription, DataLoader.spell_icon_boon_transfusion, Wa, Sh, Da, getBoonTransfusion_spell, T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, getMaxSpawnRate_CurseTransfusion, getMaxSpawnRate_CurseTransfusion2), C(Sh, getBulletSpeed_CurseTransfusion, getBulletSpeed_CurseTransfusion2), C(Da, getDualMitigation_CurseTransfusion, getDualDensity_CurseTransfusion) },
                 I("Name", getCurseTransfusion_0_description), I("Effect 3", Da, getCurseTransfusion_mitigation), I("Effect 1", Wa, getCurseTransfusion_component0),
@@ -327,21 +327,21 @@ namespace Runers.Utilities
             Sp(146, GameText.SpellWeakenSoulName, GameText.SpellWeakenSoulDescription, DataLoader.spell_icon_weaken_soul, Wa, Spd, Spd, getSpellStrip_0_spell, T.Utility, TT.Self, new[] { C(Wa, getBuffSpeed_TemporalShift, getBuffSpeed_TemporalShift2), C(Spd, getRange_TemporalShift, getRange_TemporalShift2), C(Spd, getDonorMax_TemporalShift, getDonorMax_TemporalShift2) },
                 I("Name", getTemporalShift_0_description), I("Speed", Spd, getTemporalShift_buffSpeed), I("GCD", getTemporalShift_globalCD),
                 I("Range", Spd, getTemporalShift_range), I("Effect 1", Wa, getTemporalShift_donorMax), I("Speed", getTemporalShift_debuffSpeed));
-            Sp(147, GameText.SpellPowerWellName, GameText.SpellPowerWellDescription, DataLoader.spell_icon_power_well, Wa, Spd, Da, CreatePowerWell, T.Zone, TT.Ground, new[] { C(Wa, PacifismFormula1, PacifismFormula2), C(Spd, PacifismFormula3, PacifismFormula4), C(Da, PacifismFormula5, PacifismFormula6) },
-                I("Name", PacifismNameText), I("Zone Duration", PacifismBuffPlacerDurationText), I("Effect 1", Wa, PacifismComponent0Text),
-                I("CD", PacifismCooldownText), I("GCD", PacifismGlobalCooldownText), I("Effect 2", Spd, PacifismComponent1Text), I("Effect 3", Da, PacifismComponent2Text));
+            Sp(147, GameText.SpellPowerWellName, GameText.SpellPowerWellDescription, DataLoader.spell_icon_power_well, Wa, Spd, Da, CreatePowerWell, T.Zone, TT.Ground, new[] { C(Wa, PowerWellFormula1, PowerWellFormula2), C(Spd, PowerWellFormula3, PowerWellFormula4), C(Da, PowerWellFormula5, PowerWellFormula6) },
+                I("Name", PowerWellNameText), I("Zone Duration", PowerWellBuffPlacerDurationText), I("Effect 1", Wa, PowerWellComponent0Text),
+                I("CD", PowerWellCooldownText), I("GCD", PowerWellGlobalCooldownText), I("Effect 2", Spd, PowerWellComponent1Text), I("Effect 3", Da, PowerWellComponent2Text));
             Sp(148, GameText.SpellIceTrailName, GameText.SpellIceTrailDescription, DataLoader.spell_icon_ice_trail, Wa, Spd, Li, (o, su, u) => new Spell_IceTrail(o, su, u), T.Zone, TT.Ground, new[] { C(Wa, One), C(Spd, One), C(Li, One) });
             Sp(149, "Temporal Shift", null, DataLoader.spell_icon_temporal_shift, Wa, Spd, En, getTemporalShift_spell, T.Utility, TT.Self, new[] { C(Wa, getBurstRange_Expansion, getBurstRange_Expansion2), C(Spd, getBurstAmount_Expansion, getBurstDecay_Expansion) },
                 I("Name", getExpansion_0_description), I("Effect 1", Wa, getExpansion_component0), I("GCD", getExpansion_globalCD),
                 I("Effect 2", Spd, getExpansion_component1));
             Sp(150, GameText.SpellDarkCallingName, GameText.SpellDarkCallingDescription, DataLoader.spell_icon_dark_calling, Wa, Da, Da, (o, su, u) => new Spell_DarkCalling(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Wa, rl => 0.5f - 0.02f * rl), C(Da, rl => 1.5f + 0.17f * rl, rl => 1.5f + 0.07f * rl), C(Da, rl => 0.5f + 0.05f * rl, rl => 0.5f + 0.02f * rl) });
-            Sp(151, GameText.SpellCullName, GameText.SpellCullDescription, DataLoader.spell_icon_cull, Wa, Da, Li, GenerateSpell_Cull, T.Buff, TT.Self, new[] { C(Wa, WibblyWoo_MaxBarrelActivationCooldown_Calc, WibblyWoo_DefaultBarrelActivationCooldown_Calc), C(Da, WibblyWoo_MaxTowerRadiusReduct_Calc, WibblyWoo_DefaultTowerRadiusReduct_Calc), C(Li, WibblyWoo_MaxBarrelAcquisitionTime_Calc, WibblyWoo_DefaultBarrelAcquisitionTime_Calc) },
-                I("Name", WibblyWoo_SpellName), I("Knockback", Li, WibblyWoo_MaxBarrelKnockback), I("GCD", WibblyWoo_GCD), I("Buff Duration", WibblyWoo_BuffDuration),
-                I("Crit", Wa, WibblyWoo_DebuffCrit), I("Knockback", Da, WibblyWoo_BarrelKnockback));
-            Sp(152, GameText.SpellReactivePillarName, GameText.SpellReactivePillarDescription, DataLoader.spell_icon_reactive_pillar, Wa, Da, En, CreateReactivePillar, T.Zone, TT.Ground, new[] { C(Wa, PowerWellFormula1, PowerWellFormula2), C(Da, PowerWellFormula3, PowerWellFormula4), C(En, PowerWellFormula5, PowerWellFormula6), C(Wa, PowerWellFormula7, PowerWellFormula8) },
-                I("Name", PowerWellNameText), I("CD", PowerWellCooldownText), I("GCD", PowerWellGlobalCooldownText), I("Zone Duration", PowerWellBuffPlacerDurationText),
-                I("Effect 1", Wa, PowerWellComponent0Text), I("Effect 2", Da, PowerWellComponent1Text), I("Effect 3", En, PowerWellComponent2Text),
-                I("Effect 4", Wa, PowerWellComponent3Text));
+            Sp(151, GameText.SpellCullName, GameText.SpellCullDescription, DataLoader.spell_icon_cull, Wa, Da, Li, GenerateSpell_Cull, T.Buff, TT.Self, new[] { C(Wa, Cull_MaxBarrelActivationCooldown_Calc, Cull_DefaultBarrelActivationCooldown_Calc), C(Da, Cull_MaxTowerRadiusReduct_Calc, Cull_DefaultTowerRadiusReduct_Calc), C(Li, Cull_MaxBarrelAcquisitionTime_Calc, Cull_DefaultBarrelAcquisitionTime_Calc) },
+                I("Name", Cull_SpellName), I("Knockback", Li, Cull_MaxBarrelKnockback), I("GCD", Cull_GCD), I("Buff Duration", Cull_BuffDuration),
+                I("Crit", Wa, Cull_DebuffCrit), I("Knockback", Da, Cull_BarrelKnockback));
+            Sp(152, GameText.SpellReactivePillarName, GameText.SpellReactivePillarDescription, DataLoader.spell_icon_reactive_pillar, Wa, Da, En, CreateReactivePillar, T.Zone, TT.Ground, new[] { C(Wa, ReactivePillarFormula1, ReactivePillarFormula2), C(Da, ReactivePillarFormula3, ReactivePillarFormula4), C(En, ReactivePillarFormula5, ReactivePillarFormula6), C(Wa, ReactivePillarFormula7, ReactivePillarFormula8) },
+                I("Name", ReactivePillarNameText), I("CD", ReactivePillarCooldownText), I("GCD", ReactivePillarGlobalCooldownText), I("Zone Duration", ReactivePillarBuffPlacerDurationText),
+                I("Effect 1", Wa, ReactivePillarComponent0Text), I("Effect 2", Da, ReactivePillarComponent1Text), I("Effect 3", En, ReactivePillarComponent2Text),
+                I("Effect 4", Wa, ReactivePillarComponent3Text));
             Sp(153, GameText.SpellFatalAttractionName, GameText.SpellFatalAttractionDescription, DataLoader.spell_icon_fatal_attraction, Wa, Li, Li, spell_FatalAttraction, T.Utility, TT.Self, new[] { C(Wa, homing_range_FatalAttraction, bullet_density_FatalAttraction), C(Li, insect_base_hp_FatalAttraction, insect_duration_FatalAttraction), C(Li, insect_regen_rate_FatalAttraction, insect_potion_boost_FatalAttraction) },
                 I("Name", title_Repulsion), I("Effect 3", Li, v4_Repulsion), I("CD", v1_Repulsion), I("GCD", v3_Repulsion), I("Effect 2", Li, v0_Repulsion),
                 I("Effect 1", Wa, v7_Repulsion));
@@ -360,9 +360,9 @@ namespace Runers.Utilities
                 I("Effect 2", Fi, v3_Singularity));
             Sp(159, GameText.SpellFlashFlameName, GameText.SpellFlashFlameDescription, DataLoader.spell_icon_flash_flame, Fi, Fi, Sh, (o, su, u) => new Spell_FlashFlame(o, su, u), T.Instant, TT.Instant, new[] { C(Fi, One), C(Fi, One), C(Sh, One) });
             Sp(160, GameText.SpellSteamBlastName, GameText.SpellSteamBlastDescription, DataLoader.spell_icon_steam_blast, Fi, Fi, Mi, ucp_Spell, T.Zone, TT.Ground, new[] { C(Fi, ucq_Channel_Time, ucq_Channel_Time_Per_Stack), C(Fi, ucq_Channel_Size, ucq_Channel_Size_Per_Stack), C(Mi, ucq_Shuriken_Delay, ucq_Shuriken_Delay_Per_Stack) },
-                I("Name", ucq_Rune_Keyword), I("Effect 3", Mi, FreezingRainComponent2Text), I("Effect 1", Fi, FreezingRainComponent0Text),
-                I("CD", FreezingRainCooldownText), I("GCD", FreezingRainGlobalCooldownText), I("Zone Speed", FreezingRainBuffPlacerMoveSpeedText),
-                I("Effect 2", Fi, FreezingRainComponent1Text));
+                I("Name", ucq_Rune_Keyword), I("Effect 3", Mi, SteamBlastComponent2Text), I("Effect 1", Fi, SteamBlastComponent0Text),
+                I("CD", SteamBlastCooldownText), I("GCD", SteamBlastGlobalCooldownText), I("Zone Speed", SteamBlastBuffPlacerMoveSpeedText),
+                I("Effect 2", Fi, SteamBlastComponent1Text));
             Sp(161, GameText.SpellParalyzeName, GameText.SpellParalyzeDescription, DataLoader.spell_icon_paralyze, Fi, Fi, Spd, delegate_paralyze_1, T.Utility, TT.Self, new[] { C(Fi, delegate_paralyze_2, delegate_paralyze_3), C(Fi, delegate_paralyze_4, delegate_paralyze_5) },
                 I("Name", delegate_paralyze_6), I("Effect 1", Fi, delegate_paralyze_7), I("GCD", delegate_paralyze_8), I("Effect 2", Fi, delegate_paralyze_9));
             Sp(162, GameText.SpellTimeBubbleName, GameText.SpellTimeBubbleDescription, DataLoader.spell_icon_time_bubble, Fi, Fi, Da, CreateTimeBubble, T.Zone | T.Instant, TT.Instant, new[] { C(Fi, Spell162Formula1, Spell162Formula2), C(Fi, Spell162Formula3, Spell162Formula4), C(Da, Spell162Formula5, Spell162Formula6) },
@@ -478,44 +478,44 @@ namespace Runers.Utilities
                 I("Size", delegate_elemental_mine_11), I("Effect 3", En, delegate_elemental_mine_12), I("GCD", delegate_elemental_mine_13));
             Sp(209, GameText.SpellWanderingSpiritName, GameText.SpellWanderingSpiritDescription, DataLoader.spell_icon_wandering_spirit, Ai, Ea, Ea, CreateWanderingSpirit, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, WanderingSpirit_Component0, WanderingSpirit_Component0Display), C(Ea, WanderingSpirit_Component1, WanderingSpirit_Component1Display), C(Ea, WanderingSpirit_Component2, WanderingSpirit_Component2Display) },
                 I("Name", WanderingSpirit_Name), I("Effect 1", Ai, WanderingSpirit_Component0Text), I("Effect 2", Ea, WanderingSpirit_Component1Text), I("Effect 1", Ai, WanderingSpirit_Component0Text2), I("Size", WanderingSpirit_BulletSizeText), I("CD", WanderingSpirit_CooldownText), I("GCD", WanderingSpirit_GlobalCooldownText));
-            Sp(210, GameText.SpellRipCurrentName, GameText.SpellRipCurrentDescription, DataLoader.spell_icon_rip_current, Ai, Ea, Sh, CreateRipCurrent, T.Zone, TT.Ground, new[] { C(Ai, ReactivePillarFormula1, ReactivePillarFormula2), C(Ea, ReactivePillarFormula3, ReactivePillarFormula4), C(Sh, ReactivePillarFormula5, ReactivePillarFormula6) },
-                I("Name", ReactivePillarNameText), I("Zone Duration", ReactivePillarBuffPlacerDurationText), I("Effect 1", Ai, ReactivePillarComponent0Text),
-                I("CD", ReactivePillarCooldownText), I("GCD", ReactivePillarGlobalCooldownText), I("Effect 2", Ea, ReactivePillarComponent1Text),
-                I("Effect 3", Sh, ReactivePillarComponent2Text));
+            Sp(210, GameText.SpellRipCurrentName, GameText.SpellRipCurrentDescription, DataLoader.spell_icon_rip_current, Ai, Ea, Sh, CreateRipCurrent, T.Zone, TT.Ground, new[] { C(Ai, RipCurrentFormula1, RipCurrentFormula2), C(Ea, RipCurrentFormula3, RipCurrentFormula4), C(Sh, RipCurrentFormula5, RipCurrentFormula6) },
+                I("Name", RipCurrentNameText), I("Zone Duration", RipCurrentBuffPlacerDurationText), I("Effect 1", Ai, RipCurrentComponent0Text),
+                I("CD", RipCurrentCooldownText), I("GCD", RipCurrentGlobalCooldownText), I("Effect 2", Ea, RipCurrentComponent1Text),
+                I("Effect 3", Sh, RipCurrentComponent2Text));
             Sp(211, GameText.SpellNorlanorAcidConeName, GameText.SpellNorlanorAcidConeDescription, DataLoader.spell_icon_norlanor_acid_cone, Ai, Ea, Mi, (o, su, u) => new Spell_NorlanorAcidCone(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, GET_RADIUS, GET_WIDTH), C(Ea, One), C(Mi, One), C(Ai, One) },
                 I("Name", GET_SPELL_NAME), I("Duration", Ea, DESC_DURATION), I("Rate", Mi, DESC_RATE), I("GCD", DESC_COOLDOWN), I("Distance", Ai, DESC_DISTANCE),
                 I("Radius", Ai, DESC_RADIUS));
             Sp(212, GameText.SpellZappyBrainName, GameText.SpellZappyBrainDescription, DataLoader.spell_icon_zappy_brain, Ai, Ea, Spd, delegate_zappy_brain_1, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, delegate_zappy_brain_2, delegate_zappy_brain_3), C(Ea, delegate_zappy_brain_4, delegate_zappy_brain_5) },
-                I("Name", delegate_zappy_brain_6), I("Damage", GravityField_DamageText), I("Effect 1", Ai, GravityField_Component0Text),
-                I("CD", GravityField_CooldownText), I("GCD", GravityField_GlobalCooldownText));
+                I("Name", delegate_zappy_brain_6), I("Damage", ZappyBrain_DamageText), I("Effect 1", Ai, ZappyBrain_Component0Text),
+                I("CD", ZappyBrain_CooldownText), I("GCD", ZappyBrain_GlobalCooldownText));
             Sp(213, GameText.SpellBallAndChainName, GameText.SpellBallAndChainDescription, DataLoader.spell_icon_ball_and_chain, Ai, Ea, Da, (o, su, u) => new Spell_BallAndChain(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, rl => 10.5f + 0.9f * rl, rl => 10.5f + 0.3f * rl), C(Ea, rl => 1f + 0.5f * rl, rl => 1f + 0.05f * rl), C(Da, rl => 3f - 0.15f * rl) });
             Sp(214, GameText.SpellUnholyDevilName, GameText.SpellUnholyDevilDescription, DataLoader.spell_icon_unholy_devil, Ai, Ea, Li, ucd_Spell, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, uca_Alchemic_Fusion_Amount, uca_Damage), C(Ea, uca_Maximum_Crit, uca_Buff_Crit), C(Li, uca_Crit_Buff_Duration, uca_Speed_Buff_Duration), C(Ai, uca_Crit_Talisman_Cooldown, uca_Speed_Talisman_Cooldown) },
                 I("Name", uca_Rune_Keyword), I("Effect 1", Ai, uca_AFA), I("Damage", Ea, uca_Damage_Text), I("Duration", uca_Missile_Duration),
                 I("Density", uca_Missile_Density), I("Size", uca_Missile_Size), I("Crit", Li, uca_Maximum_Crit_Text), I("GCD", uca_GCD), I("Crit", Ai, uca_Buff_Crit_Text));
             Sp(215, GameText.SpellBitingEchoesName, GameText.SpellBitingEchoesDescription, DataLoader.spell_icon_biting_echoes, Ai, Ea, En, (o, su, u) => new Spell_BitingEchoes(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, rl => .795f + .002f * rl), C(Ea, rl => 3f + .2f * rl, rl => 3f + .1f * rl) });
-            Sp(216, GameText.SpellGravityFieldName, GameText.SpellGravityFieldDescription, DataLoader.spell_icon_gravity_field, Ai, Sh, Sh, Create_Gravity_Field, T.Zone | T.Instant, TT.Instant, new[] { C(Ai, ZorphansGrasp_Value1, ZorphansGrasp_Value2), C(Sh, ZorphansGrasp_Value3, ZorphansGrasp_Value4), C(Sh, ZorphansGrasp_Value5, ZorphansGrasp_Value6) },
-                I("Name", ZorphansGrasp_NameText), I("Effect 2", Sh, ZorphansGrasp_Component1Text), I("GCD", ZorphansGrasp_GlobalCooldownText),
-                I("Zone Duration", ZorphansGrasp_PlacerDurationText), I("Zone Size", ZorphansGrasp_PlacerSizeText), I("Effect 3", Sh, ZorphansGrasp_Component2Text),
-                I("Effect 1", Ai, ZorphansGrasp_Component0Text));
-            Sp(217, GameText.SpellFreezingRainName, GameText.SpellFreezingRainDescription, DataLoader.spell_icon_freezing_rain, Ai, Sh, Mi, CreateFreezingRain, T.Zone, TT.Ground, new[] { C(Ai, MagmaPitFormula1, MagmaPitFormula2), C(Sh, MagmaPitFormula3, MagmaPitFormula4), C(Mi, MagmaPitFormula5, MagmaPitFormula6) },
-                I("Name", MagmaPitNameText), I("Effect 2", Sh, MagmaPitComponent1Text), I("CD", MagmaPitCooldownText), I("GCD", MagmaPitGlobalCooldownText),
-                I("Zone Speed", MagmaPitBuffPlacerMoveSpeedText), I("Effect 1", Ai, MagmaPitComponent0Text), I("Move Speed", MagmaPitBuffMoveSpeedText),
-                I("Effect 3", Mi, MagmaPitComponent2Text));
-            Sp(218, GameText.SpellPacifismName, GameText.SpellPacifismDescription, DataLoader.spell_icon_pacifism, Ai, Sh, Spd, CreatePacifism, T.Zone | T.Instant, TT.Instant, new[] { C(Ai, TimeBubbleFormula1, TimeBubbleFormula2), C(Sh, TimeBubbleFormula3, TimeBubbleFormula4), C(Spd, TimeBubbleFormula5, TimeBubbleFormula6) },
-                I("Name", TimeBubbleNameText), I("Zone Duration", TimeBubbleBuffPlacerDurationText), I("Effect 1", Ai, TimeBubbleComponent0Text),
-                I("Effect 3", Spd, TimeBubbleComponent2Text), I("GCD", TimeBubbleGlobalCooldownText), I("Effect 2", Sh, TimeBubbleComponent1Text));
+            Sp(216, GameText.SpellGravityFieldName, GameText.SpellGravityFieldDescription, DataLoader.spell_icon_gravity_field, Ai, Sh, Sh, Create_Gravity_Field, T.Zone | T.Instant, TT.Instant, new[] { C(Ai, GravityField_Value1, GravityField_Value2), C(Sh, GravityField_Value3, GravityField_Value4), C(Sh, GravityField_Value5, GravityField_Value6) },
+                I("Name", GravityField_NameText), I("Effect 2", Sh, GravityField_Component1Text), I("GCD", GravityField_GlobalCooldownText),
+                I("Zone Duration", GravityField_PlacerDurationText), I("Zone Size", GravityField_PlacerSizeText), I("Effect 3", Sh, GravityField_Component2Text),
+                I("Effect 1", Ai, GravityField_Component0Text));
+            Sp(217, GameText.SpellFreezingRainName, GameText.SpellFreezingRainDescription, DataLoader.spell_icon_freezing_rain, Ai, Sh, Mi, CreateFreezingRain, T.Zone, TT.Ground, new[] { C(Ai, FreezingRainFormula1, FreezingRainFormula2), C(Sh, FreezingRainFormula3, FreezingRainFormula4), C(Mi, FreezingRainFormula5, FreezingRainFormula6) },
+                I("Name", FreezingRainNameText), I("Effect 2", Sh, FreezingRainComponent1Text), I("CD", FreezingRainCooldownText), I("GCD", FreezingRainGlobalCooldownText),
+                I("Zone Speed", FreezingRainBuffPlacerMoveSpeedText), I("Effect 1", Ai, FreezingRainComponent0Text), I("Move Speed", FreezingRainBuffMoveSpeedText),
+                I("Effect 3", Mi, FreezingRainComponent2Text));
+            Sp(218, GameText.SpellPacifismName, GameText.SpellPacifismDescription, DataLoader.spell_icon_pacifism, Ai, Sh, Spd, CreatePacifism, T.Zone | T.Instant, TT.Instant, new[] { C(Ai, PacifismFormula1, PacifismFormula2), C(Sh, PacifismFormula3, PacifismFormula4), C(Spd, PacifismFormula5, PacifismFormula6) },
+                I("Name", PacifismNameText), I("Zone Duration", PacifismBuffPlacerDurationText), I("Effect 1", Ai, PacifismComponent0Text),
+                I("Effect 3", Spd, PacifismComponent2Text), I("GCD", PacifismGlobalCooldownText), I("Effect 2", Sh, PacifismComponent1Text));
             Sp(219, GameText.SpellUnstableStrengthName, GameText.SpellUnstableStrengthDescription, DataLoader.spell_icon_unstable_strength, Ai, Sh, Da, (o, su, u) => new Spell_UnstableStrength(o, su, u), T.Buff, TT.Self, new[] { C(Ai, rl => 1.1f + (0.02f * rl)), C(Sh, rl => 9f + (0.5f * rl)), C(Da, rl => 0.5f + (0.05f * rl)) });
-            Sp(220, GameText.SpellZorphansGraspName, GameText.SpellZorphansGraspDescription, DataLoader.spell_icon_zorphans_grasp, Ai, Sh, Li, Create_Zorphans_Grasp, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, Speechlessness_Value1, Speechlessness_Value2), C(Sh, Speechlessness_Value3, Speechlessness_Value4) },
-                I("Name", Speechlessness_NameText), I("Effect 2", Sh, Speechlessness_Component1Text), I("Speed", Speechlessness_BulletSpeedText),
-                I("Duration", Speechlessness_DurationText), I("Density", Speechlessness_DensityText), I("Size", Speechlessness_BulletSizeText),
-                I("CD", Speechlessness_CooldownText), I("GCD", Speechlessness_GlobalCooldownText), I("Effect 1", Ai, Speechlessness_Component0Text));
+            Sp(220, GameText.SpellZorphansGraspName, GameText.SpellZorphansGraspDescription, DataLoader.spell_icon_zorphans_grasp, Ai, Sh, Li, Create_Zorphans_Grasp, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, ZorphansGrasp_Value1, ZorphansGrasp_Value2), C(Sh, ZorphansGrasp_Value3, ZorphansGrasp_Value4) },
+                I("Name", ZorphansGrasp_NameText), I("Effect 2", Sh, ZorphansGrasp_Component1Text), I("Speed", ZorphansGrasp_BulletSpeedText),
+                I("Duration", ZorphansGrasp_DurationText), I("Density", ZorphansGrasp_DensityText), I("Size", ZorphansGrasp_BulletSizeText),
+                I("CD", ZorphansGrasp_CooldownText), I("GCD", ZorphansGrasp_GlobalCooldownText), I("Effect 1", Ai, ZorphansGrasp_Component0Text));
             Sp(221, GameText.SpellPyromaniacName, GameText.SpellPyromaniacDescription, DataLoader.spell_icon_pyromaniac, Ai, Sh, En, (o, su, u) => new Spell_Pyromaniac(o, su, u), T.Damage | T.Buff | T.Debuff | T.Projectile, TT.Projectile, new[] { C(Ai, One), C(Sh, One), C(En, One) });
             Sp(222, GameText.SpellShockDevilName, GameText.SpellShockDevilDescription, DataLoader.spell_icon_shock_devil, Ai, Mi, Mi, uca_Spell, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, uce_Missile_Power, uce_Hit_Damage), C(Mi, uce_Lance_Penetration, uce_Minor_Penetration), C(Mi, uce_Lance_Cooldown, uce_Barrier_Cooldown) },
                 I("Name", uce_Rune_Keyword), I("Power", Ai, uce_Missile_Power_Text), I("Speed", uce_Missile_Speed), I("Duration", uce_Missile_Duration),
                 I("Damage", Mi, uce_Hit_Damage_Text), I("Effect 3", Mi, uce_Lance_Penetration_Text), I("GCD", uce_GCD));
             Sp(223, GameText.SpellPhoenixRainName, GameText.SpellPhoenixRainDescription, DataLoader.spell_icon_phoenix_rain, Ai, Mi, Spd, (o, su, u) => new Spell_PhoenixRain(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, One), C(Mi, One), C(Spd, One) },
-                I("Damage", Ai, Bolterang_Damage), I("Speed", Bolterang_BulletSpeed), I("Duration", Bolterang_BulletLifetime), I("Size", Bolterang_BulletSize),
-                I("CD", Bolterang_Cooldown), I("GCD", Bolterang_GCD), I("Damage", Mi, Bolterang_DebuffDamage));
+                I("Damage", Ai, Phoenix_Rain_Damage), I("Speed", Phoenix_Rain_BulletSpeed), I("Duration", Phoenix_Rain_BulletLifetime), I("Size", Phoenix_Rain_BulletSize),
+                I("CD", Phoenix_Rain_Cooldown), I("GCD", Phoenix_Rain_GCD), I("Damage", Mi, Phoenix_Rain_DebuffDamage));
             Sp(224, GameText.SpellReboundName, GameText.SpellReboundDescription, DataLoader.spell_icon_rebound, Ai, Mi, Da, CreateRebound, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, Rebound_Component0, Rebound_Component0Display), C(Mi, Rebound_Component1, Rebound_Component1Display), C(Da, Rebound_Component2, Rebound_Component2Display) },
                 I("Name", Rebound_Name), I("Effect 1", Ai, Rebound_Component0Text), I("Effect 3", Da, Rebound_Component2Text), I("Duration", Rebound_DurationText), I("Density", Rebound_DensityText), I("Size", Rebound_BulletSizeText), I("CD", Rebound_CooldownText), I("GCD", Rebound_GlobalCooldownText),
                 I("Effect 2", Mi, Rebound_Component1Text));
@@ -523,17 +523,17 @@ namespace Runers.Utilities
             Sp(226, GameText.SpellDivergentCatalystName, GameText.SpellDivergentCatalystDescription, DataLoader.spell_icon_divergent_catalyst, Ai, Mi, En, CreateDivergentCatalyst, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, DivergentCatalyst_Component0, DivergentCatalyst_Component0Display), C(Mi, DivergentCatalyst_Component1, DivergentCatalyst_Component1Display) },
                 I("Name", DivergentCatalyst_Name), I("Damage", DivergentCatalyst_DamageText), I("Speed", DivergentCatalyst_BulletSpeedText), I("Duration", DivergentCatalyst_DurationText), I("Density", DivergentCatalyst_DensityText), I("Size", DivergentCatalyst_BulletSizeText), I("CD", DivergentCatalyst_CooldownText), I("GCD", DivergentCatalyst_GlobalCooldownText),
                 I("Effect 1", Ai, DivergentCatalyst_Component0Text), I("Effect 2", Mi, DivergentCatalyst_Component1Text));
-            Sp(227, GameText.SpellSpeechlessnessName, GameText.SpellSpeechlessnessDescription, DataLoader.spell_icon_speechlessness, Ai, Spd, Spd, Create_Speechlessness, T.Utility, TT.Self, new[] { C(Ai, WillOfTheSilent_Value1, WillOfTheSilent_Value2), C(Spd, WillOfTheSilent_Value3, WillOfTheSilent_Value4) },
-                I("Name", WillOfTheSilent_NameText), I("Effect 1", Ai, WillOfTheSilent_Component0Text), I("GCD", WillOfTheSilent_GlobalCooldownText),
-                I("Effect 2", Spd, WillOfTheSilent_Component1Text));
+            Sp(227, GameText.SpellSpeechlessnessName, GameText.SpellSpeechlessnessDescription, DataLoader.spell_icon_speechlessness, Ai, Spd, Spd, Create_Speechlessness, T.Utility, TT.Self, new[] { C(Ai, Speechlessness_Value1, Speechlessness_Value2), C(Spd, Speechlessness_Value3, Speechlessness_Value4) },
+                I("Name", Speechlessness_NameText), I("Effect 1", Ai, Speechlessness_Component0Text), I("GCD", Speechlessness_GlobalCooldownText),
+                I("Effect 2", Spd, Speechlessness_Component1Text));
             Sp(228, GameText.SpellBusterBangName, GameText.SpellBusterBangDescription, DataLoader.spell_icon_buster_bang, Ai, Spd, Da, (o, su, u) => new Spell_BusterBang(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, One), C(Spd, One), C(Da, One) });
             Sp(229, GameText.SpellCrystalShardsName, GameText.SpellCrystalShardsDescription, DataLoader.spell_icon_crystal_shards, Ai, Spd, Li, CSS_CS, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, CSS_CD1, CSS_CD2), C(Spd, CSS_CD3, CSS_CD4), C(Li, CSS_CD5, CSS_CD6) },
                 I("Name", LS_TC1), I("Effect 1", Ai, LS_TC2), I("Speed", LS_TC3), I("Duration", LS_TC4), I("Density", LS_TC5), I("Size", LS_TC6),
                 I("Effect 2", Spd, LS_TC7), I("Effect 3", Li, LS_TC8), I("GCD", LS_TC9));
-            Sp(230, GameText.SpellPressureBlastName, GameText.SpellPressureBlastDescription, DataLoader.spell_icon_pressure_blast, Ai, Spd, En, ICE_GET_SPELL, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, GET_ICE_DURATION, GET_BUFF_DURATION), C(Spd, GET_SPELL_GS, GET_SPELL_S), C(En, AirWave_Formula1, AirWave_Formula2) },
-                I("Name", AirWave_Name), I("Effect 3", En, AirWave_Component2Text), I("Speed", AirWave_BulletSpeedText), I("Duration", AirWave_DurationText),
-                I("Density", AirWave_DensityText), I("Effect 1", Ai, AirWave_Component0Text), I("Effect 2", Spd, AirWave_Component1Text),
-                I("GCD", AirWave_GlobalCooldownText));
+            Sp(230, GameText.SpellPressureBlastName, GameText.SpellPressureBlastDescription, DataLoader.spell_icon_pressure_blast, Ai, Spd, En, ICE_GET_SPELL, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, GET_ICE_DURATION, GET_BUFF_DURATION), C(Spd, GET_SPELL_GS, GET_SPELL_S), C(En, PressureBlast_Formula1, PressureBlast_Formula2) },
+                I("Name", PressureBlast_Name), I("Effect 3", En, PressureBlast_Component2Text), I("Speed", PressureBlast_BulletSpeedText), I("Duration", PressureBlast_DurationText),
+                I("Density", PressureBlast_DensityText), I("Effect 1", Ai, PressureBlast_Component0Text), I("Effect 2", Spd, PressureBlast_Component1Text),
+                I("GCD", PressureBlast_GlobalCooldownText));
             Sp(231, "The Grudge", null, DataLoader.spell_icon_the_grudge, Ai, Da, Da, (o, su, u) => new Spell_TheGrudge(o, su, u), T.Instant, TT.Instant, new[] { C(Ai, One), C(Da, One), C(Da, One) });
             Sp(232, "The Grudge Snake", null, null, N, N, N, (o, su, u) => new Spell_TheGrudgeSnake(o, su, u), T.Zone, TT.Ground, new[] { C(N, One) });
             Sp(233, GameText.SpellHyperbolicPhotonName, GameText.SpellHyperbolicPhotonDescription, DataLoader.spell_icon_hyperbolic_photon, Ai, Da, Li, GenerateSpell_HyerbolicPhoton, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ai, Hyperbolic_Ricochet_ReturnDamageBonusMax_Calc, Hyperbolic_Ricochet_ReturnDamageBonus_Calc), C(Da, Hyperbolic_Ricochet_ReturnSpeedBonusMax_Calc, Hyperbolic_Ricochet_ReturnSpeedBonus_Calc) },
@@ -548,14 +548,14 @@ namespace Runers.Utilities
             Sp(236, GameText.SpellSpiritSorcererName, GameText.SpellSpiritSorcererDescription, DataLoader.spell_icon_spirit_sorcerer, Ai, Li, En, uck_Spell, T.Instant, TT.Instant, new[] { C(Ai, ucm_Sandstorm_Cooldown, ucm_Sandstorm_Duration) },
                 I("Name", ucm_Rune_Keyword), I("Speed", ucm_Sandstorm_Maze_Rotation_Speed), I("CD", ucm_Sandstorm_Cooldown_Text), I("GCD", ucm_GCD));
             Sp(237, GameText.SpellObsidianCloudName, GameText.SpellObsidianCloudDescription, DataLoader.spell_icon_obsidian_cloud, Ai, En, En, (o, su, u) => new Spell_ObsidianCloud(o, su, u), T.Zone | T.Instant, TT.Instant, new[] { C(Ai, rl => 12f + (1.2f * rl), rl => 12f + (0.6f * rl)), C(En, rl => 1f + (0.1f * rl), rl => 1f + (0.05f * rl)), C(En, rl => 15f - (0.7f * rl), rl => 15f - (0.4f * rl)) });
-            Sp(238, "Willofthe Silent", null, DataLoader.spell_icon_will_of_the_silent, Ea, Ea, Ea, Create_Will_of_the_Silent, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, ArcaneWatchers_Value1, ArcaneWatchers_Value2), C(Ea, ArcaneWatchers_Value3, ArcaneWatchers_Value4) },
+            Sp(238, "Willofthe Silent", null, DataLoader.spell_icon_will_of_the_silent, Ea, Ea, Ea, Create_Will_of_the_Silent, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, WillOfTheSilent_Value1, WillOfTheSilent_Value2), C(Ea, WillOfTheSilent_Value3, WillOfTheSilent_Value4) },
+                I("Name", WillOfTheSilent_NameText), I("Effect 1", Ea, WillOfTheSilent_Component0Text), I("Speed", WillOfTheSilent_BulletSpeedText),
+                I("Duration", WillOfTheSilent_DurationText), I("Density", WillOfTheSilent_DensityText), I("Size", WillOfTheSilent_BulletSizeText),
+                I("CD", WillOfTheSilent_CooldownText), I("GCD", WillOfTheSilent_GlobalCooldownText), I("Effect 2", Ea, WillOfTheSilent_Component1Text));
+            Sp(239, GameText.SpellArcaneWatchersName, GameText.SpellArcaneWatchersDescription, DataLoader.spell_icon_arcane_watchers, Ea, Ea, Sh, Create_Arcane_Watchers, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, ArcaneWatchers_Value1, ArcaneWatchers_Value2), C(Ea, ArcaneWatchers_Value3, ArcaneWatchers_Value4) },
                 I("Name", ArcaneWatchers_NameText), I("Effect 1", Ea, ArcaneWatchers_Component0Text), I("Speed", ArcaneWatchers_BulletSpeedText),
                 I("Duration", ArcaneWatchers_DurationText), I("Density", ArcaneWatchers_DensityText), I("Size", ArcaneWatchers_BulletSizeText),
                 I("CD", ArcaneWatchers_CooldownText), I("GCD", ArcaneWatchers_GlobalCooldownText), I("Effect 2", Ea, ArcaneWatchers_Component1Text));
-            Sp(239, GameText.SpellArcaneWatchersName, GameText.SpellArcaneWatchersDescription, DataLoader.spell_icon_arcane_watchers, Ea, Ea, Sh, Create_Arcane_Watchers, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, GaiasProtection_Value1, GaiasProtection_Value2), C(Ea, GaiasProtection_Value3, GaiasProtection_Value4) },
-                I("Name", GaiasProtection_NameText), I("Effect 1", Ea, GaiasProtection_Component0Text), I("Speed", GaiasProtection_BulletSpeedText),
-                I("Duration", GaiasProtection_DurationText), I("Density", GaiasProtection_DensityText), I("Size", GaiasProtection_BulletSizeText),
-                I("CD", GaiasProtection_CooldownText), I("GCD", GaiasProtection_GlobalCooldownText), I("Effect 2", Ea, GaiasProtection_Component1Text));
             Sp(240, GameText.SpellForceBallistaName, GameText.SpellForceBallistaDescription, DataLoader.spell_icon_force_ballista, Ea, Ea, Mi, CreateForceBallista, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, ForceBallista_Component0, ForceBallista_Component0Display), C(Ea, ForceBallista_Component1, ForceBallista_Component1Display), C(Mi, ForceBallista_Component2, ForceBallista_Component2Display) },
                 I("Name", ForceBallista_Name), I("Effect 3", Mi, ForceBallista_Component2Text), I("Speed", ForceBallista_BulletSpeedText), I("Duration", ForceBallista_DurationText), I("Effect 2", Ea, ForceBallista_Component1Text), I("Effect 1", Ea, ForceBallista_Component0Text), I("Size", ForceBallista_BulletSizeText),
                 I("CD", ForceBallista_CooldownText), I("GCD", ForceBallista_GlobalCooldownText));
@@ -564,65 +564,65 @@ namespace Runers.Utilities
             Sp(243, "Amethyst Guardians Power", null, null, N, N, N, (o, su, u) => new Spell_AmethystGuardiansPower(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(N, One), C(N, One) });
             Sp(244, GameText.SpellFortifyName, GameText.SpellFortifyDescription, DataLoader.spell_icon_fortify, Ea, Ea, Li, (o, su, u) => new Spell_Fortify(o, su, u), T.Buff | T.Debuff, TT.Self, new[] { C(Ea, rl => 0.5f - (0.04f * rl)), C(Ea, rl => 5f + (1f * rl), rl => 5f + (0.4f * rl)), C(Li, rl => 0.5f + (0.05f * rl)) });
             Sp(245, GameText.SpellWhiskingWindsName, GameText.SpellWhiskingWindsDescription, DataLoader.spell_icon_whisking_winds, Ea, Ea, En, WhiskingWinds_Create, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, AdditionalFormula1, AdditionalFormula2), C(Ea, WhiskingWinds_Component1, WhiskingWinds_Component1Display), C(En, WhiskingWinds_Component2, WhiskingWinds_Component2Display) },
-                I("Name", WhiskingWindsNameText), I("Effect 3", En, WhiskingWindsComponent2Text), I("Speed", WhiskingWindsBulletSpeedText), I("Duration", WhiskingWindsDurationText), I("Effect 1", Ea, WhiskingWindsComponent0Text), I("Effect 2", Ea, WhiskingWindsComponent1Text), I("CD", WhiskingWindsCooldownText), I("GCD", WhiskingWindsGlobalCooldownText));
+                I("Name", WhiskingWinds_Name), I("Effect 3", En, WhiskingWinds_Component2Text), I("Speed", WhiskingWinds_BulletSpeedText), I("Duration", WhiskingWinds_DurationText), I("Effect 1", Ea, WhiskingWinds_Component0Text), I("Effect 2", Ea, WhiskingWinds_Component1Text), I("CD", WhiskingWinds_CooldownText), I("GCD", WhiskingWinds_GlobalCooldownText));
             Sp(246, GameText.SpellShockArrayName, GameText.SpellShockArrayDescription, DataLoader.spell_icon_shock_array, Ea, Sh, Sh, (o, su, u) => new Spell_ShockArray(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, One), C(Sh, One), C(Sh, One) });
             Sp(247, GameText.SpellEagerAssaultName, GameText.SpellEagerAssaultDescription, DataLoader.spell_icon_eager_assault, Ea, Sh, Mi, CreateSpell_EagerAssault, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, EagerAssault_Calc0A, EagerAssault_Calc0B), C(Sh, EagerAssault_Calc1A, EagerAssault_Calc1B), C(Mi, EagerAssault_Calc2A, EagerAssault_Calc2B) },
                 I("Name", Spell247_Name), I("Effect 1", Ea, Spell247_Component0), I("Speed", Spell247_BulletSpeed), I("Duration", Spell247_BulletDuration),
                 I("Density", Spell247_BulletDensity), I("Size", Spell247_BulletSize), I("Effect 2", Sh, Spell247_Component1), I("GCD", Spell247_GlobalCooldown),
                 I("Effect 3", Mi, Spell247_Component2));
             Sp(248, GameText.SpellSandSprayName, GameText.SpellSandSprayDescription, DataLoader.spell_icon_sand_spray, Ea, Sh, Spd, SPELL4_GET_SPELL, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, GET_RADIUS_GROWTH_RATE, GET_RADIUS_GROWTH_RATE_SEC), C(Sh, GET_RADIUS_GROWTH_MIN_RATE, GET_RADIUS_GROWTH_MAX_RATE), C(Spd, GET_RADIUS_DECAY_FACTOR_MIN, GET_RADIUS_DECAY_FACTOR_MAX) },
-                I("Name", PETRIFY_GET_SPELL_NAME), I("Damage", DESC_HOMING_DAMAGE), I("Size", DESC_HOMING_SIZE), I("CD", PETRIFY_DESC_COOLDOWN),
+                I("Name", SAND_SPRAY_GET_SPELL_NAME), I("Damage", DESC_HOMING_DAMAGE), I("Size", DESC_HOMING_SIZE), I("CD", SAND_SPRAY_DESC_COOLDOWN),
                 I("GCD", DESC_GLOBAL_COOLDOWN), I("Homing Amount", Ea, DESC_HOMING_AMOUNT), I("Radius Rate", Spd, DESC_RADIUS_SCALE_RATE),
                 I("Homing Time", Sh, DESC_HOMING_TIME));
-            Sp(249, GameText.SpellRainyBrainName, GameText.SpellRainyBrainDescription, DataLoader.spell_icon_rainy_brain, Ea, Sh, Da, Create_Rainy_Brain, T.Utility, TT.Self, new[] { C(Ea, ArcticCreatures_Value1, ArcticCreatures_Value2), C(Sh, ArcticCreatures_Value3, ArcticCreatures_Value4) },
-                I("Name", ArcticCreatures_NameText), I("Effect 2", Sh, ArcticCreatures_Component1Text), I("GCD", ArcticCreatures_GlobalCooldownText),
-                I("Buff Duration", ArcticCreatures_BuffDurationText), I("Effect 1", Ea, ArcticCreatures_Component0Text));
+            Sp(249, GameText.SpellRainyBrainName, GameText.SpellRainyBrainDescription, DataLoader.spell_icon_rainy_brain, Ea, Sh, Da, Create_Rainy_Brain, T.Utility, TT.Self, new[] { C(Ea, RainyBrain_Value1, RainyBrain_Value2), C(Sh, RainyBrain_Value3, RainyBrain_Value4) },
+                I("Name", RainyBrain_NameText), I("Effect 2", Sh, RainyBrain_Component1Text), I("GCD", RainyBrain_GlobalCooldownText),
+                I("Buff Duration", RainyBrain_BuffDurationText), I("Effect 1", Ea, RainyBrain_Component0Text));
             Sp(250, GameText.SpellTemporalRepeaterName, GameText.SpellTemporalRepeaterDescription, DataLoader.spell_icon_temporal_repeater, Ea, Sh, Li, CreateTemporalRepeater, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, TemporalRepeater_Component0, TemporalRepeater_Component0Display), C(Sh, TemporalRepeater_Component1, TemporalRepeater_Component1Display), C(Li, TemporalRepeater_Component2, TemporalRepeater_Component2Display) },
                 I("Name", TemporalRepeater_Name), I("Effect 1", Ea, TemporalRepeater_Component0Text), I("Speed", TemporalRepeater_BulletSpeedText), I("Duration", TemporalRepeater_DurationText), I("Density", TemporalRepeater_DensityText), I("Size", TemporalRepeater_BulletSizeText), I("CD", TemporalRepeater_CooldownText), I("GCD", TemporalRepeater_GlobalCooldownText),
                 I("Effect 2", Sh, TemporalRepeater_Component1Text), I("Effect 3", Li, TemporalRepeater_Component2Text));
             Sp(251, GameText.SpellCombustionZoneName, GameText.SpellCombustionZoneDescription, DataLoader.spell_icon_combustion_zone, Ea, Sh, En, (o, su, u) => new Spell_CombustionZone(o, su, u), T.Damage | T.Zone | T.Projectile | T.Instant, TT.Instant, new[] { C(Ea, rl => 12f + (1.2f * rl), rl => 12f + (0.6f * rl)), C(Sh, rl => 3f - (0.15f * rl)), C(En, rl => 1f + (0.05f * rl)) });
             Sp(252, GameText.SpellSolarChargeName, GameText.SpellSolarChargeDescription, DataLoader.spell_icon_solar_charge, Ea, Mi, Mi, (o, su, u) => new Spell_SolarCharge(o, su, u), T.Damage | T.Buff | T.Projectile, TT.Projectile, new[] { C(Ea, rl => 6f + 0.3f * rl), C(Mi, rl => 2f - 0.1f * rl), C(Mi, rl => 100f + 5f * rl, rl => 100f + 3f * rl) });
             Sp(253, GameText.SpellDarkbowName, GameText.SpellDarkbowDescription, DataLoader.spell_icon_darkbow, Ea, Mi, Spd, (o, su, u) => new Spell_Darkbow(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, rl => 1f + .08f * rl), C(Mi, rl => 5 + .5f * rl), C(Spd, rl => 21 + .7f * rl) });
-            Sp(254, GameText.SpellVolcanoName, GameText.SpellVolcanoDescription, DataLoader.spell_icon_volcano, Ea, Mi, Da, Volcano_Create, T.Utility, TT.Self, new[] { C(Ea, WhiskingWinds_Formula1, WhiskingWinds_Formula2), C(Mi, WhiskingWinds_Formula3, WhiskingWinds_Formula4), C(Da, WhiskingWinds_Formula5, WhiskingWinds_Formula6) },
-                I("Name", WhiskingWinds_Name), I("Effect 3", Da, WhiskingWinds_Component2Text), I("Effect 1", Ea, WhiskingWinds_Component0Text),
-                I("Effect 2", Mi, WhiskingWinds_Component1Text), I("Size", WhiskingWinds_BulletSizeText), I("CD", WhiskingWinds_CooldownText),
-                I("GCD", WhiskingWinds_GlobalCooldownText));
-            Sp(255, GameText.SpellArcticCreaturesName, GameText.SpellArcticCreaturesDescription, DataLoader.spell_icon_arctic_creatures, Ea, Mi, Li, Create_Arctic_Creatures, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, ViolentStorm_Value1, ViolentStorm_Value2), C(Mi, ViolentStorm_Value3, ViolentStorm_Value4), C(Li, ViolentStorm_Value5, ViolentStorm_Value6) },
-                I("Name", ViolentStorm_NameText), I("Effect 1", Ea, ViolentStorm_Component0Text), I("Effect 2", Mi, ViolentStorm_Component1Text),
-                I("Duration", ViolentStorm_DurationText), I("Density", ViolentStorm_DensityText), I("CD", ViolentStorm_CooldownText),
-                I("GCD", ViolentStorm_GlobalCooldownText), I("Move Speed", ViolentStorm_MoveSpeedText), I("Effect 3", Li, ViolentStorm_Component2Text),
-                I("Buff Duration", ViolentStorm_BuffDurationText));
-            Sp(256, GameText.SpellStaticLinkName, GameText.SpellStaticLinkDescription, DataLoader.spell_icon_static_link, Ea, Mi, En, StaticLink_Create, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, Volcano_Formula1, Volcano_Formula2), C(Mi, Volcano_Formula3, Volcano_Formula4), C(En, Volcano_Formula5, Volcano_Formula6) },
-                I("Name", Volcano_Name), I("Effect 1", Ea, Volcano_Component0Text), I("Speed", Volcano_BulletSpeedText), I("Duration", Volcano_DurationText),
-                I("Size", Volcano_BulletSizeText), I("CD", Volcano_CooldownText), I("GCD", Volcano_GlobalCooldownText), I("Effect 3", En, Volcano_Component2Text),
-                I("Effect 2", Mi, Volcano_Component1Text));
+            Sp(254, GameText.SpellVolcanoName, GameText.SpellVolcanoDescription, DataLoader.spell_icon_volcano, Ea, Mi, Da, Volcano_Create, T.Utility, TT.Self, new[] { C(Ea, Volcano_Formula1, Volcano_Formula2), C(Mi, Volcano_Formula3, Volcano_Formula4), C(Da, Volcano_Formula5, Volcano_Formula6) },
+                I("Name", Volcano_Name), I("Effect 3", Da, Volcano_Component2Text), I("Effect 1", Ea, Volcano_Component0Text),
+                I("Effect 2", Mi, Volcano_Component1Text), I("Size", Volcano_BulletSizeText), I("CD", Volcano_CooldownText),
+                I("GCD", Volcano_GlobalCooldownText));
+            Sp(255, GameText.SpellArcticCreaturesName, GameText.SpellArcticCreaturesDescription, DataLoader.spell_icon_arctic_creatures, Ea, Mi, Li, Create_Arctic_Creatures, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, ArcticCreatures_Value1, ArcticCreatures_Value2), C(Mi, ArcticCreatures_Value3, ArcticCreatures_Value4), C(Li, ArcticCreatures_Value5, ArcticCreatures_Value6) },
+                I("Name", ArcticCreatures_NameText), I("Effect 1", Ea, ArcticCreatures_Component0Text), I("Effect 2", Mi, ArcticCreatures_Component1Text),
+                I("Duration", ArcticCreatures_DurationText), I("Density", ArcticCreatures_DensityText), I("CD", ArcticCreatures_CooldownText),
+                I("GCD", ArcticCreatures_GlobalCooldownText), I("Move Speed", ArcticCreatures_MoveSpeedText), I("Effect 3", Li, ArcticCreatures_Component2Text),
+                I("Buff Duration", ArcticCreatures_BuffDurationText));
+            Sp(256, GameText.SpellStaticLinkName, GameText.SpellStaticLinkDescription, DataLoader.spell_icon_static_link, Ea, Mi, En, StaticLink_Create, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, StaticLink_Formula1, StaticLink_Formula2), C(Mi, StaticLink_Formula3, StaticLink_Formula4), C(En, StaticLink_Formula5, StaticLink_Formula6) },
+                I("Name", StaticLink_Name), I("Effect 1", Ea, StaticLink_Component0Text), I("Speed", StaticLink_BulletSpeedText), I("Duration", StaticLink_DurationText),
+                I("Size", StaticLink_BulletSizeText), I("CD", StaticLink_CooldownText), I("GCD", StaticLink_GlobalCooldownText), I("Effect 3", En, StaticLink_Component2Text),
+                I("Effect 2", Mi, StaticLink_Component1Text));
             Sp(257, GameText.SpellPetrifyName, GameText.SpellPetrifyDescription, DataLoader.spell_icon_petrify, Ea, Spd, Spd, PETRIFY_GET_SPELL, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, GET_RADIUS_GROWTH_RATE2, GET_RADIUS_GROWTH_RATE2_SEC), C(Spd, GET_RADIUS_GROWTH_MIN_RATE2, GET_RADIUS_GROWTH_MAX_RATE2), C(Spd, GET_RADIUS_DECAY_FACTOR_MIN2, GET_RADIUS_DECAY_FACTOR_MAX2) },
-                I("Name", DROWN_GET_SPELL_NAME), I("Homing Amount", Ea, DROWN_DESC_HOMING_AMOUNT), I("Size", DROWN_DESC_HOMING_SIZE),
-                I("Radius Rate", Spd, DROWN_DESC_RADIUS_SCALE_RATE), I("GCD", DROWN_DESC_GLOBAL_COOLDOWN), I("Homing Time", Spd, DROWN_DESC_HOMING_TIME));
-            Sp(258, GameText.SpellViolentStormName, GameText.SpellViolentStormDescription, DataLoader.spell_icon_violent_storm, Ea, Spd, Da, Create_Violent_Storm, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, ShadowBloom_Value1, ShadowBloom_Value2), C(Spd, ShadowBloom_Value3, ShadowBloom_Value4), C(Da, ShadowBloom_Value5, ShadowBloom_Value6) },
-                I("Name", ShadowBloom_NameText), I("Effect 1", Ea, ShadowBloom_Component0Text), I("Effect 2", Spd, ShadowBloom_Component1Text),
-                I("GCD", ShadowBloom_GlobalCooldownText), I("Effect 3", Da, ShadowBloom_Component2Text));
+                I("Name", PETRIFY_GET_SPELL_NAME), I("Homing Amount", Ea, PETRIFY_DESC_HOMING_AMOUNT), I("Size", PETRIFY_DESC_HOMING_SIZE),
+                I("Radius Rate", Spd, PETRIFY_DESC_RADIUS_SCALE_RATE), I("GCD", PETRIFY_DESC_GLOBAL_COOLDOWN), I("Homing Time", Spd, PETRIFY_DESC_HOMING_TIME));
+            Sp(258, GameText.SpellViolentStormName, GameText.SpellViolentStormDescription, DataLoader.spell_icon_violent_storm, Ea, Spd, Da, Create_Violent_Storm, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, ViolentStorm_Value1, ViolentStorm_Value2), C(Spd, ViolentStorm_Value3, ViolentStorm_Value4), C(Da, ViolentStorm_Value5, ViolentStorm_Value6) },
+                I("Name", ViolentStorm_NameText), I("Effect 1", Ea, ViolentStorm_Component0Text), I("Effect 2", Spd, ViolentStorm_Component1Text),
+                I("GCD", ViolentStorm_GlobalCooldownText), I("Effect 3", Da, ViolentStorm_Component2Text));
             Sp(259, GameText.SpellChaosSlumberName, GameText.SpellChaosSlumberDescription, DataLoader.spell_icon_chaos_slumber, Ea, Spd, Li, f_ctrl_spell4Function, T.Damage | T.Buff | T.Projectile, TT.Projectile, new[] { C(Ea, f_ctrl_size, f_ctrl_speed2), C(Spd, f_ctrl_duration2, f_ctrl_thrown_duration2), C(Li, f_ctrl_cooldown2, f_ctrl_globalcooldown2) },
                 I("Name", f_ctrl_spell5_nametext), I("Speed", Ea, f_ctrl_spell5_speedtext), I("Speed", f_ctrl_spell5b_nametext),
                 I("Duration", f_ctrl_spell5b_durationtext), I("Density", f_ctrl_spell5b_densitytext), I("Size", f_ctrl_spell5b_sizetext),
                 I("CD", f_ctrl_spell5_cooldowntext), I("GCD", f_ctrl_spell5_globalcooldowntext), I("Effect 2", Spd, f_ctrl_spell5_chargeintext),
                 I("Effect 3", Li, f_ctrl_spellnewsize2));
-            Sp(260, GameText.SpellSoulBreachName, GameText.SpellSoulBreachDescription, DataLoader.spell_icon_soul_breach, Ea, Spd, En, SoulBreach_Create, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, VispersOffering_Formula1, VispersOffering_Formula2), C(Spd, VispersOffering_Formula3, VispersOffering_Formula4), C(En, VispersOffering_Formula5, VispersOffering_Formula6) },
-                I("Name", VispersOffering_Name), I("Effect 1", Ea, VispersOffering_Component0Text), I("Speed", VispersOffering_BulletSpeedText),
-                I("Duration", VispersOffering_DurationText), I("Density", VispersOffering_DensityText), I("Size", VispersOffering_BulletSizeText),
-                I("CD", VispersOffering_CooldownText), I("GCD", VispersOffering_GlobalCooldownText), I("Effect 2", Spd, VispersOffering_Component1Text),
-                I("Effect 3", En, VispersOffering_Component2Text));
+            Sp(260, GameText.SpellSoulBreachName, GameText.SpellSoulBreachDescription, DataLoader.spell_icon_soul_breach, Ea, Spd, En, SoulBreach_Create, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, SoulBreach_Formula1, SoulBreach_Formula2), C(Spd, SoulBreach_Formula3, SoulBreach_Formula4), C(En, SoulBreach_Formula5, SoulBreach_Formula6) },
+                I("Name", SoulBreach_Name), I("Effect 1", Ea, SoulBreach_Component0Text), I("Speed", SoulBreach_BulletSpeedText),
+                I("Duration", SoulBreach_DurationText), I("Density", SoulBreach_DensityText), I("Size", SoulBreach_BulletSizeText),
+                I("CD", SoulBreach_CooldownText), I("GCD", SoulBreach_GlobalCooldownText), I("Effect 2", Spd, SoulBreach_Component1Text),
+                I("Effect 3", En, SoulBreach_Component2Text));
             Sp(261, GameText.SpellOilSpillName, GameText.SpellOilSpillDescription, DataLoader.spell_icon_oil_spill, Ea, Da, Da, GET_SPELL, T.Damage | T.Projectile, TT.Projectile, new[] { C(Ea, SEC_GET_RADIUS, SEC_GET_DISTANCE), C(Da, SEC_GET_SPEED, SEC_GET_GS), C(Da, SEC_GET_RADIUS2, SEC_GET_WIDTH) },
                 I("Name", SEC_GET_SPELL_NAME), I("Size", SEC_DESC_SIZE), I("CD", SEC_DESC_COOLDOWN), I("GCD", SEC_DESC_GLOBALCOOLDOWN),
                 I("Growth Rate", Da, SEC_DESC_GROWTH_RATE), I("Radius", Ea, SEC_DESC_RADIUS), I("Rate", Da, SEC_DESC_RATE), I("Crit Damage Input", SEC_DESC_DAMAGE),
                 I("DoT Duration", SEC_DESC_DURATION));
             Sp(262, GameText.SpellLullabyName, GameText.SpellLullabyDescription, DataLoader.spell_icon_lullaby, Ea, Da, Li, (o, su, u) => new Spell_Lullaby(o, su, u), T.Utility, TT.Self, new[] { C(Ea, One), C(Da, One), C(Li, One) });
-            Sp(263, GameText.SpellShadowBloomName, GameText.SpellShadowBloomDescription, DataLoader.spell_icon_shadow_bloom, Ea, Da, En, Create_Shadow_Bloom, T.Damage | T.Debuff | T.Projectile | T.Instant, TT.Instant, new[] { C(Ea, Poisongedden_Value1, Poisongedden_Value2), C(Da, Poisongedden_Value3, Poisongedden_Value4), C(En, Poisongedden_Value5, Poisongedden_Value6) },
-                I("Name", Poisongedden_NameText), I("Damage", Poisongedden_Bullet1DamageText), I("Damage", Poisongedden_Bullet2DamageText),
-                I("Bullet Size", Ea, Poisongedden_Bullet3SizeText), I("Bullet Size", Ea, Poisongedden_Bullet1SizeText),
-                I("Bullet Size", Ea, Poisongedden_Bullet2SizeText), I("CD", Poisongedden_CooldownText), I("GCD", Poisongedden_GlobalCooldownText),
-                I("Effect 3", En, Poisongedden_Component2Text), I("Effect 2", Da, Poisongedden_Component1Text), I("Buff Duration", Poisongedden_Buff1DurationText),
-                I("Buff Duration", Poisongedden_Buff2DurationText));
+            Sp(263, GameText.SpellShadowBloomName, GameText.SpellShadowBloomDescription, DataLoader.spell_icon_shadow_bloom, Ea, Da, En, Create_Shadow_Bloom, T.Damage | T.Debuff | T.Projectile | T.Instant, TT.Instant, new[] { C(Ea, ShadowBloom_Value1, ShadowBloom_Value2), C(Da, ShadowBloom_Value3, ShadowBloom_Value4), C(En, ShadowBloom_Value5, ShadowBloom_Value6) },
+                I("Name", ShadowBloom_NameText), I("Damage", ShadowBloom_Bullet1DamageText), I("Damage", ShadowBloom_Bullet2DamageText),
+                I("Bullet Size", Ea, ShadowBloom_Bullet3SizeText), I("Bullet Size", Ea, ShadowBloom_Bullet1SizeText),
+                I("Bullet Size", Ea, ShadowBloom_Bullet2SizeText), I("CD", ShadowBloom_CooldownText), I("GCD", ShadowBloom_GlobalCooldownText),
+                I("Effect 3", En, ShadowBloom_Component2Text), I("Effect 2", Da, ShadowBloom_Component1Text), I("Buff Duration", ShadowBloom_Buff1DurationText),
+                I("Buff Duration", ShadowBloom_Buff2DurationText));
             Sp(264, GameText.SpellElectronShiftName, GameText.SpellElectronShiftDescription, DataLoader.spell_icon_electron_shift, Ea, Li, Li, (o, su, u) => new Spell_ElectronShift(o, su, u), T.Damage | T.Projectile | T.Instant, TT.Instant, new[] { C(Ea, rl => 8f + .6f * rl), C(Li, rl => 5f - .2f * rl), C(Li, rl => 160f + 12 * rl, rl => 160f + 6 * rl) });
             Sp(265, GameText.SpellCloakOfShadowsName, GameText.SpellCloakOfShadowsDescription, DataLoader.spell_icon_cloak_of_shadows, Ea, Li, En, COS_CS, T.Buff, TT.Self, new[] { C(Ea, COS_CD1, COS_CD2), C(Li, COS_CD3, COS_CD4) },
                 I("Name", MS_TC1), I("CD", MS_TC2), I("GCD", MS_TC3), I("Effect 2", Li, MS_TC4), I("Effect 1", Ea, MS_TC5));
@@ -637,9 +637,9 @@ namespace Runers.Utilities
             Sp(270, GameText.SpellDarkFrontName, GameText.SpellDarkFrontDescription, DataLoader.spell_icon_dark_front, Sh, Sh, Da, uco_Spell, T.Zone, TT.Ground, new[] { C(Sh, ucp_Dispel_Count, ucp_Haste_Stacks), C(Sh, ucp_Haste_Speed, ucp_Haste_Speed_Stacking), C(Da, ucp_Boom_Cooldown, ucp_SB_Cooldown) },
                 I("Name", ucp_Rune_Keyword), I("Zone Duration", ucp_SB_Debuff_Duration), I("Zone Size", ucp_SB_Debuff_Size), I("CD", ucp_SB_Cooldown_Text),
                 I("GCD", ucp_GCD), I("Power", Da, ucp_Extra_Spell_Power), I("Speed", Sh, ucp_Additional_Haste_Speed), I("Count", Sh, ucp_Dispel_Count_Text));
-            Sp(271, GameText.SpellVispersOfferingName, GameText.SpellVispersOfferingDescription, DataLoader.spell_icon_vispers_offering, Sh, Sh, Li, VispersOffering_Create, T.Utility, TT.Self, new[] { C(Sh, Quest_Formula1, Quest_Formula2), C(Sh, Quest_Formula3, Quest_Formula4), C(Li, Quest_Formula5, Quest_Formula6) },
-                I("Name", Quest_Name), I("CD", Quest_CooldownText), I("GCD", Quest_GlobalCooldownText), I("Effect 1", Sh, Quest_Component0Text),
-                I("Effect 2", Sh, Quest_Component1Text), I("Effect 3", Li, Quest_Component2Text));
+            Sp(271, GameText.SpellVispersOfferingName, GameText.SpellVispersOfferingDescription, DataLoader.spell_icon_vispers_offering, Sh, Sh, Li, VispersOffering_Create, T.Utility, TT.Self, new[] { C(Sh, VispersOffering_Formula1, VispersOffering_Formula2), C(Sh, VispersOffering_Formula3, VispersOffering_Formula4), C(Li, VispersOffering_Formula5, VispersOffering_Formula6) },
+                I("Name", VispersOffering_Name), I("CD", VispersOffering_CooldownText), I("GCD", VispersOffering_GlobalCooldownText), I("Effect 1", Sh, VispersOffering_Component0Text),
+                I("Effect 2", Sh, VispersOffering_Component1Text), I("Effect 3", Li, VispersOffering_Component2Text));
             Sp(272, GameText.SpellMeditateName, GameText.SpellMeditateDescription, DataLoader.spell_icon_meditate, Sh, Sh, En, CreateMeditate, T.Buff | T.Debuff, TT.Self, new[] { C(Sh, Meditate_Component0, Meditate_Component0Display), C(Sh, Meditate_Component1, Meditate_Component1Display) },
                 I("Name", Meditate_Name), I("Effect 2", Sh, Meditate_Component1Text), I("GCD", Meditate_GlobalCooldownText),
                 I("Buff Duration", Meditate_BuffDurationText), I("Effect 2", Sh, Meditate_Component1Text2), I("Effect 1", Sh, Meditate_Component0Text),
@@ -655,35 +655,35 @@ namespace Runers.Utilities
             Sp(276, GameText.SpellCarapaceName, GameText.SpellCarapaceDescription, DataLoader.spell_icon_carapace, Sh, Mi, Li, CreateCarapace, T.Utility, TT.Self, new[] { C(Sh, Carapace_Component0, Carapace_Component0Display), C(Mi, Carapace_Component1, Carapace_Component1Display) },
                 I("Name", Carapace_Name), I("Effect 2", Mi, Carapace_Component1Text), I("GCD", Carapace_GlobalCooldownText), I("Effect 1", Sh, Carapace_Component0Text),
                 I("Buff", Carapace_BuffNameText), I("Buff Duration", Carapace_BuffDurationText));
-            Sp(277, GameText.SpellKarinsWhirlpoolName, GameText.SpellKarinsWhirlpoolDescription, DataLoader.spell_icon_karins_whirlpool, Sh, Mi, En, CreateKarinsWhirlpool, T.Zone, TT.Ground, new[] { C(Sh, NacreoussCloudsFormula1, NacreoussCloudsFormula2), C(Mi, NacreoussCloudsFormula3, NacreoussCloudsFormula4), C(En, NacreoussCloudsFormula5, NacreoussCloudsFormula6) },
-                I("Name", NacreoussCloudsNameText), I("Zone Duration", NacreoussCloudsBuffPlacerDurationText), I("Effect 1", Sh, NacreoussCloudsComponent0Text),
-                I("Effect 3", En, NacreoussCloudsComponent2Text), I("GCD", NacreoussCloudsGlobalCooldownText), I("Effect 2", Mi, NacreoussCloudsComponent1Text));
+            Sp(277, GameText.SpellKarinsWhirlpoolName, GameText.SpellKarinsWhirlpoolDescription, DataLoader.spell_icon_karins_whirlpool, Sh, Mi, En, CreateKarinsWhirlpool, T.Zone, TT.Ground, new[] { C(Sh, KarinsWhirlpoolFormula1, KarinsWhirlpoolFormula2), C(Mi, KarinsWhirlpoolFormula3, KarinsWhirlpoolFormula4), C(En, KarinsWhirlpoolFormula5, KarinsWhirlpoolFormula6) },
+                I("Name", KarinsWhirlpoolNameText), I("Zone Duration", KarinsWhirlpoolBuffPlacerDurationText), I("Effect 1", Sh, KarinsWhirlpoolComponent0Text),
+                I("Effect 3", En, KarinsWhirlpoolComponent2Text), I("GCD", KarinsWhirlpoolGlobalCooldownText), I("Effect 2", Mi, KarinsWhirlpoolComponent1Text));
             Sp(278, GameText.SpellDinixiasStarsName, GameText.SpellDinixiasStarsDescription, DataLoader.spell_icon_dinixias_stars, Sh, Spd, Spd, (o, su, u) => new Spell_DinixiasStars(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, rl => 3f + (0.07f * rl)), C(Spd, rl => 1f + (0.05f * rl)), C(Spd, rl => 3f + (0.07f * rl)), C(Sh, rl => 0.2f + (0.02f * rl), rl => 0.2f + (0.005f * rl)) });
             Sp(279, GameText.SpellWavesOfDischordName, GameText.SpellWavesOfDischordDescription, DataLoader.spell_icon_waves_of_dischord, Sh, Spd, Da, (o, su, u) => new Spell_WavesOfDischord(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, rl => 4.5f + 0.5f * rl, rl => 4.5f + 0.3f * rl), C(Spd, rl => 0.2f + 0.014f * rl, rl => 0.2f + 0.005f * rl), C(Da, rl => UberLibrary.uber_Misc.Round(5f + 0.2f * rl)) });
             Sp(280, "Mass Blaster", null, DataLoader.spell_icon_mass_blaster, Sh, Spd, Li, CreateMassBlaster, T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, MassBlaster_Component0, MassBlaster_Component0Display), C(Spd, MassBlaster_Component1, MassBlaster_Component1Display), C(Li, MassBlaster_Component2, MassBlaster_Component2Display) },
                 I("Name", MassBlaster_Name), I("Damage", MassBlaster_DamageText), I("Effect 2", Spd, MassBlaster_Component1Text),
                 I("Duration", MassBlaster_DurationText), I("Effect 1", Sh, MassBlaster_Component0Text), I("Effect 1", Sh, MassBlaster_Component0And2Text),
                 I("Size", MassBlaster_BulletSizeText), I("CD", MassBlaster_CooldownText), I("GCD", MassBlaster_GlobalCooldownText));
-            Sp(281, GameText.SpellGaiasProtectionName, GameText.SpellGaiasProtectionDescription, DataLoader.spell_icon_gaias_protection, Sh, Spd, En, Create_Gaias_Protection, T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, RainyBrain_Value1, RainyBrain_Value2), C(Spd, RainyBrain_Value3, RainyBrain_Value4) },
-                I("Name", RainyBrain_NameText), I("Speed", RainyBrain_BulletSpeedText), I("Duration", RainyBrain_DurationText), I("Density", RainyBrain_DensityText),
-                I("Size", RainyBrain_BulletSizeText), I("Effect 1", Sh, RainyBrain_Component0Text), I("GCD", RainyBrain_GlobalCooldownText),
-                I("Effect 2", Spd, RainyBrain_Component1Text));
+            Sp(281, GameText.SpellGaiasProtectionName, GameText.SpellGaiasProtectionDescription, DataLoader.spell_icon_gaias_protection, Sh, Spd, En, Create_Gaias_Protection, T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, GaiasProtection_Value1, GaiasProtection_Value2), C(Spd, GaiasProtection_Value3, GaiasProtection_Value4) },
+                I("Name", GaiasProtection_NameText), I("Speed", GaiasProtection_BulletSpeedText), I("Duration", GaiasProtection_DurationText), I("Density", GaiasProtection_DensityText),
+                I("Size", GaiasProtection_BulletSizeText), I("Effect 1", Sh, GaiasProtection_Component0Text), I("GCD", GaiasProtection_GlobalCooldownText),
+                I("Effect 2", Spd, GaiasProtection_Component1Text));
             Sp(282, "Hellfire Enchantment Victim", null, null, N, N, N, CreateHellfireEnchantmentVictim, T.Damage | T.Projectile, TT.Projectile, null);
             Sp(283, GameText.SpellHellfireEnchantmentName, GameText.SpellHellfireEnchantmentDescription, DataLoader.spell_icon_hellfire_enchantment, Sh, Da, Da, CreateHellfireEnchantment, T.Utility, TT.Self, new[] { C(Sh, HellfireEnchantment_Component0, HellfireEnchantment_Component0Display), C(Da, HellfireEnchantment_Component1, HellfireEnchantment_Component1Display), C(Da, HellfireEnchantment_Component2, HellfireEnchantment_Component2Display) },
                 I("Name", HellfireEnchantment_Name), I("Effect 1", Sh, HellfireEnchantment_Component0Text), I("Speed", HellfireEnchantment_BulletSpeedText), I("Duration", HellfireEnchantment_DurationText), I("Density", HellfireEnchantment_DensityText), I("Effect 2", Da, HellfireEnchantment_Component1Text), I("Effect 3", Da, HellfireEnchantment_Component2Text),
                 I("GCD", HellfireEnchantment_GlobalCooldownText));
-            Sp(284, GameText.SpellMirroringBulletName, null, DataLoader.spell_icon_mirroring_bullet, Sh, Da, Li, MirroringBullet_Create, T.Damage | T.Buff | T.Projectile, TT.Projectile, new[] { C(Sh, SoulBreach_Formula1, SoulBreach_Formula2), C(Da, SoulBreach_Formula3, SoulBreach_Formula4), C(Li, SoulBreach_Formula5, SoulBreach_Formula6) },
-                I("Name", SoulBreach_Name), I("Damage", SoulBreach_DamageText), I("Speed", SoulBreach_BulletSpeedText), I("Effect 1", Sh, SoulBreach_Component0Text),
-                I("Duration", SoulBreach_DurationText), I("Size", SoulBreach_BulletSizeText), I("Effect 2", Da, SoulBreach_Component1Text),
-                I("GCD", SoulBreach_GlobalCooldownText), I("Effect 3", Li, SoulBreach_Component2Text), I("Buff Duration", SoulBreach_BuffDurationText));
+            Sp(284, GameText.SpellMirroringBulletName, null, DataLoader.spell_icon_mirroring_bullet, Sh, Da, Li, MirroringBullet_Create, T.Damage | T.Buff | T.Projectile, TT.Projectile, new[] { C(Sh, MirroringBullet_Formula1, MirroringBullet_Formula2), C(Da, MirroringBullet_Formula3, MirroringBullet_Formula4), C(Li, MirroringBullet_Formula5, MirroringBullet_Formula6) },
+                I("Name", MirroringBullet_Name), I("Damage", MirroringBullet_DamageText), I("Speed", MirroringBullet_BulletSpeedText), I("Effect 1", Sh, MirroringBullet_Component0Text),
+                I("Duration", MirroringBullet_DurationText), I("Size", MirroringBullet_BulletSizeText), I("Effect 2", Da, MirroringBullet_Component1Text),
+                I("GCD", MirroringBullet_GlobalCooldownText), I("Effect 3", Li, MirroringBullet_Component2Text), I("Buff Duration", MirroringBullet_BuffDurationText));
             Sp(285, GameText.SpellVoidBeastName, GameText.SpellVoidBeastDescription, DataLoader.spell_icon_void_beast, Sh, Da, En, (o, su, u) => new Spell_VoidBeast(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, rl => 100f + 10f * rl, rl => 100f + 5f * rl), C(Da, rl => 8f + 0.8f * rl, rl => 8f + 0.4f * rl), C(En, rl => 0.15f + 0.01f * rl) });
             Sp(286, GameText.SpellFlowName, GameText.SpellFlowDescription, DataLoader.spell_icon_flow, Sh, Li, Li, spell_Flow, T.Utility, TT.Self, new[] { C(Sh, flow_dot_timer_Flow, repulsion_duration_Flow), C(Li, spell_cooldown_Flow, range_Flow), C(Li, caster_hp_base_Flow, caster_hp_potion_boost_Flow) },
                 I("Name", title_PrimalTempest), I("Effect 3", Li, v3_PrimalTempest), I("Effect 1", Sh, v7_PrimalTempest), I("GCD", v2_PrimalTempest),
                 I("Effect 2", Li, v4_PrimalTempest));
-            Sp(287, GameText.SpellNacreoussCloudsName, null, DataLoader.spell_icon_nacreouss_clouds, Sh, Li, En, CreateNacreoussClouds, T.Zone, TT.Ground, new[] { C(Sh, RipCurrentFormula1, RipCurrentFormula2), C(Li, RipCurrentFormula3, RipCurrentFormula4), C(En, RipCurrentFormula5, RipCurrentFormula6) },
-                I("Name", RipCurrentNameText), I("Zone Duration", RipCurrentBuffPlacerDurationText), I("Zone Size", RipCurrentBuffPlacerSizeText),
-                I("Effect 1", Sh, RipCurrentComponent0Text), I("GCD", RipCurrentGlobalCooldownText), I("Effect 2", Li, RipCurrentComponent1Text),
-                I("Effect 3", En, RipCurrentComponent2Text));
+            Sp(287, GameText.SpellNacreoussCloudsName, null, DataLoader.spell_icon_nacreouss_clouds, Sh, Li, En, CreateNacreoussClouds, T.Zone, TT.Ground, new[] { C(Sh, NacreoussCloudsFormula1, NacreoussCloudsFormula2), C(Li, NacreoussCloudsFormula3, NacreoussCloudsFormula4), C(En, NacreoussCloudsFormula5, NacreoussCloudsFormula6) },
+                I("Name", NacreoussCloudsNameText), I("Zone Duration", NacreoussCloudsBuffPlacerDurationText), I("Zone Size", NacreoussCloudsBuffPlacerSizeText),
+                I("Effect 1", Sh, NacreoussCloudsComponent0Text), I("GCD", NacreoussCloudsGlobalCooldownText), I("Effect 2", Li, NacreoussCloudsComponent1Text),
+                I("Effect 3", En, NacreoussCloudsComponent2Text));
             Sp(288, "Bouncing Boulder", null, DataLoader.spell_icon_bouncing_boulder, Sh, En, En, f_pa_spell2Function, T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, f_pa_output, f_pa_ratio), C(En, f_pa_range, f_pa_speed), C(En, f_pa_duration, f_pa_failure), C(Sh, f_pa_cooldown, f_pa_globalcooldown) },
                 I("Name", f_ctrl_spell3_nametext), I("Damage", f_ctrl_spell3_damagetext), I("Speed", f_ctrl_spell3_speedtext), I("Duration", f_ctrl_spell3_durationtext),
                 I("Density", f_ctrl_spell3_densitytext), I("Size", f_ctrl_spell3_sizetext), I("Input", Sh, f_ctrl_spell3_inputtext),
@@ -727,30 +727,30 @@ namespace Runers.Utilities
                 I("Effect 3", En, f_ctrl_spell4_chargeintext), I("Effect 1", Mi, f_ctrl_spellnewsize));
             Sp(298, GameText.SpellJinxiesMasteryName, null, DataLoader.spell_icon_jinxies_mastery, Mi, Da, Da, JM_CS, T.Utility, TT.Self, new[] { C(Mi, JM_CD1, JM_CD2), C(Da, JM_CD3, JM_CD4) },
                 I("Name", COS_TC1), I("Effect 2", Da, COS_TC2), I("Effect 2", Da, COS_TC3));
-            Sp(299, GameText.SpellTortureName, null, DataLoader.spell_icon_torture, Mi, Da, Li, CreateTorture, T.Zone, TT.Ground, new[] { C(Mi, KarinsWhirlpoolFormula1, KarinsWhirlpoolFormula2), C(Da, KarinsWhirlpoolFormula3, KarinsWhirlpoolFormula4), C(Li, KarinsWhirlpoolFormula5, KarinsWhirlpoolFormula6) },
-                I("Name", KarinsWhirlpoolNameText), I("Effect 3", Li, KarinsWhirlpoolComponent2Text), I("Effect 1", Mi, KarinsWhirlpoolComponent0Text),
-                I("Zone Size", KarinsWhirlpoolBuffPlacerSizeText), I("CD", KarinsWhirlpoolCooldownText), I("GCD", KarinsWhirlpoolGlobalCooldownText),
-                I("Effect 2", Da, KarinsWhirlpoolComponent1Text));
-            Sp(300, GameText.SpellFusionName, GameText.SpellFusionDescription, DataLoader.spell_icon_fusion, Mi, Da, En, Fusion_Create, T.Damage | T.Projectile, TT.Projectile, new[] { C(Mi, MirroringBullet_Formula1, MirroringBullet_Formula2), C(Da, MirroringBullet_Formula3, MirroringBullet_Formula4), C(En, MirroringBullet_Formula5, MirroringBullet_Formula6) },
-                I("Name", MirroringBullet_Name), I("Effect 2", Da, MirroringBullet_Component1Text), I("Speed", MirroringBullet_BulletSpeedText),
-                I("Duration", MirroringBullet_DurationText), I("Density", MirroringBullet_DensityText), I("Effect 3", En, MirroringBullet_Component2Text),
-                I("Effect 1", Mi, MirroringBullet_Component0Text), I("GCD", MirroringBullet_GlobalCooldownText));
+            Sp(299, GameText.SpellTortureName, null, DataLoader.spell_icon_torture, Mi, Da, Li, CreateTorture, T.Zone, TT.Ground, new[] { C(Mi, TortureFormula1, TortureFormula2), C(Da, TortureFormula3, TortureFormula4), C(Li, TortureFormula5, TortureFormula6) },
+                I("Name", TortureNameText), I("Effect 3", Li, TortureComponent2Text), I("Effect 1", Mi, TortureComponent0Text),
+                I("Zone Size", TortureBuffPlacerSizeText), I("CD", TortureCooldownText), I("GCD", TortureGlobalCooldownText),
+                I("Effect 2", Da, TortureComponent1Text));
+            Sp(300, GameText.SpellFusionName, GameText.SpellFusionDescription, DataLoader.spell_icon_fusion, Mi, Da, En, Fusion_Create, T.Damage | T.Projectile, TT.Projectile, new[] { C(Mi, Fusion_Formula1, Fusion_Formula2), C(Da, Fusion_Formula3, Fusion_Formula4), C(En, Fusion_Formula5, Fusion_Formula6) },
+                I("Name", Fusion_Name), I("Effect 2", Da, Fusion_Component1Text), I("Speed", Fusion_BulletSpeedText),
+                I("Duration", Fusion_DurationText), I("Density", Fusion_DensityText), I("Effect 3", En, Fusion_Component2Text),
+                I("Effect 1", Mi, Fusion_Component0Text), I("GCD", Fusion_GlobalCooldownText));
             Sp(301, GameText.SpellGeocurseName, GameText.SpellGeocurseDescription, DataLoader.spell_icon_geocurse, Mi, Li, Li, (o, su, u) => new Spell_Geocurse(o, su, u), T.Instant, TT.Instant, new[] { C(Mi, One), C(Li, One), C(Li, One) });
-            Sp(302, GameText.SpellQuestName, GameText.SpellQuestDescription, DataLoader.spell_icon_quest, Mi, Li, En, Quest_Create, T.Utility, TT.Self, new[] { C(Mi, Remnants_Formula1, Remnants_Formula2), C(Li, Remnants_Formula3, Remnants_Formula4) },
-                I("Name", Remnants_Name), I("Effect 2", Li, Remnants_Component1Text), I("CD", Remnants_CooldownText), I("GCD", Remnants_GlobalCooldownText),
-                I("Effect 1", Mi, Remnants_Component0Text));
+            Sp(302, GameText.SpellQuestName, GameText.SpellQuestDescription, DataLoader.spell_icon_quest, Mi, Li, En, Quest_Create, T.Utility, TT.Self, new[] { C(Mi, Quest_Formula1, Quest_Formula2), C(Li, Quest_Formula3, Quest_Formula4) },
+                I("Name", Quest_Name), I("Effect 2", Li, Quest_Component1Text), I("CD", Quest_CooldownText), I("GCD", Quest_GlobalCooldownText),
+                I("Effect 1", Mi, Quest_Component0Text));
             Sp(303, GameText.SpellNorlanorSurpriseName, null, DataLoader.spell_icon_norlanor_surprise, Mi, En, En, NS_CS, T.Buff, TT.Self, new[] { C(Mi, NS_CD1, NS_CD2), C(En, NS_CD3, NS_CD4) },
                 I("Name", SEL_TC1), I("Effect 2", En, SEL_TC2), I("GCD", SEL_TC3), I("Effect 1", Mi, SEL_TC4));
             Sp(304, GameText.SpellAllocateDefensesName, GameText.SpellAllocateDefensesDescription, DataLoader.spell_icon_allocate_defenses, Spd, Spd, Spd, CreateAllocateDefenses, T.Buff | T.Instant, TT.Instant, new[] { C(Spd, AllocateDefenses_Component0, AllocateDefenses_Component0Display), C(Spd, AllocateDefenses_Component1, AllocateDefenses_Component1Display), C(Spd, AllocateDefenses_Component2, AllocateDefenses_Component2Display), C(Spd, AllocateDefenses_Component3, AllocateDefenses_Component3Display) },
                 I("Name", AllocateDefenses_Name), I("Effect 3", Spd, AllocateDefenses_Component2Text), I("GCD", AllocateDefenses_GlobalCooldownText), I("Effect 1", Spd, AllocateDefenses_Component0Text), I("Effect 2", Spd, AllocateDefenses_Component1Text), I("Effect 4", Spd, AllocateDefenses_Component3Text), I("Effect", AllocateDefenses_EffectText));
-            Sp(305, GameText.SpellKnifeName, GameText.SpellKnifeDescription, DataLoader.spell_icon_knife, Spd, Spd, Da, Knife_Create, T.Damage | T.Projectile, TT.Projectile, new[] { C(Spd, Fusion_Formula1, Fusion_Formula2), C(Spd, Fusion_Formula3, Fusion_Formula4), C(Da, Fusion_Formula5, Fusion_Formula6) },
-                I("Name", Fusion_Name), I("Effect 3", Da, Fusion_Component2Text), I("Speed", Fusion_BulletSpeedText), I("Duration", Fusion_DurationText),
-                I("Effect 2", Spd, Fusion_Component1Text), I("Density", Fusion_DensityText), I("Size", Fusion_BulletSizeText), I("CD", Fusion_CooldownText),
-                I("GCD", Fusion_GlobalCooldownText), I("Effect 1", Spd, Fusion_Component0Text));
+            Sp(305, GameText.SpellKnifeName, GameText.SpellKnifeDescription, DataLoader.spell_icon_knife, Spd, Spd, Da, Knife_Create, T.Damage | T.Projectile, TT.Projectile, new[] { C(Spd, Knife_Formula1, Knife_Formula2), C(Spd, Knife_Formula3, Knife_Formula4), C(Da, Knife_Formula5, Knife_Formula6) },
+                I("Name", Knife_Name), I("Effect 3", Da, Knife_Component2Text), I("Speed", Knife_BulletSpeedText), I("Duration", Knife_DurationText),
+                I("Effect 2", Spd, Knife_Component1Text), I("Density", Knife_DensityText), I("Size", Knife_BulletSizeText), I("CD", Knife_CooldownText),
+                I("GCD", Knife_GlobalCooldownText), I("Effect 1", Spd, Knife_Component0Text));
             Sp(306, GameText.SpellBungeeName, GameText.SpellBungeeDescription, DataLoader.spell_icon_bungee, Spd, Spd, Li, (o, su, u) => new Spell_Bungee(o, su, u), T.Utility, TT.Self, new[] { C(Spd, rl => 1f + 0.1f * rl, rl => 1f + 0.05f * rl), C(Spd, rl => 0.55f + 0.04f * rl, rl => 0.55f + 0.01f * rl) });
-            Sp(307, GameText.SpellRemnantsName, GameText.SpellRemnantsDescription, DataLoader.spell_icon_remnants, Spd, Spd, En, Remnants_Create, T.Utility, TT.Self, new[] { C(Spd, StaticLink_Formula1, StaticLink_Formula2), C(Spd, StaticLink_Formula3, StaticLink_Formula4), C(En, StaticLink_Formula5, StaticLink_Formula6) },
-                I("Name", StaticLink_Name), I("Effect 2", Spd, StaticLink_Component1Text), I("Effect 3", En, StaticLink_Component2Text),
-                I("CD", StaticLink_CooldownText), I("GCD", StaticLink_GlobalCooldownText), I("Effect 1", Spd, StaticLink_Component0Text));
+            Sp(307, GameText.SpellRemnantsName, GameText.SpellRemnantsDescription, DataLoader.spell_icon_remnants, Spd, Spd, En, Remnants_Create, T.Utility, TT.Self, new[] { C(Spd, Remnants_Formula1, Remnants_Formula2), C(Spd, Remnants_Formula3, Remnants_Formula4), C(En, Remnants_Formula5, Remnants_Formula6) },
+                I("Name", Remnants_Name), I("Effect 2", Spd, Remnants_Component1Text), I("Effect 3", En, Remnants_Component2Text),
+                I("CD", Remnants_CooldownText), I("GCD", Remnants_GlobalCooldownText), I("Effect 1", Spd, Remnants_Component0Text));
             Sp(308, GameText.SpellTranquilTwigsName, GameText.SpellTranquilTwigsDescription, DataLoader.spell_icon_tranquil_twigs, Spd, Da, Da, spell_TranquilTwigs, T.Damage | T.Buff | T.Projectile, TT.Projectile, new[] { C(Spd, ucd_Runes_Maximum_Count, ucd_Runes_Power), C(Da, ucd_Attack_Time, ucd_Cooldown), C(Da, ucd_Buff_Duration, ucd_Critical_Strike_Chance) },
                 I("Name", ucd_Rune_Keyword), I("Count", Spd, ucd_Rune_Count), I("Speed", ucd_Missile_Speed), I("Density", ucd_Missile_Density),
                 I("Size", ucd_Missile_Size), I("CD", ucd_Cooldown_Text), I("GCD", ucd_GCD), I("Time", Da, ucd_Attack_Time_Text), I("Time", ucd_Integration_Time),
@@ -764,10 +764,10 @@ namespace Runers.Utilities
                 I("Effect 3", En, v6_TranquilTwigs));
             Sp(311, GameText.SpellElementalTridentName, GameText.SpellElementalTridentDescription, DataLoader.spell_icon_elemental_trident, Spd, Li, Li, (o, su, u) => new Spell_ElementalTrident(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Spd, One), C(Li, One), C(Li, One) });
             Sp(312, GameText.SpellGlacialWallName, GameText.SpellGlacialWallDescription, DataLoader.spell_icon_glacial_wall, Spd, Li, En, (o, su, u) => new Spell_GlacialWall(o, su, u), T.Damage | T.Zone | T.Projectile | T.Instant, TT.Instant, new[] { C(Spd, rl => 6f + .5f * rl), C(Li, rl => 10 + .8f * rl, rl => 10 + .5f * rl), C(En, rl => 6 + .8f * rl, rl => 6 + .55f * rl) });
-            Sp(313, GameText.SpellHowlName, GameText.SpellHowlDescription, DataLoader.spell_icon_howl, Spd, En, En, CreateHowl, T.Zone, TT.Ground, new[] { C(Spd, TortureFormula1, TortureFormula2), C(En, TortureFormula3, TortureFormula4), C(En, TortureFormula5, TortureFormula6) },
-                I("Name", TortureNameText), I("Zone Duration", TortureBuffPlacerDurationText), I("Effect 1", Spd, TortureComponent0Text), I("CD", TortureCooldownText),
-                I("GCD", TortureGlobalCooldownText), I("Effect 2", En, TortureComponent1Text), I("Effect 3", En, TortureComponent2Text),
-                I("Zone Duration", TortureBuffPlacerDurationText2));
+            Sp(313, GameText.SpellHowlName, GameText.SpellHowlDescription, DataLoader.spell_icon_howl, Spd, En, En, CreateHowl, T.Zone, TT.Ground, new[] { C(Spd, HowlFormula1, HowlFormula2), C(En, HowlFormula3, HowlFormula4), C(En, HowlFormula5, HowlFormula6) },
+                I("Name", HowlNameText), I("Zone Duration", HowlBuffPlacerDurationText), I("Effect 1", Spd, HowlComponent0Text), I("CD", HowlCooldownText),
+                I("GCD", HowlGlobalCooldownText), I("Effect 2", En, HowlComponent1Text), I("Effect 3", En, HowlComponent2Text),
+                I("Zone Duration", HowlBuffPlacerDurationText2));
             Sp(314, GameText.SpellCowardsCastName, GameText.SpellCowardsCastDescription, DataLoader.spell_icon_cowards_cast, Da, Da, Da, (o, su, u) => new Spell_CowardsCast(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Da, rl => 12f + 1f * rl, rl => 12f + 0.5f * rl), C(Da, rl => 1.4f - 0.12f * rl, rl => 1.4f - 0.15f * rl) },
                 I("CD", CowardsCast_CooldownText), I("GCD", CowardsCast_GlobalCooldownText), I("Effect 2", Da, CowardsCast_Component1Text));
             Sp(315, GameText.SpellPikeDanceName, GameText.SpellPikeDanceDescription, DataLoader.spell_icon_pike_dance, Da, Da, Li, f_nonerune_spell9function, T.Damage | T.Projectile, TT.Projectile, new[] { C(Da, f_nonerune_firstbullet_speed, f_nonerune_firstbullet_duration), C(Da, f_nonerune_cooldown, f_nonerune_globalcooldown), C(Li, f_nonerune_global_damage, f_nonerune_erasure_damage) },

@@ -46,12 +46,12 @@ namespace Runers.Utilities
         /// entry. Helpers that read a name or a base value ignore rl. Only those that go through
         /// calculation_function change with level.
         /// </summary>
-        private static string WhiskingWindsNameText(int rl)
+        private static string WhiskingWinds_Name(int rl)
         {
             return MasterSpellObject.master_spell_list[245].name;
         }
 
-        private static string WhiskingWindsComponent2Text(int rl)
+        private static string WhiskingWinds_Component2Text(int rl)
         {
             // Component slots 0, 1 and 2 of spell 245 are each read by exactly one helper here.
             // The slot order in component_data decides which number appears in which part of the
@@ -59,34 +59,34 @@ namespace Runers.Utilities
             return (uber_Misc.ToString(MasterSpellObject.master_spell_list[245].component_data[2].calculation_function(rl)));
         }
 
-        private static string WhiskingWindsBulletSpeedText(int rl)
+        private static string WhiskingWinds_BulletSpeedText(int rl)
         {
             // This reads a static field of the bullet entry, so the text shows the unscaled base
             // speed at every level.
             return (uber_Misc.ToString(MasterSpellObject.master_bullet_list[165].base_bullet_speed));
         }
 
-        private static string WhiskingWindsDurationText(int rl)
+        private static string WhiskingWinds_DurationText(int rl)
         {
             return (uber_Misc.ToString(MasterSpellObject.master_bullet_list[165].duration));
         }
 
-        private static string WhiskingWindsComponent0Text(int rl)
+        private static string WhiskingWinds_Component0Text(int rl)
         {
             return (uber_Misc.ToString(MasterSpellObject.master_spell_list[245].component_data[0].calculation_function(rl)));
         }
 
-        private static string WhiskingWindsComponent1Text(int rl)
+        private static string WhiskingWinds_Component1Text(int rl)
         {
             return (uber_Misc.ToString(MasterSpellObject.master_spell_list[245].component_data[1].calculation_function(rl)));
         }
 
-        private static string WhiskingWindsCooldownText(int rl)
+        private static string WhiskingWinds_CooldownText(int rl)
         {
             return (uber_Misc.ToString(MasterSpellObject.master_spell_list[245].base_cooldown));
         }
 
-        private static string WhiskingWindsGlobalCooldownText(int rl)
+        private static string WhiskingWinds_GlobalCooldownText(int rl)
         {
             return (uber_Misc.ToString(MasterSpellObject.master_spell_list[245].base_global_cooldown));
         }

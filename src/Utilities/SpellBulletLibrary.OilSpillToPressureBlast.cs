@@ -208,10 +208,10 @@ namespace Runers.Utilities
         /// </summary>
         private static float GET_RADIUS_DECAY_FACTOR_MIN(int rl) { return 0.4f - 0.02f * rl; }
         private static float GET_RADIUS_DECAY_FACTOR_MAX(int rl) { return 0.4f - 0.02f * rl; }
-        private static string PETRIFY_GET_SPELL_NAME(int rl) { return MasterSpellObject.master_spell_list[248].name; }
+        private static string SAND_SPRAY_GET_SPELL_NAME(int rl) { return MasterSpellObject.master_spell_list[248].name; }
         private static string DESC_HOMING_DAMAGE(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[168].base_damage); }
         private static string DESC_HOMING_SIZE(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[168].base_bullet_size); }
-        private static string PETRIFY_DESC_COOLDOWN(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[248].base_cooldown); }
+        private static string SAND_SPRAY_DESC_COOLDOWN(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[248].base_cooldown); }
         private static string DESC_GLOBAL_COOLDOWN(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[248].base_global_cooldown); }
         /// <summary>
         /// The component slot order here is 0 for the homing amount, 1 for the homing time and 2
@@ -242,12 +242,12 @@ namespace Runers.Utilities
         /// </summary>
         private static float GET_RADIUS_DECAY_FACTOR_MIN2(int rl) { return 6 - 0.3f * rl; }
         private static float GET_RADIUS_DECAY_FACTOR_MAX2(int rl) { return 6 - 0.3f * rl; }
-        private static string DROWN_GET_SPELL_NAME(int rl) { return MasterSpellObject.master_spell_list[257].name; }
-        private static string DROWN_DESC_HOMING_AMOUNT(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[257].component_data[0].calculation_function(rl)); }
-        private static string DROWN_DESC_HOMING_SIZE(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[176].base_bullet_size); }
-        private static string DROWN_DESC_RADIUS_SCALE_RATE(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[257].component_data[2].calculation_function(rl)); }
-        private static string DROWN_DESC_GLOBAL_COOLDOWN(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[257].base_global_cooldown); }
-        private static string DROWN_DESC_HOMING_TIME(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[257].component_data[1].calculation_function(rl)); }
+        private static string PETRIFY_GET_SPELL_NAME(int rl) { return MasterSpellObject.master_spell_list[257].name; }
+        private static string PETRIFY_DESC_HOMING_AMOUNT(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[257].component_data[0].calculation_function(rl)); }
+        private static string PETRIFY_DESC_HOMING_SIZE(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[176].base_bullet_size); }
+        private static string PETRIFY_DESC_RADIUS_SCALE_RATE(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[257].component_data[2].calculation_function(rl)); }
+        private static string PETRIFY_DESC_GLOBAL_COOLDOWN(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[257].base_global_cooldown); }
+        private static string PETRIFY_DESC_HOMING_TIME(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[257].component_data[1].calculation_function(rl)); }
         private static Spell DROWN_GET_SPELL(Runers.Objects.Updatable owner, bool setup, int unique_id_override)
         {
             return new Spell_Drown(owner, setup, unique_id_override);
@@ -386,7 +386,7 @@ namespace Runers.Utilities
         private static string ICE_DESC_HOMING_TIME(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[189].duration); }
         private static string DESC_HOMING_ATTRACTION(int rl) { return uber_Misc.ToString(MasterSpellObject.master_bullet_list[189].base_density); }
         /// <summary>
-        /// Slot 2 feeds the homing amount here, unlike Petrify and Drown, where the homing amount
+        /// Slot 2 feeds the homing amount here, unlike Sand Spray and Petrify, where the homing amount
         /// is slot 0.
         /// </summary>
         private static string ICE_DESC_HOMING_AMOUNT(int rl) { return uber_Misc.ToString(MasterSpellObject.master_spell_list[274].component_data[2].calculation_function(rl)); }
