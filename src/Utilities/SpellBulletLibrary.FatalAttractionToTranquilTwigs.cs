@@ -12,13 +12,13 @@ namespace Runers.Utilities
 
     public partial class SpellBulletLibrary
     {
-        #region FatalAttraction
+        #region FlashFreeze texts, FatalAttraction factory and formulas
 
         /// <summary>
         /// Tooltip values evaluate the catalogue's per-component curve at the requested level. The
         /// component index does not follow the v number: here v10 reads component 1.
         /// </summary>
-        private static string v10_FatalAttraction(int rl)
+        private static string v10_FlashFreeze(int rl)
         {
             //Variable (%s::{v10}::%s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[133].component_data[1].calculation_function(rl));
@@ -28,7 +28,7 @@ namespace Runers.Utilities
         /// Only the global cooldown is shown, read straight from entry 133. It does not depend on
         /// rl.
         /// </summary>
-        private static string v3_FatalAttraction(int rl)
+        private static string v3_FlashFreeze(int rl)
         {
             //Variable (cooldown::{v3}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[133].base_global_cooldown);
@@ -38,7 +38,7 @@ namespace Runers.Utilities
         /// This reads component 2 of entry 133. The list must hold at least three components or the
         /// call fails.
         /// </summary>
-        private static string v4_FatalAttraction(int rl)
+        private static string v4_FlashFreeze(int rl)
         {
             //Variable (%s::{v4}::%s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[133].component_data[2].calculation_function(rl));
@@ -83,31 +83,31 @@ namespace Runers.Utilities
         }
         #endregion
 
-        #region Repulsion
+        #region FatalAttraction texts, Repulsion factory and formulas
 
         /// <summary>
-        /// Every Repulsion accessor indexes entry 153. Moving the spell in master_spell_list breaks
+        /// Every FatalAttraction accessor indexes entry 153. Moving the spell in master_spell_list breaks
         /// all of them.
         /// </summary>
-        private static string title_Repulsion(int rl)
+        private static string title_FatalAttraction(int rl)
         {
             //Title
             return MasterSpellObject.master_spell_list[153].name;
         }
 
-        private static string v4_Repulsion(int rl)
+        private static string v4_FatalAttraction(int rl)
         {
             //Variable (%s::{v4}::%s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[153].component_data[2].calculation_function(rl));
         }
 
-        private static string v1_Repulsion(int rl)
+        private static string v1_FatalAttraction(int rl)
         {
             //Variable (cooldown::{v1}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[153].base_cooldown);
         }
 
-        private static string v3_Repulsion(int rl)
+        private static string v3_FatalAttraction(int rl)
         {
             //Variable (cooldown::{v3}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[153].base_global_cooldown);
@@ -116,7 +116,7 @@ namespace Runers.Utilities
         /// <summary>
         /// Force reads component 1, while damage (v7) reads component 0.
         /// </summary>
-        private static string v0_Repulsion(int rl)
+        private static string v0_FatalAttraction(int rl)
         {
             //Variable (force::{v0}::%)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[153].component_data[1].calculation_function(rl));
@@ -125,7 +125,7 @@ namespace Runers.Utilities
         /// <summary>
         /// Damage uses component 0 of entry 153, evaluated at rl.
         /// </summary>
-        private static string v7_Repulsion(int rl)
+        private static string v7_FatalAttraction(int rl)
         {
             //Variable (damage::{v7}::SAP)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[153].component_data[0].calculation_function(rl));
@@ -179,12 +179,12 @@ namespace Runers.Utilities
         }
         #endregion
 
-        #region Flow
+        #region Repulsion texts, Flow factory and formulas
 
         /// <summary>
-        /// Every Flow accessor indexes entry 170.
+        /// Every Repulsion accessor indexes entry 170.
         /// </summary>
-        private static string title_Flow(int rl)
+        private static string title_Repulsion(int rl)
         {
             //Title
             return MasterSpellObject.master_spell_list[170].name;
@@ -193,31 +193,31 @@ namespace Runers.Utilities
         /// <summary>
         /// Unlike v1 and v2, this cooldown value comes from component 2 and varies with rl.
         /// </summary>
-        private static string v3_Flow(int rl)
+        private static string v3_Repulsion(int rl)
         {
             //Variable (cooldown::{v3}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[170].component_data[2].calculation_function(rl));
         }
 
-        private static string v1_Flow(int rl)
+        private static string v1_Repulsion(int rl)
         {
             //Variable (cooldown::{v1}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[170].base_cooldown);
         }
 
-        private static string v2_Flow(int rl)
+        private static string v2_Repulsion(int rl)
         {
             //Variable (cooldown::{v2}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[170].base_global_cooldown);
         }
 
-        private static string v4_Flow(int rl)
+        private static string v4_Repulsion(int rl)
         {
             //Variable (%s::{v4}::%s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[170].component_data[1].calculation_function(rl));
         }
 
-        private static string v0_Flow(int rl)
+        private static string v0_Repulsion(int rl)
         {
             //Variable (damage::{v0}::%)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[170].component_data[0].calculation_function(rl));
@@ -273,36 +273,36 @@ namespace Runers.Utilities
         }
         #endregion
 
-        #region Primal Tempest
+        #region Flow texts, Primal Tempest factory and formulas
 
         /// <summary>
-        /// Every Primal Tempest accessor indexes entry 286.
+        /// Every Flow accessor indexes entry 286.
         /// </summary>
-        private static string title_PrimalTempest(int rl)
+        private static string title_Flow(int rl)
         {
             //Title
             return MasterSpellObject.master_spell_list[286].name;
         }
 
-        private static string v3_PrimalTempest(int rl)
+        private static string v3_Flow(int rl)
         {
             //Variable (cooldown::{v3}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[286].component_data[2].calculation_function(rl));
         }
 
-        private static string v7_PrimalTempest(int rl)
+        private static string v7_Flow(int rl)
         {
             //Variable (damage::{v7}::SAP)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[286].component_data[0].calculation_function(rl));
         }
 
-        private static string v2_PrimalTempest(int rl)
+        private static string v2_Flow(int rl)
         {
             //Variable (cooldown::{v2}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[286].base_global_cooldown);
         }
 
-        private static string v4_PrimalTempest(int rl)
+        private static string v4_Flow(int rl)
         {
             //Variable (%s::{v4}::%s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[286].component_data[1].calculation_function(rl));
@@ -310,7 +310,7 @@ namespace Runers.Utilities
 
         /// <summary>
         /// This factory for Primal Tempest builds a Spell_Gust. Changing the class changes the
-        /// spell's behaviour, not its catalogue entry 286.
+        /// spell's behaviour, not its catalogue entry 171.
         /// </summary>
         private static Spell spell_PrimalTempest(Updatable owner, bool setup, int unique_id_override)
         {
@@ -354,49 +354,49 @@ namespace Runers.Utilities
         }
         #endregion
 
-        #region Primal Quake
+        #region Primal Tempest texts, Primal Quake factory and formulas
 
         /// <summary>
-        /// Every Primal Quake accessor indexes entry 171.
+        /// Every Primal Tempest accessor indexes entry 171.
         /// </summary>
-        private static string title_PrimalQuake(int rl)
+        private static string title_PrimalTempest(int rl)
         {
             //Title
             return MasterSpellObject.master_spell_list[171].name;
         }
 
-        private static string v1_PrimalQuake(int rl)
+        private static string v1_PrimalTempest(int rl)
         {
             //Variable (cooldown::{v1}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[171].base_cooldown);
         }
 
-        private static string v3_PrimalQuake(int rl)
+        private static string v3_PrimalTempest(int rl)
         {
             //Variable (cooldown::{v3}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[171].base_global_cooldown);
         }
 
-        private static string v8_PrimalQuake(int rl)
+        private static string v8_PrimalTempest(int rl)
         {
             //Variable (bonus::{v8}::%)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[171].component_data[1].calculation_function(rl));
         }
 
-        private static string v7_PrimalQuake(int rl)
+        private static string v7_PrimalTempest(int rl)
         {
             //Variable (damage::{v7}::SAP)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[171].component_data[0].calculation_function(rl));
         }
 
-        private static string v6_PrimalQuake(int rl)
+        private static string v6_PrimalTempest(int rl)
         {
             //Variable (damage::{v6}::SAP)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[171].component_data[2].calculation_function(rl));
         }
 
         /// <summary>
-        /// This factory for Primal Quake builds a Spell_WindAura, tied to catalogue entry 171.
+        /// This factory for Primal Quake builds a Spell_WindAura, tied to catalogue entry 165.
         /// </summary>
         private static Spell spell_PrimalQuake(Updatable owner, bool setup, int unique_id_override)
         {
@@ -438,42 +438,42 @@ namespace Runers.Utilities
         }
         #endregion
 
-        #region GlobalCurrent
+        #region Primal Quake texts, GlobalCurrent factory and formulas
 
         /// <summary>
-        /// Every GlobalCurrent accessor indexes entry 165.
+        /// Every Primal Quake accessor indexes entry 165.
         /// </summary>
-        private static string title_GlobalCurrent(int rl)
+        private static string title_PrimalQuake(int rl)
         {
             //Title
             return MasterSpellObject.master_spell_list[165].name;
         }
 
-        private static string v6_GlobalCurrent(int rl)
+        private static string v6_PrimalQuake(int rl)
         {
             //Variable (damage::{v6}::SAP)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[165].component_data[2].calculation_function(rl));
         }
 
-        private static string v1_GlobalCurrent(int rl)
+        private static string v1_PrimalQuake(int rl)
         {
             //Variable (cooldown::{v1}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[165].base_cooldown);
         }
 
-        private static string v3_GlobalCurrent(int rl)
+        private static string v3_PrimalQuake(int rl)
         {
             //Variable (cooldown::{v3}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[165].base_global_cooldown);
         }
 
-        private static string v4_GlobalCurrent(int rl)
+        private static string v4_PrimalQuake(int rl)
         {
             //Variable (%s::{v4}::%s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[165].component_data[1].calculation_function(rl));
         }
 
-        private static string v7_GlobalCurrent(int rl)
+        private static string v7_PrimalQuake(int rl)
         {
             //Variable (damage::{v7}::SAP)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[165].component_data[0].calculation_function(rl));
@@ -533,12 +533,12 @@ namespace Runers.Utilities
         }
         #endregion
 
-        #region Singularity
+        #region GlobalCurrent texts, Singularity factory, buff functions and formulas
 
         /// <summary>
-        /// Singularity text indexes entry 158, except v1, which reads bullet entry 101.
+        /// GlobalCurrent text indexes entry 158, except v1, which reads bullet entry 101.
         /// </summary>
-        private static string title_Singularity(int rl)
+        private static string title_GlobalCurrent(int rl)
         {
             //Title
             return MasterSpellObject.master_spell_list[158].name;
@@ -548,25 +548,25 @@ namespace Runers.Utilities
         /// The count shown comes from base_damage of bullet entry 101, not from spell entry 158.
         /// The result does not depend on rl.
         /// </summary>
-        private static string v1_Singularity(int rl)
+        private static string v1_GlobalCurrent(int rl)
         {
             //Variable (num_times_activate::{v1}::(times))
             return uber_Misc.ToString(MasterSpellObject.master_bullet_list[101].base_damage);
         }
 
-        private static string v0_Singularity(int rl)
+        private static string v0_GlobalCurrent(int rl)
         {
             //Variable (damage::{v0}::SAP)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[158].component_data[0].calculation_function(rl));
         }
 
-        private static string v2_Singularity(int rl)
+        private static string v2_GlobalCurrent(int rl)
         {
             //Variable (%s::{v2}::%s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[158].component_data[2].calculation_function(rl));
         }
 
-        private static string v3_Singularity(int rl)
+        private static string v3_GlobalCurrent(int rl)
         {
             //Variable (%s::{v3}::%s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[158].component_data[1].calculation_function(rl));
@@ -638,49 +638,49 @@ namespace Runers.Utilities
         }
         #endregion
 
-        #region AirField
+        #region Singularity texts, AirField factory and formulas
 
         /// <summary>
-        /// Every AirField accessor indexes entry 199. The tooltip reads components 0 to 3, so the
+        /// Every Singularity accessor indexes entry 199. The tooltip reads components 0 to 3, so the
         /// entry needs at least four components.
         /// </summary>
-        private static string title_AirField(int rl)
+        private static string title_Singularity(int rl)
         {
             //Title
             return MasterSpellObject.master_spell_list[199].name;
         }
 
-        private static string v0_AirField(int rl)
+        private static string v0_Singularity(int rl)
         {
             //Variable (distance::{v0}::y)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[199].component_data[0].calculation_function(rl));
         }
 
-        private static string v1_AirField(int rl)
+        private static string v1_Singularity(int rl)
         {
             //Variable (cooldown::{v1}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[199].base_cooldown);
         }
 
-        private static string v2_AirField(int rl)
+        private static string v2_Singularity(int rl)
         {
             //Variable (cooldown::{v2}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[199].base_global_cooldown);
         }
 
-        private static string v6_AirField(int rl)
+        private static string v6_Singularity(int rl)
         {
             //Variable (damage::{v6}::SAP)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[199].component_data[2].calculation_function(rl));
         }
 
-        private static string v7_AirField(int rl)
+        private static string v7_Singularity(int rl)
         {
             //Variable (duration::{v7}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[199].component_data[3].calculation_function(rl));
         }
 
-        private static string v3_AirField(int rl)
+        private static string v3_Singularity(int rl)
         {
             //Variable (%s::{v3}::%s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[199].component_data[1].calculation_function(rl));
@@ -731,36 +731,36 @@ namespace Runers.Utilities
         }
         #endregion
 
-        #region CrowdCrasher
+        #region AirField texts, CrowdCrasher factory and formulas
 
         /// <summary>
-        /// CrowdCrasher text indexes entry 180, except v4, which reads buff entry 122.
+        /// AirField text indexes entry 180, except v4, which reads buff entry 122.
         /// </summary>
-        private static string title_CrowdCrasher(int rl)
+        private static string title_AirField(int rl)
         {
             //Title
             return MasterSpellObject.master_spell_list[180].name;
         }
 
-        private static string v1_CrowdCrasher(int rl)
+        private static string v1_AirField(int rl)
         {
             //Variable (cooldown::{v1}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[180].base_cooldown);
         }
 
-        private static string v6_CrowdCrasher(int rl)
+        private static string v6_AirField(int rl)
         {
             //Variable (cooldown::{v6}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[180].base_global_cooldown);
         }
 
-        private static string v0_CrowdCrasher(int rl)
+        private static string v0_AirField(int rl)
         {
             //Variable (force::{v0}::N)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[180].component_data[0].calculation_function(rl));
         }
 
-        private static string v3_CrowdCrasher(int rl)
+        private static string v3_AirField(int rl)
         {
             //Variable (damage::{v3}::SAP)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[180].component_data[1].calculation_function(rl));
@@ -769,13 +769,13 @@ namespace Runers.Utilities
         /// <summary>
         /// The figure shown is the fixed buff_duration of buff entry 122. It does not depend on rl.
         /// </summary>
-        private static string v4_CrowdCrasher(int rl)
+        private static string v4_AirField(int rl)
         {
             //Variable (%s::{v4}::%s)
             return uber_Misc.ToString(MasterSpellObject.master_buff_list[122].buff_duration);
         }
 
-        private static string v2_CrowdCrasher(int rl)
+        private static string v2_AirField(int rl)
         {
             //Variable (time::{v2}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[180].component_data[2].calculation_function(rl));
@@ -826,12 +826,12 @@ namespace Runers.Utilities
         }
         #endregion
 
-        #region Fireball
+        #region CrowdCrasher texts, Fireball factory and formulas
 
         /// <summary>
-        /// Fireball text indexes spell entry 131 and bullet entry 82.
+        /// CrowdCrasher text indexes spell entry 131 and bullet entry 82.
         /// </summary>
-        private static string title_Fireball(int rl)
+        private static string title_CrowdCrasher(int rl)
         {
             //Title
             return MasterSpellObject.master_spell_list[131].name;
@@ -841,74 +841,74 @@ namespace Runers.Utilities
         /// Values v9 to v13 all read bullet entry 82. Renumbering that entry changes all five
         /// tooltip values together.
         /// </summary>
-        private static string v9_Fireball(int rl)
+        private static string v9_CrowdCrasher(int rl)
         {
             //Variable (damage::{v9}::)
             return uber_Misc.ToString(MasterSpellObject.master_bullet_list[82].base_damage);
         }
 
-        private static string v10_Fireball(int rl)
+        private static string v10_CrowdCrasher(int rl)
         {
             //Variable (bullet_speed::{v10}::)
             return uber_Misc.ToString(MasterSpellObject.master_bullet_list[82].base_bullet_speed);
         }
 
-        private static string v11_Fireball(int rl)
+        private static string v11_CrowdCrasher(int rl)
         {
             //Variable (duration::{v11}::s)
             return uber_Misc.ToString(MasterSpellObject.master_bullet_list[82].duration);
         }
 
-        private static string v12_Fireball(int rl)
+        private static string v12_CrowdCrasher(int rl)
         {
             //Variable (density::{v12}::)
             return uber_Misc.ToString(MasterSpellObject.master_bullet_list[82].base_density);
         }
 
-        private static string v13_Fireball(int rl)
+        private static string v13_CrowdCrasher(int rl)
         {
             //Variable (size::{v13}::)
             return uber_Misc.ToString(MasterSpellObject.master_bullet_list[82].base_bullet_size);
         }
 
-        private static string v4_Fireball(int rl)
+        private static string v4_CrowdCrasher(int rl)
         {
             //Variable (cooldown::{v4}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[131].base_cooldown);
         }
 
-        private static string v5_Fireball(int rl)
+        private static string v5_CrowdCrasher(int rl)
         {
             //Variable (cooldown::{v5}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[131].base_global_cooldown);
         }
 
-        private static string v6_Fireball(int rl)
+        private static string v6_CrowdCrasher(int rl)
         {
             //Variable (damage::{v6}::SAP)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[131].component_data[0].calculation_function(rl));
         }
 
-        private static string v3_Fireball(int rl)
+        private static string v3_CrowdCrasher(int rl)
         {
             //Variable (time::{v3}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[131].component_data[1].calculation_function(rl));
         }
 
-        private static string v7_Fireball(int rl)
+        private static string v7_CrowdCrasher(int rl)
         {
             //Variable (drain::{v7}::SAP)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[131].component_data[2].calculation_function(rl));
         }
 
-        private static string v8_Fireball(int rl)
+        private static string v8_CrowdCrasher(int rl)
         {
             //Variable (reduction::{v8}::%)
             return "-1%";
         }
 
         /// <summary>
-        /// This factory for Fireball builds a Spell_FlameDevil, tied to catalogue entry 131.
+        /// This factory for Fireball builds a Spell_FlameDevil, tied to catalogue entry 57.
         /// </summary>
         private static Spell spell_Fireball(Updatable owner, bool setup, int unique_id_override)
         {
@@ -960,24 +960,24 @@ namespace Runers.Utilities
         }
         #endregion
 
-        #region RemoteDevils
+        #region Fireball texts, RemoteDevils factory and formulas
 
         /// <summary>
-        /// RemoteDevils text indexes spell entry 57 and bullet entry 16.
+        /// Fireball text indexes spell entry 57 and bullet entry 16.
         /// </summary>
-        private static string title_RemoteDevils(int rl)
+        private static string title_Fireball(int rl)
         {
             //Title
             return MasterSpellObject.master_spell_list[57].name;
         }
 
-        private static string v0_RemoteDevils(int rl)
+        private static string v0_Fireball(int rl)
         {
             //Variable (charge_time::{v0}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[57].component_data[0].calculation_function(rl));
         }
 
-        private static string v1_RemoteDevils(int rl)
+        private static string v1_Fireball(int rl)
         {
             //Variable (charge_time::{v1}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[57].component_data[1].calculation_function(rl));
@@ -986,7 +986,7 @@ namespace Runers.Utilities
         /// <summary>
         /// This reads bullet entry 16's duration. The result is the same at every level.
         /// </summary>
-        private static string v6_RemoteDevils(int rl)
+        private static string v6_Fireball(int rl)
         {
             //Variable (cooldown::{v6}::s)
             return uber_Misc.ToString(MasterSpellObject.master_bullet_list[16].duration);
@@ -995,7 +995,7 @@ namespace Runers.Utilities
         /// <summary>
         /// This reads bullet entry 16's base_density. The result does not depend on rl.
         /// </summary>
-        private static string v7_RemoteDevils(int rl)
+        private static string v7_Fireball(int rl)
         {
             //Variable (cooldown::{v7}::s)
             return uber_Misc.ToString(MasterSpellObject.master_bullet_list[16].base_density);
@@ -1004,19 +1004,19 @@ namespace Runers.Utilities
         /// <summary>
         /// This reads bullet entry 16's base_bullet_size. The result does not depend on rl.
         /// </summary>
-        private static string v8_RemoteDevils(int rl)
+        private static string v8_Fireball(int rl)
         {
             //Variable (cooldown::{v8}::s)
             return uber_Misc.ToString(MasterSpellObject.master_bullet_list[16].base_bullet_size);
         }
 
-        private static string v3_RemoteDevils(int rl)
+        private static string v3_Fireball(int rl)
         {
             //Variable (cooldown::{v3}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[57].component_data[2].calculation_function(rl));
         }
 
-        private static string v13_RemoteDevils(int rl)
+        private static string v13_Fireball(int rl)
         {
             //Variable (cooldown::{v13}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[57].base_global_cooldown);
@@ -1074,18 +1074,18 @@ namespace Runers.Utilities
         }
         #endregion
 
-        #region TranquilTwigs
+        #region RemoteDevils texts, TranquilTwigs factory
 
         /// <summary>
-        /// TranquilTwigs text indexes spell entry 310 and bullet entry 215.
+        /// RemoteDevils text indexes spell entry 310 and bullet entry 215.
         /// </summary>
-        private static string title_TranquilTwigs(int rl)
+        private static string title_RemoteDevils(int rl)
         {
             //Title
             return MasterSpellObject.master_spell_list[310].name;
         }
 
-        private static string v0_TranquilTwigs(int rl)
+        private static string v0_RemoteDevils(int rl)
         {
             //Variable (num_eskas::{v0}::(extra_eskas))
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[310].component_data[0].calculation_function(rl));
@@ -1094,37 +1094,37 @@ namespace Runers.Utilities
         /// <summary>
         /// Values v1 to v3 read bullet entry 215. None of them scales with rl.
         /// </summary>
-        private static string v1_TranquilTwigs(int rl)
+        private static string v1_RemoteDevils(int rl)
         {
             //Variable (bullet_speed::{v1}::(mpm))
             return uber_Misc.ToString(MasterSpellObject.master_bullet_list[215].base_bullet_speed);
         }
 
-        private static string v2_TranquilTwigs(int rl)
+        private static string v2_RemoteDevils(int rl)
         {
             //Variable (duration::{v2}::s)
             return uber_Misc.ToString(MasterSpellObject.master_bullet_list[215].duration);
         }
 
-        private static string v3_TranquilTwigs(int rl)
+        private static string v3_RemoteDevils(int rl)
         {
             //Variable (density::{v3}::)
             return uber_Misc.ToString(MasterSpellObject.master_bullet_list[215].base_density);
         }
 
-        private static string v7_TranquilTwigs(int rl)
+        private static string v7_RemoteDevils(int rl)
         {
             //Variable (%s::{v7}::%s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[310].component_data[1].calculation_function(rl));
         }
 
-        private static string v4_TranquilTwigs(int rl)
+        private static string v4_RemoteDevils(int rl)
         {
             //Variable (cooldown::{v4}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[310].base_cooldown);
         }
 
-        private static string v5_TranquilTwigs(int rl)
+        private static string v5_RemoteDevils(int rl)
         {
             //Variable (cooldown::{v5}::s)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[310].base_global_cooldown);
@@ -1133,7 +1133,7 @@ namespace Runers.Utilities
         /// <summary>
         /// The per-eska cost comes from component 2 and is evaluated at rl.
         /// </summary>
-        private static string v6_TranquilTwigs(int rl)
+        private static string v6_RemoteDevils(int rl)
         {
             //Variable (cost::{v6}::per_eska)
             return uber_Misc.ToString(MasterSpellObject.master_spell_list[310].component_data[2].calculation_function(rl));
