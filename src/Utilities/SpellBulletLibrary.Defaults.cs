@@ -627,10 +627,10 @@ namespace Runers.Utilities
             Sp(265, GameText.SpellCloakOfShadowsName, GameText.SpellCloakOfShadowsDescription, DataLoader.spell_icon_cloak_of_shadows, Ea, Li, En, COS_CS, T.Buff, TT.Self, new[] { C(Ea, COS_CD1, COS_CD2), C(Li, COS_CD3, COS_CD4) },
                 I("Name", MS_TC1), I("CD", MS_TC2), I("GCD", MS_TC3), I("Effect 2", Li, MS_TC4), I("Effect 1", Ea, MS_TC5));
             Sp(266, GameText.SpellHartingsRadianceName, GameText.SpellHartingsRadianceDescription, DataLoader.spell_icon_hartings_radiance_icon, Ea, En, En, (o, su, u) => new Spell_HartingsRadiance(o, su, u), T.Zone, TT.Ground, new[] { C(Ea, One), C(En, One), C(En, One) });
-            Sp(267, GameText.SpellPoisongeddenName, GameText.SpellPoisongeddenDescription, DataLoader.spell_icon_poisongedden, Sh, Sh, Sh, Create_Poisongedden, T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, DiverseContagion_Value1, DiverseContagion_Value2), C(Sh, DiverseContagion_Value3, DiverseContagion_Value4) },
-                I("Name", DiverseContagion_NameText), I("Damage", DiverseContagion_DamageText), I("Speed", DiverseContagion_BulletSpeedText),
-                I("Duration", DiverseContagion_DurationText), I("Effect 2", Sh, DiverseContagion_Component1Text), I("CD", DiverseContagion_CooldownText),
-                I("GCD", DiverseContagion_GlobalCooldownText), I("Effect 1", Sh, DiverseContagion_Component0Text), I("DoT Duration", DiverseContagion_DotDurationText));
+            Sp(267, GameText.SpellPoisongeddenName, GameText.SpellPoisongeddenDescription, DataLoader.spell_icon_poisongedden, Sh, Sh, Sh, Create_Poisongedden, T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, Poisongedden_Value1, Poisongedden_Value2), C(Sh, Poisongedden_Value3, Poisongedden_Value4) },
+                I("Name", Poisongedden_NameText), I("Damage", Poisongedden_DamageText), I("Speed", Poisongedden_BulletSpeedText),
+                I("Duration", Poisongedden_DurationText), I("Effect 2", Sh, Poisongedden_Component1Text), I("CD", Poisongedden_CooldownText),
+                I("GCD", Poisongedden_GlobalCooldownText), I("Effect 1", Sh, Poisongedden_Component0Text), I("DoT Duration", Poisongedden_DotDurationText));
             Sp(268, GameText.SpellAdaptName, GameText.SpellAdaptDescription, DataLoader.spell_icon_adapt, Sh, Sh, Mi, AD_CS, T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, AD_CD1, AD_CD2) },
                 I("Name", JM_TC1), I("CD", JM_TC2), I("Damage", JM_TC3), I("GCD", JM_TC4), I("Effect 1", Sh, JM_TC5), I("Effect", JM_TC6), I("Effect", JM_TC7));
             Sp(269, GameText.SpellWhiteLightningName, GameText.SpellWhiteLightningDescription, DataLoader.spell_icon_white_lightning, Sh, Sh, Spd, (o, su, u) => new Spell_WhiteLightning(o, su, u), T.Damage | T.Projectile, TT.Projectile, new[] { C(Sh, rl => 0.8f + 0.1f * rl, rl => 0.8f + 0.05f * rl), C(Sh, rl => 2f + 0.2f * rl, rl => 2f + 0.1f * rl), C(Spd, rl => 1f - 0.025f * rl) });

@@ -636,48 +636,48 @@ namespace Runers.Utilities
         /// <summary>
         /// Rank 10 gives 8 for Value1 and Value2, and 3.7 for Value3 and Value4.
         /// </summary>
-        private static float DiverseContagion_Value1(int rl) { return 5f + (0.3f * rl); }
+        private static float Poisongedden_Value1(int rl) { return 5f + (0.3f * rl); }
 
-        private static float DiverseContagion_Value2(int rl) { return 5f + (0.3f * rl); }
+        private static float Poisongedden_Value2(int rl) { return 5f + (0.3f * rl); }
 
-        private static float DiverseContagion_Value3(int rl) { return 3.2f + (0.05f * rl); }
-        private static float DiverseContagion_Value4(int rl) { return 3.2f + (0.05f * rl); }
+        private static float Poisongedden_Value3(int rl) { return 3.2f + (0.05f * rl); }
+        private static float Poisongedden_Value4(int rl) { return 3.2f + (0.05f * rl); }
 
         /// <summary>
-        /// Every DiverseContagion text reads spell 267 and bullet 185, and its DoT duration text
+        /// Every Poisongedden text reads spell 267 and bullet 185, and its DoT duration text
         /// reads buff 173.
         /// </summary>
-        private static string DiverseContagion_NameText(int rl) { return Objects.MasterSpellObject.master_spell_list[267].name; }
+        private static string Poisongedden_NameText(int rl) { return Objects.MasterSpellObject.master_spell_list[267].name; }
 
-        private static string DiverseContagion_DamageText(int rl)
+        private static string Poisongedden_DamageText(int rl)
         {
             return (UberLibrary.uber_Misc.ToString(Objects.MasterSpellObject.master_bullet_list[185].base_damage));
         }
 
-        private static string DiverseContagion_BulletSpeedText(int rl)
+        private static string Poisongedden_BulletSpeedText(int rl)
         {
             return (UberLibrary.uber_Misc.ToString((Objects.MasterSpellObject.master_bullet_list[185].base_bullet_speed)));
         }
 
-        private static string DiverseContagion_DurationText(int rl)
+        private static string Poisongedden_DurationText(int rl)
         {
             return (UberLibrary.uber_Misc.ToString(Objects.MasterSpellObject.master_bullet_list[185].duration));
         }
-        private static string DiverseContagion_Component1Text(int rl)
+        private static string Poisongedden_Component1Text(int rl)
         {
             return (UberLibrary.uber_Misc.ToString((Objects.MasterSpellObject.master_spell_list[267].component_data[1].calculation_function(rl))));
         }
 
-        private static string DiverseContagion_CooldownText(int rl)
+        private static string Poisongedden_CooldownText(int rl)
         {
             return (UberLibrary.uber_Misc.ToString(Objects.MasterSpellObject.master_spell_list[267].base_cooldown));
         }
 
-        private static string DiverseContagion_GlobalCooldownText(int rl)
+        private static string Poisongedden_GlobalCooldownText(int rl)
         {
             return (UberLibrary.uber_Misc.ToString((Objects.MasterSpellObject.master_spell_list[267].base_global_cooldown)));
         }
-        private static string DiverseContagion_Component0Text(int rl)
+        private static string Poisongedden_Component0Text(int rl)
         {
             return (UberLibrary.uber_Misc.ToString((Objects.MasterSpellObject.master_spell_list[267].component_data[0].calculation_function(rl))));
         }
@@ -685,7 +685,7 @@ namespace Runers.Utilities
         /// This reads the buff's dot_duration field, which is a different field from the
         /// buff_duration read by the other buff duration texts.
         /// </summary>
-        private static string DiverseContagion_DotDurationText(int rl)
+        private static string Poisongedden_DotDurationText(int rl)
         {
             return (UberLibrary.uber_Misc.ToString((Objects.MasterSpellObject.master_buff_list[173].dot_duration)));
         }
