@@ -926,8 +926,6 @@ namespace Runers.Objects
         }
         public override void Update(RunersTime time)
         {
-            // base.Update runs twice each frame, once here and once after the status queue, so
-            // anything it does happens twice per frame.
             base.Update(time);
             if (body != null)
             {
@@ -943,7 +941,6 @@ namespace Runers.Objects
 
             HandleStatusQueue(time);
 
-            base.Update(time);
             if (utm != null && (active & ActiveState.UpdateTexture) == ActiveState.UpdateTexture)
             {
                 // Stunned or sleeping enemies freeze their animation, their behaviors and their
