@@ -105,11 +105,9 @@ namespace Runers.Objects
             genericspell.rune1 = Runes.none;
             genericspell.rune2 = Runes.none;
             genericspell.rune3 = Runes.none;
-            // This entry builds the same Shock Devil class as slot 342, so slots 341 and 342
-            // differ only by their data.
             genericspell.CreateInstance = new SpellData.CreateSpellInstanceFunction(delegate(Updatable owner, bool setup, int unique_id_override)
             {
-                return new Spells.Spell_Ancient_Laboratory_Shock_Devil(owner, setup, unique_id_override);
+                return new Spells.Spell_Ancient_Laboratory_Shock_Array(owner, setup, unique_id_override);
             });
 
             genericbullet = new BulletData();

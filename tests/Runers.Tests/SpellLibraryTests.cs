@@ -61,5 +61,14 @@ namespace Runers.Tests
             Assert.Equal(285, made.Count);
             Assert.Equal(285, SpellBulletLibrary.CountTotal());
         }
+
+        /// <summary>The Ancient Laboratory's Shock Array entry builds a Shock Array.</summary>
+        [Fact]
+        public void AncientLaboratoryShockArrayBuildsItsOwnSpell()
+        {
+            Enemy_Ancient_Laboratory_SpellData.LoadSpellData();
+            SpellData data = MasterSpellObject.master_spell_list[(int)Enums.MasterSpellList.AncientLaboratoryShockArray];
+            Assert.IsType<Objects.Spells.Spell_Ancient_Laboratory_Shock_Array>(data.CreateInstance(new Player(-1), false, -1));
+        }
     }
 }
