@@ -130,6 +130,12 @@ namespace Runers.Tests
                         for (int i = 0; i < 100; i++)
                             Objects.Buffs.Trait_Toughen_Buff_Applier.HealthLossReaction(toughen, 5, Hittable.RemoveHealthType.Self);
                         Assert.Equal(damage_input, table.damage_input);
+                        // A Chaos Slumber wake-up wave fires its eight bullets 45 degrees apart.
+                        Objects.Spells.Spell_ChaosSlumber slumber = new Objects.Spells.Spell_ChaosSlumber(player, true, -1);
+                        slumber.TriggerWakeUpShoot(slumber.CreateSpellCastData());
+                        screen.objects.OfType<Script>().Last().functions[0].function(null, null);
+                        for (int i = 1; i < 8; i++)
+                            Assert.Equal(Math.Cos(MathHelper.PiOver4), Vector2.Dot(slumber.bullets[i - 1].direction, slumber.bullets[i].direction), 3);
                         burrower.RemoveDrops();
                         burrower.Die();
                         return true;

@@ -59,9 +59,9 @@ namespace Runers.Objects.Spells
                 // case the wave is skipped.
                 if (owner != null && owner.body != null)
                 {
+                    float rotation = Globals.RandomFloat(MathHelper.TwoPi);
                     for (int j = 0; j < 8; j++)
                     {
-                        float rotation = Globals.RandomFloat(MathHelper.TwoPi);
                         Spell_ChaosSlumber_Bullet temp_bullet = new Spell_ChaosSlumber_Bullet(this, 0f, -1, cast_data);
                         temp_bullet.direction = new Vector2((float)Math.Cos(rotation + MathHelper.ToRadians(j * 45)), (float)Math.Sin(rotation + MathHelper.ToRadians(j * 45)));
                         // The body rotation is set from the chosen direction, because the
