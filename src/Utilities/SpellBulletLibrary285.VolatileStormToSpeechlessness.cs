@@ -155,9 +155,9 @@ namespace Runers.Utilities
 		// reflect the area effect placed by the spell.
 		return uber_Misc.ToString(MasterSpellObject.master_buff_placer_list[2].duration);}
 	private static string ShadowVortexCooldownText(int rl){
-		return uber_Misc.ToString(MasterSpellObject.master_spell_list[52].base_cooldown);}
+		return uber_Misc.ToString(MasterSpellObject.master_spell_list[170].base_cooldown);}
 	private static string ShadowVortexGlobalCooldownText(int rl){
-		return uber_Misc.ToString(MasterSpellObject.master_spell_list[52].base_global_cooldown);}
+		return uber_Misc.ToString(MasterSpellObject.master_spell_list[170].base_global_cooldown);}
 	private static string ShadowVortexBuffPlacerSizeText(int rl){
 		return uber_Misc.ToString(MasterSpellObject.master_buff_placer_list[2].size);}
 	private static string ShadowVortexComponent0Text(int rl){
