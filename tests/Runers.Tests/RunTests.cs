@@ -130,6 +130,10 @@ namespace Runers.Tests
                         for (int i = 0; i < 100; i++)
                             Objects.Buffs.Trait_Toughen_Buff_Applier.HealthLossReaction(toughen, 5, Hittable.RemoveHealthType.Self);
                         Assert.Equal(damage_input, table.damage_input);
+                        // A unit touching Rip Current's zone takes the rip current buff.
+                        Spell rip = MasterSpellObject.master_spell_list[(int)Enums.MasterSpellList.RipCurrent].CreateInstance(player, true, -1);
+                        UberLibrary.uber_Misc.ApplyBuffs(burrower, new Objects.Spells.Spell_RipCurrent_Buff_Placer(rip, rocks, -1, null), Enums.BuffSourceList.AppliesOnHit);
+                        Assert.Contains(burrower.buffs, b => b.buff_data.unique_object_id == (int)Enums.MasterBuffList.RipCurrentBuff);
                         burrower.RemoveDrops();
                         burrower.Die();
                         return true;

@@ -16,8 +16,8 @@ namespace Runers.Objects.Spells
         public Spell_RipCurrent_Buff_Placer(Spell spell_source, Vector2 position, int unique_id_override, SpellCastData cast_data)
             : base(33, spell_source, spell_source.screen_source, unique_id_override, cast_data)
         {
-            // Contact applies the magma pit buff.
-            applies_on_contact.Add(new Buffs.Spell_MagmaPit_Buff(this));
+            // Contact applies the rip current buff.
+            applies_on_contact.Add(new Buffs.Spell_RipCurrent_Buff(this));
 
             body.Position = position;
             screen_source.PlaySEMSoundEffect(body.Position, spell_source.s_fire, spell_source.s_fire_volume, spell_source.s_fire_cooldown);
