@@ -61,5 +61,18 @@ namespace Runers.Tests
             Assert.Equal(285, made.Count);
             Assert.Equal(285, SpellBulletLibrary.CountTotal());
         }
+
+        /// <summary>
+        /// Blazing Dash's speed buff lasts its duration component, as other spell buffs do, also
+        /// when a rune mod has lengthened the spell.
+        /// </summary>
+        [Fact]
+        public void BlazingDashBuffLastsItsDurationComponent()
+        {
+            Spell dash = new Objects.Spells.Spell_BlazingDash(new Player(-1), false, -1) { duration = 2 };
+            Buff buff = new Objects.Buffs.Spell_BlazingDash_Buff(dash);
+            buff.TotalRecalculate();
+            Assert.Equal(buff.GetComponent(0), buff.buff_duration);
+        }
     }
 }

@@ -14,7 +14,7 @@ namespace Runers.Objects.Buffs
 
         public override void TotalRecalculateCustom()
         {
-            buff_data.buff_duration = GetComponent(0);
+            buff_duration = GetComponent(0);
         }
     }
 }
