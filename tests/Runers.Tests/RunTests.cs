@@ -134,6 +134,17 @@ namespace Runers.Tests
                         Spell rip = MasterSpellObject.master_spell_list[(int)Enums.MasterSpellList.RipCurrent].CreateInstance(player, true, -1);
                         UberLibrary.uber_Misc.ApplyBuffs(burrower, new Objects.Spells.Spell_RipCurrent_Buff_Placer(rip, rocks, -1, null), Enums.BuffSourceList.AppliesOnHit);
                         Assert.Contains(burrower.buffs, b => b.buff_data.unique_object_id == (int)Enums.MasterBuffList.RipCurrentBuff);
+                        // A Flash Chill freeze marks only the application it rolls on, never the buff table's entry.
+                        BuffData chill = MasterSpellObject.master_buff_list[(int)Enums.MasterBuffList.FlashChillBuff];
+                        int chill_icons = chill.icons.Count;
+                        Buff flash = new Objects.Spells.Spell_FlashChill_Bullet(MasterSpellObject.master_spell_list[(int)Enums.MasterSpellList.FlashChill].CreateInstance(player, true, -1), 0, -1, null).applies_on_hit[0];
+                        for (int i = 0; i < 100; i++)
+                        {
+                            flash.TotalRecalculate();
+                            bool frozen = flash.CheckStatusEffect(Buff.BuffStatus.Stun);
+                            Assert.True(flash.buff_data.icons.Count == chill_icons + (frozen ? 1 : 0) && (frozen || flash.unique));
+                        }
+                        Assert.Equal(chill_icons, chill.icons.Count);
                         burrower.RemoveDrops();
                         burrower.Die();
                         return true;

@@ -32,16 +32,17 @@ namespace Runers.Objects.Buffs
             buff_duration = GetComponent(0);
             // Move speed is component 2 plus a random extra up to component 3.
             move_speed = GetComponent(2) + Globals.RandomFloat(GetComponent(3));
+            // A fresh copy of the entry on each recalculation, so a freeze marks only this
+            // application and neither the shared entry nor a later recalculation.
+            buff_data = MasterSpellObject.master_buff_list[129].DeepCopy();
 
             // About a one-in-ten chance of also stunning.
             if (Globals.RandomInt(10) == 0)
             {
                 AddStatusEffect(Buff.BuffStatus.Stun);
-                // This adds to the shared buff_data, so the entry and icon build up across
-                // recalculations.
                 buff_data.icon_descriptions.Add("Frozen");
                 buff_data.icons.Add(DataLoader.spell_icon_flash_chill);
-                buff_data.unique = false;
+                unique = false;
             }
         }
     }
