@@ -136,6 +136,13 @@ namespace Runers.Tests
                         screen.objects.OfType<Script>().Last().functions[0].function(null, null);
                         for (int i = 1; i < 8; i++)
                             Assert.Equal(Math.Cos(MathHelper.PiOver4), Vector2.Dot(slumber.bullets[i - 1].direction, slumber.bullets[i].direction), 3);
+                        // A Shadow Wraith's wave fans its three bullets 45 degrees apart too.
+                        Enemy_Shadow_Wraith_SpellData.LoadSpellData();
+                        Objects.Spells.Spell_Shadow_Wraith_ChaosSlumber wraith = new Objects.Spells.Spell_Shadow_Wraith_ChaosSlumber(player, true, -1);
+                        wraith.TriggerWakeUpShoot(wraith.CreateSpellCastData());
+                        screen.objects.OfType<Script>().Last().functions[0].function(null, null);
+                        for (int i = 1; i < 3; i++)
+                            Assert.Equal(Math.Cos(MathHelper.PiOver4), Vector2.Dot(wraith.bullets[i - 1].direction, wraith.bullets[i].direction), 3);
                         // A unit touching Rip Current's zone takes the rip current buff.
                         Spell rip = MasterSpellObject.master_spell_list[(int)Enums.MasterSpellList.RipCurrent].CreateInstance(player, true, -1);
                         UberLibrary.uber_Misc.ApplyBuffs(burrower, new Objects.Spells.Spell_RipCurrent_Buff_Placer(rip, rocks, -1, null), Enums.BuffSourceList.AppliesOnHit);

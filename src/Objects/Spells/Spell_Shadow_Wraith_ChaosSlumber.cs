@@ -64,9 +64,9 @@ namespace Runers.Objects.Spells
                 // If the owner or its body is gone when a wave is due, that wave is skipped.
                 if (owner != null && owner.body != null)
                 {
+                    float rads = Globals.RandomFloat(MathHelper.TwoPi);
                     for (int x = 0; x < 3; x++)
                     {
-                        float rads = Globals.RandomFloat(MathHelper.TwoPi);
                         Spell_Shadow_Wraith_ChaosSlumber_Bullet bullet = new Spell_Shadow_Wraith_ChaosSlumber_Bullet(this, 0, -1, cast_data);
                         bullet.direction = new Vector2((float)Math.Cos(rads +MathHelper.ToRadians(x * 45)), (float)Math.Sin(rads + MathHelper.ToRadians(x * 45)));
                         bullet.body.Rotation = uber_Misc.GetRadiansBetweenPoints(Vector2.Zero, bullet.direction);
