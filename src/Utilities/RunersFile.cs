@@ -432,11 +432,10 @@ namespace Runers.Utilities
             }
             if (success)
             {
-                // IsGameInProgressSaved uses Globals.game_filename, which at this point still
-                // holds the earlier name and is set to filename only on the next line.
+                // IsGameInProgressSaved uses Globals.game_filename, so it is set to filename first.
+                Globals.game_filename = filename;
                 Globals.game_loadable = IsGameInProgressSaved();
                 Globals.file_loaded = true;
-                Globals.game_filename = filename;
             }
             else
             {

@@ -276,6 +276,10 @@ namespace Runers.Tests
             RunersFile.SaveFile();
             Assert.True(RunersFile.LoadFile("Runner") && Globals.game_loadable);
 
+            // Loaded while no profile is active, the profile still shows its saved run.
+            Globals.game_filename = "";
+            Assert.True(RunersFile.LoadFile("Runner") && Globals.game_loadable);
+
             // The header's offset points at the run's block, which starts with its own length.
             using (System.IO.BinaryReader reader = new System.IO.BinaryReader(System.IO.File.OpenRead("saves/Runner.rs")))
             {
