@@ -349,6 +349,27 @@ namespace Runers.Tests
             Assert.Empty(spell.CreateSpellCastData().bullet_states);
         }
 
+        /// <summary>Cast bullets start and move as their spells lay out.</summary>
+        [Fact]
+        public void CastBulletsStartAndMoveAsLaidOut()
+        {
+            PhysicsGameScreen screen = new PhysicsGameScreen();
+            screen.World = new World(Vector2.Zero);
+            Room room = new Room(0, screen);
+            room.FinalizeSetup();
+            screen.current_room = room;
+            Destructible owner = new Destructible(-1) { screen_source = screen };
+            owner.body = BodyFactory.CreateCircle(screen.World, 0.5f, 1f);
+            owner.body.Position = room.RoomCenter;
+
+            // A summon bullet's drift turns every 0.3 seconds, not at every update.
+            Bullet summon = new Objects.Spells.Spell_Summon_Enemy_Bullet(new Objects.Spells.Spell_Summon_Enemy(owner, false, -1), 0, -1, null);
+            summon.FinalizeSetup();
+            summon.Update(new RunersTime(summon.fire_time + TimeSpan.FromSeconds(0.4), TimeSpan.Zero));
+            summon.Update(new RunersTime(summon.fire_time + TimeSpan.FromSeconds(0.5), TimeSpan.Zero));
+            Assert.Equal(0.18f, (float)typeof(Objects.Spells.Spell_Summon_Enemy_Bullet).GetField("force_multiplier", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(summon), 3);
+        }
+
         /// <summary>A boss's time reads the same where the decimal mark is a comma.</summary>
         [Fact]
         public void BossTimeReadsAlikeUnderACommaCulture()

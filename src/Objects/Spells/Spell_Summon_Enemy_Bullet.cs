@@ -79,6 +79,7 @@ namespace Runers.Objects.Spells
             // the longer it lives.
             if(uber_Misc.has_time_expired(0.3f,force_direction_timer,time))
             {
+                force_direction_timer = time.gameTime;
                 force_direction = -force_direction;
 
                 UberLibrary.uber_Misc.RotateDirectionVector(ref force_direction, Runers.Utilities.Globals.RandomFloat((float)Math.PI / 2) - (float)Math.PI / 4);
