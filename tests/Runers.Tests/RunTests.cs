@@ -362,6 +362,10 @@ namespace Runers.Tests
             owner.body = BodyFactory.CreateCircle(screen.World, 0.5f, 1f);
             owner.body.Position = room.RoomCenter;
 
+            // The bone spike circle's token starts four units out from its caster.
+            Bullet token = new Objects.Spells.Spell_BoneSpikeCircle_Bullet_Token(new Objects.Spells.Spell_BoneSpikeCircle(owner, false, -1), 0, -1, null);
+            Assert.Equal(4, Vector2.Distance(owner.body.Position, token.body.Position), 3);
+
             // A summon bullet's drift turns every 0.3 seconds, not at every update.
             Bullet summon = new Objects.Spells.Spell_Summon_Enemy_Bullet(new Objects.Spells.Spell_Summon_Enemy(owner, false, -1), 0, -1, null);
             summon.FinalizeSetup();

@@ -27,10 +27,10 @@ namespace Runers.Objects.Spells
             : base(303, unique_id_override, source, cast_data)
         {
             CreateStandardBody(Category.Cat11);
+            SetDirectionRotationStandard(direction_radians);
             // Starts 4 units along the direction from the owner, rotated 90 degrees about the
             // owner.
             body.Position = uber_Misc.RotateAboutOrigin(source.owner.body.Position + direction * 4, source.owner.body.Position, 90);
-            SetDirectionRotationStandard(direction_radians);
 
             apply_force_when_finalized = true;
 
