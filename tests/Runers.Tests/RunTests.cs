@@ -130,6 +130,12 @@ namespace Runers.Tests
                         for (int i = 0; i < 100; i++)
                             Objects.Buffs.Trait_Toughen_Buff_Applier.HealthLossReaction(toughen, 5, Hittable.RemoveHealthType.Self);
                         Assert.Equal(damage_input, table.damage_input);
+                        // Curse Transfusion's ray moves one of the caster's debuffs onto the enemy it hits.
+                        Spell curse = new Objects.Spells.Spell_Curse_Transfusion(player, true, -1);
+                        UberLibrary.uber_Misc.ApplyBuffSimple(player, new Objects.Buffs.Enemy_Dire_Rat_Bite_Buff(burrower));
+                        int debuffs = player.buffs.Count(b => b.buff_data.buffType == Enums.BuffType.Debuff);
+                        new Objects.Spells.Spell_Curse_Transfusion_Bullet(curse, 0, -1, null) { damage = 0 }.RayCollisionEvent(burrower.body.FixtureList[0], burrower.body.Position);
+                        Assert.Equal(debuffs - 1, player.buffs.Count(b => b.buff_data.buffType == Enums.BuffType.Debuff));
                         burrower.RemoveDrops();
                         burrower.Die();
                         return true;

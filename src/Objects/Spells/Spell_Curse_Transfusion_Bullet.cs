@@ -75,6 +75,7 @@ namespace Runers.Objects.Spells
                 if (t.Count > 0)
                 {
                     int selected_index = Globals.RandomInt(t.Count);
+                    spell_source.owner.RemoveBuff(spell_source.owner.buffs.IndexOf(t[selected_index]));
                     // The chosen debuff is put into the spell's enemy list only for this one apply
                     // and then cleared, so later casts start empty.
                     this.spell_source.applies_on_enemy.Add(t[selected_index]);
