@@ -136,6 +136,12 @@ namespace Runers.Tests
                         int debuffs = player.buffs.Count(b => b.buff_data.buffType == Enums.BuffType.Debuff);
                         new Objects.Spells.Spell_Curse_Transfusion_Bullet(curse, 0, -1, null) { damage = 0 }.RayCollisionEvent(burrower.body.FixtureList[0], burrower.body.Position);
                         Assert.Equal(debuffs - 1, player.buffs.Count(b => b.buff_data.buffType == Enums.BuffType.Debuff));
+                        // Boon Transfusion's ray takes one of the buffs of the enemy it hits.
+                        Spell boon = new Objects.Spells.Spell_Boon_Transfusion(player, true, -1);
+                        UberLibrary.uber_Misc.ApplyBuffSimple(burrower, new Objects.Buffs.Spell_Cultist_Lokneish_Buff(boon));
+                        int boons = burrower.buffs.Count(b => b.buff_data.buffType == Enums.BuffType.Buff);
+                        new Objects.Spells.Spell_Boon_Transfusion_Bullet(boon, 0, -1, null) { damage = 0 }.RayCollisionEvent(burrower.body.FixtureList[0], burrower.body.Position);
+                        Assert.Equal(boons - 1, burrower.buffs.Count(b => b.buff_data.buffType == Enums.BuffType.Buff));
                         burrower.RemoveDrops();
                         burrower.Die();
                         return true;

@@ -75,6 +75,7 @@ namespace Runers.Objects.Spells
 				if(buffs.Count > 0)
 				{
 					int c = Globals.RandomInt(buffs.Count);
+					target.RemoveBuff(target.buffs.IndexOf(buffs[c]));
 					// The stolen buff is added to the caster list only long enough to apply it,
 					// then the list is cleared.
 					spell_source.applies_on_caster.Add(buffs[c]);
