@@ -142,6 +142,9 @@ namespace Runers.Tests
                         int boons = burrower.buffs.Count(b => b.buff_data.buffType == Enums.BuffType.Buff);
                         new Objects.Spells.Spell_Boon_Transfusion_Bullet(boon, 0, -1, null) { damage = 0 }.RayCollisionEvent(burrower.body.FixtureList[0], burrower.body.Position);
                         Assert.Equal(boons - 1, burrower.buffs.Count(b => b.buff_data.buffType == Enums.BuffType.Buff));
+                        // A Homeward Bound Spree bullet, its data loaded as the paladins' fight does, is built without a crash.
+                        Enemy_FallenPaladins_SpellData.LoadSpellData();
+                        new Objects.Spells.Spell_FallenPaladins_Homeward_Bound_Spree_Bullet(new Objects.Spells.Spell_FallenPaladins_Homeward_Bound_Spree(player, true, -1), 0, -1, null).Die(true);
                         burrower.RemoveDrops();
                         burrower.Die();
                         return true;

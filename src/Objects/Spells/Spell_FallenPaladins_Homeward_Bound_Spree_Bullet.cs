@@ -24,10 +24,10 @@ namespace Runers.Objects.Spells
 
         public Spell_FallenPaladins_Homeward_Bound_Spree_Bullet(Spell source, float direction_radians, int unique_id_override, SpellCastData cast_data) : base(278, unique_id_override, source, cast_data)
         {
-            screen_source.PlaySEMSoundEffect(body.Position, spell_source.s_fire, spell_source.s_fire_volume, spell_source.s_fire_pitch, spell_source.s_fire_cooldown);
             CreateStandardBody(Category.Cat11);
             SetBodyPosition();
             SetDirectionRotationStandard(direction_radians);
+            screen_source.PlaySEMSoundEffect(body.Position, spell_source.s_fire, spell_source.s_fire_volume, spell_source.s_fire_pitch, spell_source.s_fire_cooldown);
             apply_force_when_finalized = true;
             original_direction_radians = direction_radians;
 
