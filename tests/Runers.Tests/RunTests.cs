@@ -158,6 +158,21 @@ namespace Runers.Tests
                             Assert.True(flash.buff_data.icons.Count == chill_icons + (frozen ? 1 : 0) && (frozen || flash.unique));
                         }
                         Assert.Equal(chill_icons, chill.icons.Count);
+                        // Curse Transfusion's ray moves one of the caster's debuffs onto the enemy it hits.
+                        Spell curse = new Objects.Spells.Spell_Curse_Transfusion(player, true, -1);
+                        UberLibrary.uber_Misc.ApplyBuffSimple(player, new Objects.Buffs.Enemy_Dire_Rat_Bite_Buff(burrower));
+                        int debuffs = player.buffs.Count(b => b.buff_data.buffType == Enums.BuffType.Debuff);
+                        new Objects.Spells.Spell_Curse_Transfusion_Bullet(curse, 0, -1, null) { damage = 0 }.RayCollisionEvent(burrower.body.FixtureList[0], burrower.body.Position);
+                        Assert.Equal(debuffs - 1, player.buffs.Count(b => b.buff_data.buffType == Enums.BuffType.Debuff));
+                        // Boon Transfusion's ray takes one of the buffs of the enemy it hits.
+                        Spell boon = new Objects.Spells.Spell_Boon_Transfusion(player, true, -1);
+                        UberLibrary.uber_Misc.ApplyBuffSimple(burrower, new Objects.Buffs.Spell_Cultist_Lokneish_Buff(boon));
+                        int boons = burrower.buffs.Count(b => b.buff_data.buffType == Enums.BuffType.Buff);
+                        new Objects.Spells.Spell_Boon_Transfusion_Bullet(boon, 0, -1, null) { damage = 0 }.RayCollisionEvent(burrower.body.FixtureList[0], burrower.body.Position);
+                        Assert.Equal(boons - 1, burrower.buffs.Count(b => b.buff_data.buffType == Enums.BuffType.Buff));
+                        // A Homeward Bound Spree bullet, its data loaded as the paladins' fight does, is built without a crash.
+                        Enemy_FallenPaladins_SpellData.LoadSpellData();
+                        new Objects.Spells.Spell_FallenPaladins_Homeward_Bound_Spree_Bullet(new Objects.Spells.Spell_FallenPaladins_Homeward_Bound_Spree(player, true, -1), 0, -1, null).Die(true);
                         burrower.RemoveDrops();
                         burrower.Die();
                         return true;
