@@ -612,8 +612,8 @@ namespace Runers.Utilities
 
         private static string delegate_shadow_vortex_7(int rl)
         {
-            // Buff placer 3's duration and size are stored values and do not change with rl.
-            return uber_Misc.ToString(MasterSpellObject.master_buff_placer_list[3].duration);
+            // Buff placer 29's duration is a stored value and does not change with rl.
+            return uber_Misc.ToString(MasterSpellObject.master_buff_placer_list[29].duration);
         }
 
         private static string delegate_shadow_vortex_8(int rl)
