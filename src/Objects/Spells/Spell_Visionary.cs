@@ -40,7 +40,7 @@ namespace Runers.Objects.Spells
             for (int i = 0; i < screen_source.current_room.enemies.Count; ++i )
             {
                 // Enemies that count as immovable stay where they are.
-                if (Enemy.IsImmovable((Runers.Utilities.Enums.MasterEnemyList)screen_source.current_room.enemies[i].unique_instance_id) == false)
+                if (Enemy.IsImmovable((Runers.Utilities.Enums.MasterEnemyList)screen_source.current_room.enemies[i].unique_object_id) == false)
                 { rm.FindRandomPlace(screen_source.current_room.enemies[i], immovable_objects, UpdatableType.Destructible, UpdatableType.Enemy, UpdatableType.Player); }
             }
             return GetCurrentGlobalCooldown();
