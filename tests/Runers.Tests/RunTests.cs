@@ -423,6 +423,18 @@ namespace Runers.Tests
             summon.Update(new RunersTime(summon.fire_time + TimeSpan.FromSeconds(0.4), TimeSpan.Zero));
             summon.Update(new RunersTime(summon.fire_time + TimeSpan.FromSeconds(0.5), TimeSpan.Zero));
             Assert.Equal(0.18f, (float)typeof(Objects.Spells.Spell_Summon_Enemy_Bullet).GetField("force_multiplier", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(summon), 3);
+
+            // So do the wobbles of a Wispy Wonder bullet and of the final boss's Wispy Splash bullet.
+            Enemy_FinalBoss_SpellData.LoadSpellData();
+            foreach (Bullet wisp in new Bullet[] {
+                new Objects.Spells.Spell_WispyWonder_Bullet(new Objects.Spells.Spell_WispyWonder(owner, false, -1), 0, -1, null),
+                new Objects.Spells.Spell_FinalBoss_WispySplash_Bullet(new Objects.Spells.Spell_FinalBoss_WispySplash(owner, false, -1), 0, -1, null) })
+            {
+                wisp.FinalizeSetup();
+                wisp.Update(new RunersTime(wisp.fire_time + TimeSpan.FromSeconds(0.4), TimeSpan.Zero));
+                wisp.Update(new RunersTime(wisp.fire_time + TimeSpan.FromSeconds(0.5), TimeSpan.Zero));
+                Assert.Equal(0.23f, (float)wisp.GetType().GetField("force_multiplier", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wisp), 3);
+            }
         }
 
         /// <summary>A boss's time reads the same where the decimal mark is a comma.</summary>

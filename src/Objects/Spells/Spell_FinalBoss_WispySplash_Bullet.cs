@@ -47,6 +47,7 @@ namespace Runers.Objects.Spells
             ApplyForce(force_direction, base_bullet_speed * force_multiplier);
             if (UberLibrary.uber_Misc.has_time_expired(.3f, force_direction_timer, time))
             {
+                force_direction_timer = time.gameTime;
                 force_direction = -force_direction;
                 UberLibrary.uber_Misc.RotateDirectionVector(ref force_direction, Globals.RandomFloat(UberLibrary.uber_Misc.PiOver2) - ((float)Math.PI / 4));
                 // The push grows by 0.03 at each flip, for example from 0.2 to 0.29 after three

@@ -69,6 +69,7 @@ namespace Runers.Objects.Spells
 
             if (uber_Misc.has_time_expired(0.3f, force_direction_timer, time))
             {
+                force_direction_timer = time.gameTime;
                 force_direction = -force_direction;
                 uber_Misc.RotateDirectionVector(ref force_direction, (Globals.RandomFloat((float)Math.PI / 2) - (float)Math.PI / 4));
                 // force_multiplier grows by 0.03 each flip with no cap; after 10 flips it is 0.5.
