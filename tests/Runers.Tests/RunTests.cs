@@ -173,6 +173,14 @@ namespace Runers.Tests
                         // A Homeward Bound Spree bullet, its data loaded as the paladins' fight does, is built without a crash.
                         Enemy_FallenPaladins_SpellData.LoadSpellData();
                         new Objects.Spells.Spell_FallenPaladins_Homeward_Bound_Spree_Bullet(new Objects.Spells.Spell_FallenPaladins_Homeward_Bound_Spree(player, true, -1), 0, -1, null).Die(true);
+                        // Visions of Change leaves an immovable enemy, the laboratory's pillar, where it stands.
+                        Enemy_Ancient_Laboratory_SpellData.LoadSpellData();
+                        Enemy pillar = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.AncientLaboratoryPillar, screen, -1);
+                        pillar.ReadyGo(start.RoomCenter + new Vector2(-5, 0));
+                        new Objects.Spells.Spell_Visionary(player, true, -1).Shoot();
+                        Assert.Equal(start.RoomCenter + new Vector2(-5, 0), pillar.body.Position);
+                        pillar.RemoveDrops();
+                        pillar.Die();
                         burrower.RemoveDrops();
                         burrower.Die();
                         return true;
@@ -415,6 +423,18 @@ namespace Runers.Tests
             summon.Update(new RunersTime(summon.fire_time + TimeSpan.FromSeconds(0.4), TimeSpan.Zero));
             summon.Update(new RunersTime(summon.fire_time + TimeSpan.FromSeconds(0.5), TimeSpan.Zero));
             Assert.Equal(0.18f, (float)typeof(Objects.Spells.Spell_Summon_Enemy_Bullet).GetField("force_multiplier", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(summon), 3);
+
+            // So do the wobbles of a Wispy Wonder bullet and of the final boss's Wispy Splash bullet.
+            Enemy_FinalBoss_SpellData.LoadSpellData();
+            foreach (Bullet wisp in new Bullet[] {
+                new Objects.Spells.Spell_WispyWonder_Bullet(new Objects.Spells.Spell_WispyWonder(owner, false, -1), 0, -1, null),
+                new Objects.Spells.Spell_FinalBoss_WispySplash_Bullet(new Objects.Spells.Spell_FinalBoss_WispySplash(owner, false, -1), 0, -1, null) })
+            {
+                wisp.FinalizeSetup();
+                wisp.Update(new RunersTime(wisp.fire_time + TimeSpan.FromSeconds(0.4), TimeSpan.Zero));
+                wisp.Update(new RunersTime(wisp.fire_time + TimeSpan.FromSeconds(0.5), TimeSpan.Zero));
+                Assert.Equal(0.23f, (float)wisp.GetType().GetField("force_multiplier", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wisp), 3);
+            }
         }
 
         /// <summary>A boss's time reads the same where the decimal mark is a comma.</summary>
