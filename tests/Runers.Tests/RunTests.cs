@@ -173,11 +173,13 @@ namespace Runers.Tests
                         // A Homeward Bound Spree bullet, its data loaded as the paladins' fight does, is built without a crash.
                         Enemy_FallenPaladins_SpellData.LoadSpellData();
                         new Objects.Spells.Spell_FallenPaladins_Homeward_Bound_Spree_Bullet(new Objects.Spells.Spell_FallenPaladins_Homeward_Bound_Spree(player, true, -1), 0, -1, null).Die(true);
-                        // Visions of Change leaves an immovable enemy, the laboratory's pillar, where it stands.
+                        // Visions of Change and War Diviner leave an immovable enemy, the laboratory's pillar, where it stands.
                         Enemy_Ancient_Laboratory_SpellData.LoadSpellData();
                         Enemy pillar = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.AncientLaboratoryPillar, screen, -1);
                         pillar.ReadyGo(start.RoomCenter + new Vector2(-5, 0));
                         new Objects.Spells.Spell_Visionary(player, true, -1).Shoot();
+                        Assert.Equal(start.RoomCenter + new Vector2(-5, 0), pillar.body.Position);
+                        new Objects.Spells.Spell_War_Diviner(player, true, -1).Shoot();
                         Assert.Equal(start.RoomCenter + new Vector2(-5, 0), pillar.body.Position);
                         pillar.RemoveDrops();
                         pillar.Die();

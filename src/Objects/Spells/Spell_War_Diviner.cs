@@ -49,7 +49,7 @@ namespace Runers.Objects.Spells {
          }
          foreach ( var enemy in screen_source.current_room.enemies ) {
             // Immovable enemies are skipped and stay where they are.
-            if ( !Enemy.IsImmovable ((MasterEnemyList) enemy.unique_instance_id) ) room.FindRandomPlace (enemy, all_new_spawn_objects, UpdatableType.Destructible, UpdatableType.Enemy, UpdatableType.Spell);
+            if ( !Enemy.IsImmovable ((MasterEnemyList) enemy.unique_object_id) ) room.FindRandomPlace (enemy, all_new_spawn_objects, UpdatableType.Destructible, UpdatableType.Enemy, UpdatableType.Spell);
          }
 
          return GetCurrentGlobalCooldown ();
