@@ -173,6 +173,12 @@ namespace Runers.Tests
                         // A Homeward Bound Spree bullet, its data loaded as the paladins' fight does, is built without a crash.
                         Enemy_FallenPaladins_SpellData.LoadSpellData();
                         new Objects.Spells.Spell_FallenPaladins_Homeward_Bound_Spree_Bullet(new Objects.Spells.Spell_FallenPaladins_Homeward_Bound_Spree(player, true, -1), 0, -1, null).Die(true);
+                        // A Shadow Wraith's Wraith Slumber wave fires its eight bullets 45 degrees apart.
+                        Objects.Spells.Spell_Shadow_Wraith_WraithSlumber wraith_slumber = new Objects.Spells.Spell_Shadow_Wraith_WraithSlumber(player, true, -1);
+                        wraith_slumber.TriggerWakeUpShoot(wraith_slumber.CreateSpellCastData());
+                        screen.objects.OfType<Script>().Last().functions[0].function(null, null);
+                        for (int i = 1; i < 8; i++)
+                            Assert.Equal(Math.Cos(MathHelper.PiOver4), Vector2.Dot(wraith_slumber.bullets[i - 1].direction, wraith_slumber.bullets[i].direction), 3);
                         burrower.RemoveDrops();
                         burrower.Die();
                         return true;

@@ -64,9 +64,9 @@ namespace Runers.Objects.Spells
                 // remaining waves do nothing.
                 if (owner != null && owner.body != null)
                 {
+                    float rads = Globals.RandomFloat(MathHelper.TwoPi);
                     for (int x = 0; x < 8; x++)
                     {
-                        float rads = Globals.RandomFloat(MathHelper.TwoPi);
                         Spell_Shadow_Wraith_WraithSlumber_Bullet bullet = new Spell_Shadow_Wraith_WraithSlumber_Bullet(this, 0, -1, cast_data);
                         bullet.direction = new Vector2((float)Math.Cos(rads + MathHelper.ToRadians(x * 45)), (float)Math.Sin(rads + MathHelper.ToRadians(x * 45)));
                         bullet.body.Rotation = uber_Misc.GetRadiansBetweenPoints(Vector2.Zero, bullet.direction);
