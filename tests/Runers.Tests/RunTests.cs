@@ -179,6 +179,15 @@ namespace Runers.Tests
                         screen.objects.OfType<Script>().Last().functions[0].function(null, null);
                         for (int i = 1; i < 8; i++)
                             Assert.Equal(Math.Cos(MathHelper.PiOver4), Vector2.Dot(wraith_slumber.bullets[i - 1].direction, wraith_slumber.bullets[i].direction), 3);
+                        // A Shock Array of four bolts fires them a quarter turn apart.
+                        List<SpellData.ComponentData> array_data = MasterSpellObject.master_spell_list[246].component_data;
+                        SpellData.ComponentData array_count = array_data[1];
+                        array_data[1] = new SpellData.ComponentData(array_count.component_rune, rl => 4);
+                        Spell array = new Objects.Spells.Spell_ShockArray(player, true, -1);
+                        array.Shoot();
+                        array_data[1] = array_count;
+                        for (int i = 1; i < 4; i++)
+                            Assert.Equal(0, Vector2.Dot(array.bullets[i - 1].direction, array.bullets[i].direction), 3);
                         burrower.RemoveDrops();
                         burrower.Die();
                         return true;

@@ -63,8 +63,9 @@ namespace Runers.Objects.Spells
             // The count is the rounded InstantCount component. If it rounds to 0 or below, no
             // bullets are fired.
             for(int x = uber_Misc.Round(GetComponent(this, 1)), i = 0; i < x; i++) {
-                // The angle is in degrees. With x = 4 the bullets go out at 0, 90, 180 and 270.
-                Spell_ShockArray_Bullet a = new Spell_ShockArray_Bullet(this, owner.body.Position, (360.0f / (float)x) * i, -1, null);
+                // The angle is worked out in degrees and passed in radians. With x = 4 the bullets
+                // go out at 0, 90, 180 and 270 degrees.
+                Spell_ShockArray_Bullet a = new Spell_ShockArray_Bullet(this, owner.body.Position, MathHelper.ToRadians((360.0f / (float)x) * i), -1, null);
                 // Each bullet is finalized before it is tracked, so it launches at once.
                 a.FinalizeSetup();
                 bullets.Add(a);
