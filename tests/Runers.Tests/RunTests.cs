@@ -188,6 +188,22 @@ namespace Runers.Tests
                         array_data[1] = array_count;
                         for (int i = 1; i < 4; i++)
                             Assert.Equal(0, Vector2.Dot(array.bullets[i - 1].direction, array.bullets[i].direction), 3);
+                        // A Thorn Bush Circle fizzles as one cast: it places all twenty bushes or none.
+                        Spell thorns = new Objects.Spells.Spell_ThornBush_Circle(player, true, -1);
+                        Buff unsure = new Objects.Buffs.Enemy_Dire_Rat_Bite_Buff(burrower) { fizzle_chance = 0.5f };
+                        player.buffs.Add(unsure);
+                        Vector2 ring = screen.Camera.ConvertWorldToScreen(start.RoomCenter - new Vector2(10, 0));
+                        player.demo = true;
+                        player.demo_cursor = new Point((int)ring.X, (int)ring.Y);
+                        for (int i = 0; i < 10; i++)
+                        {
+                            int bushes = screen.objects.Count(o => o is Objects.Spells.Spell_ThornBush_Destructible);
+                            thorns.ready = true;
+                            thorns.Shoot();
+                            Assert.Contains(screen.objects.Count(o => o is Objects.Spells.Spell_ThornBush_Destructible) - bushes, new[] { 0, 20 });
+                        }
+                        player.demo = false;
+                        player.buffs.Remove(unsure);
                         burrower.RemoveDrops();
                         burrower.Die();
                         return true;

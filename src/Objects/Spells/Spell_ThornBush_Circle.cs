@@ -49,7 +49,7 @@ namespace Runers.Objects.Spells
 
         public override float Shoot()
         {
-            if (ready == false) return 0;
+            if (ready == false || SpellCastFizzles()) return 0;
             
             // Twenty bushes spaced 18 degrees apart make one full circle (20 * 18 = 360).
             int numberInCircle = 20;
@@ -74,12 +74,12 @@ namespace Runers.Objects.Spells
                     return 0;
                 }
 
-                //check if in enemy, then check spell miss
+                //check if in enemy
                 UpdatableType[] enemy_types = new UpdatableType[] { UpdatableType.Enemy, default(UpdatableType) };
                 bool in_enemy = bush.BodyContactsObject(screen_source.current_room.GetAllObjects(enemy_types), enemy_types);
-                // Overlapping an enemy or a fizzle stops the ring here; timings are only applied
-                // if at least one bush was already placed.
-                if (in_enemy || SpellCastFizzles())
+                // Overlapping an enemy stops the ring here; timings are only applied if at least
+                // one bush was already placed.
+                if (in_enemy)
                 {
                     if (play_sfx) SetSpellShotTimings();
                     bush.body.Dispose();
