@@ -173,6 +173,37 @@ namespace Runers.Tests
                         // A Homeward Bound Spree bullet, its data loaded as the paladins' fight does, is built without a crash.
                         Enemy_FallenPaladins_SpellData.LoadSpellData();
                         new Objects.Spells.Spell_FallenPaladins_Homeward_Bound_Spree_Bullet(new Objects.Spells.Spell_FallenPaladins_Homeward_Bound_Spree(player, true, -1), 0, -1, null).Die(true);
+                        // A Shadow Wraith's Wraith Slumber wave fires its eight bullets 45 degrees apart.
+                        Objects.Spells.Spell_Shadow_Wraith_WraithSlumber wraith_slumber = new Objects.Spells.Spell_Shadow_Wraith_WraithSlumber(player, true, -1);
+                        wraith_slumber.TriggerWakeUpShoot(wraith_slumber.CreateSpellCastData());
+                        screen.objects.OfType<Script>().Last().functions[0].function(null, null);
+                        for (int i = 1; i < 8; i++)
+                            Assert.Equal(Math.Cos(MathHelper.PiOver4), Vector2.Dot(wraith_slumber.bullets[i - 1].direction, wraith_slumber.bullets[i].direction), 3);
+                        // A Shock Array of four bolts fires them a quarter turn apart.
+                        List<SpellData.ComponentData> array_data = MasterSpellObject.master_spell_list[246].component_data;
+                        SpellData.ComponentData array_count = array_data[1];
+                        array_data[1] = new SpellData.ComponentData(array_count.component_rune, rl => 4);
+                        Spell array = new Objects.Spells.Spell_ShockArray(player, true, -1);
+                        array.Shoot();
+                        array_data[1] = array_count;
+                        for (int i = 1; i < 4; i++)
+                            Assert.Equal(0, Vector2.Dot(array.bullets[i - 1].direction, array.bullets[i].direction), 3);
+                        // A Thorn Bush Circle fizzles as one cast: it places all twenty bushes or none.
+                        Spell thorns = new Objects.Spells.Spell_ThornBush_Circle(player, true, -1);
+                        Buff unsure = new Objects.Buffs.Enemy_Dire_Rat_Bite_Buff(burrower) { fizzle_chance = 0.5f };
+                        player.buffs.Add(unsure);
+                        Vector2 ring = screen.Camera.ConvertWorldToScreen(start.RoomCenter - new Vector2(10, 0));
+                        player.demo = true;
+                        player.demo_cursor = new Point((int)ring.X, (int)ring.Y);
+                        for (int i = 0; i < 10; i++)
+                        {
+                            int bushes = screen.objects.Count(o => o is Objects.Spells.Spell_ThornBush_Destructible);
+                            thorns.ready = true;
+                            thorns.Shoot();
+                            Assert.Contains(screen.objects.Count(o => o is Objects.Spells.Spell_ThornBush_Destructible) - bushes, new[] { 0, 20 });
+                        }
+                        player.demo = false;
+                        player.buffs.Remove(unsure);
                         // Visions of Change and War Diviner leave an immovable enemy, the laboratory's pillar, where it stands.
                         Enemy_Ancient_Laboratory_SpellData.LoadSpellData();
                         Enemy pillar = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.AncientLaboratoryPillar, screen, -1);
