@@ -960,6 +960,8 @@ namespace Runers.Utilities
                             }
                             else
                             {
+                                // Inside the preferred distance without strafing, the host holds still.
+                                after_direction = Vector2.Zero;
                                 retcode = Enums.BehaviorRetCode.None;
                             }
                         }

@@ -173,6 +173,14 @@ namespace Runers.Tests
                         // A Homeward Bound Spree bullet, its data loaded as the paladins' fight does, is built without a crash.
                         Enemy_FallenPaladins_SpellData.LoadSpellData();
                         new Objects.Spells.Spell_FallenPaladins_Homeward_Bound_Spree_Bullet(new Objects.Spells.Spell_FallenPaladins_Homeward_Bound_Spree(player, true, -1), 0, -1, null).Die(true);
+                        // A treant not told to strafe holds still inside its preferred distance of the player.
+                        Enemy treant = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Treant, screen, -1);
+                        treant.ReadyGo(player.body.Position + new Vector2(1, 0));
+                        treant.bm.GetCurrentBehavior().strafe_if_in_preffered_distance = treant.bm.GetCurrentBehavior().can_shoot = false;
+                        treant.bm.ApplyBehaviors(screen.time);
+                        Assert.Equal(Vector2.Zero, treant.bm.GetCurrentBehavior().direction);
+                        treant.RemoveDrops();
+                        treant.Die();
                         burrower.RemoveDrops();
                         burrower.Die();
                         return true;
