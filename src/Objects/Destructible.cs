@@ -152,6 +152,7 @@ namespace Runers.Objects
 
             float amount = 0;
             RemoveHealthType type = RemoveHealthType.Touch;
+            bool cast_hit_before = false;
 
             if (obj.updatable_type == UpdatableType.Bullet)
             {
@@ -166,6 +167,7 @@ namespace Runers.Objects
                 if ((states & BulletStateRetcode.DontHurtEnemy) != BulletStateRetcode.DontHurtEnemy)
                 {
                     amount = bullet.damage * GetCurrentDamageInput();
+                    cast_hit_before = bullet.spell_cast_data.hit_something;
                     bullet.hit_something = true;
                     bullet.spell_cast_data.hit_something = true;
                 }
@@ -190,7 +192,7 @@ namespace Runers.Objects
             {
                 RemoveHealth(amount, type);
                 if (player != null)
-                    player.statistics.DestructibleHit(unique_object_id, amount, (obj as Bullet).spell_source.unique_object_id);
+                    player.statistics.DestructibleHit(unique_object_id, amount, (obj as Bullet).spell_source.unique_object_id, cast_hit_before);
                 if (show_combat_text)
                     EmitCombatText(amount, obj);
                 if (current_hp <= 0)

@@ -688,7 +688,7 @@ namespace Runers.Objects
                         RemoveHealth(damage_taken, RemoveHealthType.Bullet);
                         if (the_bullet.spell_source.player_owner != null)
                         {
-                            the_bullet.spell_source.player_owner.statistics.EnemyHit(unique_object_id, damage_taken, the_bullet.spell_source.unique_object_id);
+                            the_bullet.spell_source.player_owner.statistics.EnemyHit(unique_object_id, damage_taken, the_bullet.spell_source.unique_object_id, the_bullet.spell_cast_data.hit_something);
                         }
                         if (damage_taken > 0)
                         {

@@ -188,7 +188,7 @@ namespace Runers.Objects
                         RemoveHealth(dmgrecieved, RemoveHealthType.Bullet);
 
                         if (b.spell_source.player_owner != null)
-                            b.spell_source.player_owner.statistics.EnemyHit(unique_object_id, dmgrecieved, b.spell_source.unique_object_id);
+                            b.spell_source.player_owner.statistics.EnemyHit(unique_object_id, dmgrecieved, b.spell_source.unique_object_id, b.spell_cast_data.hit_something);
 
                         if (dmgrecieved > 0)
                             red_flash = 10;

@@ -247,10 +247,14 @@ namespace Runers.Utilities
                 Globals.conditional_handler.SpellsFired(spell_obj_id);
             }
         }
-        public void EnemyHit(int enemy_obj_id, float damage, int hit_by_obj_id)
+        /// <summary>
+        /// cast_hit_before tells whether the hitting cast has already hit something, so a cast
+        /// counts once toward accuracy however many targets it hits.
+        /// </summary>
+        public void EnemyHit(int enemy_obj_id, float damage, int hit_by_obj_id, bool cast_hit_before)
         {
             num_enemy_hits++;
-            if( SpellCountsForAccuracy(hit_by_obj_id) )
+            if( !cast_hit_before && SpellCountsForAccuracy(hit_by_obj_id) )
             {
                 num_accuracy_spell_hit++;
                 accuracy = (float)num_accuracy_spell_hit / (float)num_accuracy_spell_fired;
@@ -261,10 +265,10 @@ namespace Runers.Utilities
                 total_damage_dealt += damage;
             }
         }
-        public void DestructibleHit(int enemy_obj_id, float damage, int hit_by_obj_id)
+        public void DestructibleHit(int enemy_obj_id, float damage, int hit_by_obj_id, bool cast_hit_before)
         {
             num_destructible_hits++;
-            if (SpellCountsForAccuracy(hit_by_obj_id))
+            if (!cast_hit_before && SpellCountsForAccuracy(hit_by_obj_id))
             {
                 num_accuracy_spell_hit++;
                 accuracy = (float)num_accuracy_spell_hit / (float)num_accuracy_spell_fired;

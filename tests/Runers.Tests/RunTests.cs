@@ -179,6 +179,11 @@ namespace Runers.Tests
                         treant.bm.GetCurrentBehavior().strafe_if_in_preffered_distance = treant.bm.GetCurrentBehavior().can_shoot = false;
                         treant.bm.ApplyBehaviors(screen.time);
                         Assert.Equal(Vector2.Zero, treant.bm.GetCurrentBehavior().direction);
+                        // A Chaos Slumber wave whose bullets hit two enemies counts once toward accuracy.
+                        int accuracy_hits = player.statistics.num_accuracy_spell_hit;
+                        burrower.OnHit(slumber.bullets[0]);
+                        treant.OnHit(slumber.bullets[1]);
+                        Assert.Equal(accuracy_hits + 1, player.statistics.num_accuracy_spell_hit);
                         treant.RemoveDrops();
                         treant.Die();
                         burrower.RemoveDrops();
