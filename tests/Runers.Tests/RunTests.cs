@@ -173,6 +173,19 @@ namespace Runers.Tests
                         // A Homeward Bound Spree bullet, its data loaded as the paladins' fight does, is built without a crash.
                         Enemy_FallenPaladins_SpellData.LoadSpellData();
                         new Objects.Spells.Spell_FallenPaladins_Homeward_Bound_Spree_Bullet(new Objects.Spells.Spell_FallenPaladins_Homeward_Bound_Spree(player, true, -1), 0, -1, null).Die(true);
+                        // A treant not told to strafe holds still inside its preferred distance of the player.
+                        Enemy treant = EnemyPackLibrary.SpawnSpecificEnemy(Enums.MasterEnemyList.Treant, screen, -1);
+                        treant.ReadyGo(player.body.Position + new Vector2(1, 0));
+                        treant.bm.GetCurrentBehavior().strafe_if_in_preffered_distance = treant.bm.GetCurrentBehavior().can_shoot = false;
+                        treant.bm.ApplyBehaviors(screen.time);
+                        Assert.Equal(Vector2.Zero, treant.bm.GetCurrentBehavior().direction);
+                        // A Chaos Slumber wave whose bullets hit two enemies counts once toward accuracy.
+                        int accuracy_hits = player.statistics.num_accuracy_spell_hit;
+                        burrower.OnHit(slumber.bullets[0]);
+                        treant.OnHit(slumber.bullets[1]);
+                        Assert.Equal(accuracy_hits + 1, player.statistics.num_accuracy_spell_hit);
+                        treant.RemoveDrops();
+                        treant.Die();
                         // A Shadow Wraith's Wraith Slumber wave fires its eight bullets 45 degrees apart.
                         Objects.Spells.Spell_Shadow_Wraith_WraithSlumber wraith_slumber = new Objects.Spells.Spell_Shadow_Wraith_WraithSlumber(player, true, -1);
                         wraith_slumber.TriggerWakeUpShoot(wraith_slumber.CreateSpellCastData());
