@@ -717,29 +717,28 @@ namespace UberLibrary
             if (center_fixture == null && left_fixture == null && right_fixture == null)
                 return;
 
-            // The winner is chosen by comparing Length() of the hit points, which is the distance
-            // from the world origin and not from ray_start. A side ray that missed still holds
-            // ray_end in its point, which is why each missed side is also ruled out by its null
-            // fixture.
+            // The winner is the hit nearest to ray_start; on a tie the centre goes before the left
+            // and the left before the right. A side ray that missed still holds its ray end in its
+            // point, which is why each missed side is also ruled out by its null fixture.
             if (center_fixture != null)
-                if (center_point.Length() < left_point.Length() || left_fixture == null)
-                    if (center_point.Length() < right_point.Length() || right_fixture == null)
+                if (Vector2.Distance(ray_start, center_point) <= Vector2.Distance(ray_start, left_point) || left_fixture == null)
+                    if (Vector2.Distance(ray_start, center_point) <= Vector2.Distance(ray_start, right_point) || right_fixture == null)
                     {
                         target = center_fixture;
                         target_point = center_point;
                     }
 
             if (left_fixture != null)
-                if (left_point.Length() < right_point.Length() || right_fixture == null)
-                    if (left_point.Length() < center_point.Length() || center_fixture == null)
+                if (Vector2.Distance(ray_start, left_point) <= Vector2.Distance(ray_start, right_point) || right_fixture == null)
+                    if (Vector2.Distance(ray_start, left_point) < Vector2.Distance(ray_start, center_point) || center_fixture == null)
                     {
                         target = left_fixture;
                         target_point = left_point;
                     }
 
             if (right_fixture != null)
-                if (right_point.Length() < center_point.Length() || center_fixture == null)
-                    if (right_point.Length() < left_point.Length() || left_fixture == null)
+                if (Vector2.Distance(ray_start, right_point) < Vector2.Distance(ray_start, center_point) || center_fixture == null)
+                    if (Vector2.Distance(ray_start, right_point) < Vector2.Distance(ray_start, left_point) || left_fixture == null)
                     {
                         target = right_fixture;
                         target_point = right_point;

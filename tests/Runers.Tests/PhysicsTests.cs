@@ -91,5 +91,24 @@ namespace Runers.Tests
             Assert.True(a.Position.X > 5f);
             Assert.Equal(new Vector2(3, 0), b.Position);
         }
+
+        [Fact]
+        public void StripSweepTakesOneHitNearestItsStart()
+        {
+            World world = new World(Vector2.Zero);
+            Body near = BodyFactory.CreateRectangle(world, 0.2f, 0.5f, 1f, new Vector2(95, 1));
+            BodyFactory.CreateRectangle(world, 0.2f, 0.5f, 1f, new Vector2(85, 0));
+            Fixture target = null;
+            Vector2 point = Vector2.Zero;
+            UberLibrary.uber_Misc.RayCastRectangle(new Vector2(100, 0), new Vector2(80, 0), f => true, ref target, ref point, 2f, world);
+            Assert.Same(near, target.Body);
+            // Through a gap both side rays hit alike, and one of their hits is still taken.
+            world = new World(Vector2.Zero);
+            BodyFactory.CreateRectangle(world, 0.2f, 0.9f, 1f, new Vector2(25, 0.75f));
+            BodyFactory.CreateRectangle(world, 0.2f, 0.9f, 1f, new Vector2(25, -0.75f));
+            target = null;
+            UberLibrary.uber_Misc.RayCastRectangle(new Vector2(20, 0), new Vector2(30, 0), f => true, ref target, ref point, 1f, world);
+            Assert.NotNull(target);
+        }
     }
 }
