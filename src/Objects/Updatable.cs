@@ -1086,8 +1086,8 @@ namespace Runers.Objects
 				this.light.Intensity = intensity;
 				this.light.ShadowType = shadowType;
 
-				// The light is always activated here; the isOn and attached arguments are not read.
-				this.light.Activate();
+				// The light starts on or off as isOn asks; the attached argument is not read.
+				this.light.IsOn = isOn;
 
 				((FarseerPhysicsGame)screen.ScreenManager.Game).krypton.Lights.Add(this.light);
 			}
@@ -1125,7 +1125,7 @@ namespace Runers.Objects
 				this.light.Intensity = intensity;
 				this.light.ShadowType = shadowType;
 
-				this.light.Activate();
+				this.light.IsOn = isOn;
 
 				((FarseerPhysicsGame)screen.ScreenManager.Game).krypton.Lights.Add(this.light);
 			}

@@ -173,6 +173,11 @@ namespace Runers.Tests
                         // A Homeward Bound Spree bullet, its data loaded as the paladins' fight does, is built without a crash.
                         Enemy_FallenPaladins_SpellData.LoadSpellData();
                         new Objects.Spells.Spell_FallenPaladins_Homeward_Bound_Spree_Bullet(new Objects.Spells.Spell_FallenPaladins_Homeward_Bound_Spree(player, true, -1), 0, -1, null).Die(true);
+                        // A light loaded switched off starts off, with the screen's texture or a given one.
+                        burrower.LoadLight(screen, 55, Color.White, 1f, 0.7f, Krypton.Lights.ShadowType.Illuminated, false);
+                        Assert.False(burrower.light.IsOn);
+                        burrower.LoadLight(screen, screen.mLightTexture, 55, Color.White, 1f, 0.7f, Krypton.Lights.ShadowType.Illuminated, false);
+                        Assert.False(burrower.light.IsOn);
                         burrower.RemoveDrops();
                         burrower.Die();
                         return true;
