@@ -143,6 +143,12 @@ namespace Runers.Tests
                         screen.objects.OfType<Script>().Last().functions[0].function(null, null);
                         for (int i = 1; i < 3; i++)
                             Assert.Equal(Math.Cos(MathHelper.PiOver4), Vector2.Dot(wraith.bullets[i - 1].direction, wraith.bullets[i].direction), 3);
+                        // A Shadow Wraith's Wraith Slumber wave fires its eight bullets 45 degrees apart.
+                        Objects.Spells.Spell_Shadow_Wraith_WraithSlumber wraith_slumber = new Objects.Spells.Spell_Shadow_Wraith_WraithSlumber(player, true, -1);
+                        wraith_slumber.TriggerWakeUpShoot(wraith_slumber.CreateSpellCastData());
+                        screen.objects.OfType<Script>().Last().functions[0].function(null, null);
+                        for (int i = 1; i < 8; i++)
+                            Assert.Equal(Math.Cos(MathHelper.PiOver4), Vector2.Dot(wraith_slumber.bullets[i - 1].direction, wraith_slumber.bullets[i].direction), 3);
                         // A unit touching Rip Current's zone takes the rip current buff.
                         Spell rip = MasterSpellObject.master_spell_list[(int)Enums.MasterSpellList.RipCurrent].CreateInstance(player, true, -1);
                         UberLibrary.uber_Misc.ApplyBuffs(burrower, new Objects.Spells.Spell_RipCurrent_Buff_Placer(rip, rocks, -1, null), Enums.BuffSourceList.AppliesOnHit);
@@ -191,12 +197,6 @@ namespace Runers.Tests
                         Assert.Equal(accuracy_hits + 1, player.statistics.num_accuracy_spell_hit);
                         treant.RemoveDrops();
                         treant.Die();
-                        // A Shadow Wraith's Wraith Slumber wave fires its eight bullets 45 degrees apart.
-                        Objects.Spells.Spell_Shadow_Wraith_WraithSlumber wraith_slumber = new Objects.Spells.Spell_Shadow_Wraith_WraithSlumber(player, true, -1);
-                        wraith_slumber.TriggerWakeUpShoot(wraith_slumber.CreateSpellCastData());
-                        screen.objects.OfType<Script>().Last().functions[0].function(null, null);
-                        for (int i = 1; i < 8; i++)
-                            Assert.Equal(Math.Cos(MathHelper.PiOver4), Vector2.Dot(wraith_slumber.bullets[i - 1].direction, wraith_slumber.bullets[i].direction), 3);
                         // A Shock Array of four bolts fires them a quarter turn apart.
                         List<SpellData.ComponentData> array_data = MasterSpellObject.master_spell_list[246].component_data;
                         SpellData.ComponentData array_count = array_data[1];
